@@ -1,0 +1,390 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+#region PanelManager class
+
+/// <summary>
+/// PanelManager
+/// </summary>
+public sealed partial class PanelManager
+{
+    public static FormBase MainForm;
+    private static ControlHost toolPage;
+    private static ControlHost recordPage;
+    private static ControlHost reportPage;
+    private static ControlHost settingsPage;
+
+    private static NavigationTarget currentTarget = NavigationTarget.Menu;
+
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public PanelManager()
+    {
+    }
+
+    public static void Initialize(FormBase form)
+    {
+        MainForm = form;
+        currentTarget = NavigationTarget.Menu;
+
+        toolPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
+        recordPage = new SettingsPage(MainForm, StringTable.Get(196012103));
+        reportPage = new ClockControl(MainForm, StringTable.Get(196012116));
+        settingsPage = new EntryPanel(MainForm, StringTable.Get(196013842));
+
+        MainForm.GetPages().Add(toolPage);
+        MainForm.GetPages().Add(recordPage);
+        MainForm.GetPages().Add(reportPage);
+        MainForm.GetPages().Add(settingsPage);
+        MainForm.SelectPage(0);
+    }
+
+    public static void ShowToolPage()
+    {
+        PlayTransition(toolPage, 196012150);
+    }
+
+    public static void ShowRecordPage()
+    {
+        PlayTransition(recordPage, 196012103);
+    }
+
+    public static void ShowReportPage()
+    {
+        PlayTransition(reportPage, 196012116);
+    }
+
+    public static void ShowSettingsDialog()
+    {
+        Cursor.Current = Cursors.WaitCursor;
+        bool accepted = false;
+
+        ActivationForm dialog = new ActivationForm();
+        if (dialog.ShowDialog() == DialogResult.OK)
+        {
+            Codec.Reload();
+            accepted = true;
+        }
+
+        Cursor.Current = Cursors.Default;
+
+        if (accepted)
+        {
+            RefreshAll();
+        }
+    }
+
+    public static void ShowSettingsPage()
+    {
+        PlayTransition(settingsPage, 196013842);
+    }
+
+    /// <summary>
+    /// Shows the page with a fade from the current screen and then navigates to its title.
+    /// </summary>
+    private static void PlayTransition(ControlHost page, int titleId)
+    {
+        page.ShowAllItems();
+
+        FadedImageEffect transition = new FadedImageEffect();
+        transition.SetDuration(new TimeSpan(0, 0, 0, 0, 350));
+        transition.SetEasing(new CosineEasing());
+        transition.SetFromBitmap((Bitmap)MainForm.BackBuffer.Clone());
+        transition.SetToView((ControlBase)page.GetLayoutNode());
+
+        lock (MainForm)
+        {
+            using (Graphics graphics = MainForm.CreateGraphics())
+            {
+                transition.DrawTransition(graphics);
+            }
+        }
+
+        MainForm.Navigate(StringTable.Get(titleId));
+    }
+
+    public static void ShowText(string text)
+    {
+        MainForm.Navigate(new TextPageCommand(text));
+    }
+
+    public static void ShowList(string title, List<TextSettings> items, int selectedIndex, int mode)
+    {
+        FormBase form = MainForm;
+        SelectionList list = new SelectionList(title, items, mode);
+        list.SetSelectedIndex2(selectedIndex);
+        form.Navigate(list);
+    }
+
+    public static void ShowMode(int mode)
+    {
+        NavigationTarget target = NavigationTarget.Menu;
+
+        if (mode == 0)
+        {
+            target = NavigationTarget.Calendar;
+        }
+        else if (mode == 1)
+        {
+            target = NavigationTarget.Menu;
+        }
+        else if (mode == 2)
+        {
+            target = NavigationTarget.Home;
+        }
+
+        SetMode(target);
+    }
+
+    public static void SetMode(NavigationTarget target)
+    {
+        currentTarget = target;
+
+        if (currentTarget == NavigationTarget.Menu && !(toolPage is MainMenuPage))
+        {
+            toolPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
+        }
+        else if (currentTarget == NavigationTarget.Calendar && !(toolPage is CalendarPanel))
+        {
+            toolPage = new CalendarPanel(MainForm, StringTable.Get(196012150));
+        }
+        else if (currentTarget == NavigationTarget.Home && !(toolPage is HomeScreen))
+        {
+            toolPage = new HomeScreen(MainForm, StringTable.Get(196012150));
+        }
+
+        MainForm.GetPages().RemoveAt(0);
+        MainForm.GetPages().Insert(0, toolPage);
+        ShowToolPage();
+        GC.Collect();
+    }
+
+    public static void RefreshAll()
+    {
+        RefreshPages(false);
+    }
+
+    public static void RefreshPages(bool force)
+    {
+        RefreshToolPageState(force);
+        RefreshRecordPageState(force);
+        RefreshReportPageState(force);
+        RefreshSettingsPageState(force);
+    }
+
+    public static void RefreshToolPage()
+    {
+        RefreshToolPageState(false);
+    }
+
+    public static void RefreshToolPageState(bool force)
+    {
+        if (toolPage is MainMenuPage)
+        {
+            (toolPage as MainMenuPage).RefreshLayout(force);
+            return;
+        }
+
+        if (toolPage is CalendarPanel)
+        {
+            (toolPage as CalendarPanel).ApplySettings(force);
+            return;
+        }
+
+        if (toolPage is HomeScreen)
+        {
+            (toolPage as HomeScreen).UpdateLayout(force);
+        }
+    }
+
+    public static void RefreshRecordPage()
+    {
+        RefreshRecordPageState(false);
+    }
+
+    public static void RefreshRecordPageState(bool force)
+    {
+        (recordPage as SettingsPage).RefreshLayout(force);
+    }
+
+    public static void RefreshReportPage()
+    {
+        RefreshReportPageState(false);
+    }
+
+    public static void RefreshReportPageState(bool force)
+    {
+        (reportPage as ClockControl).RefreshLayout(force);
+    }
+
+    public static void RefreshSettingsPage()
+    {
+        RefreshSettingsPageState(false);
+    }
+
+    public static void RefreshSettingsPageState(bool force)
+    {
+        (settingsPage as EntryPanel).ApplyLayout(force);
+    }
+
+    public static TextItemPanel CreateButton(int index, string primaryText, string secondaryText, string iconName)
+    {
+        return CreateButtonWithAction(index, primaryText, secondaryText, iconName, null, -1, null);
+    }
+
+    public static TextItemPanel CreateButtonWithAction(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int actionCode, object actionValue)
+    {
+        TextItemPanel item = new TextItemPanel();
+        item.PrimaryText(primaryText);
+        item.SecondaryText(secondaryText);
+        item.ItemIndex(index);
+        item.Icon(AssetCache.GetBitmap(iconName));
+        item.SetHost(host);
+        item.ActionCode(actionCode);
+        item.ActionValue(actionValue);
+        item.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonHeight());
+        item.BarHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        item.BarBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        item.PrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont());
+        item.PrimaryBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
+        item.SecondaryTextOffset(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing());
+        item.RightPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        item.SecondaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont());
+        item.SecondaryBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush());
+        item.PrimaryTextOffset(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTextOffset()
+            - (DisplayManager.Config.GetRegionSettings().IsRightToLeft()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize() * 3
+                : 0));
+        item.IconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        item.IconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
+        item.IconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        item.BackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        item.AlignRight(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        return item;
+    }
+
+    public static TitleCell CreateItem(int index, string primaryText, string secondaryText, string iconName)
+    {
+        return CreateItemWithAction(index, primaryText, secondaryText, iconName, null, -1, null);
+    }
+
+    public static TitleCell CreateItemWithAction(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int actionIndex, object actionTag)
+    {
+        TitleCell cell = new TitleCell();
+        cell.SetPrimaryText(primaryText);
+        cell.SetSecondaryText(secondaryText);
+        cell.SetMinimumWidth(index);
+        cell.SetIcon(AssetCache.GetBitmap(iconName));
+        cell.SetHost(host);
+        cell.SetActionIndex(actionIndex);
+        cell.SetActionTag(actionTag);
+        cell.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
+        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
+        cell.SetRowPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing());
+        cell.SetRightMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont());
+        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush());
+        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        cell.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
+        cell.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        cell.SetRightAligned(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        return cell;
+    }
+
+    public static CalendarHeader CreateToggle(int index, string primaryText, string secondaryText, string iconName)
+    {
+        return CreateToggleWithState(index, primaryText, secondaryText, iconName, null, -1, null, false);
+    }
+
+    public static CalendarHeader CreateToggleWithState(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int itemIndex, object tag, bool pressed)
+    {
+        CalendarHeader toggle = new CalendarHeader();
+        toggle.SetPrimaryText(primaryText);
+        toggle.SetSecondaryText(secondaryText);
+        toggle.SetCornerRadius(index);
+        toggle.SetIconBitmap(AssetCache.GetBitmap(iconName));
+        toggle.SetPressed(pressed);
+        toggle.SetHost(host);
+        toggle.SetItemIndex(itemIndex);
+        toggle.SetTag(tag);
+        toggle.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        toggle.SetBorderWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        toggle.SetBackBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
+        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
+        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        toggle.SetHoverFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        toggle.SetPressedFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
+        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
+        toggle.SetIconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        toggle.SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        toggle.SetChecked(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        return toggle;
+    }
+
+    public static PanelItem CreatePanelItem(ControlHost host, int index, string text, string iconName, bool isChecked, int actionCode, object tag)
+    {
+        return CreatePanelItemWithState(host, index, text, iconName, isChecked, actionCode, tag, false);
+    }
+
+    public static PanelItem CreatePanelItemWithState(ControlHost host, int index, string text, string iconName, bool isChecked, int actionCode, object tag, bool showState)
+    {
+        PanelItem item = new PanelItem();
+        item.SetHost(host);
+        item.SetText(text);
+        item.SetIndex(index);
+        item.SetIcon(AssetCache.GetBitmap(iconName));
+        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetCheckedIconName()));
+        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetUncheckedIconName()));
+        item.SetChecked(isChecked);
+        item.SetActionCode(actionCode);
+        item.SetTag(tag);
+        item.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        item.SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        item.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        item.SetFont(showState
+            ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont()
+            : DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont());
+        item.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
+        item.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        item.SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        item.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
+        item.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        item.SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
+        item.SetPressedGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
+        item.SetRightToLeft(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        item.SetShowState(showState);
+        return item;
+    }
+
+    public static TextCell CreateLabel(int index, string text)
+    {
+        return CreateLabelWithFlag(index, text, false);
+    }
+
+    public static TextCell CreateLabelWithFlag(int index, string text, bool highlighted)
+    {
+        TextCell cell = new TextCell();
+        cell.SetText(text);
+        cell.SetMaxLines(index);
+        cell.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelHeight());
+        cell.SetFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelFont());
+        cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());
+        cell.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBackBrush());
+        cell.SetLeftAligned(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        cell.SetHighlighted(highlighted);
+        return cell;
+    }
+}
+#endregion PanelManager class

@@ -1,0 +1,859 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+
+#region Element class
+
+/// <summary>
+/// Element
+/// </summary>
+public sealed class Element : GroupElement
+{
+    bool isActive;
+    TintedBox colorBar;
+
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public Element()
+    {
+        colorBar = new TintedBox();
+        colorBar.SetBackgroundImage(new ColorGradient(Color.LightSeaGreen, Color.GreenYellow));
+        colorBar.SetCornerRadius(4);
+    }
+
+    public ControlBase GetColorBar()
+    {
+        return colorBar;
+    }
+
+    public bool GetActive()
+    {
+        return isActive;
+    }
+
+    public void SetActive(bool value)
+    {
+        isActive = value;
+    }
+}
+#endregion Element class
+
+#region CalendarHeader
+
+/// <summary>
+/// CalendarHeader
+/// </summary>
+public sealed class CalendarHeader : ControlBase
+{
+    private Rectangle iconRectangle;
+    private Rectangle secondaryTextRectangle;
+    private Rectangle primaryTextRectangle;
+    private Rectangle accentRectangle;
+    private Rectangle sideRectangle;
+    private Rectangle gradientRectangle;
+
+    private StringFormat primaryStringFormat;
+    private StringFormat secondaryStringFormat;
+
+    private bool isChecked;
+    private int cornerRadius;
+    private int borderWidth;
+
+    private Brush backBrush;
+    private Brush hoverBrush;
+    private Brush pressedBrush;
+
+    private string primaryText;
+    private string secondaryText;
+
+    private Brush primaryTextBrush;
+    private Brush secondaryTextBrush;
+
+    private Font primaryFont;
+    private Font hoverFont;
+    private Font pressedFont;
+
+    private Bitmap iconBitmap;
+
+    private int iconPadding;
+    private int iconWidth;
+    private int iconHeight;
+    private int innerPadding;
+    private int itemIndex;
+
+    private object tag;
+    private bool isHovered;
+    private ColorGradient gradient;
+    private bool isPressed;
+
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public CalendarHeader()
+    {
+        SetItemIndex(-1);
+        SetTag(null);
+        SetPressed(false);
+
+        AddClick(new EventHandler(OnClick));
+        AddMouseUp(new MouseEventHandler(OnMouseUp));
+        AddMouseDown(new MouseEventHandler(OnMouseDown));
+    }
+
+    public void SetChecked(bool value)
+    {
+        isChecked = value;
+    }
+
+    public bool IsChecked()
+    {
+        return isChecked;
+    }
+
+    public void SetCornerRadius(int value)
+    {
+        cornerRadius = value;
+    }
+
+    public int GetCornerRadius()
+    {
+        return cornerRadius;
+    }
+
+    public void SetBorderWidth(int value)
+    {
+        borderWidth = value;
+    }
+
+    public int GetBorderWidth()
+    {
+        return borderWidth;
+    }
+
+    public void SetBackBrush(Brush value)
+    {
+        backBrush = value;
+    }
+
+    public Brush GetBackBrush()
+    {
+        return backBrush;
+    }
+
+    public void SetHoverBrush(Brush value)
+    {
+        hoverBrush = value;
+    }
+
+    public Brush GetHoverBrush()
+    {
+        return hoverBrush;
+    }
+
+    public void SetPressedBrush(Brush value)
+    {
+        pressedBrush = value;
+    }
+
+    public Brush GetPressedBrush()
+    {
+        return pressedBrush;
+    }
+
+    public void SetPrimaryText(string value)
+    {
+        primaryText = value;
+    }
+
+    public string GetPrimaryText()
+    {
+        return primaryText;
+    }
+
+    public void SetSecondaryText(string value)
+    {
+        secondaryText = value;
+    }
+
+    public string GetSecondaryText()
+    {
+        return secondaryText;
+    }
+
+    public void SetPrimaryTextBrush(Brush value)
+    {
+        primaryTextBrush = value;
+    }
+
+    public Brush GetPrimaryTextBrush()
+    {
+        return primaryTextBrush;
+    }
+
+    public void SetSecondaryTextBrush(Brush value)
+    {
+        secondaryTextBrush = value;
+    }
+
+    public Brush GetSecondaryTextBrush()
+    {
+        return secondaryTextBrush;
+    }
+
+    public void SetPrimaryFont(Font value)
+    {
+        primaryFont = value;
+    }
+
+    public Font GetPrimaryFont()
+    {
+        return primaryFont;
+    }
+
+    public void SetHoverFont(Font value)
+    {
+        hoverFont = value;
+    }
+
+    public Font GetHoverFont()
+    {
+        return hoverFont;
+    }
+
+    public void SetPressedFont(Font value)
+    {
+        pressedFont = value;
+    }
+
+    public Font GetPressedFont()
+    {
+        return pressedFont;
+    }
+
+    public void SetIconBitmap(Bitmap value)
+    {
+        iconBitmap = value;
+    }
+
+    public Bitmap GetIconBitmap()
+    {
+        return iconBitmap;
+    }
+
+    public void SetIconPadding(int value)
+    {
+        iconPadding = value;
+    }
+
+    public int GetIconPadding()
+    {
+        return iconPadding;
+    }
+
+    public void SetIconWidth(int value)
+    {
+        iconWidth = value;
+    }
+
+    public int GetIconWidth()
+    {
+        return iconWidth;
+    }
+
+    public void SetIconHeight(int value)
+    {
+        iconHeight = value;
+    }
+
+    public int GetIconHeight()
+    {
+        return iconHeight;
+    }
+
+    public void SetInnerPadding(int value)
+    {
+        innerPadding = value;
+    }
+
+    public int GetInnerPadding()
+    {
+        return innerPadding;
+    }
+
+    public void SetItemIndex(int value)
+    {
+        itemIndex = value;
+    }
+
+    public int GetItemIndex()
+    {
+        return itemIndex;
+    }
+
+    public void SetTag(object value)
+    {
+        tag = value;
+    }
+
+    public object GetTag()
+    {
+        return tag;
+    }
+
+    public void SetHovered(bool value)
+    {
+        isHovered = value;
+    }
+
+    public bool IsHovered()
+    {
+        return isHovered;
+    }
+
+    public void SetGradient(ColorGradient value)
+    {
+        gradient = value;
+    }
+
+    public ColorGradient GetGradient()
+    {
+        return gradient;
+    }
+
+    public void SetPressed(bool value)
+    {
+        isPressed = value;
+    }
+
+    public bool IsPressed()
+    {
+        return isPressed;
+    }
+
+    /// <summary>
+    /// Draw
+    /// </summary>
+    /// <param name="paramGraphic">Graphic</param>
+    protected override void Draw(Graphics paramGraphic)
+    {
+        #region Initialize
+
+        if (!IsVisible())
+            return;
+
+        ApplyAppearance();
+        #endregion Initialize
+
+        #region Draw header
+
+        if (IsHovered())
+            GraphicsExtensions.FillGradientWithSettings(paramGraphic, gradientRectangle, GetGradient());
+
+        paramGraphic.FillRectangle(IsHovered() ? GetPressedBrush() : GetHoverBrush(), sideRectangle);
+        GraphicsExtensions.DrawImageWithColorKey(paramGraphic, GetIconBitmap(), iconRectangle);
+
+        paramGraphic.DrawString(GetPrimaryText(), GetPrimaryFont(), GetPrimaryTextBrush(), primaryTextRectangle, primaryStringFormat);
+        paramGraphic.DrawString(GetSecondaryText(), IsPressed() ? GetPressedFont() : GetHoverFont(), GetSecondaryTextBrush(), secondaryTextRectangle, secondaryStringFormat);
+
+        paramGraphic.FillRectangle(GetBackBrush(), accentRectangle);
+
+        #endregion Draw header
+
+        SetRefresh(false);
+    }
+
+    /// <summary>
+    /// Apply Appearance
+    /// </summary>
+    private void ApplyAppearance()
+    {
+        SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        SetBorderWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        SetBackBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
+        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
+        SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
+        SetHoverFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        SetPressedFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
+        SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
+        SetIconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
+        SetGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
+        SetChecked(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+
+        int textOffset = GetIconHeight() * 2 + GetIconPadding() + GetInnerPadding();
+
+        accentRectangle = new Rectangle(
+            boundsLeft,
+            boundsTop + boundsWidth - GetBorderWidth(),
+            boundsHeight,
+            GetBorderWidth());
+
+        if (!IsChecked())
+        {
+            if (!IsLayoutReady())
+            {
+                primaryStringFormat = new StringFormat();
+                primaryStringFormat.Alignment = StringAlignment.Near;
+                primaryStringFormat.LineAlignment = StringAlignment.Center;
+                primaryStringFormat.FormatFlags = StringFormatFlags.NoWrap;
+
+                secondaryStringFormat = new StringFormat();
+                secondaryStringFormat.Alignment = StringAlignment.Far;
+                secondaryStringFormat.LineAlignment = StringAlignment.Center;
+                secondaryStringFormat.FormatFlags = StringFormatFlags.NoWrap;
+            }
+
+            iconRectangle = new Rectangle(
+                boundsLeft + GetIconHeight(),
+                boundsTop + (boundsWidth - GetIconWidth() - GetBorderWidth()) / 2,
+                GetIconWidth(),
+                GetIconPadding());
+
+            primaryTextRectangle = new Rectangle(boundsLeft + textOffset, boundsTop, boundsHeight - textOffset - GetInnerPadding(), boundsWidth);
+            secondaryTextRectangle = primaryTextRectangle;
+            sideRectangle = new Rectangle(boundsLeft, boundsTop, textOffset - GetInnerPadding(), boundsWidth);
+            gradientRectangle = new Rectangle(boundsLeft + sideRectangle.Width, boundsTop, boundsHeight - sideRectangle.Width, boundsWidth);
+        }
+        else
+        {
+            if (!IsLayoutReady())
+            {
+                primaryStringFormat = new StringFormat();
+                primaryStringFormat.Alignment = StringAlignment.Far;
+                primaryStringFormat.LineAlignment = StringAlignment.Center;
+                primaryStringFormat.FormatFlags = StringFormatFlags.NoWrap;
+
+                secondaryStringFormat = new StringFormat();
+                secondaryStringFormat.Alignment = StringAlignment.Near;
+                secondaryStringFormat.LineAlignment = StringAlignment.Center;
+                secondaryStringFormat.FormatFlags = StringFormatFlags.NoWrap;
+            }
+
+            iconRectangle = new Rectangle(
+                boundsLeft + boundsHeight - GetIconHeight() - GetIconPadding(),
+                boundsTop + (boundsWidth - GetIconWidth() - GetBorderWidth()) / 2,
+                GetIconWidth(),
+                GetIconPadding());
+
+            primaryTextRectangle = new Rectangle(boundsLeft + GetInnerPadding(), boundsTop, boundsHeight - textOffset - GetInnerPadding(), boundsWidth);
+            secondaryTextRectangle = primaryTextRectangle;
+            sideRectangle = new Rectangle(boundsLeft + boundsHeight - textOffset + GetInnerPadding(), boundsTop, textOffset - GetInnerPadding(), boundsWidth);
+            gradientRectangle = new Rectangle(boundsLeft, boundsTop, boundsHeight - sideRectangle.Width, boundsWidth);
+        }
+
+        SetLayoutReady(true);
+    }
+
+    private void OnMouseDown(object sender, MouseEventArgs e)
+    {
+        if (GetItemIndex() >= 0)
+        {
+            SetHovered(true);
+            SetRefresh(true);
+        }
+    }
+
+    private void OnMouseUp(object sender, MouseEventArgs e)
+    {
+        if (GetItemIndex() >= 0)
+        {
+            SetHovered(false);
+            SetRefresh(true);
+        }
+    }
+
+    private void OnClick(object sender, EventArgs e)
+    {
+        SetHovered(false);
+        SetRefresh(true);
+
+        if ((GetItemIndex() != -1) && (GetHost() != null))
+        {
+            GetHost().OnIndexSelected(GetItemIndex(), GetTag());
+        }
+    }
+}
+#endregion CalendarHeader
+
+#region DateRangeBox
+
+/// <summary>
+/// 二つの値を左右に並べ、キーボード入力で変更できるボックスです。
+/// </summary>
+public sealed partial class DateRangeBox : ControlBase
+{
+    private StringFormat sf;
+    private Rectangle leftRect;
+    private Rectangle leftHeaderRect;
+    private Rectangle leftValueRect;
+    private Rectangle rightRect;
+    private Rectangle rightHeaderRect;
+    private Rectangle rightValueRect;
+    private bool isValueMode;
+    private string plusValue = string.Empty;
+    private string minusValue = string.Empty;
+    private List<Rectangle> gapRects = new List<Rectangle>();
+
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public DateRangeBox()
+    {
+        AddMouseDown(new MouseEventHandler(OnMouseDown));
+        AddMouseMove(new MouseEventHandler(OnMouseMove));
+        AddMouseClick(new MouseEventHandler(OnMouseClick));
+        AddMouseUp(new MouseEventHandler(OnMouseUp));
+        AddKeyPress(new KeyPressEventHandler(OnKeyPress));
+
+        boundsTop = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetTop();
+        boundsLeft = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
+        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
+        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
+        SetSecondActive(true);
+    }
+
+    public void SetSecondActive(bool isSecond)
+    {
+        this.isValueMode = isSecond;
+    }
+
+    public bool IsSecondActive()
+    {
+        return this.isValueMode;
+    }
+
+    public void SetFirstValue(double paramValue)
+    {
+        this.plusValue = ChangedValue(paramValue);
+    }
+
+    public double GetFirstValue()
+    {
+        return ValueConvert(this.plusValue);
+    }
+
+    public void SetSecondValue(double paramValue)
+    {
+        this.minusValue = ChangedValue(paramValue);
+    }
+
+    public double GetSecondValue()
+    {
+        return ValueConvert(this.minusValue);
+    }
+
+    /// <summary>
+    /// Draw
+    /// </summary>
+    /// <param name="paramGraphic">Graphic</param>
+    protected override void Draw(Graphics paramGraphic)
+    {
+        DrawContext values = new DrawContext();
+        values.graphics = paramGraphic;
+
+        if (!IsVisible())
+            return;
+
+        UpdateLayout();
+
+        values.graphics.FillRectangle(
+            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
+            GetBounds());
+
+        GraphicsExtensions.FillGradientWithSettings(values.graphics, leftHeaderRect,
+            IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+        values.graphics.FillRectangle(
+            IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+            leftValueRect);
+        values.graphics.DrawString(DisplayManager.Config.GetLanguage().GetLabels().GetSecondLabel(),
+            DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+            leftHeaderRect,
+            sf);
+        values.graphics.DrawString(DisplayManager.LocalizeText(this.minusValue),
+            IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+            IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+            leftValueRect,
+            sf);
+
+        GraphicsExtensions.FillGradientWithSettings(values.graphics, rightHeaderRect,
+            !IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+        values.graphics.FillRectangle(
+            !IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+            rightValueRect);
+        values.graphics.DrawString(DisplayManager.Config.GetLanguage().GetLabels().GetFirstLabel(),
+            DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            !IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+            rightHeaderRect,
+            sf);
+        values.graphics.DrawString(DisplayManager.LocalizeText(this.plusValue),
+            !IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+            !IsSecondActive()
+                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+            rightValueRect,
+            sf);
+
+        gapRects.ForEach(new Action<Rectangle>(values.DrawBorder));
+
+        SetRefresh(false);
+    }
+
+    /// <summary>
+    /// エリア設定
+    /// </summary>
+    public void UpdateLayout()
+    {
+        if (IsLayoutReady())
+            return;
+
+        StringFormat by = new StringFormat();
+        by.Alignment = StringAlignment.Center;
+        by.FormatFlags = StringFormatFlags.NoWrap;
+        by.LineAlignment = StringAlignment.Center;
+        sf = by;
+
+        leftRect = new Rectangle(
+            boundsLeft,
+            boundsTop,
+            boundsHeight / 2,
+            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
+            + DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
+        leftHeaderRect = new Rectangle(
+            leftRect.Left,
+            leftRect.Top,
+            leftRect.Width,
+            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+        leftValueRect = new Rectangle(
+            leftRect.Left,
+            leftRect.Top + leftHeaderRect.Height,
+            leftRect.Width,
+            leftRect.Height - leftHeaderRect.Height);
+        rightRect = new Rectangle(
+            leftRect.Left + leftRect.Width,
+            boundsTop,
+            boundsHeight / 2,
+            leftRect.Height);
+        rightHeaderRect = new Rectangle(
+            rightRect.Left,
+            rightRect.Top,
+            rightRect.Width,
+            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+        rightValueRect = new Rectangle(
+            rightRect.Left,
+            rightRect.Top + rightHeaderRect.Height,
+            rightRect.Width,
+            rightRect.Height - rightHeaderRect.Height);
+
+        gapRects.Clear();
+
+        int borderWidth = DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
+
+        gapRects.Add(new Rectangle(
+            leftHeaderRect.Left,
+            leftHeaderRect.Top + leftHeaderRect.Height,
+            boundsHeight,
+            borderWidth));
+        gapRects.Add(new Rectangle(
+            leftRect.Left,
+            leftRect.Top + leftRect.Height - borderWidth,
+            boundsHeight,
+            borderWidth));
+        gapRects.Add(new Rectangle(
+            leftRect.Left + leftRect.Width,
+            leftRect.Top,
+            borderWidth,
+            leftRect.Height));
+
+        SetLayoutReady(true);
+    }
+
+    private void OnMouseMove(object sender, MouseEventArgs e)
+    {
+        bool inRight = rightRect.Contains(e.X, e.Y);
+        bool inLeft = leftRect.Contains(e.X, e.Y);
+
+        if (inLeft || inRight)
+        {
+            if ((inLeft && !IsSecondActive()) || (inRight && IsSecondActive()))
+            {
+                SetSecondActive(inLeft);
+                SetRefresh(true);
+                BringVisible();
+            }
+            Diagnostics.ReportHit();
+            return;
+        }
+
+        Diagnostics.ReportMiss();
+    }
+
+    private void OnMouseDown(object sender, MouseEventArgs e)
+    {
+        OnMouseClick(sender, e);
+    }
+
+    private void OnMouseClick(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void OnMouseUp(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void OnKeyPress(object sender, KeyPressEventArgs e)
+    {
+        string value;
+        char currentSign;
+
+        value = IsSecondActive() ? this.minusValue : this.plusValue;
+
+        currentSign = value[0];
+        value = value.Substring(1);
+
+        #region On Number Key
+        if ((e.KeyChar >= '0') && (e.KeyChar <= '9'))
+        {
+            if (e.KeyChar == '0' && value == "0" )
+            {
+                return;
+            }
+
+            if (value.Length >= 7)
+                return;
+
+            if(value == "0")
+            {
+                value = string.Empty;
+            }
+
+            value += e.KeyChar.ToString();
+        }
+        #endregion
+
+        #region On Sign Key
+        else if ((e.KeyChar == '+') || (e.KeyChar == '-'))
+        {
+            if (currentSign == '-' && e.KeyChar == '-')
+            {
+                currentSign = '+';
+            }
+            else
+            {
+                currentSign = e.KeyChar;
+            }
+        }
+        #endregion
+
+        #region On Point Key
+        else if (e.KeyChar == '.')
+        {
+            if (!value.Contains('.'))
+            {
+                value += ".";
+            }
+        }
+        #endregion
+
+        #region On Back Space Key
+        else if (e.KeyChar == 8)
+        {
+            if (value.Length > 1)
+            {
+                value = value.Substring(0, value.Length - 1);
+            }
+            else
+            {
+                value = "0";
+            }
+        }
+        #endregion
+
+        else
+        {
+            return;
+        }
+
+        if (IsSecondActive())
+        {
+            this.minusValue = currentSign.ToString() + value;
+        }
+        else
+        {
+            this.plusValue = currentSign.ToString() + value;
+        }
+
+        SetRefresh(true);
+        (GetHost() as EntryPanel).OnIndexSelected(120, null);
+        BringVisible();
+    }
+
+    private string ChangedValue(double value)
+    {
+        string returnValue = string.Empty;
+        if (value >= 0)
+        {
+            returnValue = "+";
+        }
+
+        returnValue += value.ToString();
+
+        return returnValue;
+    }
+
+    private double ValueConvert(string value)
+    {
+        double returnValue = 0;
+
+        if (value.Length > 0)
+        {
+            if (value[value.Length - 1] == '.')
+            {
+                value += "0";
+            }
+        }
+
+        try
+        {
+            returnValue = Convert.ToDouble(value);
+        }
+        catch { }
+
+        return returnValue;
+    }
+
+    private sealed partial class DrawContext
+    {
+        public Graphics graphics;
+
+        public DrawContext()
+        {
+        }
+    }
+}
+#endregion DateRangeBox

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.Drawing;
+
+/// <summary>
+/// A pop-up list to pick one item.
+/// </summary>
+public sealed class SelectionList : OverlayPanel
+{
+    StringFormat itemFormat; // text format of the items
+    List<TextSettings> items;            // items of the list
+    int selectedIndex;                  // selected item
+    int itemHeight2;               // size of the icons
+    int activeIndex; // index reported to the host
+
+    List<Rectangle> itemBounds = new List<Rectangle>(); // rectangle list of the items
+    List<Rectangle> textBounds = new List<Rectangle>(); // rectangle list of the text
+    List<Rectangle> iconBounds = new List<Rectangle>(); // rectangle list of the icons
+    List<IImage> icons = new List<IImage>();
+
+    /// <summary>
+    /// Initializes a SelectionList.
+    /// </summary>
+    /// <param name="caption">caption</param>
+    /// <param name="list">items of the list</param>
+    /// <param name="index">index reported to the host</param>
+    public SelectionList(string caption, List<TextSettings> list, int index)
+    {
+        ApplyStyle();
+        SetBackColor(Color.White);
+        SetCaption(caption);
+        SetSelectedIndex(6);
+        SetItemHeight(10);
+
+        AddMouseDown(new MouseEventHandler(OnItemMouseDown));
+        AddMouseMove(new MouseEventHandler(OnItemMouseMove));
+        AddClick(new MouseEventHandler(OnItemClick));
+        AddMouseUp(new MouseEventHandler(OnItemMouseUp));
+
+        SetItems(list);
+        SetActiveIndex(index);
+    }
+
+    /// <summary>
+    /// Update elements.
+    /// </summary>
+    private void ApplyStyle()
+    {
+        SetPadding(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPadding());
+        SetItemHeight2(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetIconSize());
+        SetBarHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarHeight());
+        SetBarBrush(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarBrush());
+        SetCornerRadius(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetCornerRadius());
+        SetTopGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetButtonGradient());
+        SetBottomGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPressedGradient());
+        SetContentHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetButtonBar().GetHeight());
+        SetCaptionFont(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionFont());
+        SetCaptionBrush(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionBrush());
+    }
+
+    /// <summary>
+    /// Gets or sets the items.
+    /// </summary>
+    /// <returns>The items.</returns>
+    /// <param name="value">list of items</param>
+    public void SetItems(List<TextSettings> value) { items = value; }
+    public List<TextSettings> GetItems() { return items; }
+
+    /// <summary>
+    /// Gets or sets the index of the selected.
+    /// </summary>
+    /// <returns>The index of the selected.</returns>
+    /// <param name="value">index</param>
+    public void SetSelectedIndex2(int value) { selectedIndex = value; }
+    public int GetSelectedIndex2() { return selectedIndex; }
+
+    public void SetItemHeight2(int value) { itemHeight2 = value; }
+    public int GetItemHeight2() { return itemHeight2; }
+
+    public void SetActiveIndex(int value) { activeIndex = value; }
+    public int GetActiveIndex() { return activeIndex; }
+
+    /// <summary>
+    /// Method that show the Items
+    /// </summary>
+    /// <param name="g">Graphics Interface</param>
+    protected override void OnPaint(Graphics g)
+    {
+        RefreshStyle();
+        LayoutItems();
+        base.OnPaint(g);
+
+        for (int i = 0; i < itemBounds.Count; i++)
+        {
+            if (i == GetSelectedIndex2())
+            {
+                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSelectedItemBrush(), itemBounds[i]);
+            }
+            else
+            {
+                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemBrush(), itemBounds[i]);
+            }
+
+            g.DrawString(GetItems()[i].GetTitle(),
+                         DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemFont(),
+                         DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemTextBrush(),
+                         textBounds[i], itemFormat);
+            GraphicsExtensions.DrawImageInRect(g, icons[i], iconBounds[i]);
+        }
+    }
+
+    /// <summary>
+    /// Reloads the style when the display was recreated.
+    /// </summary>
+    private void RefreshStyle()
+    {
+        if (DisplayManager.NeedsRecreate)
+        {
+            ApplyStyle();
+            SetLaidOut(false);
+        }
+    }
+
+    private void OnItemMouseDown(object sender, MouseEventArgs e)
+    {
+        OnItemMouseMove(sender, e);
+    }
+
+    private void OnItemClick(object sender, MouseEventArgs e)
+    {
+        Accept();
+    }
+
+    /// <summary>
+    /// Selects the item under the pointer.
+    /// </summary>
+    private void OnItemMouseMove(object sender, MouseEventArgs e)
+    {
+        for (int i = 0; i < itemBounds.Count; i++)
+        {
+            if (itemBounds[i].Contains(e.X, e.Y) && i != GetSelectedIndex2())
+            {
+                SetSelectedIndex2(i);
+                Redraw();
+            }
+        }
+    }
+
+    private void OnItemMouseUp(object sender, MouseEventArgs e)
+    {
+        OnItemClick(sender, e);
+    }
+
+    /// <summary>
+    /// Method that computes the list content
+    /// </summary>
+    public void LayoutItems()
+    {
+        if (IsLaidOut())
+        {
+            return;
+        }
+
+        boundsWidth = GetContentHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
+        if (GetItems() != null)
+        {
+            boundsWidth += GetItems().Count *
+                (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing());
+        }
+        boundsTop = GetHost().GetItemView().Height - boundsWidth;
+
+        ControlBounds = GetBounds();
+
+        StringFormat format = new StringFormat();
+        format.Alignment = DisplayManager.Config.GetLocale().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
+        format.LineAlignment = StringAlignment.Center;
+        format.FormatFlags = StringFormatFlags.NoWrap;
+        itemFormat = format;
+        StringFormat captionFormat = new StringFormat();
+        captionFormat.Alignment = StringAlignment.Center;
+        captionFormat.LineAlignment = StringAlignment.Center;
+        captionFormat.FormatFlags = StringFormatFlags.NoWrap;
+        SetCaptionFormat(captionFormat);
+
+        itemBounds.Clear();
+        textBounds.Clear();
+        iconBounds.Clear();
+        icons.Clear();
+
+        int left = boundsLeft + GetPadding();
+        int textLeft = left + GetItemHeight2() + GetPadding() * 2;
+        int iconLeft = left + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
+        int itemWidth = boundsHeight - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
+        int textWidth = itemWidth - (GetItemHeight2() + GetPadding() * 2);
+
+        if (DisplayManager.Config.GetLocale().IsRightToLeft())
+        {
+            textLeft = left;
+            iconLeft += textWidth;
+        }
+
+        for (int i = 0; GetItems() != null && i < GetItems().Count; i++)
+        {
+            int top = boundsTop +
+                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() +
+                GetBarHeight() +
+                (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() +
+                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing()) * i;
+
+            itemBounds.Add(new Rectangle(left, top, itemWidth,
+                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight()));
+
+            textBounds.Add(new Rectangle(textLeft, top, textWidth,
+                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight()));
+
+            top = itemBounds[i].Top + (itemBounds[i].Height - GetItemHeight2()) / 2;
+            icons.Add(AssetCache.GetImage(GetItems()[i].GetSubtitle()));
+            iconBounds.Add(new Rectangle(iconLeft, top, GetItemHeight2(), GetItemHeight2()));
+        }
+        SetLaidOut(true);
+    }
+
+    /// <summary>
+    /// Reports the selected item to the host and hides the list.
+    /// </summary>
+    private void Accept()
+    {
+        if (GetHost() == null)
+        {
+            return;
+        }
+
+        GetHost().OnIndexSelected(GetActiveIndex(), GetSelectedIndex2());
+        Dismiss();
+    }
+}

@@ -1,0 +1,283 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// A panel that slides in over a darkened screen and offers a button bar.
+/// </summary>
+public class OverlayPanel : ControlBase
+{
+    Bitmap snapshot;            // screen image behind the panel
+    bool buttonPressed;
+    Size cornerSize;
+    public Rectangle ControlBounds;
+    bool open;
+    bool animating;
+    bool darkened;
+    int selectedIndex;
+    int itemHeight;
+    int padding;
+    int barHeight;
+    SolidBrush barBrush;
+    int contentHeight;
+    ColorGradient topGradient;
+    ColorGradient bottomGradient;
+    string caption;
+    Font captionFont;
+    SolidBrush captionBrush;
+    StringFormat captionFormat;
+    float darkTransparency;
+
+    /// <summary>
+    /// Initializes an OverlayPanel.
+    /// </summary>
+    public OverlayPanel()
+    {
+        ControlBounds = GetBounds();
+        DarkTransparency = 0f;
+        AddChanged(new EventHandler(OnChanged));
+        AddMouseDown(new MouseEventHandler(OnButtonMouseDown));
+        AddMouseUp(new MouseEventHandler(OnButtonMouseUp));
+        AddMouseMove(new MouseEventHandler(OnButtonMouseMove));
+        AddClick(new MouseEventHandler(OnButtonClick));
+    }
+
+    public void SetOpen(bool value) { open = value; }
+    public bool IsOpen() { return open; }
+
+    public void SetAnimating(bool value) { animating = value; }
+    public bool IsAnimating() { return animating; }
+
+    public void SetDarkened(bool value) { darkened = value; }
+    public bool IsDarkened() { return darkened; }
+
+    public void SetSelectedIndex(int value) { selectedIndex = value; }
+    public int GetSelectedIndex() { return selectedIndex; }
+
+    public void SetItemHeight(int value) { itemHeight = value; }
+    public int GetItemHeight() { return itemHeight; }
+
+    public void SetPadding(int value) { padding = value; }
+    public int GetPadding() { return padding; }
+
+    public void SetBarHeight(int value) { barHeight = value; }
+    public int GetBarHeight() { return barHeight; }
+
+    public void SetBarBrush(SolidBrush value) { barBrush = value; }
+    public SolidBrush GetBarBrush() { return barBrush; }
+
+    public void SetContentHeight(int value) { contentHeight = value; }
+    public int GetContentHeight() { return contentHeight; }
+
+    public void SetTopGradient(ColorGradient value) { topGradient = value; }
+    public ColorGradient GetTopGradient() { return topGradient; }
+
+    public void SetBottomGradient(ColorGradient value) { bottomGradient = value; }
+    public ColorGradient GetBottomGradient() { return bottomGradient; }
+
+    public void SetCornerRadius(int value) { cornerSize = new Size(value, value); }
+    public int GetCornerRadius() { return cornerSize.Width; }
+
+    public void SetCaption(string value) { caption = value; }
+    public string GetCaption() { return caption; }
+
+    public void SetCaptionFont(Font value) { captionFont = value; }
+    public Font GetCaptionFont() { return captionFont; }
+
+    public void SetCaptionBrush(SolidBrush value) { captionBrush = value; }
+    public SolidBrush GetCaptionBrush() { return captionBrush; }
+
+    public void SetCaptionFormat(StringFormat value) { captionFormat = value; }
+    public StringFormat GetCaptionFormat() { return captionFormat; }
+
+    /// <summary>
+    /// Paints the darkened background, the frame and the button bar.
+    /// </summary>
+    /// <param name="g">Graphics Interface</param>
+    protected override void OnPaint(Graphics g)
+    {
+        Rectangle frame;
+        if (IsDarkened() || IsModal())
+        {
+            frame = new Rectangle(boundsLeft, boundsTop, boundsHeight, GetHost().GetItemView().Height);
+            g.DrawImage(snapshot, 0, 0);
+            GraphicsExtensions.DrawFilledBorder(g, Color.Black, Color.Black, GetHost().GetItemView().Bounds, (byte)DarkTransparency);
+            GraphicsExtensions.DrawOutlineWithWidth(g, GetBarBrush().Color, GetBackColor(), frame, cornerSize, GetBarHeight());
+        }
+        int half = GetBarHeight() / 2;
+        Rectangle bar = new Rectangle(boundsLeft, boundsTop + boundsWidth - GetContentHeight(), boundsHeight, GetBarHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        g.FillRectangle(GetBarBrush(), bar);
+        if (buttonPressed)
+        {
+            GraphicsExtensions.FillGradientWithSettings(g, button, GetBottomGradient());
+        }
+        else
+        {
+            GraphicsExtensions.FillGradientWithSettings(g, button, GetTopGradient());
+        }
+        g.DrawString(GetCaption(), GetCaptionFont(), GetCaptionBrush(), button, GetCaptionFormat());
+    }
+
+    /// <summary>
+    /// Gets or sets the location; only the vertical position is set.
+    /// </summary>
+    public Point Location
+    {
+        get { return new Point(boundsLeft, boundsTop); }
+        set { boundsTop = value.Y; }
+    }
+
+    /// <summary>
+    /// Gets or sets the darkness of the background.
+    /// </summary>
+    public float DarkTransparency
+    {
+        get { return darkTransparency; }
+        set { darkTransparency = value; }
+    }
+
+    /// <summary>
+    /// Shows the panel over the given host.
+    /// </summary>
+    /// <param name="host">host of the panel</param>
+    public void Show(ControlHost host)
+    {
+        host.GetItemView().SetOverlay(this);
+        SetHost(host);
+        snapshot = (Bitmap)host.GetItemView().BackBuffer.Clone();
+        boundsLeft = GetPadding();
+        boundsHeight = host.GetItemView().Width - GetPadding() * 2;
+        ControlBounds = host.GetItemView().Bounds;
+        if (IsOpen())
+        {
+            SetDarkened(true);
+            boundsTop = host.GetItemView().Height;
+            GetHost().style.StopAnimations();
+            PointTween slide = new PointTween(this, StringTable.GetString(196017654), new TimeSpan(0, 0, 0, 1, 500));
+            slide.SetStartValue(new Point(boundsLeft, boundsTop - boundsWidth));
+            slide.SetEasing(new ElasticEase());
+            FloatTween fade = new FloatTween(this, StringTable.GetString(196017607), new TimeSpan(0, 0, 0, 1, 500));
+            fade.SetStartValue(100f);
+            fade.SetEasing(new LinearEasing());
+            fade.SetCompleted(OnShowCompleted);
+            GetHost().style.Animate(slide, false);
+            GetHost().style.Animate(fade, true);
+            return;
+        }
+        boundsTop = host.GetItemView().Height - boundsWidth;
+        SetDarkened(true);
+        DarkTransparency = 100f;
+        GetHost().GetItemView().Invalidate();
+        SetDarkened(false);
+        ControlBounds = GetBounds();
+    }
+
+    /// <summary>
+    /// Hides the panel.
+    /// </summary>
+    public void Dismiss()
+    {
+        if (IsAnimating())
+        {
+            return;
+        }
+        if (IsOpen())
+        {
+            SetAnimating(true);
+            GetHost().style.StopAnimations();
+            ControlBounds = GetHost().GetItemView().Bounds;
+            PointTween slide = new PointTween(this, StringTable.GetString(196017654), new TimeSpan(0, 0, 0, 0, 400));
+            slide.SetStartValue(new Point(boundsLeft, GetHost().GetItemView().Height + GetPadding()));
+            slide.SetEasing(new CosineEasing());
+            FloatTween fade = new FloatTween(this, StringTable.GetString(196017607), new TimeSpan(0, 0, 0, 0, 700));
+            fade.SetStartValue(0f);
+            fade.SetEasing(new LinearEasing());
+            fade.SetCompleted(OnDismissCompleted);
+            GetHost().style.Animate(slide, false);
+            GetHost().style.Animate(fade, true);
+            return;
+        }
+        if (snapshot != null)
+        {
+            snapshot.Dispose();
+        }
+        snapshot = null;
+        GetHost().ShowAllItems();
+        GetHost().GetItemView().SetOverlay(null);
+        SetAnimating(false);
+        GetHost().OnIndexSelected(GetItemHeight(), null);
+        GetHost().GetItemView().Invalidate();
+        base.SetHost(null);
+    }
+
+    private void OnChanged(object sender, EventArgs e)
+    {
+        if (GetHost() == null)
+        {
+            return;
+        }
+        GetHost().GetItemView().Invalidate(ControlBounds);
+    }
+
+    private void OnButtonMouseDown(object sender, MouseEventArgs e)
+    {
+        int half = GetBarHeight() / 2;
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        if (button.Contains(e.X, e.Y))
+        {
+            buttonPressed = true;
+            Redraw();
+        }
+    }
+
+    private void OnButtonClick(object sender, MouseEventArgs e)
+    {
+        if (buttonPressed)
+        {
+            Confirm();
+        }
+    }
+
+    private void OnButtonMouseMove(object sender, MouseEventArgs e)
+    {
+        int half = GetBarHeight() / 2;
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        if (!button.Contains(e.X, e.Y) && buttonPressed)
+        {
+            buttonPressed = false;
+            Redraw();
+        }
+    }
+
+    private void OnButtonMouseUp(object sender, MouseEventArgs e)
+    {
+        OnButtonClick(sender, e);
+    }
+
+    private void Confirm()
+    {
+        GetHost().SelectIndex(GetSelectedIndex());
+        Dismiss();
+    }
+
+    private void OnShowCompleted(AnimatedProperty animation)
+    {
+        ControlBounds = GetBounds();
+        SetDarkened(false);
+    }
+
+    private void OnDismissCompleted(AnimatedProperty animation)
+    {
+        if (snapshot != null)
+        {
+            snapshot.Dispose();
+        }
+        snapshot = null;
+        GetHost().ShowAllItems();
+        GetHost().GetItemView().SetOverlay(null);
+        SetAnimating(false);
+        GetHost().GetItemView().Invalidate();
+        base.SetHost(null);
+    }
+}

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+public sealed class MainMenuPage : ControlHost
+{
+    private SoftKeyBar contextmenus_calendarsheetselection;
+
+    private OptionBar contextmenus_calendaroptions;
+
+    private CalendarView contextmenus_calendarpagedays;
+
+    private ChoiceItem contextmenus_calendarpagemodes;
+
+    public MainMenuPage(Control ctr)
+        : base(ctr)
+    {
+    }
+
+    public MainMenuPage(Control ctr, string id)
+        : base(ctr, id)
+    {
+        contextmenus_calendarsheetselection = new SoftKeyBar();
+        MainMenuPage mainMenuPage = this;
+        OptionBar optionBar = new OptionBar();
+        optionBar.HeaderText(CalendarState.CalendarName);
+        optionBar.LeftText(CalendarState.MonthNameText);
+        optionBar.RightText(CalendarState.YearText);
+        optionBar.Items((from item in CalendarState.WeekdayShortNames
+                select item).ToList<string>());
+        optionBar.HighlightSelection(false);
+        mainMenuPage.contextmenus_calendaroptions = optionBar;
+        contextmenus_calendarpagedays = new CalendarView();
+        contextmenus_calendarpagemodes = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+        contextmenus_calendarpagemodes.aks(false);
+        AddItem(contextmenus_calendarsheetselection);
+        AddItem(contextmenus_calendaroptions);
+        AddItem(contextmenus_calendarpagedays);
+        AddItem(contextmenus_calendarpagemodes);
+    }
+
+    public override void OnIndexSelected(int cmdId, object cmdData)
+    {
+        switch (cmdId)
+        {
+            case 0:
+                HandleMenuResult(0);
+                break;
+            case 1:
+                HandleMenuResult(1);
+                break;
+            case 2:
+                HandleMenuResult(2);
+                break;
+            case 9:
+                HandleMenuResult((int)cmdData);
+                break;
+            case 50:
+                if (DisplayManager.Config.ahw().dan())
+                {
+                    ShowNextMonth();
+                }
+                else
+                {
+                    ShowPreviousMonth();
+                }
+                break;
+            case 51:
+                if (DisplayManager.Config.ahw().dan())
+                {
+                    ShowPreviousMonth();
+                }
+                else
+                {
+                    ShowNextMonth();
+                }
+                break;
+            case 54:
+                ShowDayDetails();
+                break;
+            case 52:
+                ShowMainMenu();
+                break;
+            case 55:
+                SelectDay((CalendarView.CalendarCell)cmdData);
+                break;
+            case 10:
+                RefreshControls();
+                break;
+            case 8:
+                OpenMode((int)cmdData);
+                break;
+            case 3:
+            case 4:
+            case 5:
+            case 53:
+                ShowInfo();
+                break;
+            case 6:
+            case 7:
+                break;
+        }
+    }
+
+    private void GoToToday()
+    {
+        if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
+        {
+            PanelManager.SetMode(PanelManager.NavigationTarget.Today);
+        }
+        else
+        {
+            CalendarState.SetDate(DateTime.Now);
+            RefreshControls();
+            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+        }
+    }
+
+    private void ShowNextMonth()
+    {
+        CalendarState.MoveToNextMonth();
+        RefreshControls();
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+    }
+
+    private void ShowPreviousMonth()
+    {
+        CalendarState.MoveToPreviousMonth();
+        RefreshControls();
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+    }
+
+    private void SelectDay(CalendarView.CalendarCell data)
+    {
+        if (data.bhi() == CalendarState.SelectedMonth)
+        {
+            if (data.dbz() == CalendarState.SelectedDay)
+            {
+                ShowDayDetails();
+            }
+            else
+            {
+                CalendarState.SetDateParts(data.bhj(), data.bhi(), data.dbz());
+                contextmenus_calendarpagedays.ly(true);
+            }
+        }
+        else
+        {
+            CalendarState.SetDateParts(data.bhj(), data.bhi(), data.dbz());
+            RefreshControls();
+        }
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+    }
+
+    private void ShowDayDetails()
+    {
+        PanelManager.SetMode(PanelManager.NavigationTarget.DayDetails);
+    }
+
+    private void OpenMode(int modeIndex)
+    {
+        PanelManager.ShowMode(modeIndex);
+    }
+
+    private void ShowMainMenu()
+    {
+        var cmdItems = new List<TextSettings>();
+
+        TextSettings item = new TextSettings();
+        item.SetTitle(DisplayManager.Config.czr().apb().awf());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buk());
+        cmdItems.Add(item);
+
+        item = new TextSettings();
+        item.SetTitle(DisplayManager.Config.czr().apb().awg());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bul());
+        cmdItems.Add(item);
+
+        item = new TextSettings();
+        item.SetTitle(DisplayManager.Config.czr().apb().awh());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        cmdItems.Add(item);
+
+        item = new TextSettings();
+        item.SetTitle(DisplayManager.Config.czr().apb().awi());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buo());
+        cmdItems.Add(item);
+
+        if (DisplayManager.UseDefaults == false)
+        {
+            TextSettings settingsItem = new TextSettings();
+            settingsItem.SetTitle(DisplayManager.Config.czr().dau().azq());
+            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bum());
+            cmdItems.Insert(3, settingsItem);
+        }
+
+        PanelManager.ShowList(DisplayManager.Config.czr().apb().awe(), cmdItems, 0, 9);
+    }
+
+    private void HandleMenuResult(int result)
+    {
+        if (!DisplayManager.UseDefaults)
+        {
+            if (result == 3)
+            {
+                PanelManager.ShowSettingsDialog();
+                return;
+            }
+            if (result == 4)
+            {
+                result = 3;
+            }
+        }
+        switch (result)
+        {
+            case 0:
+                GoToToday();
+                break;
+            case 1:
+                PanelManager.ShowRecordPage();
+                break;
+            case 2:
+                PanelManager.ShowReportPage();
+                break;
+            case 3:
+                Application.Exit();
+                break;
+        }
+    }
+
+    private void ShowInfo()
+    {
+        PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+    }
+
+    public void RefreshControls()
+    {
+        contextmenus_calendaroptions.ly(true);
+        contextmenus_calendarpagedays.ly(true);
+        contextmenus_calendarpagedays.BuildCells();
+        contextmenus_calendaroptions.Items().Clear();
+        contextmenus_calendaroptions.Items().AddRange(CalendarState.WeekdayShortNames);
+        if (DisplayManager.Config.ahw().dan() != DisplayManager.Settings.aiq())
+        {
+            contextmenus_calendaroptions.Items().Reverse();
+        }
+        contextmenus_calendaroptions.HeaderText(CalendarState.CalendarName);
+        contextmenus_calendaroptions.LeftText(CalendarState.MonthNameText);
+        contextmenus_calendaroptions.RightText(CalendarState.YearText);
+    }
+
+    public void RefreshLayout(bool bUpdateOnThread)
+    {
+        if (bUpdateOnThread)
+        {
+            GetLayoutNode().lz(DisplayManager.GetCurrentScreen().deo().btc());
+            GetLayoutNode().ly(DisplayManager.GetCurrentScreen().deo().btd());
+            contextmenus_calendarsheetselection.lz(false);
+            contextmenus_calendarsheetselection.ly(true);
+            contextmenus_calendarsheetselection.lx(DisplayManager.GetCurrentScreen().dep().btp().btw().bwh());
+            contextmenus_calendarsheetselection.lw(DisplayManager.GetCurrentScreen().dep().btp().btw().bwi());
+            contextmenus_calendarsheetselection.lz(DisplayManager.GetCurrentScreen().dep().btp().btw().bwj());
+            contextmenus_calendarsheetselection.ly(DisplayManager.GetCurrentScreen().dep().btp().btw().bwk());
+            contextmenus_calendarsheetselection.Layout();
+            contextmenus_calendaroptions.lz(false);
+            contextmenus_calendaroptions.ly(true);
+            contextmenus_calendaroptions.lx(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc());
+            contextmenus_calendaroptions.lw(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd());
+            contextmenus_calendaroptions.lz(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe());
+            contextmenus_calendaroptions.ly(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf());
+            contextmenus_calendaroptions.UpdateLayout();
+            contextmenus_calendarpagedays.lz(false);
+            contextmenus_calendarpagedays.ly(true);
+            contextmenus_calendarpagedays.lx(DisplayManager.GetCurrentScreen().dep().btp().dfq().bza());
+            contextmenus_calendarpagedays.lw(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb());
+            contextmenus_calendarpagedays.lz(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc());
+            contextmenus_calendarpagedays.ly(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd());
+            contextmenus_calendarpagedays.LayoutGrid();
+            contextmenus_calendarpagemodes.lz(false);
+            contextmenus_calendarpagemodes.ly(true);
+            contextmenus_calendarpagemodes.lx(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq());
+            contextmenus_calendarpagemodes.lw(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr());
+            contextmenus_calendarpagemodes.lz(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs());
+            contextmenus_calendarpagemodes.ly(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp());
+            contextmenus_calendarpagemodes.aks();
+        }
+        RefreshControls();
+    }
+}

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+public sealed class ScrollingPanel : ContentPanel
+{
+    public ScrollingPanel()
+    {
+        int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
+        boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza() + citysearch_titleheight;
+        boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
+        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd() - citysearch_titleheight;
+        SetScrollBars(ScrollBars.Vertical);
+    }
+
+    protected override void __nbd0c4fcac47012733b7b3213(System.Drawing.Graphics gfx)
+    {
+        RefreshIfNeeded();
+        base.__nbd0c4fcac47012733b7b3213(gfx);
+    }
+
+    private void RefreshIfNeeded()
+    {
+        if (DisplayManager.NeedsRecreate)
+        {
+            (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
+            ly(true);
+            lz(false);
+        }
+    }
+}

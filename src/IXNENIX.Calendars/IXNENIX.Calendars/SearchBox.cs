@@ -1,0 +1,413 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Threading;
+using System.IO;
+
+public sealed partial class SearchBox : ControlBase
+{
+    private List<Rectangle> rects = new List<Rectangle>();
+
+    private System.Drawing.StringFormat stringformat_draw_city;
+
+    private Rectangle rect_highlight;
+
+    private Rectangle rect_header;
+
+    private Rectangle rect_content;
+
+    private bool citysearch_isarseching;
+
+    private bool citysearch_stop;
+
+    private int citysearch_progress;
+
+    private string citysearch_text;
+
+    private string citysearch_data1;
+
+    private string citysearch_data2;
+
+    private string citysearch_data3;
+
+    private string citysearch_data4;
+
+    private System.Windows.Forms.Timer citysearch_timer;
+
+    public SearchBox()
+    {
+        ly(MouseMove);
+        ma(MouseDown);
+        lw(MouseUp);
+        mc(MouseDoubleClick);
+        lw(OnKeyPress);
+        int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
+        boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
+        boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
+        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsWidth = citysearch_titleheight;
+        citysearch_text = string.Empty;
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 1000;
+        timer.Enabled = false;
+        citysearch_timer = timer;
+        GetSearchTimer().Tick += citysearch_timer_Tick;
+    }
+
+    public void SetSearchText(string value)
+    {
+        citysearch_text = value;
+    }
+
+    public string GetSearchText()
+    {
+        return citysearch_text;
+    }
+
+    public void SetPressedLabel(string value)
+    {
+        citysearch_data1 = value;
+    }
+
+    public string GetPressedLabel()
+    {
+        return citysearch_data1;
+    }
+
+    public void SetReleasedLabel(string value)
+    {
+        citysearch_data2 = value;
+    }
+
+    public string GetReleasedLabel()
+    {
+        return citysearch_data2;
+    }
+
+    public void SetHoverLabel(string value)
+    {
+        citysearch_data3 = value;
+    }
+
+    public string GetHoverLabel()
+    {
+        return citysearch_data3;
+    }
+
+    protected override void __nbd0c4fcac47012733b7b3213(Graphics gfx)
+    {
+        SearchBox.GraphicsContext context = new SearchBox.GraphicsContext();
+        context.graphics = gfx;
+        if (!ctl())
+        {
+            return;
+        }
+        LayoutBounds();
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().dga(), ctb());
+        GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().dep().dfj().buy().din());
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), rect_content);
+        if (citysearch_progress > 0)
+        {
+            int width = (int)(lz() * citysearch_progress / 100d);
+            Rectangle rectangle = new Rectangle(rect_header.Left, rect_header.Top, width, rect_header.Height);
+            Rectangle rect = new Rectangle(rect_content.Left, rect_content.Top, width, rect_content.Height);
+            GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().dep().dfj().buy().dir());
+            context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), rect);
+        }
+        context.graphics.DrawString(DisplayManager.Config.czr().daw().bal(), DisplayManager.GetCurrentScreen().dep().dfj().buy().dik(), DisplayManager.GetCurrentScreen().dep().dfj().buy().ced(), rect_header, stringformat_draw_city);
+        if (GetSearchText() != string.Empty)
+        {
+            context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().bvv(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cej(), rect_content, stringformat_draw_city);
+        }
+        else
+        {
+            context.graphics.DrawString(DisplayManager.Config.czr().daw().bam(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
+        }
+        rects.ForEach(new Action<Rectangle>(context.um));
+        ly(false);
+    }
+
+    public void LayoutBounds()
+    {
+        if (ctm())
+        {
+            return;
+        }
+        SearchBox searchBox = this;
+        StringFormat stringFormat = new StringFormat();
+        stringFormat.Alignment = StringAlignment.Center;
+        stringFormat.FormatFlags = StringFormatFlags.NoWrap;
+        stringFormat.LineAlignment = StringAlignment.Center;
+        searchBox.stringformat_draw_city = stringFormat;
+        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp());
+        rect_header = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
+        rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsHeight, rect_highlight.Height - rect_header.Height);
+        rects.Clear();
+        int num = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
+        rects.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, num));
+        rects.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - num, boundsHeight, num));
+        lz(true);
+    }
+
+    private void MouseDown(object sender, MouseEventArgs e)
+    {
+        bool flag2 = rect_highlight.Contains(e.X, e.Y);
+        if (flag2)
+        {
+            Diagnostics.bcc();
+            return;
+        }
+        Diagnostics.bcd();
+    }
+
+    private void MouseMove(object sender, MouseEventArgs e)
+    {
+        MouseUp(sender, e);
+    }
+
+    private void MouseUp(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void MouseDoubleClick(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void OnKeyPress(object sender, KeyPressEventArgs e)
+    {
+        if (GetSearchText().Length > 25)
+        {
+            return;
+        }
+        if (GetSearchText().Length == 0 && (int)e.KeyChar == 8)
+        {
+            return;
+        }
+        if (GetSearchText().Length == 0 && e.KeyChar == ' ')
+        {
+            return;
+        }
+        if (GetSearchText().Length > 0 && e.KeyChar == ' ' && GetSearchText()[GetSearchText().Length - 1] == ' ')
+        {
+            return;
+        }
+        if (e.KeyChar == '\r')
+        {
+            StopSearch();
+            return;
+        }
+        if ((int)e.KeyChar == 8)
+        {
+            SetSearchText(GetSearchText().Substring(0, GetSearchText().Length - 1));
+        }
+        else if ((int)e.KeyChar == 27)
+        {
+            SetSearchText(string.Empty);
+        }
+        else
+        {
+            SetSearchText(GetSearchText() + e.KeyChar);
+        }
+        GetSearchTimer().Enabled = false;
+        ly(true);
+        lw();
+        if (GetSearchText().Length == 0)
+        {
+            citysearch_timer_Tick(this, new EventArgs());
+            return;
+        }
+        GetSearchTimer().Enabled = true;
+    }
+
+    public void SetSearchTimer(System.Windows.Forms.Timer value)
+    {
+        citysearch_timer = value;
+    }
+
+    public System.Windows.Forms.Timer GetSearchTimer()
+    {
+        return citysearch_timer;
+    }
+
+    private void citysearch_timer_Tick(object sender, EventArgs e)
+    {
+        GetSearchTimer().Enabled = false;
+        StopSearch();
+        (cti() as EntryPanel).entries.Clear();
+        (cti() as EntryPanel).RefreshEntries(1);
+        InvalidateOwner();
+        var citysearchthread = new System.Threading.Thread(SearchFile);
+        citysearchthread.Priority = System.Threading.ThreadPriority.BelowNormal;
+        citysearchthread.Start();
+    }
+
+    public void SearchFile()
+    {
+        citysearch_isarseching = true;
+        try
+        {
+            citysearch_progress = 0;
+            if (GetSearchText() != string.Empty)
+            {
+                string lower = GetSearchText().ToLower();
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zipStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(AssetCache.GetAppDirectory() + StringTable.cqw(196000940))))
+                {
+                    zipStream.Password = StringTable.cqw(196000908);
+                    ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
+                    while ((entry = zipStream.GetNextEntry()) != null)
+                    {
+                        string FileName = System.IO.Path.GetFileName(entry.Name);
+                        if (!(FileName != StringTable.cqw(196013407)))
+                        {
+                            // open file from the ZIP-package
+                            using (System.IO.StreamReader sr = new System.IO.StreamReader(zipStream))
+                            {
+                                // stop searching?
+                                if (citysearch_stop)
+                                {
+                                    break;
+                                }
+
+                                // read lines
+                                string line = string.Empty;
+                                double currentBytes = 0;
+                                double maxBytes = zipStream.Length;
+                                while ((line = sr.ReadLine()) != null)
+                                {
+                                    // stop searching?
+                                    if (citysearch_stop)
+                                    {
+                                        break;
+                                    }
+
+                                    // count bytes
+                                    currentBytes += (line.Length + 2) * 2; // characters + \r\n
+
+                                    // show progress
+                                    double percentage = currentBytes / maxBytes;
+                                    int percent = (int)(percentage * 100) + 1;
+                                    if (percent > 100)
+                                    {
+                                        percent = 100;
+                                    }
+                                    if (citysearch_progress != percent)
+                                    {
+                                        citysearch_progress = percent;
+                                        ly(true);
+                                        InvalidateOwner();
+                                    }
+
+                                    // handle line
+                                    string[] data = line.Split(',');
+                                    if (data[2].ToLower().Contains(lower))
+                                    {
+                                        // found
+                                        EntryRecord record = new EntryRecord();
+                                        record.SetCategory(data[0]);
+                                        record.SetTitle(data[1]);
+                                        record.SetIdentifier(data[2]);
+                                        record.SetEndValue(ParseDouble(data[3]));
+                                        record.SetStartValue(ParseDouble(data[4]));
+                                        record.SetDuration(ParseTime(data[5]));
+                                        (cti() as EntryPanel).entries.Add(record);
+                                        (cti() as EntryPanel).RefreshSelection();
+                                        InvalidateOwner();
+                                        // stop searching?
+                                        if ((cti() as EntryPanel).entries.Count >= 50)
+                                        {
+                                            break;
+                                        }
+                                    }
+                                } // while
+                                break;
+                            } // using
+                        }
+                    } // while
+                } // ziped file
+            } // text found for search
+        }
+        catch
+        {
+        }
+
+        (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
+        citysearch_progress = 0;
+        citysearch_isarseching = false;
+        citysearch_stop = false;
+        ly(true);
+        InvalidateOwner();
+    }
+
+    public void StopSearch()
+    {
+        int counter = 0; ;
+        while (citysearch_isarseching)
+        {
+            counter++;
+            citysearch_stop = true;
+            System.Threading.Thread.Sleep(100);
+            if (counter > 1000)
+            {
+                return;
+            }
+        }
+
+        citysearch_progress = 0;
+        InvalidateOwner();
+    }
+
+    private void InvalidateOwner()
+    {
+        if ((cti() as EntryPanel).GetItemView().InvokeRequired)
+        {
+            (cti() as EntryPanel).GetItemView().Invoke(new Action(RepaintPage));
+            return;
+        }
+
+        (cti() as EntryPanel).GetItemView().Invalidate();
+    }
+
+    private TimeSpan ParseTime(string value)
+    {
+        TimeSpan value2 = new TimeSpan();
+        try
+        {
+            string[] array = value.Split(':');
+            if (array.Length == 2)
+            {
+                value2 = new TimeSpan(Convert.ToInt32(array[0]), Convert.ToInt32(array[1]), 0);
+            }
+        }
+        catch
+        {
+        }
+
+        return value2;
+    }
+
+    private double ParseDouble(string value)
+    {
+        double num = 0.0;
+        try
+        {
+            num = Convert.ToDouble(value);
+        }
+        catch
+        {
+        }
+
+        return num;
+    }
+
+    private void RepaintPage()
+    {
+        InvalidateOwner();
+    }
+
+    private sealed partial class GraphicsContext
+    {
+        public Graphics graphics;
+    }
+}

@@ -1,0 +1,937 @@
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+
+#region ImageTransition
+public abstract class ImageTransition
+{
+    private EventHandler<TransitionEventArgs> completed;
+    private Graphics targetGraphics;
+    private ControlBase fromView;
+    private ControlBase toView;
+    private Bitmap fromBitmap;
+    private Bitmap toBitmap;
+    private TimeSpan duration;
+    private IFloatTransform easing;
+    private bool running;
+    private Color backgroundColor;
+    private bool cancelled;
+    private string transitionName = string.Empty;
+
+    protected abstract void RenderCore(Graphics graphics, Bitmap possibleBuffer, Bitmap oldFrame, Bitmap newFrame, Point adjustDestination, Brush backgroundBrush, float easing);
+
+    public ImageTransition()
+    {
+        SetBackgroundColor(Color.White);
+        SetRunning(false);
+        SetCancelled(false);
+    }
+
+    public ControlBase GetFromView()              { return fromView;        }
+    public void SetFromView(ControlBase view)     { fromView = view;        }
+    public ControlBase GetToView()                { return toView;          }
+    public void SetToView(ControlBase view)       { toView = view;          }
+    public void SetFromBitmap(Bitmap bitmap)      { fromBitmap = bitmap;    }
+    public Bitmap GetFromBitmap()                 { return fromBitmap;      }
+    public void SetToBitmap(Bitmap bitmap)        { toBitmap = bitmap;      }
+    public Bitmap GetToBitmap()                   { return toBitmap;        }
+    public TimeSpan GetDuration()                 { return duration;        }
+    public void SetDuration(TimeSpan value)       { duration = value;       }
+    public IFloatTransform GetEasing()            { return easing;          }
+    public void SetEasing(IFloatTransform value)  { easing = value;         }
+    public void SetRunning(bool value)            { running = value;        }
+    public bool IsRunning()                       { return running;         }
+    private Color GetBackgroundColor()            { return backgroundColor; }
+    private void SetBackgroundColor(Color value)  { backgroundColor = value; }
+    private void SetCancelled(bool value)         { cancelled = value;      }
+    private bool IsCancelled()                    { return cancelled;       }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddCompleted(EventHandler<TransitionEventArgs> handler)
+    {
+        completed += handler;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveCompleted(EventHandler<TransitionEventArgs> handler)
+    {
+        completed -= handler;
+    }
+
+    public void Start(Graphics graphics, string name)
+    {
+        Thread thread = new Thread(new ThreadStart(RunOnThread));
+        targetGraphics = graphics;
+        transitionName = name;
+        thread.Start();
+    }
+
+    public void RunOnThread()
+    {
+        DrawTransition(targetGraphics);
+        if (completed != null)
+            completed(this, new TransitionEventArgs(transitionName));
+    }
+
+    public void DrawTransition(Graphics graphics)
+    {
+        SetRunning(true);
+
+        Bitmap oldFrame;
+        Graphics oldGraphics;
+        if (GetToBitmap() == null)
+        {
+            oldFrame = new Bitmap(GetToView().lz(), GetToView().ly());
+            oldGraphics = Graphics.FromImage(oldFrame);
+            oldGraphics.Clear(GetBackgroundColor());
+            GetToView().lw(oldGraphics);
+        }
+        else
+        {
+            oldFrame = GetToBitmap();
+            oldGraphics = Graphics.FromImage(oldFrame);
+        }
+
+        Bitmap newFrame;
+        Graphics newGraphics;
+        if (GetFromBitmap() == null)
+        {
+            newFrame = new Bitmap(GetFromView().lz(), GetFromView().ly());
+            newGraphics = Graphics.FromImage(newFrame);
+            newGraphics.Clear(GetBackgroundColor());
+            GetFromView().lw(newGraphics);
+        }
+        else
+        {
+            newFrame = GetFromBitmap();
+            newGraphics = Graphics.FromImage(newFrame);
+        }
+
+        Bitmap buffer = new Bitmap(newFrame.Width, newFrame.Height);
+        using (Graphics bufferGraphics = Graphics.FromImage(buffer))
+        {
+            bool finished = false;
+            long start = Environment.TickCount;
+            Point destination = Point.Empty;
+            Brush backgroundBrush = new SolidBrush(GetBackgroundColor());
+
+            while (!finished)
+            {
+                float progress = Math.Min((float)(Environment.TickCount - start) / (float)(GetDuration().Ticks / 10000L), 1f);
+                if (IsCancelled())
+                    progress = 1f;
+                finished = progress == 1f;
+
+                float eased;
+                if (GetEasing() == null)
+                    eased = progress;
+                else
+                    eased = GetEasing().Transform(progress);
+
+                RenderCore(bufferGraphics, buffer, oldFrame, newFrame, destination, backgroundBrush, eased);
+                graphics.DrawImage(buffer, 0, 0);
+            }
+
+            backgroundBrush.Dispose();
+        }
+
+        newGraphics.Dispose();
+        newFrame.Dispose();
+        oldGraphics.Dispose();
+        oldFrame.Dispose();
+        buffer.Dispose();
+        SetRunning(false);
+    }
+
+    public void Cancel()
+    {
+        SetCancelled(true);
+    }
+}
+#endregion
+
+#region ZoomTransition
+public sealed class ZoomTransition : ImageTransition
+{
+    public ZoomTransition() { }
+
+    protected override void RenderCore(Graphics graphics, Bitmap possibleBuffer, Bitmap oldFrame, Bitmap newFrame, Point adjustDestination, Brush backgroundBrush, float easing)
+    {
+
+        float ieasing = 1 - easing;
+        graphics.DrawImage(oldFrame, 0, 0);       
+        graphics.DrawImage(newFrame, new Rectangle((int)(((float)newFrame.Width * (1 - ieasing) / 2)), (int)(((float)newFrame.Height * (1 - ieasing) / 2)), (int)((float)newFrame.Width * ieasing), (int)((float)newFrame.Height * ieasing)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
+    }
+}
+#endregion 
+
+#region DmsAngle
+public sealed class DmsAngle
+{
+    private uint degrees;
+    private bool isPositive;
+    private uint minutes;
+    private double seconds;
+
+    public DmsAngle(double value)
+    {
+        isPositive = value > 0;
+        degrees = (uint)Math.Abs(value);
+        double fraction = (Math.Abs(value) - Math.Abs((double)degrees)) * 60;
+        minutes = (uint)fraction;
+        seconds = (fraction - minutes) * 60;
+    }
+
+    public DmsAngle(bool isPositive, uint degrees, uint minutes, double seconds)
+    {
+        this.isPositive = isPositive;
+        this.degrees = degrees;
+        this.minutes = minutes;
+        this.seconds = seconds;
+    }
+
+    public double ToDecimalDegrees()
+    {
+        double result = degrees + minutes / 60d + seconds / 3600d;
+        if (!isPositive)
+            return result * -1;
+        return result;
+    }
+
+    public override string ToString()
+    {
+        return string.Concat(new object[]
+        {
+            degrees,
+            StringTable.cqw(196001075),
+            minutes,
+            StringTable.cqw(196001034),
+            seconds,
+            StringTable.cqw(196001029)
+        });
+    }
+
+    public uint GetDegrees()   { return degrees;    }
+    public bool IsPositive()   { return isPositive; }
+    public uint GetMinutes()   { return minutes;    }
+    public double GetSeconds() { return seconds;    }
+}
+#endregion
+
+#region GeoPoint
+public sealed class GeoPoint
+{
+    private double latitude;
+    private double longitude;
+
+    public GeoPoint() 
+    {
+    }
+
+    public bool IsEqualTo(GeoPoint obj)
+    {
+        // If parameter is null return false.
+        if (obj == null)
+        {
+            return false;
+        }
+
+        if (GetType() != obj.GetType())
+        {
+            return false;
+        }
+
+        // Return true if the fields match:
+        GeoPoint p = obj;
+
+        double a = GetLatitude();
+        if (!a.Equals(p.GetLatitude()))
+            return false;
+        return GetLongitude().Equals(obj.GetLongitude());
+    }
+
+    public override bool Equals(object obj)
+    {
+        return obj is GeoPoint && IsEqualTo((GeoPoint)obj);
+    }
+
+    public override int GetHashCode()
+    {
+        double a = GetLatitude();
+        return a.GetHashCode() ^ GetLongitude().GetHashCode();
+    }
+
+    public static bool operator ==(GeoPoint a, GeoPoint b)
+    {
+        // If both are null, or both are same instance, return true.
+        if (System.Object.ReferenceEquals(a, null))
+        {
+            return System.Object.ReferenceEquals(b, null);
+        }
+        if (System.Object.ReferenceEquals(b, null))
+        {
+            return false;
+        }
+
+        // Return true if the fields match:
+        if (a.GetType() != b.GetType())
+        {
+            return false;
+        }
+
+        return a.IsEqualTo(b);
+    }
+
+    public static bool operator !=(GeoPoint a, GeoPoint b)
+    {
+        return !(a == b);
+    }
+
+    public static GeoPoint CreateZero()
+    {
+        GeoPoint x;
+        GeoPoint geoPoint = new GeoPoint();
+        geoPoint.SetLatitude(0);
+        geoPoint.SetLongitude(0);
+        x = geoPoint;
+        return x;
+    }
+
+    public double GetLatitude()              { return latitude;  }
+    public void SetLatitude(double value)    { latitude = value; }
+    public double GetLongitude()             { return longitude; }
+    public void SetLongitude(double value)   { longitude = value; }
+}
+#endregion 
+
+#region CosineEasing
+public sealed class CosineEasing : IFloatTransform
+{
+    public CosineEasing()
+    {
+    }
+
+    public float Transform(float value)
+    {
+        float result;
+        if (value < 0.5f)
+            result = 0.5f - (float)Math.Cos(value * Math.PI) * 0.5f;
+        else
+            result = (float)Math.Cos(value * Math.PI) * -0.5f + 0.5f;
+        return result;
+    }
+}
+#endregion
+
+#region DateRange
+public sealed class DateRange
+{
+    public double Weight;
+    public Declination Origin;
+    public SignedCoordinate Marker;
+    public MoonPhase Label;
+    public DateTime RecordedAt;
+    public int Count;
+    public ZodiacSign Tag;
+    public DateBound LowerBound = new DateBound();
+    public DateBound UpperBound = new DateBound();
+
+    public DateRange()
+    {
+    }
+
+    public string GetLowerBoundText()
+    {
+        string text = StringTable.cqw(196001053);
+        if (LowerBound.ait && UpperBound.ait)
+        {
+            if (LowerBound.aiv <= UpperBound.aiv)
+                text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+            else
+                text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+        }
+        else
+        {
+            text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+        }
+        return text;
+    }
+
+    public string GetUpperBoundText()
+    {
+        string text = StringTable.cqw(196001053);
+        if (LowerBound.ait && UpperBound.ait)
+        {
+            if (LowerBound.aiv <= UpperBound.aiv)
+                text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+            else
+                text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+        }
+        else
+        {
+            text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+        }
+        return text;
+    }
+
+    public string GetMidpointText()
+    {
+        string text = StringTable.cqw(196001053);
+        if (LowerBound.ait && UpperBound.ait)
+        {
+            long ticks = (LowerBound.aiv.Ticks + UpperBound.aiv.Ticks) / 2L;
+            text = new DateTime(ticks).ToString(StringTable.cqw(196018058));
+        }
+        else if (!LowerBound.ait && !UpperBound.ait)
+        {
+            text = UpperBound.aiu;
+        }
+        return text;
+    }
+}
+#endregion
+
+#region TitleCell
+public sealed class TitleCell : ControlBase
+{
+    private Rectangle iconRect;
+    private Rectangle secondaryRect;
+    private Rectangle primaryRect;
+    private Rectangle accentRect;
+    private Rectangle backgroundRect;
+    private StringFormat stringf;
+    private bool alignright;
+    private int minimumwidth;
+    private int accentthickness;
+    private Brush accentbrush;
+    private Brush backgroundbrush;
+    private string primarytext;
+    private string secondarytext;
+    private Brush primarybrush;
+    private Brush secondarybrush;
+    private int rowpadding;
+    private Font primaryfont;
+    private Font secondaryfont;
+    private Bitmap icon;
+    private int iconheight;
+    private int iconwidth;
+    private int iconleftmargin;
+    private int rightmargin;
+    private int actionindex;
+    private object actiontag;
+
+    public TitleCell()
+    {
+        SetActionIndex(-1);
+        SetActionTag(null);
+
+        lw(new EventHandler(container_DoubleClick));
+    }
+
+    public void SetRightAligned           (bool align)      { alignright = align;          }
+    public bool IsRightAligned            ()                { return alignright;           }
+    public void SetMinimumWidth           (int width)       { minimumwidth = width;        }
+    public int GetMinimumWidth            ()                { return minimumwidth;         }
+    public void SetAccentThickness        (int thickness)   { accentthickness = thickness; }
+    public int GetAccentThickness         ()                { return accentthickness;      }
+    public void SetAccentBrush            (Brush brush)     { accentbrush = brush;         }
+    public Brush GetAccentBrush           ()                { return accentbrush;          }
+    public void SetBackgroundBrush        (Brush brush)     { backgroundbrush = brush;     }
+    public Brush GetBackgroundBrush       ()                { return backgroundbrush;      }
+    public void SetPrimaryText            (string text)     { primarytext = text;          }
+    public string GetPrimaryText          ()                { return primarytext;          }
+    public void SetSecondaryText          (string text)     { secondarytext = text;        }
+    public string GetSecondaryText        ()                { return secondarytext;        }
+    public void SetPrimaryTextBrush       (Brush brush)     { primarybrush = brush;        }
+    public Brush GetPrimaryTextBrush      ()                { return primarybrush;         }
+    public void SetSecondaryTextBrush     (Brush brush)     { secondarybrush = brush;      }
+    public Brush GetSecondaryTextBrush    ()                { return secondarybrush;       }
+    public void SetRowPadding             (int padding)     { rowpadding = padding;        }
+    public int GetRowPadding              ()                { return rowpadding;           }
+    public void SetPrimaryFont            (Font font)       { primaryfont = font;          }
+    public Font GetPrimaryFont            ()                { return primaryfont;          }
+    public void SetSecondaryFont          (Font font)       { secondaryfont = font;        }
+    public Font GetSecondaryFont          ()                { return secondaryfont;        }
+    public void SetIcon                   (Bitmap image)    { icon = image;                }
+    public Bitmap GetIcon                 ()                { return icon;                 }
+    public void SetIconHeight             (int height)      { iconheight = height;         }
+    public int GetIconHeight              ()                { return iconheight;           }
+    public void SetIconWidth              (int width)       { iconwidth = width;           }
+    public int GetIconWidth               ()                { return iconwidth;            }
+    public void SetIconLeftMargin         (int margin)      { iconleftmargin = margin;     }
+    public int GetIconLeftMargin          ()                { return iconleftmargin;       }
+    public void SetRightMargin            (int margin)      { rightmargin = margin;        }
+    public int GetRightMargin             ()                { return rightmargin;          }
+    public void SetActionIndex            (int index)       { actionindex = index;         }
+    public int GetActionIndex             ()                { return actionindex;          }
+    public void SetActionTag              (object mtag)     { actiontag = mtag;            }
+    public object GetActionTag            ()                { return actiontag;            }
+
+    protected override void __nbd0c4fcac47012733b7b3213 (Graphics graphics)
+    {
+        if(        !ctl       () )
+            return;
+
+        LoadSettings                    ();
+
+        graphics.FillRectangle          ( GetBackgroundBrush(), backgroundRect );
+        graphics.DrawImage              ( GetIcon(), iconRect.Left, iconRect.Top );
+        graphics.DrawString             ( GetPrimaryText (), GetPrimaryFont (), GetPrimaryTextBrush (), primaryRect, stringf );
+        graphics.DrawString             ( GetSecondaryText (), GetSecondaryFont (), GetSecondaryTextBrush (), secondaryRect, stringf );
+        graphics.FillRectangle          ( GetAccentBrush (), accentRect );
+
+        ly                             ( false );
+    }
+
+    private void LoadSettings ()
+    {
+        ly                       (DisplayManager.GetCurrentScreen().dep().btp().dfs().cap());
+        SetAccentThickness       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhg());
+        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().dep().btp().dfs().dhc());
+        SetPrimaryFont           (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhk());
+        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhl());
+        SetRowPadding            (DisplayManager.GetCurrentScreen().dep().btp().dfs().can());
+        SetRightMargin           (DisplayManager.GetCurrentScreen().dep().btp().dfs().cal());
+        SetSecondaryFont         (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhr());
+        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhp());
+        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().dep().btp().dfs().cak());
+        SetIconWidth             (DisplayManager.GetCurrentScreen().dep().btp().dfs().caj());
+        SetIconHeight            (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj());
+        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().dep().btp().dfs().dhh());
+        SetRightAligned          (DisplayManager.Config.ahw().dan());
+    
+        int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
+        accentRect = new Rectangle(boundsLeft, boundsTop + boundsWidth - GetAccentThickness(), boundsHeight, GetAccentThickness());
+        
+        if (!IsRightAligned())
+        {
+            if (!ctm())
+            {
+                stringf = new StringFormat();
+                stringf.Alignment     = StringAlignment.Near;
+                stringf.LineAlignment = StringAlignment.Center;
+                stringf.FormatFlags   = StringFormatFlags.NoWrap;
+            }
+            iconRect          = new Rectangle(boundsLeft + GetIconLeftMargin(), 
+                                        boundsTop + (boundsWidth - GetIconWidth() - GetAccentThickness()) / 2,
+                                        GetIconWidth(), 
+                                        GetIconHeight());
+            secondaryRect     = new Rectangle(boundsLeft + iconArea, boundsTop, boundsHeight - iconArea - GetRightMargin(), boundsWidth / 2);
+            primaryRect       = new Rectangle(boundsLeft + iconArea, boundsTop + boundsWidth / 4, boundsHeight - iconArea - GetRightMargin(), boundsWidth - boundsWidth / 4);
+            backgroundRect    = new Rectangle(boundsLeft, boundsTop, iconArea - GetRightMargin(), boundsWidth);
+        }
+        else
+        {
+            if (!ctm())
+            {
+               stringf = new StringFormat();
+               stringf.Alignment     = StringAlignment.Far;
+               stringf.LineAlignment = StringAlignment.Center;
+               stringf.FormatFlags   = StringFormatFlags.NoWrap;
+            }
+            
+            iconRect          = new Rectangle(boundsLeft + boundsHeight - GetIconLeftMargin() - GetIconHeight(),
+                                        boundsTop + (boundsWidth - GetIconWidth() - GetAccentThickness()) / 2,
+                                        GetIconWidth(), 
+                                        GetIconHeight());
+            secondaryRect     = new Rectangle(boundsLeft + GetRightMargin(), boundsTop, boundsHeight - iconArea - GetRightMargin(), boundsWidth / 2);
+            primaryRect       = new Rectangle(boundsLeft + GetRightMargin(), boundsTop + boundsWidth / 4, boundsHeight - iconArea - GetRightMargin(), boundsWidth - boundsWidth / 4);
+            backgroundRect    = new Rectangle(boundsLeft + boundsHeight - iconArea + GetRightMargin(), boundsTop, iconArea - GetRightMargin(), boundsWidth);
+        }
+        
+        lz             (true);
+    }
+
+    private void container_DoubleClick(object sender, EventArgs e)
+    {
+       if (GetActionIndex() != -1)
+           cti().OnIndexSelected(GetActionIndex(), GetActionTag());
+    }
+}
+#endregion 
+
+#region TextCell
+public sealed class TextCell : ControlBase
+{
+    private Rectangle textrect;
+    private Rectangle rectangle;
+    private StringFormat stringf;
+    private bool alignleft;
+    private int maxlines;
+    private string text;
+    private Font font;
+    private Brush textbrush;
+    private int padding;
+    private Brush backgroundbrush;
+    private bool highlighted;
+
+    public TextCell()
+    {
+        SetHighlighted                 (false);
+    }
+
+    public void SetLeftAligned            (bool align)       { alignleft = align;         }
+    public bool IsLeftAligned             ()                 { return alignleft;          }
+    public void SetMaxLines               (int lines)        { maxlines = lines;          }
+    public int GetMaxLines                ()                 { return maxlines;           }
+    public void SetText                   (string value)     { text = value;              }
+    public string GetText                 ()                 { return text;               }
+    public void SetFont                   (Font value)       { font = value;              }
+    public Font GetFont                   ()                 { return font;               }
+    public void SetTextBrush              (Brush brush)      { textbrush = brush;         }
+    public Brush GetTextBrush             ()                 { return textbrush;          }
+    public void SetPadding                (int value)        { padding = value;           }
+    public int GetPadding                 ()                 { return padding;            }
+    public void SetBackgroundBrush        (Brush brush)      { backgroundbrush = brush;   }
+    public Brush GetBackgroundBrush       ()                 { return backgroundbrush;    }
+    public void SetHighlighted            (bool value)       { highlighted = value;       }
+    public bool IsHighlighted             ()                 { return highlighted;        }
+
+    protected override void __nbd0c4fcac47012733b7b3213 (Graphics graphics)
+    {
+        if(     !ctl         () )
+            return;
+
+        LoadSettings                                                     ();
+
+        graphics.FillRectangle                                           ( GetBackgroundBrush(), rectangle );
+        graphics.DrawString                                              ( GetText(), GetFont(), GetTextBrush(), textrect, stringf );
+
+        ly                                                               ( false );
+    }
+
+    private void LoadSettings ()
+    {
+        ly                       (DisplayManager.GetCurrentScreen().dep().btp().dfs().cag());
+        SetTextBrush             (!IsHighlighted()
+                                  ? DisplayManager.GetCurrentScreen().dep().btp().dfs().dha()
+                                  : DisplayManager.GetCurrentScreen().dep().btp().dfs().cah());
+        SetFont                  (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhb());
+        SetPadding               (DisplayManager.GetCurrentScreen().dep().btp().dfs().cal());
+        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhf());
+        SetLeftAligned           (DisplayManager.Config.ahw().dan());
+
+        textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsHeight - GetPadding() * 2, boundsWidth);
+        rectangle         = new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth);
+
+        if (!ctm())
+        {
+            stringf = new StringFormat();
+            stringf.Alignment     = IsLeftAligned() ? StringAlignment.Near : StringAlignment.Far;
+            stringf.LineAlignment = StringAlignment.Center;
+            stringf.FormatFlags   = StringFormatFlags.NoWrap;
+        }
+        
+        lz   (true);
+    }
+}
+#endregion 
+
+#region NativeBlender
+public sealed class NativeBlender
+{
+    [DllImport("coredll.dll", EntryPoint = "AlphaBlend")]
+    public static extern int AlphaBlend(IntPtr hdcDest, int xDest, int yDest, int widthDest, int heightDest, IntPtr hdcSrc, int xSrc, int ySrc, int widthSrc, int heightSrc, ByteQuad blendFunction);
+
+    [DllImport("coredll.dll", EntryPoint = "BitBlt")]
+    public static extern bool BitBlt(IntPtr hdcDest, int xDest, int yDest, int width, int height, IntPtr hdcSrc, int xSrc, int ySrc, RasterOperation rop);
+
+    public NativeBlender()
+    {
+    }
+
+    public static void DrawWithAlpha(Graphics graphics, Bitmap bitmap, byte alpha, int x, int y)
+    {
+        using (Graphics source = Graphics.FromImage(bitmap))
+        {
+            IntPtr targetHdc = graphics.GetHdc();
+            IntPtr sourceHdc = source.GetHdc();
+            ByteQuad blend = default(ByteQuad);
+            blend.Red = 0;
+            blend.Green = 0;
+            blend.Blue = alpha;
+            blend.Alpha = 0;
+            AlphaBlend(targetHdc, x, y, bitmap.Width, bitmap.Height, sourceHdc, 0, 0, bitmap.Width, bitmap.Height, blend);
+            graphics.ReleaseHdc(targetHdc);
+            source.ReleaseHdc(sourceHdc);
+        }
+    }
+}
+#endregion
+
+#region DateHeader
+public sealed class DateHeader : ControlBase
+{
+    private Rectangle rectangle;
+    private Rectangle textr;
+    private Rectangle monthr;
+    private Rectangle dayr;
+    private StringFormat monthf;
+    private StringFormat yearf;
+    private StringFormat stringf;
+    private bool validate;
+
+    public DateHeader()
+    {
+        ly(new MouseEventHandler(Header_MouseDown));
+        ma(new MouseEventHandler(Header_Activated));
+        lw(new MouseEventHandler(Header_MouseMove));
+        mc(new MouseEventHandler(Header_MouseOther));
+
+        boundsTop    = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
+        boundsLeft   = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
+        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsWidth  = DisplayManager.GetCurrentScreen().dep().dfk().buv().ccd();
+    }
+
+    public DateHeader(ControlHost host) : base(host)
+    {
+    }
+
+    protected override void __nbd0c4fcac47012733b7b3213(Graphics graphics)
+    {
+        if(!ctl())
+            return;
+        
+        RefreshLayout();
+
+        if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
+        {
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), ctb());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dhx());
+        }
+        else
+        {
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), ctb());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dia());
+        }
+        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().dij(), rectangle);
+        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textr, monthf);
+        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textr, yearf);
+        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthr, monthf);
+        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthr, yearf);
+        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().dif(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dig(), dayr, stringf);
+
+        ly  (false);
+    }
+
+    private void Header_Activated(object sender, MouseEventArgs e)
+    {
+        OpenDayView();
+    }
+
+    private void Header_MouseDown(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void Header_MouseMove(object sender, MouseEventArgs e)
+    {
+    }
+
+    private void Header_MouseOther(object sender, MouseEventArgs e)
+    {
+    }
+
+    public void RefreshLayout()
+    {
+        if (ctm() && validate == DisplayManager.Config.ahw().dan())
+            return;
+        validate = DisplayManager.Config.ahw().dan();
+
+        int offset = boundsWidth - DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz();
+        rectangle = new Rectangle(boundsLeft, boundsTop + offset, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
+
+        stringf                     = new StringFormat();
+        stringf.Alignment            = StringAlignment.Center;
+        stringf.FormatFlags         = StringFormatFlags.NoWrap;
+        stringf.LineAlignment        = StringAlignment.Center;
+
+        yearf                       = new StringFormat();
+        yearf.Alignment              = !DisplayManager.Config.ahw().dan() ? StringAlignment.Far : StringAlignment.Near;
+        yearf.FormatFlags           = StringFormatFlags.NoClip;
+        yearf.LineAlignment          = StringAlignment.Center;
+
+        monthf                      = new StringFormat();
+        monthf.Alignment             = !DisplayManager.Config.ahw().dan() ? StringAlignment.Near : StringAlignment.Far;
+        monthf.FormatFlags          = StringFormatFlags.NoClip;
+        monthf.LineAlignment         = StringAlignment.Center;
+
+        int monthTop = boundsTop + boundsWidth / 4;
+        if (!DisplayManager.Config.ahw().dan())
+        {
+            dayr    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsWidth);
+            monthr  = new Rectangle(boundsLeft + dayr.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsHeight - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsWidth * 3 / 4);
+            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsWidth / 2);
+        }
+        else
+        {
+            int dayWidth = DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2;
+            dayr    = new Rectangle(boundsLeft + boundsHeight - dayWidth, boundsTop, dayWidth, boundsWidth);
+            monthr  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsHeight - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsWidth * 3 / 4);
+            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsWidth / 2);
+        }
+
+        lz                     (true);
+    }
+
+    private void OpenDayView()
+    {
+        cti().OnIndexSelected(8, 1);
+    }
+}
+#endregion 
+
+#region ClassMarkerAttribute
+[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false, Inherited = false)]
+[ComVisible(true)]
+internal sealed class ClassMarkerAttribute : System.Attribute
+{
+    private bool mode;
+    private bool allowDerived;
+
+    public ClassMarkerAttribute(bool mode)
+    {
+        this.mode         = mode;
+        this.allowDerived = true;
+    }
+
+    public bool IsEnabled        ( ) { return mode;         }
+    public bool GetAllowDerived  ( ) { return allowDerived; }
+    public void SetAllowDerived  (bool value) { allowDerived = value; }
+}
+#endregion
+
+#region LayoutHintAttribute
+[AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Interface | AttributeTargets.Parameter | AttributeTargets.Delegate, AllowMultiple = true, Inherited = false)]
+[ComVisible(true)]
+internal sealed class LayoutHintAttribute : System.Attribute
+{
+    private bool enabled;
+    private bool required;
+    private string label;
+    private bool visible;
+
+    public LayoutHintAttribute()
+    {
+        enabled  = true;
+        required = true;
+        label    = StringTable.cqw(195998441);
+        visible  = true;
+    }
+
+    public bool IsEnabled    ( )              { return enabled;   }
+    public void SetEnabled   (bool value)     { enabled = value;  }
+    public bool IsRequired   ( )              { return required;  }
+    public void SetRequired  (bool value)     { required = value; }
+    public string GetLabel   ( )              { return label;     }
+    public void SetLabel     (string value)   { label = value;    }
+    public bool IsVisible    ( )              { return visible;   }
+    public void SetVisible   (bool value)     { visible = value;  }
+}
+#endregion
+
+#region ColorInterpolator
+public sealed class ColorInterpolator : Tween<Color>
+{
+    public ColorInterpolator(object holder, string name, TimeSpan duration)
+        : base(holder, name, duration)
+    {
+    }
+
+    public override Color ComputeValue()
+    {
+        return Color.FromArgb(Math.Min(255, Math.Max(0, GetCurrentValue().R + (int)((GetStartValue().R - GetCurrentValue().R) * GetLastProgress()))),
+                              Math.Min(255, Math.Max(0, GetCurrentValue().G + (int)((GetStartValue().G - GetCurrentValue().G) * GetLastProgress()))),
+                              Math.Min(255, Math.Max(0, GetCurrentValue().B + (int)((GetStartValue().B - GetCurrentValue().B) * GetLastProgress()))));
+    }
+}
+#endregion 
+
+#region TintedBox
+public sealed class TintedBox : ControlBase
+{
+    private Color backgroundColor;
+    private Color foreColor;
+    private int borderRadius;
+    private int borderWidth;
+    private ColorGradient hgradient;
+
+    public TintedBox() 
+    {
+        foreColor   = Color.Transparent;
+        backgroundColor = Color.Transparent;
+        borderWidth     = 1;
+        hgradient       = null;
+    }
+
+    protected override void __nbd0c4fcac47012733b7b3213(Graphics graphics)
+    {
+        Rectangle rect = new Rectangle(cta(), lx(), lz(), ly());            
+        if (borderRadius > 0)
+        {                
+            if (cte() == 255)
+            {                    
+                if (hgradient == null)
+                    GraphicsExtensions.DrawOutline(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius));
+                else
+                    GraphicsExtensions.DrawBorderedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius));
+            }
+            else
+            {
+                if (hgradient == null)
+                    GraphicsExtensions.DrawShadowBox(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius), cte());
+                else
+                    GraphicsExtensions.DrawShadowedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius), cte());
+            }
+        }
+        else
+        {
+            if (cte() == 255)
+            {
+                if (hgradient != null)
+                {
+                    GraphicsExtensions.FillGradientRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], (DrawOptions)hgradient.GetMode());
+                }
+                else
+                {
+                    using (Brush brush = new SolidBrush(foreColor))
+                    {
+                        graphics.FillRectangle(brush, rect);
+                    }
+                }
+            }
+            else
+            {
+                GraphicsExtensions.DrawFilledBorder(graphics, backgroundColor, foreColor, rect, cte());
+            }
+        }
+    }
+
+    public int GetCornerRadius()                { return borderRadius;  }
+    public void SetCornerRadius(int value) 
+    { 
+        if (borderRadius != value)
+        { 
+            borderRadius = value;  
+            lw ();
+        }
+    }
+
+    public int GetBorderWidth()                 { return borderWidth;   }
+    public void SetBorderWidth(int value)       { borderWidth = value;  }
+
+    public ColorGradient GetBackgroundImage()   { return hgradient;     }
+
+    public void SetBackgroundImage(ColorGradient value)
+    { 
+        if (!ReferenceEquals(hgradient, value))
+        { 
+            hgradient = value;
+            lw ();
+        }
+    }
+}
+#endregion

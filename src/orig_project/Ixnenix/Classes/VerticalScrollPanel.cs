@@ -1,0 +1,37 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class VerticalScrollPanel : ContentPanel {
+	public VerticalScrollPanel() {
+		var screen = DisplayManager.GetCurrentScreen();
+		boundsTop = screen.Theme.Layout.ScrollPanel.Top + screen.Theme.TopBar.Metrics.Height;
+		boundsLeft = screen.Theme.Layout.ScrollPanel.Left;
+		boundsHeight = screen.Theme.Layout.ScrollPanel.Height;
+		boundsWidth = screen.Theme.Layout.ScrollPanel.Width - screen.Theme.TopBar.Metrics.Height;
+		SetScrollBars(ScrollBars.Vertical);
+	}
+
+	protected override void ExecutePaint(Graphics tGraphics) {
+		rebuildIfNeeded();
+		base.ExecutePaint(tGraphics);
+	}
+
+	private void rebuildIfNeeded() {
+		if (DisplayManager.NeedsRecreate) {
+			(Host as HomeScreen).BuildMenu((Host as HomeScreen).CurrentSelection);
+			NeedsRedraw = true;
+			LayoutValid = false;
+		}
+	}
+
+	public void UpdateIfVisible() {
+		if (LayoutValid) {
+			return;
+		}
+		ApplyLayout();
+		LayoutValid = true;
+	}
+
+	public void ApplyLayout() {
+	}
+}

@@ -1,0 +1,52 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// 垂直滚动面板
+/// </summary>
+public sealed class VerticalScrollPanel2 : ContentPanel
+{
+    #region 构造函数
+    /// <summary>
+    /// 初始化 VerticalScrollPanel2 实例
+    /// </summary>
+    public VerticalScrollPanel2()
+    {
+        //初始化显示区域
+        boundsTop = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Top;
+        boundsLeft = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Left;
+        boundsHeight = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Width;
+        boundsWidth = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Height;
+
+        //只显示垂直滚动条
+        SetScrollBars(ScrollBars.Vertical);
+    }
+    #endregion
+
+    #region 重载函数
+    /// <summary>
+    /// 以指定的图形绘制表面绘制面板。
+    /// </summary>
+    /// <param name="g">所要绘制的图形绘制表面。</param>
+    protected override void OnLayout(Graphics g)
+    {
+        RebuildIfNeeded();
+        base.OnLayout(g);
+    }
+    #endregion
+
+    #region 私有函数
+    /// <summary>
+    /// 需要重建时重新生成设置页的内容。
+    /// </summary>
+    private void RebuildIfNeeded()
+    {
+        if (DisplayManager.NeedsRecreate)
+        {
+            (this.Parent as SettingsPage).BuildPageItems((this.Parent as SettingsPage).GetSelectedIndex());
+            this.Dirty = true;
+            this.Cached = false;
+        }
+    }
+    #endregion
+}
