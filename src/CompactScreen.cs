@@ -1,11 +1,11 @@
 using System.Drawing;
 
-public sealed class CompactScreen : SmallScreenLayout
+public sealed class CompactLayout : SmallScreenLayout
 {
     /// <summary>
-    /// Initializes an instance of CompactScreen.
+    /// Initializes an instance of CompactLayout.
     /// </summary>
-    public CompactScreen()
+    public CompactLayout()
     {
         GetPalette().SetWidth(240);
         GetPalette().SetHeight(240);

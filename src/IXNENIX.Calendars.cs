@@ -19,6 +19,37 @@ public class LayoutBase : IDisposable {
 
   public SkinsView View { get; set; }
 
+  public static bool bpp { get { return Einstein; } set { Einstein = value; } }
+
+  public SkinsPalette GetPalette() { return this.Palette; }
+  public SkinsPalette deo() { return this.Palette; }
+  public SkinsPalette Metrics { get { return this.Palette; } }
+  public SkinsPalette Colors { get { return this.Palette; } }
+  public SkinsView GetScreens() { return this.View; }
+  public SkinsView dep() { return this.View; }
+  public SkinsView GetStyles() { return this.View; }
+  public SkinsView GetSkin() { return this.View; }
+  public SkinsView GetTheme() { return this.View; }
+  public SkinsView Layout { get { return this.View; } }
+  public SkinsView Theme { get { return this.View; } }
+  public SkinsFonts GetFonts() { return this.View.GetFonts(); }
+
+  // Sets the screen size and the bar heights the way the small screens do (CompactLayout).
+  protected void Fit(int width, int height, int headerHeight, int toolbarHeight, int footerHeight, int buttonSize, int titleSize) {
+    SkinsView.SkinsCommon common = this.View.Common;
+    this.Palette.ScreenWidth = common.Header.Width = common.TitleBar.Width = common.ButtonBar.Width = common.SelectEvent.Width = width;
+    this.Palette.ScreenHeight = height;
+    common.Header.Height = common.TitleBar.Ypos = headerHeight;
+    common.TitleBar.Height = toolbarHeight;
+    common.ButtonBar.Height = footerHeight;
+    common.ButtonBar.Ypos = height - footerHeight;
+    common.SelectEvent.Ypos = headerHeight + toolbarHeight;
+    common.SelectEvent.Height = height - headerHeight - toolbarHeight - footerHeight;
+    common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(0, headerHeight, width, height - headerHeight - footerHeight);
+    common.EditEvent.CancelSaveRowHeight = buttonSize;
+    this.View.GetFonts().GetTitle().SetSize(titleSize);
+  }
+
 
   #region IDisposable Members
 
@@ -37,6 +68,7 @@ public class LayoutBase : IDisposable {
   }
 
   public static int GetFontSize(int size, bool isEinstein) {
+    if (!AssetCache.useHighDensity) size /= 2;
     if (!isEinstein)
       return size;
 
@@ -91,6 +123,23 @@ public class LayoutBase : IDisposable {
     public ColorGradient PanelGradient { get; set; }
     public ColorGradient SelectedPanelGradient { get; set; }
 
+    public int Width { get { return this.ScreenWidth; } }
+    public int Height { get { return this.ScreenHeight; } }
+    public ColorGradient BackgroundGradient { get { return this.PanelGradient; } }
+    public SolidBrush PanelBrush { get { return this.BackgroundBrush; } }
+
+    public int GetWidth() { return this.ScreenWidth; }
+    public void SetWidth(int value) { this.ScreenWidth = value; }
+    public int GetHeight() { return this.ScreenHeight; }
+    public void SetHeight(int value) { this.ScreenHeight = value; }
+    public int va() { return this.ScreenWidth; }
+    public void va(int value) { this.ScreenWidth = value; }
+    public int vb() { return this.ScreenHeight; }
+    public void vb(int value) { this.ScreenHeight = value; }
+    public int btc() { return this.ScreenWidth; }
+    public int btd() { return this.ScreenHeight; }
+    public SolidBrush GetBackgroundBrush() { return this.WhiteBrush; }
+
     public void Dispose() {
       this.BackgroundBrush.Dispose();
       this.WhiteBrush.Dispose();
@@ -124,6 +173,34 @@ public class LayoutBase : IDisposable {
     public SkinsOptions Options { get; set; }
     public SkinsPopup Popup { get; set; }
 
+    private SkinsFonts fonts = new SkinsFonts();
+
+    public SkinsCommon Calendar { get { return this.Common; } }
+    public SkinsCommon Layout { get { return this.Common; } }
+    public SkinsMenu Menus { get { return this.Menu; } }
+    public SkinsTexts MenuHints { get { return this.Texts; } }
+    public SkinsPopup.SkinsMessage.SkinsMessageFrame TopBar { get { return this.Popup.Message.Frame; } }
+
+    public SkinsCommon btp() { return this.Common; }
+    public SkinsTexts dfh() { return this.Texts; }
+    public SkinsMenu dfi() { return this.Menu; }
+    public SkinsEventList dfj() { return this.EventList; }
+    public SkinsAgenda dfk() { return this.Agenda; }
+    public SkinsPopup dfn() { return this.Popup; }
+    public SkinsCommon GetLayout() { return this.Common; }
+    public SkinsCommon vl() { return this.Common; }
+    public SkinsFonts GetFonts() { return this.fonts; }
+    public SkinsFonts cvt() { return this.fonts; }
+    public SkinsView GetStyles() { return this; }
+    public SkinsView GetMenuStyles() { return this; }
+    public SkinsCommon.SkinsEditEvent GetItemStyle() { return this.Common.EditEvent; }
+    public SkinsBox GetDateRangeBoxLayout() { return new SkinsBox(this.Common.SelectEvent.Ypos, this.Common.SelectEvent.Xpos, this.Common.SelectEvent.Width, this.Popup.Message.Frame.Height); }
+    public SkinsEventList GetControlStyles() { return this.EventList; }
+    public SkinsPopup GetPageStyles() { return this.Popup; }
+    public SkinsMenu.SkinsMenuStyle GetCalendarStyle() { return this.Menu.Style; }
+    public SkinsListDialog GetListDialog() { return new SkinsListDialog(this); }
+    public SkinsCommon.SkinsButtonBar GetButtonBar() { return this.Common.ButtonBar; }
+
     public void Dispose() {
       this.Common.Dispose();
       this.Texts.Dispose();
@@ -155,6 +232,31 @@ public class LayoutBase : IDisposable {
       public SkinsSelectEvent SelectEvent { get; set; }
       public SkinsDayView DayView { get; set; }
       public SkinsEditEvent EditEvent { get; set; }
+
+      public SkinsHeader SoftKeys { get { return this.Header; } }
+      public SkinsTitleBar YearBar { get { return this.TitleBar; } }
+      public SkinsTitleBar OptionBarSettings { get { return this.TitleBar; } }
+      public SkinsButtonBar ChoiceMenu { get { return this.ButtonBar; } }
+      public SkinsSelectEvent MonthGrid { get { return this.SelectEvent; } }
+      public SkinsSelectEvent ScrollPanel { get { return this.SelectEvent; } }
+      public SkinsEditEvent TextItem { get { return this.EditEvent; } }
+
+      public SkinsHeader btw() { return this.Header; }
+      public SkinsTitleBar dfo() { return this.TitleBar; }
+      public SkinsButtonBar dfp() { return this.ButtonBar; }
+      public SkinsSelectEvent dfq() { return this.SelectEvent; }
+      public SkinsEditEvent dfs() { return this.EditEvent; }
+      public SkinsHeader GetHeader() { return this.Header; }
+      public SkinsHeader vs() { return this.Header; }
+      public SkinsTitleBar GetToolbar() { return this.TitleBar; }
+      public SkinsTitleBar cvw() { return this.TitleBar; }
+      public SkinsButtonBar GetFooter() { return this.ButtonBar; }
+      public SkinsButtonBar cvx() { return this.ButtonBar; }
+      public SkinsSelectEvent GetContent() { return this.SelectEvent; }
+      public SkinsSelectEvent cvy() { return this.SelectEvent; }
+      public SkinsSelectEvent GetCalendarLayout() { return this.SelectEvent; }
+      public SkinsEditEvent GetButtons() { return this.EditEvent; }
+      public SkinsEditEvent cwa() { return this.EditEvent; }
 
       public void Dispose() {
         this.Header.Dispose();
@@ -193,6 +295,22 @@ public class LayoutBase : IDisposable {
         public string Text2 { get; set; }
         public string Text3 { get; set; }
         public string Text4 { get; set; }
+
+        public int Top { get { return this.Ypos; } }
+        public int Left { get { return this.Xpos; } }
+
+        public int bwh() { return this.Xpos; }
+        public int bwi() { return this.Ypos; }
+        public int bwj() { return this.Width; }
+        public int bwk() { return this.Height; }
+        public int GetTop() { return this.Ypos; }
+        public int GetHeight() { return this.Height; }
+        public void SetWidth(int value) { this.Width = value; }
+        public void SetHeight(int value) { this.Height = value; }
+        public int xg() { return this.Xpos; }
+        public void xi(int value) { this.Width = value; }
+        public int xj() { return this.Height; }
+        public void xj(int value) { this.Height = value; }
 
         public void Dispose() {
         }
@@ -233,6 +351,32 @@ public class LayoutBase : IDisposable {
         public Font SubtitleFont { get; set; }
         public Font InfoFont { get; set; }
 
+        public int Top { get { return this.Ypos; } }
+        public int Left { get { return this.Xpos; } }
+        public int HeaderHeight { get { return this.Margin; } }
+        public int SeparatorWidth { get { return this.LineSize; } }
+        public ColorGradient SeparatorGradient { get { return this.BackgroundGradient; } }
+        public Font HeaderFont { get { return this.TitleFont; } }
+        public SolidBrush HeaderBrush { get { return this.TitleBrush; } }
+        public Font ItemFont { get { return this.SubtitleFont; } }
+        public SolidBrush ItemBrush { get { return this.SubtitleBrush; } }
+        public SolidBrush SelectedItemBrush { get { return this.CounterBrush; } }
+        public Font FooterFont { get { return this.InfoFont; } }
+        public SolidBrush FooterBrush { get { return this.InfoBrush; } }
+
+        public int bxc() { return this.Ypos; }
+        public int bxd() { return this.Xpos; }
+        public int bxe() { return this.Width; }
+        public int bxf() { return this.Height; }
+        public int GetHeight() { return this.Height; }
+        public void SetTop(int value) { this.Ypos = value; }
+        public void SetWidth(int value) { this.Width = value; }
+        public void SetHeight(int value) { this.Height = value; }
+        public void yb(int value) { this.Ypos = value; }
+        public void yd(int value) { this.Width = value; }
+        public int ye() { return this.Height; }
+        public void ye(int value) { this.Height = value; }
+
         public void Dispose() {
           this.TitleBrush.Dispose();
           this.SubtitleBrush.Dispose();
@@ -265,6 +409,22 @@ public class LayoutBase : IDisposable {
         public int IconWidth { get; set; }
         public int IconHeight { get; set; }
 
+        public int Top { get { return this.Ypos; } }
+        public int Left { get { return this.Xpos; } }
+
+        public int bxp() { return this.Height; }
+        public int bxq() { return this.Ypos; }
+        public int bxr() { return this.Xpos; }
+        public int bxs() { return this.Width; }
+        public int GetHeight() { return this.Height; }
+        public void SetTop(int value) { this.Ypos = value; }
+        public void SetWidth(int value) { this.Width = value; }
+        public void SetHeight(int value) { this.Height = value; }
+        public int yo() { return this.Height; }
+        public void yo(int value) { this.Height = value; }
+        public void yp(int value) { this.Ypos = value; }
+        public void yr(int value) { this.Width = value; }
+
         public void Dispose() {
         }
       }
@@ -287,6 +447,29 @@ public class LayoutBase : IDisposable {
         public int Height { get; set; }
         public Font HeaderTitleFont { get; set; }
         public Rectangle BackgroundPanelPanelSize { get; set; }
+
+        public int Top { get { return this.Ypos; } }
+        public int Left { get { return this.Xpos; } }
+        public Rectangle Bounds { get { return this.BackgroundPanelPanelSize; } }
+
+        public int bza() { return this.Ypos; }
+        public int bzb() { return this.Xpos; }
+        public int bzc() { return this.Width; }
+        public int bzd() { return this.Height; }
+        public Rectangle dgz() { return this.BackgroundPanelPanelSize; }
+        public int GetTop() { return this.Ypos; }
+        public int GetLeft() { return this.Xpos; }
+        public int GetWidth() { return this.Width; }
+        public int GetHeight() { return this.Height; }
+        public void SetTop(int value) { this.Ypos = value; }
+        public void SetWidth(int value) { this.Width = value; }
+        public void SetHeight(int value) { this.Height = value; }
+        public void SetBackgroundArea(Rectangle value) { this.BackgroundPanelPanelSize = value; }
+        public int zz() { return this.Ypos; }
+        public void zz(int value) { this.Ypos = value; }
+        public void aab(int value) { this.Width = value; }
+        public void aac(int value) { this.Height = value; }
+        public void zz(Rectangle value) { this.BackgroundPanelPanelSize = value; }
 
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.AntiAliased, LogFontWeight.Normal);
@@ -412,6 +595,70 @@ public class LayoutBase : IDisposable {
         public string CommonError { get; set; }
         public string CommonErrorInfo { get; set; }
 
+        public bool RedrawOnLayout { get { return true; } }
+        public int BarHeight { get { return this.HeaderTitleLineSize; } }
+        public Brush BarBrush { get { return this.HeaderTitleBrushInfo; } }
+        public Font PrimaryFont { get { return this.TimeFont; } }
+        public Brush PrimaryBrush { get { return this.HeaderTextSolidBrush; } }
+        public int SecondaryTextOffset { get { return this.RowSpacing; } }
+        public int RightPadding { get { return this.RepeatTypeColumnWidth; } }
+        public Font SecondaryFont { get { return this.LabelFont; } }
+        public Brush SecondaryBrush { get { return this.HeaderTextSolidBrushError; } }
+        public int PrimaryTextOffset { get { return this.Line1RowHeight; } }
+        public int IconPadding { get { return this.AlarmButtonWidth; } }
+        public int IconWidth { get { return this.DateColumnWidth; } }
+        public int IconHeight { get { return this.TimeColumnWidth; } }
+        public Brush BackgroundBrush { get { return this.BackgroundButtonsPanelColor; } }
+
+        public int GetItemHeight() { return this.CancelSaveRowHeight; }
+        public int GetButtonHeight() { return this.CheckBoxColumnWidth; }
+        public int GetAccentSize() { return this.HeaderTitleLineSize; }
+        public Brush GetAccentBrush() { return this.HeaderTitleBrushInfo; }
+        public Font GetTitleFont() { return this.DateFont; }
+        public Font GetButtonFont() { return this.TimeFont; }
+        public Brush GetTitleBrush() { return this.HeaderTextSolidBrush; }
+        public int GetRowSpacing() { return this.RowSpacing; }
+        public int GetPadding() { return this.RepeatTypeColumnWidth; }
+        public Font GetSubtitleFont() { return this.LabelFont; }
+        public Brush GetSubtitleBrush() { return this.HeaderTextSolidBrushError; }
+        public int GetTextOffset() { return this.Line1RowHeight; }
+        public int GetIconMargin() { return this.AlarmButtonWidth; }
+        public int GetIconWidth() { return this.DateColumnWidth; }
+        public int GetIconHeight() { return this.TimeColumnWidth; }
+        public Brush GetBackgroundBrush() { return this.BackgroundButtonsPanelColor; }
+        public Brush GetPressedBrush() { return this.CancelSaveBackgroundColor; }
+        public ColorGradient GetPressedGradient() { return this.CancelSaveBackgroundGradient; }
+        public Font GetToggleOffFont() { return this.HeaderTitleFontInfo; }
+        public Font GetToggleOnFont() { return this.HeaderTitleFont; }
+        public Brush GetToggleTextBrush() { return this.HeaderTextSolidBrushInfo; }
+        public int GetLabelHeight() { return this.HeaderRowHeight; }
+        public Font GetLabelFont() { return this.HeaderTitleFont; }
+        public Brush GetLabelBrush() { return this.HeaderTitleBrush; }
+        public Brush GetLabelBackBrush() { return this.BackgroundColor; }
+        public string GetCheckedIconName() { return this.CommonError; }
+        public string GetUncheckedIconName() { return this.CommonErrorInfo; }
+        public void SetSize(int value) { this.CancelSaveRowHeight = value; }
+        public void abj(int value) { this.CancelSaveRowHeight = value; }
+
+        public int cap() { return this.CancelSaveRowHeight; }
+        public int dhg() { return this.HeaderTitleLineSize; }
+        public Brush dhc() { return this.HeaderTitleBrushInfo; }
+        public Font dhk() { return this.DateFont; }
+        public Brush dhl() { return this.HeaderTextSolidBrush; }
+        public int can() { return this.RowSpacing; }
+        public int cal() { return this.RepeatTypeColumnWidth; }
+        public Font dhr() { return this.LabelFont; }
+        public Brush dhp() { return this.HeaderTextSolidBrushError; }
+        public int cak() { return this.AlarmButtonWidth; }
+        public int caj() { return this.DateColumnWidth; }
+        public int dhj() { return this.TimeColumnWidth; }
+        public Brush dhh() { return this.BackgroundButtonsPanelColor; }
+        public int cag() { return this.HeaderRowHeight; }
+        public Brush dha() { return this.HeaderTitleBrush; }
+        public Brush cah() { return this.HeaderTitleBrushInfo; }
+        public Font dhb() { return this.HeaderTitleFont; }
+        public Brush dhf() { return this.BackgroundColor; }
+
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.ClearType, LogFontWeight.SemiBold);
           AssetCache.ReleaseFont(LayoutBase.GetFontName(true), LayoutBase.GetFontSize(24, false), LogFontQuality.ClearType, LogFontWeight.SemiBold);
@@ -461,6 +708,18 @@ public class LayoutBase : IDisposable {
       public string Text8 { get; set; }
       public string Text9 { get; set; }
 
+      public string Today { get { return this.Text1; } }
+      public string Records { get { return this.Text2; } }
+      public string Settings { get { return this.Text3; } }
+      public string Reports { get { return this.Text4; } }
+      public string Exit { get { return this.Text5; } }
+
+      public string buk() { return this.Text1; }
+      public string bul() { return this.Text2; }
+      public string bum() { return this.Text3; }
+      public string bun() { return this.Text4; }
+      public string buo() { return this.Text5; }
+
       public void Dispose() {
       }
     }
@@ -479,6 +738,11 @@ public class LayoutBase : IDisposable {
 
       public SkinsMenuStyle Style { get; set; }
       public SkinsMenuButtons Buttons { get; set; }
+
+      public SkinsMenuButtons Calendar { get { return this.Buttons; } }
+
+      public SkinsMenuStyle bur() { return this.Style; }
+      public SkinsMenuButtons dft() { return this.Buttons; }
 
       public void Dispose() {
         this.Style.Dispose();
@@ -534,6 +798,30 @@ public class LayoutBase : IDisposable {
         public Font TextFont { get; set; }
         public Font BoldTextFont { get; set; }
 
+        public ColorGradient dhx() { return this.GreenGradient; }
+        public ColorGradient dia() { return this.OrangeGradient; }
+
+        public int GetLineWidth() { return this.BorderSize; }
+        public Brush GetVerticalLineBrush() { return this.BorderBrush; }
+        public Brush GetHorizontalLineBrush() { return this.SelectedBorderBrush; }
+        public Font GetDayFont() { return this.TextFont; }
+        public Font GetMarkedDayFont() { return this.BoldTextFont; }
+        public ColorGradient GetBackgroundGradient() { return this.WhiteGradient; }
+        public Brush GetMonthDayBrush() { return this.WhiteTextBrush; }
+        public Brush GetOtherMonthDayBrush() { return this.DisabledTextBrush; }
+        public Brush GetWeekendDayBrush() { return this.LightTextBrush; }
+        public ColorGradient GetWeekendGradient() { return this.LightGradient; }
+        public Brush GetTodayBrush() { return this.GreenTextBrush; }
+        public ColorGradient GetTodayGradient() { return this.GreenGradient; }
+        public Brush GetSelectedBrush() { return this.OrangeTextBrush; }
+        public ColorGradient GetSelectedGradient() { return this.OrangeGradient; }
+        public Brush GetMarkedDayBrush() { return this.BlueTextBrush; }
+        public ColorGradient GetMarkedDayGradient() { return this.BlueGradient; }
+        public Brush GetCurrentDayBrush() { return this.GreyTextBrush; }
+        public ColorGradient GetCurrentDayGradient() { return this.GreyGradient; }
+        public Brush GetSelectedTodayBrush() { return this.SilverTextBrush; }
+        public ColorGradient GetSelectedTodayGradient() { return this.SilverGradient; }
+
         public void Dispose() {
           this.BorderBrush.Dispose();
           this.SelectedBorderBrush.Dispose();
@@ -565,6 +853,10 @@ public class LayoutBase : IDisposable {
 
         public string[] Labels { get; set; }
 
+        public string[] Items { get { return this.Labels; } }
+
+        public string[] cbu() { return this.Labels; }
+
         public void Dispose() {
         }
       }
@@ -586,6 +878,8 @@ public class LayoutBase : IDisposable {
       public SkinsAgendaStyle Style { get; set; }
       public SkinsAgendaTexts Texts { get; set; }
       public SkinsAgendaButtons Buttons { get; set; }
+
+      public SkinsAgendaStyle buv() { return this.Style; }
 
       public void Dispose() {
         this.Style.Dispose();
@@ -615,6 +909,14 @@ public class LayoutBase : IDisposable {
         public Brush PrimaryBrush { get; set; }
         public Brush SecondaryBrush { get; set; }
         public Brush SmallBrush { get; set; }
+
+        public int ccd() { return this.RowHeight; }
+        public Font ccf() { return this.SmallFont; }
+        public Brush ccg() { return this.SmallBrush; }
+        public Font cce() { return this.SecondaryFont; }
+        public Brush dii() { return this.SecondaryBrush; }
+        public Font dif() { return this.PrimaryFont; }
+        public Brush dig() { return this.SelectedBrush; }
 
         public void Dispose() {
           this.SmallBrush.Dispose();
@@ -694,6 +996,9 @@ public class LayoutBase : IDisposable {
       public SkinsEventListStyle Style { get; set; }
       public SkinsEventListButtons Buttons { get; set; }
 
+      public SkinsEventListStyle buy() { return this.Style; }
+      public SkinsEventListStyle GetSelectorStyle() { return this.Style; }
+
       public void Dispose() {
         this.Style.Dispose();
         this.Buttons.Dispose();
@@ -745,6 +1050,29 @@ public class LayoutBase : IDisposable {
         public Font BoldTextFont { get; set; }
         public SolidBrush LineBrush { get; set; }
         public SolidBrush InfoBrush { get; set; }
+
+        public int cdz() { return this.BorderSize; }
+        public SolidBrush cec() { return this.HeaderTextBrush; }
+        public SolidBrush ceg() { return this.GreenBackgroundBrush; }
+        public SolidBrush dij() { return this.LineBrush; }
+        public SolidBrush ced() { return this.HeaderInfoBrush; }
+        public Font dik() { return this.HeaderFont; }
+        public ColorGradient din() { return this.HeaderGradient; }
+        public ColorGradient dir() { return this.GreenGradient; }
+        public SolidBrush cej() { return this.InfoBrush; }
+        public SolidBrush cei() { return this.HeaderInfoBrush; }
+
+        public ColorGradient GetActiveHeaderGradient() { return this.GreenGradient; }
+        public ColorGradient GetInactiveHeaderGradient() { return this.HeaderGradient; }
+        public SolidBrush GetActiveValueBrush() { return this.GreenBackgroundBrush; }
+        public SolidBrush GetInactiveValueBrush() { return this.HeaderTextBrush; }
+        public Font GetHeaderFont() { return this.HeaderFont; }
+        public SolidBrush GetActiveHeaderTextBrush() { return this.GreenTextBrush; }
+        public SolidBrush GetInactiveHeaderTextBrush() { return this.HeaderInfoBrush; }
+        public Font GetActiveValueFont() { return this.BoldTextFont; }
+        public Font GetInactiveValueFont() { return this.TextFont; }
+        public SolidBrush GetActiveValueTextBrush() { return this.InfoBrush; }
+        public SolidBrush GetInactiveValueTextBrush() { return this.HeaderInfoBrush; }
 
         public void Dispose() {
           this.BorderBrush.Dispose();
@@ -955,6 +1283,9 @@ public class LayoutBase : IDisposable {
 
       public SkinsMessage Message { get; set; }
 
+      public SkinsMessage bvg() { return this.Message; }
+      public SkinsMessage GetEntryStyles() { return this.Message; }
+
       public void Dispose() {
         this.Message.Dispose();
       }
@@ -969,6 +1300,10 @@ public class LayoutBase : IDisposable {
 
         public SkinsMessageFrame Frame { get; set; }
         public SkinsMessageText Text { get; set; }
+
+        public SkinsMessageFrame bvj() { return this.Frame; }
+        public SkinsMessageText dfz() { return this.Text; }
+        public SkinsMessageFrame GetRangeBoxStyle() { return this.Frame; }
 
         public void Dispose() {
           this.Frame.Dispose();
@@ -990,6 +1325,18 @@ public class LayoutBase : IDisposable {
           public int BorderSize { get; set; }
           public SolidBrush BackgroundBrush { get; set; }
 
+          public SkinsMessageFrame Metrics { get { return this; } }
+          public int Height { get { return this.TitleHeight + this.ButtonHeight; } }
+
+          public int bvo() { return this.TitleHeight; }
+          public int bvp() { return this.ButtonHeight; }
+          public int bvq() { return this.BorderSize; }
+          public SolidBrush dga() { return this.BackgroundBrush; }
+          public int GetHeaderHeight() { return this.TitleHeight; }
+          public int GetValueHeight() { return this.ButtonHeight; }
+          public int GetBorderSize() { return this.BorderSize; }
+          public SolidBrush GetBackBrush() { return this.BackgroundBrush; }
+
           public void Dispose() {
             this.BackgroundBrush.Dispose();
           }
@@ -1007,6 +1354,9 @@ public class LayoutBase : IDisposable {
           public int LineHeight { get; set; }
           public Font TextFont { get; set; }
           public Font TitleFont { get; set; }
+
+          public Font bvv() { return this.TextFont; }
+          public Font dgb() { return this.TitleFont; }
 
           public void Dispose() {
             AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(36), LogFontQuality.AntiAliased, LogFontWeight.SemiBold);

@@ -501,7 +501,7 @@ public sealed class FadedImageEffect : ImageTransition
     {
     }
 
-    protected override void __n5af202fb22f3f5bfa39abac8(
+    protected override void RenderCore(
         Graphics gfx,
         Bitmap a_Bitmap1,
         Bitmap a_Bitmap2,
@@ -535,11 +535,7 @@ public static class ImagingFactoryHolder
     {
         if (null == m_imagingFactory)
         {
-            m_imagingFactory = (Microsoft.Drawing.IImagingFactory)Activator.CreateInstance(
-            Type.GetTypeFromCLSID(
-                new Guid(StringTable.cqw(195998213))
-            )
-            );
+            m_imagingFactory = new Microsoft.Drawing.ImagingFactory();
         }
         return m_imagingFactory;
     }

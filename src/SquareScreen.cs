@@ -1,11 +1,11 @@
 using System.Drawing;
 
-public sealed class SquareScreen : SmallScreenLayout
+public sealed class SquareLayout2 : SmallScreenLayout
 {
     /// <summary>
-    /// Initializes an instance of SquareScreen.
+    /// Initializes an instance of SquareLayout2.
     /// </summary>
-    public SquareScreen()
+    public SquareLayout2()
     {
         GetPalette().SetWidth(320);
         GetPalette().SetHeight(320);

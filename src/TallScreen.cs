@@ -1,11 +1,11 @@
 using System.Drawing;
 
-public sealed class TallScreen : SmallScreenLayout
+public sealed class TallLayout2 : SmallScreenLayout
 {
     /// <summary>
-    /// Initializes a new instance of the <see cref="TallScreen"/> class.
+    /// Initializes a new instance of the <see cref="TallLayout2"/> class.
     /// </summary>
-    public TallScreen()
+    public TallLayout2()
     {
         GetPalette().SetWidth(240);
         GetPalette().SetHeight(400);

@@ -1,12 +1,12 @@
 using System.Drawing;
 
-public sealed class WideScreen : SmallScreenLayout
+public sealed class LandscapeLayout : SmallScreenLayout
 {
     /// <summary>
     /// Initializes a new instance of the 
-    /// <see cref="WideScreen"/> class.
+    /// <see cref="LandscapeLayout"/> class.
     /// </summary>
-    public WideScreen()
+    public LandscapeLayout()
     {
         GetPalette().SetWidth(400);
         GetPalette().SetHeight(240);

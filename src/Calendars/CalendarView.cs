@@ -27,13 +27,13 @@ public sealed partial class CalendarView : ControlBase
 
         boundsTop = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetLeft();
-        boundsHeight = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetHeight();
-        boundsWidth = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetWidth();
+        boundsWidth = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetHeight();
 
         m_StrinbFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
     }
 
-    protected override void PaintCommon(Graphics graphics)
+    protected override void OnPaint(Graphics graphics)
     {
         if (!Enabled)
             return;

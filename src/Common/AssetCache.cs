@@ -25,7 +25,7 @@ public sealed class AssetCache
     {
         if (appFolder == null)
         {
-            appFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            appFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         }
 
         return appFolder;
@@ -41,7 +41,7 @@ public sealed class AssetCache
         }
         else
         {
-            image = new Bitmap(AssetCache.GetAppDirectory() + "\\Resources\\Images\\" + ((useHighDensity) ? "LargeResolution" : "SmallResolution") + "\\" + img);
+            image = new Bitmap(Path.Combine(AssetCache.GetAppDirectory(), "Resources", "Images", (useHighDensity) ? "LargeResolution" : "SmallResolution", img));
             Bitmaps.Add(img, image);
         }
 
@@ -63,7 +63,7 @@ public sealed class AssetCache
                 return null;
 
             IImagingFactory factory = ImagingFactoryHolder.GetImagingFactory();
-            factory.CreateImageFromFile(AssetCache.GetAppDirectory() + "\\Resources\\Images\\" + ((useHighDensity) ? "LargeResolution" : "SmallResolution") + "\\" + img, out image);
+            factory.CreateImageFromFile(Path.Combine(AssetCache.GetAppDirectory(), "Resources", "Images", (useHighDensity) ? "LargeResolution" : "SmallResolution", img), out image);
             Images.Add(img, image);
         }
 
@@ -118,12 +118,12 @@ public sealed class AssetCache
 
             try
             {
-                font = Font.FromLogFont(logFont);
+                font = new Font(logFont.FaceName, logFont.Height, logFont.Weight >= LogFontWeight.SemiBold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
             }
             catch
             {
                 logFont.FaceName = "Trebuchet MS";
-                font = Font.FromLogFont(logFont);
+                font = new Font(logFont.FaceName, logFont.Height, logFont.Weight >= LogFontWeight.SemiBold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
             }
 
             Fonts.Add(key, font);
@@ -158,7 +158,7 @@ public sealed class AssetCache
     {
         try
         {
-            string fontsFolder = AssetCache.GetAppDirectory() + "\\Resources\\Fonts";
+            string fontsFolder = Path.Combine(AssetCache.GetAppDirectory(), "Resources", "Fonts");
             if (Directory.Exists(fontsFolder))
             {
                 string[] fonts = Directory.GetFiles(fontsFolder, "*.?pf");
@@ -184,7 +184,7 @@ public sealed class AssetCache
     {
         try
         {
-            string fontsFolder = AssetCache.GetAppDirectory() + "\\Resources\\Fonts";
+            string fontsFolder = Path.Combine(AssetCache.GetAppDirectory(), "Resources", "Fonts");
             if (Directory.Exists(fontsFolder))
             {
                 string[] fonts = Directory.GetFiles(fontsFolder, "*.?pf");

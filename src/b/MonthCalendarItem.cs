@@ -470,7 +470,7 @@ public sealed class TitleCell : ControlBase
     public void SetActionTag              (object mtag)     { actiontag = mtag;            }
     public object GetActionTag            ()                { return actiontag;            }
 
-    protected override void __nbd0c4fcac47012733b7b3213 (Graphics graphics)
+    protected override void OnPaint (Graphics graphics)
     {
         if(        !ctl       () )
             return;
@@ -590,7 +590,7 @@ public sealed class TextCell : ControlBase
     public void SetHighlighted            (bool value)       { highlighted = value;       }
     public bool IsHighlighted             ()                 { return highlighted;        }
 
-    protected override void __nbd0c4fcac47012733b7b3213 (Graphics graphics)
+    protected override void OnPaint (Graphics graphics)
     {
         if(     !ctl         () )
             return;
@@ -691,7 +691,7 @@ public sealed class DateHeader : ControlBase
     {
     }
 
-    protected override void __nbd0c4fcac47012733b7b3213(Graphics graphics)
+    protected override void OnPaint(Graphics graphics)
     {
         if(!ctl())
             return;
@@ -867,7 +867,7 @@ public sealed class TintedBox : ControlBase
         hgradient       = null;
     }
 
-    protected override void __nbd0c4fcac47012733b7b3213(Graphics graphics)
+    protected override void OnPaint(Graphics graphics)
     {
         Rectangle rect = new Rectangle(cta(), lx(), lz(), ly());            
         if (borderRadius > 0)

@@ -24,12 +24,12 @@ public sealed class MainMenuPage : ControlHost
         contextmenus_calendarsheetselection = new SoftKeyBar();
         MainMenuPage mainMenuPage = this;
         OptionBar optionBar = new OptionBar();
-        optionBar.HeaderText(CalendarState.CalendarName);
-        optionBar.LeftText(CalendarState.MonthNameText);
-        optionBar.RightText(CalendarState.YearText);
-        optionBar.Items((from item in CalendarState.WeekdayShortNames
-                select item).ToList<string>());
-        optionBar.HighlightSelection(false);
+        optionBar.HeaderText = CalendarState.CalendarName;
+        optionBar.LeftText = CalendarState.MonthNameText;
+        optionBar.RightText = CalendarState.YearText;
+        optionBar.Items = (from item in CalendarState.WeekdayShortNames
+                select item).ToList<string>();
+        optionBar.HighlightSelection = false;
         mainMenuPage.contextmenus_calendaroptions = optionBar;
         contextmenus_calendarpagedays = new CalendarView();
         contextmenus_calendarpagemodes = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
@@ -239,15 +239,15 @@ public sealed class MainMenuPage : ControlHost
         contextmenus_calendaroptions.ly(true);
         contextmenus_calendarpagedays.ly(true);
         contextmenus_calendarpagedays.BuildCells();
-        contextmenus_calendaroptions.Items().Clear();
-        contextmenus_calendaroptions.Items().AddRange(CalendarState.WeekdayShortNames);
+        contextmenus_calendaroptions.Items.Clear();
+        contextmenus_calendaroptions.Items.AddRange(CalendarState.WeekdayShortNames);
         if (DisplayManager.Config.ahw().dan() != DisplayManager.Settings.aiq())
         {
-            contextmenus_calendaroptions.Items().Reverse();
+            contextmenus_calendaroptions.Items.Reverse();
         }
-        contextmenus_calendaroptions.HeaderText(CalendarState.CalendarName);
-        contextmenus_calendaroptions.LeftText(CalendarState.MonthNameText);
-        contextmenus_calendaroptions.RightText(CalendarState.YearText);
+        contextmenus_calendaroptions.HeaderText = CalendarState.CalendarName;
+        contextmenus_calendaroptions.LeftText = CalendarState.MonthNameText;
+        contextmenus_calendaroptions.RightText = CalendarState.YearText;
     }
 
     public void RefreshLayout(bool bUpdateOnThread)

@@ -1,6 +1,6 @@
-public sealed class QvgaLandscapeLayout : SmallScreenLayout
+public sealed class SmallLayout : SmallScreenLayout
 {
-    public QvgaLandscapeLayout()
+    public SmallLayout()
     {
 
         GetPalette().va(320);

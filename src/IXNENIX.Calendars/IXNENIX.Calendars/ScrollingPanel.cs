@@ -13,10 +13,10 @@ public sealed class ScrollingPanel : ContentPanel
         SetScrollBars(ScrollBars.Vertical);
     }
 
-    protected override void __nbd0c4fcac47012733b7b3213(System.Drawing.Graphics gfx)
+    protected override void OnPaint(System.Drawing.Graphics gfx)
     {
         RefreshIfNeeded();
-        base.__nbd0c4fcac47012733b7b3213(gfx);
+        base.OnPaint(gfx);
     }
 
     private void RefreshIfNeeded()

@@ -96,7 +96,7 @@ public sealed partial class SearchBox : ControlBase
         return citysearch_data3;
     }
 
-    protected override void __nbd0c4fcac47012733b7b3213(Graphics gfx)
+    protected override void OnPaint(Graphics gfx)
     {
         SearchBox.GraphicsContext context = new SearchBox.GraphicsContext();
         context.graphics = gfx;

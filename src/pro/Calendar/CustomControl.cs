@@ -28,10 +28,10 @@ public sealed class VerticalScrollPanel2 : ContentPanel
     /// 以指定的图形绘制表面绘制面板。
     /// </summary>
     /// <param name="g">所要绘制的图形绘制表面。</param>
-    protected override void OnLayout(Graphics g)
+    protected override void OnPaint(Graphics g)
     {
         RebuildIfNeeded();
-        base.OnLayout(g);
+        base.OnPaint(g);
     }
     #endregion
 

@@ -66,7 +66,7 @@ public sealed class TextLabel2 : ControlBase
     /// 以指定的图形绘制表面绘制窗体上的文本。
     /// </summary>
     /// <param name="g">所要绘制的图形绘制表面。</param>
-    protected override void OnLayout(Graphics g)
+    protected override void OnPaint(Graphics g)
     {
         if (this.GetText() != null)
         {

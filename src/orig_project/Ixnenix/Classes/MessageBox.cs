@@ -53,8 +53,8 @@ public sealed class OptionBar : ControlBase {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
 		boundsTop = settings.Top;
 		boundsLeft = settings.Left;
-		boundsHeight = settings.Height;
-		boundsWidth = settings.Width;
+		boundsHeight = settings.Width;
+		boundsWidth = settings.Height;
 
 		HasHeader = true;
 		IsActive = true;
@@ -63,7 +63,7 @@ public sealed class OptionBar : ControlBase {
 		HoverState = 0;
 	}
 
-	protected override void ExecutePaint(Graphics tGraphics) {
+	protected override void OnPaint(Graphics tGraphics) {
 		if (!Visible) {
 			return;
 		}

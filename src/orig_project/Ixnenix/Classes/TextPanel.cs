@@ -137,7 +137,7 @@ public sealed class TextItemPanel : ControlBase {
 		set { mActionValue = value; }
 	}
 
-	protected override void ExecutePaint(Graphics tGraphics) {
+	protected override void OnPaint(Graphics tGraphics) {
 		if (!Visible) {
 			return;
 		}

@@ -6,14 +6,14 @@ public sealed class VerticalScrollPanel : ContentPanel {
 		var screen = DisplayManager.GetCurrentScreen();
 		boundsTop = screen.Theme.Layout.ScrollPanel.Top + screen.Theme.TopBar.Metrics.Height;
 		boundsLeft = screen.Theme.Layout.ScrollPanel.Left;
-		boundsHeight = screen.Theme.Layout.ScrollPanel.Height;
-		boundsWidth = screen.Theme.Layout.ScrollPanel.Width - screen.Theme.TopBar.Metrics.Height;
+		boundsHeight = screen.Theme.Layout.ScrollPanel.Width;
+		boundsWidth = screen.Theme.Layout.ScrollPanel.Height - screen.Theme.TopBar.Metrics.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 
-	protected override void ExecutePaint(Graphics tGraphics) {
+	protected override void OnPaint(Graphics tGraphics) {
 		rebuildIfNeeded();
-		base.ExecutePaint(tGraphics);
+		base.OnPaint(tGraphics);
 	}
 
 	private void rebuildIfNeeded() {

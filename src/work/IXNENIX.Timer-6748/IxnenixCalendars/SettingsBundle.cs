@@ -204,6 +204,7 @@ public sealed partial class SettingsBundle
 
         public void SetFirstDay(DayOfWeek value) { this.firstDay = value; }
         public DayOfWeek GetFirstDay() { return this.firstDay; }
+        public DayOfWeek GetFirstDayOfWeek() { return this.GetFirstDay(); }
 
         public void SetLastDay(DayOfWeek value) { this.lastDay = value; }
         public DayOfWeek GetLastDay() { return this.lastDay; }

@@ -19,6 +19,18 @@ public sealed partial class PanelManager
     private static NavigationTarget currentTarget = NavigationTarget.Menu;
 
     /// <summary>
+    /// The tool page shown: year view (Calendar), month view (Menu) or day view (Home).
+    /// </summary>
+    public enum NavigationTarget
+    {
+        Calendar,
+        Menu,
+        Home,
+        Today = Home,
+        DayDetails = Home
+    }
+
+    /// <summary>
     /// Constructor
     /// </summary>
     public PanelManager()
@@ -238,31 +250,31 @@ public sealed partial class PanelManager
     public static TextItemPanel CreateButtonWithAction(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int actionCode, object actionValue)
     {
         TextItemPanel item = new TextItemPanel();
-        item.PrimaryText(primaryText);
-        item.SecondaryText(secondaryText);
-        item.ItemIndex(index);
-        item.Icon(AssetCache.GetBitmap(iconName));
+        item.PrimaryText = primaryText;
+        item.SecondaryText = secondaryText;
+        item.ItemIndex = index;
+        item.Icon = AssetCache.GetBitmap(iconName);
         item.SetHost(host);
-        item.ActionCode(actionCode);
-        item.ActionValue(actionValue);
+        item.ActionCode = actionCode;
+        item.ActionValue = actionValue;
         item.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonHeight());
-        item.BarHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        item.BarBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
-        item.PrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont());
-        item.PrimaryBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
-        item.SecondaryTextOffset(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing());
-        item.RightPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        item.SecondaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont());
-        item.SecondaryBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush());
-        item.PrimaryTextOffset(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTextOffset()
+        item.BarHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize();
+        item.BarBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush();
+        item.PrimaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont();
+        item.PrimaryBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush();
+        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing();
+        item.RightPadding = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding();
+        item.SecondaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont();
+        item.SecondaryBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush();
+        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTextOffset()
             - (DisplayManager.Config.GetRegionSettings().IsRightToLeft()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize() * 3
-                : 0));
-        item.IconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
-        item.IconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        item.IconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        item.BackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        item.AlignRight(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+                : 0);
+        item.IconPadding = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin();
+        item.IconWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth();
+        item.IconHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight();
+        item.BackgroundBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush();
+        item.AlignRight = DisplayManager.Config.GetRegionSettings().IsRightToLeft();
         return item;
     }
 

@@ -337,7 +337,7 @@ public sealed class CalendarHeader : ControlBase
     /// Draw
     /// </summary>
     /// <param name="paramGraphic">Graphic</param>
-    protected override void Draw(Graphics paramGraphic)
+    protected override void OnPaint(Graphics paramGraphic)
     {
         #region Initialize
 
@@ -514,8 +514,8 @@ public sealed partial class DateRangeBox : ControlBase
 
         boundsTop = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
-        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
-        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
+        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
         SetSecondActive(true);
     }
 
@@ -553,7 +553,7 @@ public sealed partial class DateRangeBox : ControlBase
     /// Draw
     /// </summary>
     /// <param name="paramGraphic">Graphic</param>
-    protected override void Draw(Graphics paramGraphic)
+    protected override void OnPaint(Graphics paramGraphic)
     {
         DrawContext values = new DrawContext();
         values.graphics = paramGraphic;

@@ -3,6 +3,15 @@ using Microsoft.WindowsMobile.Samples.Location;
 
 public sealed class Placeholder
 {
+    public static IntPtr ke(int size)
+    {
+        return System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+    }
+
+    public static void ke(IntPtr block)
+    {
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
+    }
 }
 
 public sealed class GpsPositionEventArgs : EventArgs
@@ -45,6 +54,13 @@ public sealed class VersionNumber
         this.minor = minor;
         this.major = major;
     }
+
+    public int kn()            { return major;  }
+    public void kn(int value)  { major = value; }
+    public int km()            { return minor;  }
+    public void km(int value)  { minor = value; }
+    public int kl()            { return build;  }
+    public void kl(int value)  { build = value; }
 
     public override string ToString()
     {

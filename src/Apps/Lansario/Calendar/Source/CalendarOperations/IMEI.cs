@@ -35,4 +35,29 @@ public sealed class DeviceIdentity
     "00C00CD50EFA0BAB022505B01020009B3FEF1A00Q7";
     private static string secondaryKey = "140Q47C2D2";
     private static string notSupportedMessage = "Not supported";
+
+    /// <summary>
+    /// The device id for this application (20 bytes), or null where the device gives none.
+    /// </summary>
+    public static byte[] GetDeviceID()
+    {
+        try
+        {
+            byte[] appData = System.Text.Encoding.ASCII.GetBytes(applicationData);
+            byte[] deviceID = new byte[20];
+            uint size = (uint)deviceID.Length;
+            if (GetDeviceUniqueID(appData, appData.Length, 1, deviceID, out size) == 0)
+                return deviceID;
+        }
+        catch
+        {
+        }
+        return null;
+    }
+
+    public static string GetDeviceIDText()
+    {
+        byte[] deviceID = GetDeviceID();
+        return deviceID == null ? notSupportedMessage : System.BitConverter.ToString(deviceID).Replace("-", "");
+    }
 }

@@ -234,7 +234,7 @@ public sealed partial class LunarCalendar : Calendar
         }
     }
 }
-public abstract class ControlBase
+public abstract partial class ControlBase
 {
     private System.Windows.Forms.MouseEventHandler mouseDownHandler;
     private System.Windows.Forms.MouseEventHandler mouseUpHandler;

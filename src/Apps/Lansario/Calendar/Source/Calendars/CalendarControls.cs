@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// The bar at the top of the calendar pages.
+/// </summary>
+public sealed class SoftKeyBar : ControlBase
+{
+    public SoftKeyBar()
+    {
+        var header = DisplayManager.GetCurrentScreen().View.Common.Header;
+        boundsTop = header.Ypos;
+        boundsLeft = header.Xpos;
+        boundsHeight = header.Width;
+        boundsWidth = header.Height;
+    }
+
+    public void Layout()
+    {
+        LayoutValid = true;
+    }
+
+    protected override void OnPaint(Graphics graphics)
+    {
+        if (!Visible)
+            return;
+
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().Palette.ShadowGradient);
+        Dirty = false;
+    }
+}
+
+/// <summary>
+/// A row of buttons, each showing its image and sending its command to the page.
+/// </summary>
+public sealed class ChoiceItem : ControlBase
+{
+    private readonly string[] images;
+    private readonly int[] commands;
+    private readonly List<Rectangle> buttons = new List<Rectangle>();
+    private bool expanded;
+    private int pressedIndex = -1;
+
+    public ChoiceItem(string[] images, int[] commands)
+    {
+        this.images = images;
+        this.commands = commands;
+
+        var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
+        boundsTop = buttonBar.Ypos;
+        boundsLeft = buttonBar.Xpos;
+        boundsHeight = buttonBar.Width;
+        boundsWidth = buttonBar.Height;
+
+        AddMouseDown(new MouseEventHandler(OnMouseDown));
+        AddClick(new MouseEventHandler(OnMouseClick));
+        MouseLeave(new MouseEventHandler(OnMouseLeave));
+    }
+
+    public bool Expanded { set { expanded = value; } }
+    public void aks(bool value) { Expanded = value; }
+    public void aks() { UpdateLayout(); }
+
+    public void UpdateLayout()
+    {
+        if (LayoutValid)
+            return;
+
+        buttons.Clear();
+        int width = boundsHeight / images.Length;
+        for (int i = 0; i < images.Length; i++)
+            buttons.Add(new Rectangle(boundsLeft + width * i, boundsTop, width, boundsWidth));
+        LayoutValid = true;
+    }
+
+    protected override void OnPaint(Graphics graphics)
+    {
+        if (!Visible)
+            return;
+
+        UpdateLayout();
+
+        var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().View.Common.TitleBar.BackgroundGradient);
+        for (int i = 0; i < buttons.Count; i++)
+        {
+            if (i == pressedIndex)
+                GraphicsExtensions.FillGradientWithSettings(graphics, buttons[i], DisplayManager.GetCurrentScreen().Palette.ShadowGradient);
+
+            Rectangle icon = new Rectangle(buttons[i].Left + (buttons[i].Width - buttonBar.IconWidth) / 2,
+                                           buttons[i].Top + (buttons[i].Height - buttonBar.IconHeight) / 2,
+                                           buttonBar.IconWidth, buttonBar.IconHeight);
+            GraphicsExtensions.DrawImageWithColorKey(graphics, AssetCache.GetBitmap(images[i]), icon);
+        }
+        Dirty = false;
+    }
+
+    private void OnMouseDown(object sender, MouseEventArgs e)
+    {
+        pressedIndex = buttons.FindIndex(button => button.Contains(e.X, e.Y));
+        Redraw();
+    }
+
+    private void OnMouseLeave(object sender, MouseEventArgs e)
+    {
+        pressedIndex = -1;
+        Redraw();
+    }
+
+    private void OnMouseClick(object sender, MouseEventArgs e)
+    {
+        int index = pressedIndex;
+        OnMouseLeave(sender, e);
+        if (index >= 0 && buttons[index].Contains(e.X, e.Y))
+            GetHost().OnIndexSelected(commands[index], null);
+    }
+}
+
+/// <summary>
+/// A list row with an icon, a text and a checked / unchecked mark; a tap sends its action code.
+/// </summary>
+public sealed class PanelItem : ControlBase
+{
+    private string text;
+    private int index;
+    private Bitmap icon;
+    private Bitmap checkedIcon;
+    private Bitmap uncheckedIcon;
+    private bool isChecked;
+    private int actionCode = -1;
+    private object tag;
+    private int accentSize;
+    private Brush accentBrush;
+    private Font font;
+    private Brush textBrush;
+    private int padding;
+    private int iconMargin;
+    private int iconWidth;
+    private int iconHeight;
+    private Brush backgroundBrush;
+    private Brush pressedBrush;
+    private ColorGradient pressedGradient;
+    private bool rightToLeft;
+    private bool showState;
+    private bool pressed;
+
+    public PanelItem()
+    {
+        AddMouseDown(new MouseEventHandler(OnMouseDown));
+        AddMouseUp(new MouseEventHandler(OnMouseUp));
+        MouseLeave(new MouseEventHandler(OnMouseUp));
+        AddClick(new EventHandler(OnClick));
+    }
+
+    public void SetText(string value)                       { text = value;            }
+    public void SetIndex(int value)                         { index = value;           }
+    public void SetIcon(Bitmap value)                       { icon = value;            }
+    public void SetCheckedIcon(Bitmap value)                { checkedIcon = value;     }
+    public void SetUncheckedIcon(Bitmap value)              { uncheckedIcon = value;   }
+    public void SetChecked(bool value)                      { isChecked = value;       }
+    public void SetActionCode(int value)                    { actionCode = value;      }
+    public void SetTag(object value)                        { tag = value;             }
+    public void SetAccentSize(int value)                    { accentSize = value;      }
+    public void SetAccentBrush(Brush value)                 { accentBrush = value;     }
+    public void SetFont(Font value)                         { font = value;            }
+    public void SetTextBrush(Brush value)                   { textBrush = value;       }
+    public void SetPadding(int value)                       { padding = value;         }
+    public void SetIconMargin(int value)                    { iconMargin = value;      }
+    public void SetIconWidth(int value)                     { iconWidth = value;       }
+    public void SetIconHeight(int value)                    { iconHeight = value;      }
+    public void SetBackgroundBrush(Brush value)             { backgroundBrush = value; }
+    public void SetPressedBrush(Brush value)                { pressedBrush = value;    }
+    public void SetPressedGradient(ColorGradient value)     { pressedGradient = value; }
+    public void SetRightToLeft(bool value)                  { rightToLeft = value;     }
+    public void SetShowState(bool value)                    { showState = value;       }
+
+    protected override void OnPaint(Graphics graphics)
+    {
+        if (!Visible)
+            return;
+
+        int iconArea = iconMargin * 2 + iconWidth;
+        int iconTop = boundsTop + (boundsWidth - accentSize - iconHeight) / 2;
+        Rectangle iconColumn = Mirror(new Rectangle(boundsLeft, boundsTop, iconArea, boundsWidth - accentSize));
+        Rectangle iconRect = Mirror(new Rectangle(boundsLeft + iconMargin, iconTop, iconWidth, iconHeight));
+        Rectangle stateRect = Mirror(new Rectangle(boundsLeft + boundsHeight - iconMargin - iconWidth, iconTop, iconWidth, iconHeight));
+        Rectangle textRect = Mirror(new Rectangle(boundsLeft + iconArea + padding, boundsTop, boundsHeight - iconArea * 2 - padding, boundsWidth - accentSize));
+        StringFormat format = new StringFormat();
+        format.Alignment = rightToLeft ? StringAlignment.Far : StringAlignment.Near;
+        format.LineAlignment = StringAlignment.Center;
+        format.FormatFlags = StringFormatFlags.NoWrap;
+
+        if (pressed)
+            GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), pressedGradient);
+        else
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.WhiteBrush, GetBounds());
+        graphics.FillRectangle(pressed ? pressedBrush : backgroundBrush, iconColumn);
+        GraphicsExtensions.DrawImageWithColorKey(graphics, icon, iconRect);
+        GraphicsExtensions.DrawImageWithColorKey(graphics, isChecked ? checkedIcon : uncheckedIcon, stateRect);
+        graphics.DrawString(text, font, textBrush, textRect, format);
+        graphics.FillRectangle(accentBrush, new Rectangle(boundsLeft, boundsTop + boundsWidth - accentSize, boundsHeight, accentSize));
+        Dirty = false;
+    }
+
+    private Rectangle Mirror(Rectangle rect)
+    {
+        if (rightToLeft)
+            rect.X = boundsLeft * 2 + boundsHeight - rect.Right;
+        return rect;
+    }
+
+    private void OnMouseDown(object sender, MouseEventArgs e)
+    {
+        pressed = true;
+        Redraw();
+    }
+
+    private void OnMouseUp(object sender, MouseEventArgs e)
+    {
+        pressed = false;
+        Redraw();
+    }
+
+    private void OnClick(object sender, EventArgs e)
+    {
+        if (actionCode != -1)
+            GetHost().OnIndexSelected(actionCode, tag);
+    }
+}
+
+/// <summary>
+/// The months of the selected year; a tap sends command 55 with the month.
+/// </summary>
+public sealed class MonthCalendarGrid : ControlBase
+{
+    private const int ColumnCount = 3;
+    private const int RowCount = 4;
+
+    private readonly List<Rectangle> cells = new List<Rectangle>();
+    private StringFormat format;
+
+    public MonthCalendarGrid()
+    {
+        var grid = DisplayManager.GetCurrentScreen().View.Common.SelectEvent;
+        boundsTop = grid.Ypos;
+        boundsLeft = grid.Xpos;
+        boundsHeight = grid.Width;
+        boundsWidth = grid.Height;
+
+        AddClick(new MouseEventHandler(OnMouseClick));
+    }
+
+    public void BuildLayout()
+    {
+        if (LayoutValid)
+            return;
+
+        cells.Clear();
+        int cellWidth = boundsHeight / ColumnCount;
+        int cellHeight = boundsWidth / RowCount;
+        for (int i = 0; i < ColumnCount * RowCount; i++)
+        {
+            int column = DisplayManager.Settings.IsRightToLeft() ? ColumnCount - 1 - i % ColumnCount : i % ColumnCount;
+            cells.Add(new Rectangle(boundsLeft + cellWidth * column, boundsTop + cellHeight * (i / ColumnCount), cellWidth, cellHeight));
+        }
+
+        format = new StringFormat();
+        format.Alignment = StringAlignment.Center;
+        format.LineAlignment = StringAlignment.Center;
+        format.FormatFlags = StringFormatFlags.NoWrap;
+        LayoutValid = true;
+    }
+
+    protected override void OnPaint(Graphics graphics)
+    {
+        if (!Visible)
+            return;
+
+        BuildLayout();
+
+        var style = DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle();
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), style.GetBackgroundGradient());
+        for (int i = 0; i < cells.Count; i++)
+        {
+            bool selected = i + 1 == CalendarState.SelectedMonth;
+            if (selected)
+                GraphicsExtensions.FillGradientWithSettings(graphics, cells[i], style.GetSelectedGradient());
+            graphics.DrawString(DisplayManager.FormatNumber(i + 1), style.GetDayFont(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
+        }
+        Dirty = false;
+    }
+
+    private void OnMouseClick(object sender, MouseEventArgs e)
+    {
+        int month = cells.FindIndex(cell => cell.Contains(e.X, e.Y)) + 1;
+        if (month > 0)
+            GetHost().OnIndexSelected(55, month);
+    }
+}
+
+public sealed partial class SearchBox
+{
+    private sealed partial class GraphicsContext
+    {
+        /// <summary>
+        /// Fills a separator line.
+        /// </summary>
+        public void um(Rectangle rect)
+        {
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.BackgroundBrush, rect);
+        }
+    }
+}
+
+public sealed partial class DateRangeBox
+{
+    private sealed partial class DrawContext
+    {
+        /// <summary>
+        /// Fills a separator line.
+        /// </summary>
+        public void DrawBorder(Rectangle rect)
+        {
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.BackgroundBrush, rect);
+        }
+    }
+}

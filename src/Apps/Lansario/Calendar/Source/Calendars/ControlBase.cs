@@ -1,0 +1,229 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Members of the windowless control. boundsHeight holds the horizontal size,
+/// boundsWidth the vertical one.
+/// </summary>
+public abstract partial class ControlBase
+{
+    private MouseEventHandler mouseDoubleClickHandler;
+    private MouseEventHandler mouseLeaveHandler;
+    private bool dirty = true;
+    private bool layoutValid;
+
+    #region Geometry
+
+    public int Left { get { return boundsLeft; } set { boundsLeft = value; } }
+    public int cta() { return Left; }
+    public void lw(int value) { Left = value; }
+
+    public int Top { get { return boundsTop; } set { boundsTop = value; } }
+    public int lx() { return Top; }
+    public void lx(int value) { Top = value; }
+
+    public int Width { get { return boundsHeight; } set { boundsHeight = value; } }
+    public int lz() { return Width; }
+    public void lz(int value) { Width = value; }
+
+    public int Height { get { return boundsWidth; } set { boundsWidth = value; } }
+    public int ly() { return Height; }
+    public void ly(int value) { Height = value; }
+    public void SetHeight(int value) { Height = value; }
+
+    public Rectangle GetBounds() { return new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth); }
+    public Rectangle Bounds { get { return GetBounds(); } }
+    public Rectangle OuterRectangle { get { return GetBounds(); } }
+    public Rectangle ctb() { return GetBounds(); }
+
+    public Rectangle ParentRect { get { return parent != null ? parent.GetBounds() : GetHost().GetItemView().Bounds; } }
+
+    #endregion
+
+    #region State
+
+    public bool Visible { get { return visible; } set { visible = value; } }
+    public bool IsVisible() { return Visible; }
+    public bool ctl() { return Visible; }
+
+    public bool Enabled { get { return enabled; } }
+
+    public bool Dirty { get { return dirty; } set { dirty = value; } }
+    public bool NeedsRedraw { set { Dirty = value; } }
+    public bool NeedsRepaint { set { Dirty = value; } }
+    public void SetRefresh(bool value) { Dirty = value; }
+    public void ly(bool value) { Dirty = value; }
+
+    public bool LayoutValid { get { return layoutValid; } set { layoutValid = value; } }
+    public bool Cached { set { LayoutValid = value; } }
+    public bool IsBinded { get { return LayoutValid; } set { LayoutValid = value; } }
+    public bool IsLayoutReady() { return LayoutValid; }
+    public void SetLayoutReady(bool value) { LayoutValid = value; }
+    public bool IsLaidOut() { return LayoutValid; }
+    public void SetLaidOut(bool value) { LayoutValid = value; }
+    public bool ctm() { return LayoutValid; }
+    public void lz(bool value) { LayoutValid = value; }
+
+    public Color ForeColor { get { return foreColor; } }
+    public Color GetBackColor() { return backColor; }
+    public void SetBackColor(Color value) { backColor = value; }
+    public byte cte() { return alpha; }
+
+    #endregion
+
+    #region Host
+
+    /// <summary>
+    /// The owning page; a control inside a panel belongs to the panel's page.
+    /// </summary>
+    public ControlHost GetHost() { return host != null || parent == null ? host : parent.GetHost(); }
+    public void SetHost(ControlHost value) { host = value; }
+    public ControlHost Host { get { return GetHost(); } }
+    public ControlHost Parent { get { return GetHost(); } }
+    public ControlHost cti() { return GetHost(); }
+
+    internal void SetParent(ControlBase value) { parent = value; }
+
+    protected bool IsModal() { return GetHost() != null && GetHost().GetItemView().GetActiveDialog() == this; }
+
+    #endregion
+
+    #region Painting
+
+    /// <summary>
+    /// Paints the control into the given graphics.
+    /// </summary>
+    public void lw(Graphics graphics)
+    {
+        if (visible)
+            OnPaint(graphics);
+    }
+
+    protected virtual void OnPaint(Graphics graphics)
+    {
+    }
+
+    /// <summary>
+    /// Marks the control dirty and asks the page's view to repaint it.
+    /// </summary>
+    public void Redraw()
+    {
+        Dirty = true;
+        if (changedHandler != null)
+            changedHandler(this, EventArgs.Empty);
+        if (GetHost() != null)
+            GetHost().GetItemView().Invalidate(GetBounds());
+    }
+
+    public void lw() { Redraw(); }
+    public void Invalidate() { Redraw(); }
+    public void repaintThisInstantly() { Redraw(); }
+
+    /// <summary>
+    /// Scrolls the panel holding this control until the control is shown, then repaints.
+    /// </summary>
+    public void BringVisible()
+    {
+        ContentPanel panel = parent as ContentPanel;
+        if (panel == null)
+        {
+            Redraw();
+            return;
+        }
+        panel.ScrollIntoView(this);
+        panel.Redraw();
+    }
+
+    #endregion
+
+    #region Events
+
+    public void AddClick(EventHandler handler) { clickHandler += handler; }
+    public void Click(EventHandler handler) { AddClick(handler); }
+    public void lw(EventHandler handler) { AddClick(handler); }
+
+    public void AddClick(MouseEventHandler handler) { mouseClickHandler += handler; }
+    public void AddMouseClick(MouseEventHandler handler) { AddClick(handler); }
+    public void AddClickHandler(MouseEventHandler handler) { AddClick(handler); }
+    public void lw(MouseEventHandler handler) { AddClick(handler); }
+
+    public void AddMouseDown(MouseEventHandler handler) { mouseDownHandler += handler; }
+    public void AddMouseDownHandler(MouseEventHandler handler) { AddMouseDown(handler); }
+    public void MouseDown(MouseEventHandler handler) { AddMouseDown(handler); }
+    public void ly(MouseEventHandler handler) { AddMouseDown(handler); }
+
+    public void AddMouseMove(MouseEventHandler handler) { mouseMoveHandler += handler; }
+    public void MouseMove(MouseEventHandler handler) { AddMouseMove(handler); }
+    public void ma(MouseEventHandler handler) { AddMouseMove(handler); }
+
+    public void AddMouseUp(MouseEventHandler handler) { mouseUpHandler += handler; }
+    public void AddMouseUpHandler(MouseEventHandler handler) { AddMouseUp(handler); }
+    public void MouseUp(MouseEventHandler handler) { AddMouseUp(handler); }
+    public void mc(MouseEventHandler handler) { AddMouseUp(handler); }
+
+    public void AddDoubleClickHandler(MouseEventHandler handler) { mouseDoubleClickHandler += handler; }
+
+    public void MouseLeave(MouseEventHandler handler) { mouseLeaveHandler += handler; }
+
+    public void AddKeyPress(KeyPressEventHandler handler) { keyPressHandler += handler; }
+    public void lw(KeyPressEventHandler handler) { AddKeyPress(handler); }
+
+    public void AddChanged(EventHandler handler) { changedHandler += handler; }
+
+    #endregion
+
+    #region Input routing
+
+    public virtual void HandleMouseDown(MouseEventArgs e)
+    {
+        if (mouseDownHandler != null)
+            mouseDownHandler(this, e);
+    }
+
+    public virtual void HandleMouseMove(MouseEventArgs e)
+    {
+        if (mouseMoveHandler != null)
+            mouseMoveHandler(this, e);
+    }
+
+    /// <summary>
+    /// Raises Click and MouseClick when released inside the control, then MouseUp (the
+    /// Windows Forms order). A control taken off its page (a dismissed dialog) gets no more.
+    /// </summary>
+    public virtual void HandleMouseUp(MouseEventArgs e)
+    {
+        if (GetBounds().Contains(e.X, e.Y))
+        {
+            if (clickHandler != null)
+                clickHandler(this, e);
+            if (mouseClickHandler != null && GetHost() != null)
+                mouseClickHandler(this, e);
+        }
+        if (mouseUpHandler != null && GetHost() != null)
+            mouseUpHandler(this, e);
+    }
+
+    /// <summary>
+    /// The pointer left the control while pressed; the control gets no MouseUp.
+    /// </summary>
+    public virtual void HandleMouseLeave(MouseEventArgs e)
+    {
+        if (mouseLeaveHandler != null)
+            mouseLeaveHandler(this, e);
+    }
+
+    public virtual void HandleDoubleClick(MouseEventArgs e)
+    {
+        if (mouseDoubleClickHandler != null)
+            mouseDoubleClickHandler(this, e);
+    }
+
+    public virtual void HandleKeyPress(KeyPressEventArgs e)
+    {
+        if (keyPressHandler != null)
+            keyPressHandler(this, e);
+    }
+
+    #endregion
+}
