@@ -191,8 +191,8 @@ public class ControlHost
         view = (FormBase)container;
         style = new AnimationRunner(view);
         layoutNode.SetHost(this);
-        layoutNode.Width = view.Width;
-        layoutNode.Height = view.Height;
+        layoutNode.Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
+        layoutNode.Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
     }
 
     public ControlHost(Control container, string name)
