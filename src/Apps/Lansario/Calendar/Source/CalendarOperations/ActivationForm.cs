@@ -9,36 +9,40 @@ using System.Windows.Forms;
 public sealed class ActivationForm : Form
 {
     private TextBox codeBox = new TextBox();
+    private Label messageLabel = new Label();
 
     public ActivationForm()
     {
         Label idLabel = new Label();
-        idLabel.Text = "Device ID:";
+        idLabel.Text = DisplayManager.Config.czr().dau().azi();
         idLabel.SetBounds(10, 10, 420, 20);
 
         TextBox idBox = new TextBox();
         idBox.ReadOnly = true;
+        idBox.TabStop = false;
         idBox.Text = DeviceIdentity.GetDeviceIDText();
         idBox.SetBounds(10, 32, 420, 24);
 
         Label codeLabel = new Label();
-        codeLabel.Text = "Activation code:";
+        codeLabel.Text = DisplayManager.Config.czr().dau().azj();
         codeLabel.SetBounds(10, 66, 420, 20);
 
         codeBox.Multiline = true;
         codeBox.SetBounds(10, 88, 420, 100);
 
         Button okButton = new Button();
-        okButton.Text = "OK";
+        okButton.Text = DisplayManager.Config.czr().dau().azk();
         okButton.SetBounds(250, 200, 85, 28);
         okButton.Click += OkButton_Click;
 
         Button cancelButton = new Button();
-        cancelButton.Text = "Cancel";
+        cancelButton.Text = DisplayManager.Config.czr().dau().azl();
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.SetBounds(345, 200, 85, 28);
 
-        Text = "Register";
+        messageLabel.SetBounds(10, 200, 230, 28);
+
+        Text = DisplayManager.Config.czr().dau().azh();
         ClientSize = new Size(440, 240);
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MinimizeBox = false;
@@ -46,15 +50,14 @@ public sealed class ActivationForm : Form
         StartPosition = FormStartPosition.CenterScreen;
         AcceptButton = okButton;
         CancelButton = cancelButton;
-        ActiveControl = codeBox;
-        Controls.AddRange(new Control[] { idLabel, idBox, codeLabel, codeBox, okButton, cancelButton });
+        Controls.AddRange(new Control[] { idLabel, idBox, codeLabel, codeBox, messageLabel, okButton, cancelButton });
     }
 
     private void OkButton_Click(object sender, EventArgs e)
     {
         if (!Codec.IsValid(codeBox.Text))
         {
-            MessageBox.Show("The activation code is not valid for this device.", Text);
+            messageLabel.Text = DisplayManager.Config.czr().dau().azn();
             return;
         }
 
