@@ -253,7 +253,7 @@ public sealed class SolarCalculator
         }
 
         double Numeric = CalculateSolarTime(a_Date.Date, solardegrees, Direction);
-        return ToLocalTime(a_Date, Numeric, a_MinutesBetweenRound);
+        return ToLocalTime(a_Date.Date, Numeric, a_MinutesBetweenRound);
     }
 
     /// <summary>
@@ -297,8 +297,8 @@ public sealed class SolarCalculator
         else if (IsInDateRange(a_Date, 10, 24, 11, 22))
             a_eResult = ZodiacSign.Scorpio;
 
-        // Sagittarius: November 23 to December 24
-        else if (IsInDateRange(a_Date, 11, 23, 12, 24))
+        // Sagittarius: November 23 to December 22
+        else if (IsInDateRange(a_Date, 11, 23, 12, 22))
             a_eResult = ZodiacSign.Sagittarius;
 
         // Capricorn: December 23 to January 20

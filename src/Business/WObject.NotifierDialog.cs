@@ -14,6 +14,7 @@ public sealed class SelectionList : OverlayPanel
     int selectedIndex;                  // selected item
     int itemHeight2;               // size of the icons
     int activeIndex; // index reported to the host
+    int laidOutTop; // top of the panel the item rectangles were computed for
 
     List<Rectangle> itemBounds = new List<Rectangle>(); // rectangle list of the items
     List<Rectangle> textBounds = new List<Rectangle>(); // rectangle list of the text
@@ -92,23 +93,37 @@ public sealed class SelectionList : OverlayPanel
         LayoutItems();
         base.OnPaint(g);
 
+        // while the panel slides, its items move with it
+        int slide = boundsTop - laidOutTop;
         for (int i = 0; i < itemBounds.Count; i++)
         {
             if (i == GetSelectedIndex2())
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSelectedItemBrush(), itemBounds[i]);
+                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
             }
             else
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemBrush(), itemBounds[i]);
+                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemBrush(), Slide(itemBounds[i], slide));
             }
 
             g.DrawString(GetItems()[i].GetTitle(),
                          DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemFont(),
                          DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemTextBrush(),
-                         textBounds[i], itemFormat);
-            GraphicsExtensions.DrawImageInRect(g, icons[i], iconBounds[i]);
+                         Slide(textBounds[i], slide), itemFormat);
+            GraphicsExtensions.DrawImageInRect(g, icons[i], Slide(iconBounds[i], slide));
         }
+    }
+
+    private static Rectangle Slide(Rectangle rect, int offset)
+    {
+        rect.Offset(0, offset);
+        return rect;
+    }
+
+    protected override void Measure()
+    {
+        SetLaidOut(false);
+        LayoutItems();
     }
 
     /// <summary>
@@ -170,6 +185,7 @@ public sealed class SelectionList : OverlayPanel
                 (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing());
         }
         boundsTop = GetHost().GetItemView().Height - boundsWidth;
+        laidOutTop = boundsTop;
 
         ControlBounds = GetBounds();
 
@@ -227,7 +243,7 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     private void Accept()
     {
-        if (GetHost() == null)
+        if (GetHost() == null || IsAnimating())
         {
             return;
         }

@@ -148,6 +148,7 @@ public class OverlayPanel : ControlBase
         snapshot = (Bitmap)host.GetItemView().BackBuffer.Clone();
         boundsLeft = GetPadding();
         boundsHeight = host.GetItemView().Width - GetPadding() * 2;
+        Measure();
         ControlBounds = host.GetItemView().Bounds;
         if (IsOpen())
         {
@@ -171,6 +172,13 @@ public class OverlayPanel : ControlBase
         GetHost().GetItemView().Invalidate();
         SetDarkened(false);
         ControlBounds = GetBounds();
+    }
+
+    /// <summary>
+    /// Sets the panel's height for its width, before it slides in.
+    /// </summary>
+    protected virtual void Measure()
+    {
     }
 
     /// <summary>
@@ -277,6 +285,7 @@ public class OverlayPanel : ControlBase
         GetHost().ShowAllItems();
         GetHost().GetItemView().SetOverlay(null);
         SetAnimating(false);
+        GetHost().OnIndexSelected(GetItemHeight(), null);
         GetHost().GetItemView().Invalidate();
         base.SetHost(null);
     }

@@ -294,7 +294,8 @@ public sealed partial class CalendarView : ControlBase
         weekendRectangles.Clear();
         for (int i = 0; i < CalendarState.WeekendDays.Count; i++)
         {
-            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * CalendarState.WeekendDays[i]), boundsTop, groupWidth + ((CalendarState.WeekendDays[i] == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() * 2 : 0), boundsWidth));
+            int column = DisplayManager.Settings.IsRightToLeft() ? m_ColumnCount - 1 - CalendarState.WeekendDays[i] : CalendarState.WeekendDays[i];
+            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() * 2 : 0), boundsWidth));
         }
     }
 

@@ -118,18 +118,29 @@ public sealed class AssetCache
 
             try
             {
-                font = new Font(logFont.FaceName, logFont.Height, logFont.Weight >= LogFontWeight.SemiBold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
+                font = FromLogFont(logFont);
             }
             catch
             {
                 logFont.FaceName = "Trebuchet MS";
-                font = new Font(logFont.FaceName, logFont.Height, logFont.Weight >= LogFontWeight.SemiBold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
+                font = FromLogFont(logFont);
             }
 
             Fonts.Add(key, font);
         }
 
         return font;
+    }
+
+    /// <summary>
+    /// The font of a LogFont, whose height is the height of the character cell.
+    /// </summary>
+    private static Font FromLogFont(LogFont logFont)
+    {
+        FontStyle style = logFont.Weight >= LogFontWeight.SemiBold ? FontStyle.Bold : FontStyle.Regular;
+        FontFamily family = new FontFamily(logFont.FaceName);
+        float emHeight = logFont.Height * family.GetEmHeight(style) / (float)(family.GetCellAscent(style) + family.GetCellDescent(style));
+        return new Font(family, emHeight, style, GraphicsUnit.Pixel);
     }
 
     public static void ReleaseFont(string name, int size, LogFontQuality quality, LogFontWeight weight)

@@ -1301,8 +1301,8 @@ public sealed class TimeZoneCatalog : IEventSource
         {
             if (!string.IsNullOrEmpty(_tzname))
             {
-                var offset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-                return GetOffsetInfo(offset, _tzname);
+                // the catalog lists standard offsets
+                return GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, _tzname);
             }
             return new GeoPoint();
         }

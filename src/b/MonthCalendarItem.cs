@@ -677,8 +677,8 @@ public sealed class DateHeader : ControlBase
     public DateHeader()
     {
         ly(new MouseEventHandler(Header_MouseDown));
-        ma(new MouseEventHandler(Header_Activated));
-        lw(new MouseEventHandler(Header_MouseMove));
+        ma(new MouseEventHandler(Header_MouseMove));
+        lw(new MouseEventHandler(Header_Activated));
         mc(new MouseEventHandler(Header_MouseOther));
 
         boundsTop    = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();

@@ -1,13 +1,105 @@
+using System;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
+/// <summary>
+/// The times page: dawn, sunrise, noon, sunset and maghrib of the selected day at the stored location.
+/// </summary>
 public sealed class ClockControl : ControlHost
 {
+    private ContentPanel timesPanel;
+
     public ClockControl(Control container, string name)
         : base(container, name)
     {
+        RefreshLayout(true);
     }
 
+    public override void OnIndexSelected(int cmdId, object cmdData)
+    {
+        switch (cmdId)
+        {
+            case 50:
+                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.ahw().dan() ? 1 : -1);
+                ShowDay();
+                break;
+            case 51:
+                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.ahw().dan() ? -1 : 1);
+                ShowDay();
+                break;
+            case 54:
+                CalendarState.SetDate(DateTime.Now);
+                ShowDay();
+                break;
+            case 52:
+                PanelManager.RefreshToolPage();
+                PanelManager.ShowToolPage();
+                break;
+            case 8:
+                PanelManager.RefreshToolPage();
+                PanelManager.ShowMode((int)cmdData);
+                break;
+            case 53:
+                PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+                break;
+        }
+    }
+
+    private void ShowDay()
+    {
+        RefreshLayout(false);
+        GetItemView().Invalidate();
+    }
+
+    /// <summary>
+    /// Recomputes the rows; with force, first rebuilds the page's controls for the current screen layout.
+    /// </summary>
     public void RefreshLayout(bool force)
     {
+        if (force)
+        {
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+            GetLayoutNode().GetItems().Clear();
+
+            Rectangle content = DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz();
+            DateHeader header = new DateHeader();
+            header.Top = content.Top;
+            timesPanel = new ContentPanel();
+            timesPanel.SetScrollBars(ScrollBars.Vertical);
+            timesPanel.Left = content.Left;
+            timesPanel.Top = header.Top + header.Height;
+            timesPanel.Width = content.Width;
+            timesPanel.Height = content.Bottom - timesPanel.Top;
+            ChoiceItem buttons = new ChoiceItem(new string[] { StringTable.Get(196014599), StringTable.Get(196014642), StringTable.Get(196014774), StringTable.Get(196014614), StringTable.Get(196015088) }, new int[5] { 50, 52, 54, 53, 51 });
+            buttons.aks(false);
+
+            AddItem(new SoftKeyBar());
+            AddItem(header);
+            AddItem(timesPanel);
+            AddItem(buttons);
+        }
+
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        TimeRecord times = new SolarCalculator().GetSolarEventTimes(CalendarState.CurrentDate, new GeoLocation(location.aru(), location.arv()));
+        string place = location.arw();
+        if (string.IsNullOrEmpty(place))
+            place = DisplayManager.LocalizeText(location.aru().ToString(CultureInfo.InvariantCulture) + StringTable.cqw(196017073) + location.arv().ToString(CultureInfo.InvariantCulture));
+
+        timesPanel.GetItems().Clear();
+        timesPanel.AddItem(PanelManager.CreateLabel(0, place));
+        AddTimeRow(DisplayManager.Config.czo().ano(), times.GetCreatedAt());
+        AddTimeRow(DisplayManager.Config.czo().anp(), times.GetUpdatedAt());
+        AddTimeRow(DisplayManager.Config.czo().anq(), times.GetStartedAt());
+        AddTimeRow(DisplayManager.Config.czo().anr(), times.GetEndedAt());
+        AddTimeRow(DisplayManager.Config.czo().ans(), times.GetExpiresAt());
+        ShowAllItems();
+    }
+
+    private void AddTimeRow(string label, DateTime time)
+    {
+        string text = DisplayManager.LocalizeLabel(time.ToString(StringTable.cqw(196018058), CultureInfo.InvariantCulture));
+        timesPanel.AddItem(PanelManager.CreateItem(timesPanel.GetItems().Count, text, label, StringTable.Get(196014667)));
     }
 }

@@ -1,24 +1,81 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
+using Microsoft.WindowsMobile.Samples.Location;
 
+/// <summary>
+/// The location page: the city search with its results, latitude / longitude typed by hand
+/// and the GPS position. The location is kept in the settings as country, province, city,
+/// latitude (aru) and longitude (arv).
+/// </summary>
 public sealed class EntryPanel : ControlHost
 {
+    private const int CoordinatesCommand = 120;
+    private const int ChooseCommand = 121;
+    private const int GpsCommand = 122;
+    private const int BackCommand = 123;
+
     public List<EntryRecord> entries = new List<EntryRecord>();
 
     private int mode;
+    private TitleCell locationCell;
+    private SearchBox searchBox;
+    private ScrollingPanel resultPanel;
+    private DateRangeBox coordinates;
+    private string gpsText = string.Empty;
 
     public EntryPanel(Control container, string name)
         : base(container, name)
     {
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        if (location.day() == string.Empty && location.daz() == string.Empty && location.arw() == string.Empty && location.aru() == 0 && location.arv() == 0)
+        {
+            SetDefaultLocation();
+        }
+        ApplyLayout(true);
     }
 
+    /// <summary>
+    /// Rebuilds the rows; forced (a new screen layout), it recreates the controls first.
+    /// </summary>
     public void ApplyLayout(bool force)
     {
+        if (force)
+        {
+            if (searchBox != null)
+            {
+                searchBox.StopSearch();
+            }
+            GetLayoutNode().GetItems().Clear();
+            var content = DisplayManager.GetCurrentScreen().dep().btp().dfq();
+            locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));
+            locationCell.Left = content.bzb();
+            locationCell.Top = content.bza() - locationCell.Height;
+            locationCell.Width = content.bzc();
+            SoftKeyBar header = new SoftKeyBar();
+            header.Height = locationCell.Top;
+            searchBox = new SearchBox();
+            resultPanel = new ScrollingPanel();
+            coordinates = new DateRangeBox();
+            AddItem(header);
+            AddItem(locationCell);
+            AddItem(searchBox);
+            AddItem(resultPanel);
+            AddItem(new ChoiceItem(new string[] { DisplayManager.GetCurrentScreen().View.Settings.Buttons.Labels[4] }, new int[] { BackCommand }));
+        }
+        RefreshEntries(mode);
     }
 
     public void RefreshEntries(int mode)
     {
         this.mode = mode;
+        if (GetItemView().InvokeRequired)
+        {
+            GetItemView().BeginInvoke(new Action(BuildRows));
+            return;
+        }
+        BuildRows();
     }
 
     public int GetMode()
@@ -26,7 +83,142 @@ public sealed class EntryPanel : ControlHost
         return mode;
     }
 
+    /// <summary>
+    /// Shows a new search result; called from the search thread.
+    /// </summary>
     public void RefreshSelection()
     {
+        RefreshEntries(mode);
+    }
+
+    public override void OnIndexSelected(int index, object arg)
+    {
+        switch (index)
+        {
+            case CoordinatesCommand:
+                SetLocation(string.Empty, string.Empty, string.Empty, coordinates.GetFirstValue(), coordinates.GetSecondValue());
+                ShowLocation();
+                break;
+            case ChooseCommand:
+                EntryRecord record = (EntryRecord)arg;
+                SetLocation(record.GetCategory(), record.GetTitle(), record.GetIdentifier(), record.GetEndValue(), record.GetStartValue());
+                searchBox.StopSearch();
+                searchBox.SetSearchText(string.Empty);
+                entries.Clear();
+                ShowSettings();
+                break;
+            case GpsCommand:
+                GpsDevice gps = new GpsDevice();
+                gps.Open();
+                GpsPosition position = gps.GetPosition();
+                gps.Close();
+                if (position != null && position.LatitudeValid && position.LongitudeValid)
+                {
+                    gpsText = string.Empty;
+                    SetLocation(string.Empty, string.Empty, string.Empty, position.Latitude, position.Longitude);
+                    DisplayManager.SaveSettings();
+                    PanelManager.RefreshAll();
+                }
+                else
+                {
+                    gpsText = DisplayManager.Config.czr().daw().bas();
+                    RefreshEntries(mode);
+                }
+                GetItemView().Invalidate();
+                break;
+            case BackCommand:
+                ShowSettings();
+                break;
+        }
+    }
+
+    private void ShowSettings()
+    {
+        DisplayManager.SaveSettings();
+        PanelManager.RefreshAll();
+        PanelManager.ShowRecordPage();
+    }
+
+    /// <summary>
+    /// With no search text the rows are the coordinates and the GPS button, else the results.
+    /// </summary>
+    private void BuildRows()
+    {
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        resultPanel.GetItems().Clear();
+        if (searchBox.GetSearchText() == string.Empty)
+        {
+            coordinates.SetFirstValue(location.aru());
+            coordinates.SetSecondValue(location.arv());
+            resultPanel.AddItem(coordinates);
+            resultPanel.AddItem(PanelManager.CreateItemWithAction(0, DisplayManager.Config.czr().daw().bap(), gpsText, StringTable.Get(196000387), this, GpsCommand, null));
+        }
+        else
+        {
+            int count = entries.Count;
+            for (int i = 0; i < count; i++)
+            {
+                EntryRecord record = entries[i];
+                resultPanel.AddItem(PanelManager.CreateItemWithAction(0, record.GetIdentifier(), record.GetTitle() + ", " + record.GetCategory(), StringTable.Get(196000387), this, ChooseCommand, record));
+            }
+            if (count == 0 && !searchBox.IsSearching())
+            {
+                resultPanel.AddItem(PanelManager.CreateLabel(1, DisplayManager.Config.czr().daw().bar()));
+            }
+        }
+        resultPanel.Redraw();
+        ShowLocation();
+    }
+
+    private void ShowLocation()
+    {
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        string place = location.arw() != string.Empty ? location.arw() : location.day();
+        locationCell.SetPrimaryText(place != string.Empty ? place : DisplayManager.Config.czr().daw().bai());
+        locationCell.SetSecondaryText(DisplayManager.LocalizeText(location.aru().ToString("0.####") + ", " + location.arv().ToString("0.####")));
+        locationCell.Redraw();
+    }
+
+    private static void SetLocation(string country, string province, string city, double latitude, double longitude)
+    {
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        location.aru(country);
+        location.arv(province);
+        location.arw(city);
+        location.aru(latitude);
+        location.arv(longitude);
+    }
+
+    /// <summary>
+    /// The representative place of the machine's time zone: the zone's country when the system's
+    /// zone table names it, else the first country with the zone's standard offset.
+    /// </summary>
+    private static void SetDefaultLocation()
+    {
+        TimeZoneCatalog catalog = new TimeZoneCatalog();
+        List<string> names = catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset);
+        string country = names.Count > 0 ? names[0] : string.Empty;
+        try
+        {
+            string code = null;
+            foreach (string line in File.ReadAllLines("/usr/share/zoneinfo/zone.tab"))
+            {
+                string[] fields = line.Split('\t');
+                if (fields.Length > 2 && fields[2] == TimeZoneInfo.Local.Id)
+                    code = fields[0];
+            }
+            foreach (string line in File.ReadAllLines("/usr/share/zoneinfo/iso3166.tab"))
+            {
+                string[] fields = line.Split('\t');
+                if (fields[0] == code && names.Contains(fields[1]))
+                    country = fields[1];
+            }
+        }
+        catch (IOException)
+        {
+        }
+        catalog.SetZoneName(country);
+        GeoPoint point = catalog.CurrentTimeZone;
+        SetLocation(country, string.Empty, string.Empty, point.GetLatitude(), point.GetLongitude());
     }
 }

@@ -1,7 +1,8 @@
 using System;
 
 /// <summary>
-/// One row of the city data: country, province, city, two coordinates and the UTC offset.
+/// One row of the city data: country (category), province (title), city (identifier),
+/// latitude (end value), longitude (start value) and the UTC offset (duration).
 /// </summary>
 public sealed class EntryRecord
 {
@@ -17,9 +18,19 @@ public sealed class EntryRecord
         category = value;
     }
 
+    public string GetCategory()
+    {
+        return category;
+    }
+
     public void SetTitle(string value)
     {
         title = value;
+    }
+
+    public string GetTitle()
+    {
+        return title;
     }
 
     public void SetIdentifier(string value)
@@ -27,9 +38,19 @@ public sealed class EntryRecord
         identifier = value;
     }
 
+    public string GetIdentifier()
+    {
+        return identifier;
+    }
+
     public void SetEndValue(double value)
     {
         endValue = value;
+    }
+
+    public double GetEndValue()
+    {
+        return endValue;
     }
 
     public void SetStartValue(double value)
@@ -37,8 +58,18 @@ public sealed class EntryRecord
         startValue = value;
     }
 
+    public double GetStartValue()
+    {
+        return startValue;
+    }
+
     public void SetDuration(TimeSpan value)
     {
         duration = value;
+    }
+
+    public TimeSpan GetDuration()
+    {
+        return duration;
     }
 }

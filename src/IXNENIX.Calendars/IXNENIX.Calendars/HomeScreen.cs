@@ -1,20 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
+/// <summary>
+/// The day view: the selected day's header, the same day in the other two calendars, the moon at the
+/// stored location and the sun sign.
+/// </summary>
 public sealed class HomeScreen : ControlHost
 {
+    private VerticalScrollPanel rows;
+
     public int CurrentSelection { get; set; }
 
     public HomeScreen(Control container, string name)
         : base(container, name)
     {
+        UpdateLayout(true);
     }
 
+    public override void OnIndexSelected(int cmdId, object cmdData)
+    {
+        switch (cmdId)
+        {
+            case 0:
+            case 1:
+            case 2:
+                HandleMenuResult(cmdId);
+                break;
+            case 9:
+                HandleMenuResult((int)cmdData);
+                break;
+            case 50:
+                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.ahw().dan() ? 1 : -1));
+                break;
+            case 51:
+                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.ahw().dan() ? -1 : 1));
+                break;
+            case 52:
+                ShowMainMenu();
+                break;
+            case 54:
+                PanelManager.ShowMode(1);
+                break;
+            case 8:
+                PanelManager.ShowMode((int)cmdData);
+                break;
+            case 10:
+                UpdateLayout(false);
+                break;
+            case 3:
+            case 4:
+            case 5:
+            case 53:
+                PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+                break;
+        }
+    }
+
+    private void ShowDay(DateTime date)
+    {
+        CalendarState.SetDate(date);
+        UpdateLayout(false);
+        GetItemView().Invalidate();
+    }
+
+    private void ShowMainMenu()
+    {
+        List<TextSettings> items = new List<TextSettings>();
+        AddMenuItem(items, DisplayManager.Config.czr().apb().awf(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
+        AddMenuItem(items, DisplayManager.Config.czr().apb().awg(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
+        AddMenuItem(items, DisplayManager.Config.czr().apb().awh(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        if (!DisplayManager.UseDefaults)
+            AddMenuItem(items, DisplayManager.Config.czr().dau().azq(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
+        AddMenuItem(items, DisplayManager.Config.czr().apb().awi(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
+        PanelManager.ShowList(DisplayManager.Config.czr().apb().awe(), items, 0, 9);
+    }
+
+    private static void AddMenuItem(List<TextSettings> items, string title, string icon)
+    {
+        TextSettings item = new TextSettings();
+        item.SetTitle(title);
+        item.SetSubtitle(icon);
+        items.Add(item);
+    }
+
+    private void HandleMenuResult(int result)
+    {
+        if (!DisplayManager.UseDefaults)
+        {
+            if (result == 3)
+            {
+                PanelManager.ShowSettingsDialog();
+                return;
+            }
+            if (result == 4)
+                result = 3;
+        }
+        switch (result)
+        {
+            case 0:
+                ShowDay(DateTime.Now);
+                break;
+            case 1:
+                PanelManager.ShowRecordPage();
+                break;
+            case 2:
+                PanelManager.ShowReportPage();
+                break;
+            case 3:
+                Application.Exit();
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Rebuilds the rows; with force, first rebuilds the page's controls for the current screen layout.
+    /// </summary>
     public void UpdateLayout(bool force)
     {
+        if (force || rows == null)
+        {
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+            GetLayoutNode().GetItems().Clear();
+
+            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz();
+            DateHeader header = new DateHeader();
+            header.Top = content.Top;
+            rows = new VerticalScrollPanel();
+            rows.Left = content.Left;
+            rows.Top = header.Top + header.Height;
+            rows.Width = content.Width;
+            rows.Height = content.Bottom - rows.Top;
+            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+            buttons.aks(false);
+
+            AddItem(new SoftKeyBar());
+            AddItem(header);
+            AddItem(rows);
+            AddItem(buttons);
+        }
+        BuildMenu(CurrentSelection);
+        ShowAllItems();
     }
 
+    /// <summary>
+    /// Fills the rows for the selected day; the selection is the row scrolled into view.
+    /// </summary>
     public void BuildMenu(int selection)
     {
         CurrentSelection = selection;
+        DateTime date = CalendarState.CurrentDate;
+        DateTexts dates = DisplayManager.Config.czp();
+        AstroTexts astro = DisplayManager.Config.czo();
+        SettingsBundle.ViewMode shown = DisplayManager.Settings.GetGeneral().dax();
+        string moonIcon = StringTable.Get(196014748);
+
+        rows.GetItems().Clear();
+        if (shown != SettingsBundle.ViewMode.None)
+        {
+            PersianDate persian = PersianCalendar.FromDateTime(date);
+            AddDateRow(persian.cjp(), dates.dar().avw().GetName(persian.djd()), persian.dja(), dates.aoq());
+        }
+        if (shown != SettingsBundle.ViewMode.Convenient)
+            AddDateRow(date.Day, dates.dar().avx().GetName(date.Month), date.Year, dates.aor());
+        if (shown != SettingsBundle.ViewMode.Strict)
+        {
+            VersionNumber hijri = HijriConverter.ToHijriDate(date.AddDays(DisplayManager.Settings.GetDates().GetExtended().GetOffset()));
+            AddDateRow(hijri.kl(), dates.dar().avy().GetName(hijri.km()), hijri.kn(), dates.aos());
+        }
+
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.aru(), location.arv()));
+        MoonPhaseTexts phases = astro.dap();
+        string[] phaseNames = { phases.atu(), phases.atv(), phases.atw(), phases.atx(), phases.aty(), phases.atz(), phases.aua(), phases.aub() };
+        AddRow(phaseNames[(int)moon.Label], astro.anx(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Weight.ToString("0.0", CultureInfo.InvariantCulture)), astro.anv(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Count + "%"), astro.anw(), moonIcon);
+        AddRow(FormatTime(moon.LowerBound), astro.ant(), moonIcon);
+        AddRow(FormatTime(moon.UpperBound), astro.anu(), moonIcon);
+
+        ZodiacTexts signs = astro.dao();
+        string[] signNames = { signs.asy(), signs.asz(), signs.ata(), signs.atb(), signs.atc(), signs.atd(), signs.ate(), signs.atf(), signs.atg(), signs.ath(), signs.ati(), signs.atj(), signs.atk() };
+        AddRow(signNames[(int)new SolarCalculator().GetZodiacSign(date)], astro.any(), StringTable.Get(196014667));
+
+        if (selection < rows.GetItems().Count)
+            rows.ScrollIntoView(rows.GetItems()[selection]);
+        rows.Dirty = true;
+    }
+
+    private void AddRow(string text, string label, string icon)
+    {
+        rows.AddItem(PanelManager.CreateItem(rows.GetItems().Count, text, label, icon));
+    }
+
+    /// <summary>
+    /// A date of another calendar: day and month, under the calendar's name and the year.
+    /// </summary>
+    private void AddDateRow(int day, string month, int year, string calendarName)
+    {
+        AddRow(DisplayManager.FormatNumber(day) + " " + month, calendarName + " " + DisplayManager.FormatNumber(year), StringTable.Get(196015015));
+    }
+
+    /// <summary>
+    /// The time of a moonrise or moonset, or the text saying there is none that day.
+    /// </summary>
+    private static string FormatTime(DateBound bound)
+    {
+        if (!bound.ait)
+            return bound.aiu;
+        return DisplayManager.LocalizeLabel(bound.aiv.ToString(StringTable.cqw(196018058), CultureInfo.InvariantCulture));
     }
 }

@@ -332,12 +332,17 @@ public sealed partial class SearchBox : ControlBase
         {
         }
 
-        (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
         citysearch_progress = 0;
         citysearch_isarseching = false;
         citysearch_stop = false;
+        (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
         ly(true);
         InvalidateOwner();
+    }
+
+    public bool IsSearching()
+    {
+        return citysearch_isarseching;
     }
 
     public void StopSearch()
@@ -362,7 +367,7 @@ public sealed partial class SearchBox : ControlBase
     {
         if ((cti() as EntryPanel).GetItemView().InvokeRequired)
         {
-            (cti() as EntryPanel).GetItemView().Invoke(new Action(RepaintPage));
+            (cti() as EntryPanel).GetItemView().BeginInvoke(new Action(RepaintPage));
             return;
         }
 

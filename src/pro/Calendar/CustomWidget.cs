@@ -45,6 +45,7 @@ public sealed class TextLabel2 : ControlBase
         this.Height = 16;
 
         //初始化颜色
+        this.ForeColor = Color.Black;
         this.borderColor = Color.Black;
         this.backColor = Color.Transparent;
     }
@@ -128,6 +129,11 @@ public sealed class TextLabel2 : ControlBase
     #endregion
 
     #region 成员函数
+    /// <summary>
+    /// 获取或设置文本颜色。
+    /// </summary>
+    public new Color ForeColor { get; set; }
+
     /// <summary>
     /// 获取要显示的文本。
     /// </summary>

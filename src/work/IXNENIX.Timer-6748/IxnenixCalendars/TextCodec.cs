@@ -110,7 +110,9 @@ public static class TextCodec
                 Array.Reverse(line, start, end - start + 1);
                 start = end;
             }
-            lines[n] = new string(line);
+            // the left-to-right override keeps a renderer that applies the bidirectional algorithm
+            // (libgdiplus here) from reordering the visual line again
+            lines[n] = "\u202D" + new string(line);
         }
         return string.Join("\n", lines);
     }

@@ -66,6 +66,7 @@ public sealed partial class PanelManager
 
     public static void ShowReportPage()
     {
+        RefreshReportPage();
         PlayTransition(reportPage, 196012116);
     }
 

@@ -101,6 +101,7 @@ public sealed class CalendarHeader : ControlBase
         AddClick(new EventHandler(OnClick));
         AddMouseUp(new MouseEventHandler(OnMouseUp));
         AddMouseDown(new MouseEventHandler(OnMouseDown));
+        MouseLeave(new MouseEventHandler(OnMouseUp));
     }
 
     public void SetChecked(bool value)
@@ -715,7 +716,7 @@ public sealed partial class DateRangeBox : ControlBase
 
     private void OnMouseDown(object sender, MouseEventArgs e)
     {
-        OnMouseClick(sender, e);
+        OnMouseMove(sender, e);
     }
 
     private void OnMouseClick(object sender, MouseEventArgs e)

@@ -4,10 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// The bar at the top of the calendar pages.
+/// The sheet selector at the top of the calendar pages: the year, month and day of the selected date;
+/// a tap sends command 8 with 0, 1 or 2 (year, month or day view).
 /// </summary>
 public sealed class SoftKeyBar : ControlBase
 {
+    private const int SheetCount = 3;
+
+    private string shownTexts;
+
     public SoftKeyBar()
     {
         var header = DisplayManager.GetCurrentScreen().View.Common.Header;
@@ -15,6 +20,8 @@ public sealed class SoftKeyBar : ControlBase
         boundsLeft = header.Xpos;
         boundsHeight = header.Width;
         boundsWidth = header.Height;
+
+        AddClick(new MouseEventHandler(OnMouseClick));
     }
 
     public void Layout()
@@ -22,13 +29,54 @@ public sealed class SoftKeyBar : ControlBase
         LayoutValid = true;
     }
 
+    /// <summary>
+    /// The sheet under the point: 0 year, 1 month, 2 day (mirrored in right-to-left).
+    /// </summary>
+    private int GetSheetAt(int x)
+    {
+        int sheet = Math.Min(SheetCount - 1, Math.Max(0, (x - boundsLeft) * SheetCount / boundsHeight));
+        return DisplayManager.Config.ahw().dan() ? SheetCount - 1 - sheet : sheet;
+    }
+
+    private Rectangle GetSheetBounds(int sheet)
+    {
+        int column = DisplayManager.Config.ahw().dan() ? SheetCount - 1 - sheet : sheet;
+        int width = boundsHeight / SheetCount;
+        return new Rectangle(boundsLeft + width * column, boundsTop, width, boundsWidth);
+    }
+
     protected override void OnPaint(Graphics graphics)
     {
         if (!Visible)
             return;
 
+        var titleBar = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
+        int shown = GetHost() is CalendarPanel ? 0 : GetHost() is MainMenuPage ? 1 : GetHost() is HomeScreen ? 2 : -1;
+        string[] texts = { CalendarState.YearText, CalendarState.MonthNameText, CalendarState.DayText };
+        StringFormat format = new StringFormat();
+        format.Alignment = StringAlignment.Center;
+        format.LineAlignment = StringAlignment.Center;
+        format.FormatFlags = StringFormatFlags.NoWrap;
+
         GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().Palette.ShadowGradient);
+        for (int sheet = 0; sheet < SheetCount; sheet++)
+        {
+            if (sheet == shown)
+                GraphicsExtensions.FillGradientWithSettings(graphics, GetSheetBounds(sheet), DisplayManager.GetCurrentScreen().Palette.ShadowGradientInverted);
+            graphics.DrawString(texts[sheet], titleBar.TitleFont, titleBar.TitleBrush, GetSheetBounds(sheet), format);
+        }
         Dirty = false;
+
+        // the pages repaint only their grid when the date changes: show the new texts too
+        string joined = string.Join("|", texts);
+        if (shownTexts != null && joined != shownTexts)
+            GetHost().GetItemView().Invalidate(GetBounds());
+        shownTexts = joined;
+    }
+
+    private void OnMouseClick(object sender, MouseEventArgs e)
+    {
+        GetHost().OnIndexSelected(8, GetSheetAt(e.X));
     }
 }
 
@@ -287,9 +335,26 @@ public sealed class MonthCalendarGrid : ControlBase
             bool selected = i + 1 == CalendarState.SelectedMonth;
             if (selected)
                 GraphicsExtensions.FillGradientWithSettings(graphics, cells[i], style.GetSelectedGradient());
-            graphics.DrawString(DisplayManager.FormatNumber(i + 1), style.GetDayFont(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
+            graphics.DrawString(GetMonthNames().GetName(i + 1), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
         }
         Dirty = false;
+    }
+
+    /// <summary>
+    /// The month names of the shown calendar.
+    /// </summary>
+    private static MonthNames GetMonthNames()
+    {
+        MonthTexts months = DisplayManager.Config.czp().dar();
+        switch (DisplayManager.Settings.GetGeneral().dax())
+        {
+            case SettingsBundle.ViewMode.Convenient:
+                return months.avx();
+            case SettingsBundle.ViewMode.Strict:
+                return months.avy();
+            default:
+                return months.avw();
+        }
     }
 
     private void OnMouseClick(object sender, MouseEventArgs e)

@@ -275,11 +275,22 @@ public class FormBase : Form
         Invalidate();
     }
 
-    public void Navigate(OverlayPanel panel) { panel.Show(currentPage); }
+    /// <summary>
+    /// Opens the panel over the current page; it slides in.
+    /// </summary>
+    public void Navigate(OverlayPanel panel)
+    {
+        panel.SetOpen(true);
+        panel.Show(currentPage);
+    }
 
+    /// <summary>
+    /// Shows the page; a dialog still closing over the page left behind is no longer drawn.
+    /// </summary>
     private void ShowPage(ControlHost page)
     {
         currentPage = page;
+        overlay = null;
         pointerTarget = null;
         page.ShowAllItems();
         Invalidate();
@@ -293,11 +304,15 @@ public class FormBase : Form
 
     public ControlBase GetActiveDialog() { return overlay; }
 
+    /// <summary>
+    /// Closes the dialog at once (the screen is about to change).
+    /// </summary>
     public void CloseActiveDialog()
     {
         OverlayPanel panel = overlay as OverlayPanel;
         if (panel != null)
         {
+            panel.SetOpen(false);
             panel.Dismiss();
             return;
         }
@@ -397,7 +412,7 @@ public class FormBase : Form
 }
 
 /// <summary>
-/// A text page (help, information) over the current page; a tap closes it.
+/// A text page (help, information) over the current page, with a close bar; a tap closes it.
 /// </summary>
 public sealed class TextPageCommand : ControlBase
 {
@@ -412,13 +427,19 @@ public sealed class TextPageCommand : ControlBase
     protected override void OnPaint(Graphics graphics)
     {
         var titleBar = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
+        var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
         StringFormat format = new StringFormat();
         format.Alignment = DisplayManager.Config.ahw().dan() ? StringAlignment.Far : StringAlignment.Near;
-        Rectangle textRect = GetBounds();
+        Rectangle closeBar = new Rectangle(boundsLeft, buttonBar.Ypos, boundsHeight, buttonBar.Height);
+        Rectangle textRect = new Rectangle(boundsLeft, boundsTop, boundsHeight, closeBar.Top - boundsTop);
         textRect.Inflate(-titleBar.Margin * 2, -titleBar.Margin * 2);
 
         graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.WhiteBrush, GetBounds());
         graphics.DrawString(text, titleBar.InfoFont, titleBar.InfoBrush, textRect, format);
+        GraphicsExtensions.FillGradientWithSettings(graphics, closeBar, titleBar.BackgroundGradient);
+        format.Alignment = StringAlignment.Center;
+        format.LineAlignment = StringAlignment.Center;
+        graphics.DrawString(DisplayManager.Config.czr().das().axc(), titleBar.TitleFont, titleBar.TitleBrush, closeBar, format);
     }
 
     private void OnClick(object sender, EventArgs e)

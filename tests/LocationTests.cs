@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The location page (J13): city search, choosing a result, typed coordinates, GPS and the time-zone default.
+/// </summary>
+public class LocationTests
+{
+    private static EntryPanel Page
+    {
+        get { return (EntryPanel)TheProgram.Form.GetPages()[3]; }
+    }
+
+    /// <summary>
+    /// Runs a change of the location and puts back the location, the page and the settings file.
+    /// </summary>
+    private static void WithLocation(double latitude, double longitude, Action test)
+    {
+        EntryPanel page = Page; // the program's start reads the settings
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        string[] names = { location.day(), location.daz(), location.arw() };
+        double[] coordinates = { location.aru(), location.arv() };
+        string settingsFile = AssetCache.GetAppDirectory() + StringTable.cqw(196017580);
+        try
+        {
+            location.aru(string.Empty);
+            location.arv(string.Empty);
+            location.arw(string.Empty);
+            location.aru(latitude);
+            location.arv(longitude);
+            page.RefreshEntries(0);
+            test();
+        }
+        finally
+        {
+            File.Delete(settingsFile);
+            location.aru(names[0]);
+            location.arv(names[1]);
+            location.arw(names[2]);
+            location.aru(coordinates[0]);
+            location.arv(coordinates[1]);
+            TheProgram.Field<SearchBox>(Page, "searchBox").SetSearchText(string.Empty);
+            Page.entries.Clear();
+            PanelManager.RefreshAll();
+            TheProgram.Form.SelectPage(0);
+        }
+    }
+
+    private static void Search(string text)
+    {
+        SearchBox searchBox = TheProgram.Field<SearchBox>(Page, "searchBox");
+        Page.entries.Clear();
+        searchBox.SetSearchText(text);
+        searchBox.SearchFile();
+    }
+
+    [Fact]
+    public void TheSearchFindsACityOfTheDataFileWithItsCoordinatesAndAtMostFiftyResults()
+    {
+        WithLocation(0, 0, () =>
+        {
+            Search("TEHRAN");
+            EntryRecord tehran = Assert.Single(Page.entries);
+            Assert.Equal(new object[] { "Iran", "Tehran", "Tehran", 35.6892, 51.389, new TimeSpan(3, 30, 0) },
+                new object[] { tehran.GetCategory(), tehran.GetTitle(), tehran.GetIdentifier(), tehran.GetEndValue(), tehran.GetStartValue(), tehran.GetDuration() });
+
+            Search("Atlantis");
+            Assert.Empty(Page.entries);
+            Assert.Equal(DisplayManager.Config.czr().daw().bar(), ((TextCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems().Single()).GetText());
+
+            Search("a");
+            Assert.Equal(50, Page.entries.Count);
+        });
+    }
+
+    [Fact]
+    public void ChoosingAResultStoresAndSavesIt()
+    {
+        WithLocation(0, 0, () =>
+        {
+            Search("paris");
+            TitleCell row = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems().Single();
+            Page.OnIndexSelected(row.GetActionIndex(), row.GetActionTag());
+
+            SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+            Assert.Equal(new object[] { "France", "Ile-de-France", "Paris", 48.8566, 2.3522 },
+                new object[] { location.day(), location.daz(), location.arw(), location.aru(), location.arv() });
+            SettingsBundle saved = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.cqw(196017580));
+            Assert.Equal(new object[] { "Paris", 48.8566, 2.3522 }, new object[] { saved.GetLocation().arw(), saved.GetLocation().aru(), saved.GetLocation().arv() });
+            Assert.Empty(Page.entries);
+        });
+    }
+
+    [Fact]
+    public void TypedCoordinatesReachTheLocation()
+    {
+        WithLocation(0, 0, () =>
+        {
+            PanelManager.ShowSettingsPage();
+            TheProgram.Form.Refresh();
+            DateRangeBox box = TheProgram.Field<DateRangeBox>(Page, "coordinates");
+            GroupElement root = Page.GetLayoutNode();
+
+            Action<int, string> type = (x, keys) =>
+            {
+                var tap = new MouseEventArgs(MouseButtons.Left, 1, x, box.Top + box.Height / 2, 0);
+                root.HandleMouseDown(tap);
+                root.HandleMouseUp(tap);
+                foreach (char key in keys)
+                    root.HandleKeyPress(new KeyPressEventArgs(key));
+            };
+            type(box.Left + box.Width * 3 / 4, "-33.8x7");
+            type(box.Left + box.Width / 4, "151.2");
+
+            SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+            Assert.Equal(new object[] { -33.87, 151.2, "" }, new object[] { location.aru(), location.arv(), location.arw() });
+        });
+    }
+
+    [Fact]
+    public void UseGpsStoresTheReceiversPositionOrSaysThereIsNoDevice()
+    {
+        WithLocation(1, 2, () =>
+        {
+            try
+            {
+                SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+                Environment.SetEnvironmentVariable("GPS_FIX", null);
+                Page.OnIndexSelected(122, null);
+                TitleCell gpsRow = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems()[1];
+                Assert.Equal(DisplayManager.Config.czr().daw().bas(), gpsRow.GetSecondaryText());
+                Assert.Equal(new[] { 1.0, 2.0 }, new[] { location.aru(), location.arv() });
+
+                Environment.SetEnvironmentVariable("GPS_FIX", "-33.8688,151.2093");
+                Page.OnIndexSelected(gpsRow.GetActionIndex(), null);
+                Assert.Equal(new[] { -33.8688, 151.2093 }, new[] { location.aru(), location.arv() });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GPS_FIX", null);
+            }
+        });
+    }
+
+    [Fact]
+    public void TheTimeZoneCatalogGivesAZonesPlaceForItsOffsetAndTheDefaultLocation()
+    {
+        TimeZoneCatalog catalog = new TimeZoneCatalog();
+        GeoPoint tehran = catalog.GetOffsetInfo(new TimeSpan(3, 30, 0), "Iran");
+        GeoPoint perth = catalog.GetOffsetInfo(new TimeSpan(8, 0, 0), "Australia");
+        Assert.Equal(new[] { 35.69, 51.39, -31.95, 115.86 }, new[] { tehran.GetLatitude(), tehran.GetLongitude(), perth.GetLatitude(), perth.GetLongitude() });
+        Assert.Equal(new GeoPoint(), catalog.GetOffsetInfo(new TimeSpan(1, 0, 0), "Iran"));
+
+        WithLocation(0, 0, () =>
+        {
+            new EntryPanel(TheProgram.Form, string.Empty);
+
+            SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+            Assert.Contains(location.day(), catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset));
+            GeoPoint zone = catalog.GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, location.day());
+            Assert.NotEqual(new GeoPoint(), zone);
+            Assert.Equal(new[] { zone.GetLatitude(), zone.GetLongitude() }, new[] { location.aru(), location.arv() });
+        });
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The settings page, driven with the commands its rows send, the settings file and the language switch.
+/// Each test works on a fresh SettingsBundle; afterwards the program's settings, English, the date and the
+/// shown page come back and the settings file is deleted.
+/// </summary>
+public class SettingsTests : IDisposable
+{
+    private readonly SettingsBundle settings = DisplayManager.Settings;
+    private readonly DateTime date = CalendarState.CurrentDate;
+    private readonly string settingsFile = AssetCache.GetAppDirectory() + StringTable.cqw(196017580);
+    private readonly SettingsPage page = (SettingsPage)TheProgram.Form.GetPages()[1];
+
+    public SettingsTests()
+    {
+        DisplayManager.Settings = new SettingsBundle();
+    }
+
+    public void Dispose()
+    {
+        page.OnIndexSelected(61, SettingsBundle.Language.English);
+        File.Delete(settingsFile);
+        DisplayManager.Settings = settings;
+        CalendarState.ApplyCalendarType();
+        CalendarState.SetDate(date);
+        PanelManager.RefreshAll();
+        TheProgram.Form.SelectPage(0);
+    }
+
+    private static object[] Values(SettingsBundle bundle)
+    {
+        SettingsBundle.LocationSettings location = bundle.GetLocation();
+        SettingsBundle.DateSettingsGroup dates = bundle.GetDates();
+        return new object[] { bundle.GetGeneral().aro(), location.day(), location.daz(), location.arw(), location.aru(), location.arv(), dates.GetExtended().GetOffset() }
+            .Concat(new[] { dates.GetPrimary(), dates.GetSecondary(), dates.GetExtended() }
+                .SelectMany(week => new object[] { week.GetLabel(), week.GetSystem(), week.GetFirstDay(), week.GetLastDay(), week.GetFormat() }))
+            .ToArray();
+    }
+
+    [Fact]
+    public void ChoosingPersianSwitchesTheTextsOfTheMonthViewAndThePage()
+    {
+        page.OnIndexSelected(61, SettingsBundle.Language.Persian);
+
+        OptionBar bar = TheProgram.Field<OptionBar>(TheProgram.MonthPage, "contextmenus_calendaroptions");
+        Assert.True(DisplayManager.Config.ahw().dan());
+        Assert.Equal(DisplayManager.Config.czp().aoq(), bar.HeaderText);
+        Assert.NotEqual(new ConfigData().czp().aoq(), bar.HeaderText);
+        CalendarHeader languageRow = (CalendarHeader)TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems()[0];
+        Assert.Equal(DisplayManager.Config.czr().dat().axy(), languageRow.GetSecondaryText());
+        Assert.True(File.Exists(settingsFile));
+    }
+
+    [Fact]
+    public void TappingAFirstDayMovesTheGridsFirstColumn()
+    {
+        CalendarState.SetDate(new DateTime(2024, 3, 24)); // 1 Farvardin 1403 is a Wednesday
+        page.OnIndexSelected(60, 2);                       // opens "first day of week"
+        PanelManager.ShowRecordPage();
+        TheProgram.Form.Refresh();
+
+        PanelItem monday = TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems().OfType<PanelItem>().ElementAt(1);
+        var tap = new MouseEventArgs(MouseButtons.Left, 1, monday.Left + monday.Width / 2, monday.Top + monday.Height / 2, 0);
+        page.GetLayoutNode().HandleMouseDown(tap);
+        page.GetLayoutNode().HandleMouseUp(tap);
+
+        Assert.Equal(DayOfWeek.Monday, DisplayManager.Settings.GetActiveDates().GetFirstDay());
+        Assert.Equal(new[] { 28, 29, 1, 2 }, TheProgram.MonthCells().Take(4).Select(cell => cell.Day));
+        Assert.Equal(DisplayManager.Config.czp().daq().auu().GetName(1), CalendarState.WeekdayShortNames[0]);
+        Assert.Equal(-1, page.GetSelectedIndex());
+    }
+
+    [Fact]
+    public void ChoosingHijriAndAnOffsetShiftTheShownDay()
+    {
+        CalendarState.SetDate(new DateTime(2024, 3, 24));
+        page.OnIndexSelected(62, SettingsBundle.ViewMode.Strict);
+        Assert.Equal(DisplayManager.Config.czp().aos(), CalendarState.CalendarName);
+        int day = CalendarState.SelectedDay;
+
+        page.OnIndexSelected(67, 1);
+        Assert.Equal(day + 1, CalendarState.SelectedDay);
+    }
+
+    [Fact]
+    public void TheSettingsFileIsReadBackWithEveryValueButTheViewModeWhileUnregistered()
+    {
+        SettingsBundle saved = DisplayManager.Settings;
+        saved.GetGeneral().aro(SettingsBundle.Language.Arabic);
+        saved.GetGeneral().aro(SettingsBundle.ViewMode.Strict);
+        saved.GetLocation().aru("Iran");
+        saved.GetLocation().arv("Tehran Province");
+        saved.GetLocation().arw("Tehran");
+        saved.GetLocation().aru(35.6892);
+        saved.GetLocation().arv(51.389);
+        saved.GetDates().GetPrimary().SetFirstDay(DayOfWeek.Saturday);
+        saved.GetDates().GetPrimary().SetLastDay(DayOfWeek.Friday);
+        saved.GetDates().GetPrimary().SetFormat(SettingsBundle.CalendarFormat.Strict);
+        saved.GetDates().GetSecondary().SetFirstDay(DayOfWeek.Monday);
+        saved.GetDates().GetSecondary().SetSystem(SettingsBundle.CalendarSystem.Strict);
+        saved.GetDates().GetExtended().SetLastDay(DayOfWeek.Thursday);
+        saved.GetDates().GetExtended().SetOffset(-2);
+
+        DisplayManager.SaveSettings();
+        DisplayManager.LoadSettings();
+
+        Assert.NotSame(saved, DisplayManager.Settings);
+        Assert.Equal(Values(saved), Values(DisplayManager.Settings));
+        Assert.Equal(SettingsBundle.ViewMode.None, DisplayManager.Settings.GetGeneral().dax());
+    }
+
+    [Fact]
+    public void AnUnreadableSettingsFileLeavesTheDefaults()
+    {
+        File.WriteAllText(settingsFile, "not a settings file");
+        DisplayManager.Settings.GetGeneral().aro(SettingsBundle.Language.Arabic);
+
+        DisplayManager.LoadSettings();
+
+        Assert.Equal(Values(new SettingsBundle()), Values(DisplayManager.Settings));
+    }
+}
