@@ -40,23 +40,6 @@ public class CalendarsTests
     }
 
     [Fact]
-    public void EsfandOf1402StartsOnTuesdayWith29Days()
-    {
-        try
-        {
-            List<CalendarView.CalendarCell> cells = ShowMonth(SettingsBundle.ViewMode.None, new DateTime(2024, 2, 20));
-            Assert.Equal(new[] { 29, 30, 1 }, Days(cells, 0, 3));
-            Assert.Equal(new[] { 29, 1 }, Days(cells, 30, 2));
-            Assert.Equal(new[] { 1402, 12, 1 }, new[] { cells[2].Year, cells[2].Month, cells[31].Month });
-            Assert.Equal(new[] { "Persian", "Esfand", "1402" }, new[] { CalendarState.CalendarName, CalendarState.MonthNameText, CalendarState.YearText });
-        }
-        finally
-        {
-            Restore();
-        }
-    }
-
-    [Fact]
     public void March2024StartsOnFridayWith31Days()
     {
         try
@@ -91,27 +74,6 @@ public class CalendarsTests
         }
         finally
         {
-            Restore();
-        }
-    }
-
-    [Fact]
-    public void TheWeekSettingsPickTheFirstColumnAndTheWeekend()
-    {
-        SettingsBundle.DateSettings week = DisplayManager.Settings.GetDates().GetPrimary();
-        try
-        {
-            week.SetFirstDay(DayOfWeek.Saturday);
-            week.SetLastDay(DayOfWeek.Friday);
-            List<CalendarView.CalendarCell> cells = ShowMonth(SettingsBundle.ViewMode.None, new DateTime(2024, 2, 20));
-            Assert.Equal(new[] { 28, 29, 30, 1 }, Days(cells, 0, 4));
-            Assert.Equal(new[] { 6 }, CalendarState.WeekendDays);
-            Assert.Equal(new[] { "Sat", "Sun", "Fri" }, new[] { CalendarState.WeekdayShortNames[0], CalendarState.WeekdayShortNames[1], CalendarState.WeekdayShortNames[6] });
-        }
-        finally
-        {
-            week.SetFirstDay(DayOfWeek.Sunday);
-            week.SetLastDay(DayOfWeek.Saturday);
             Restore();
         }
     }

@@ -72,6 +72,7 @@ public class SettingsTests : IDisposable
         Assert.Equal(DayOfWeek.Monday, DisplayManager.Settings.GetActiveDates().GetFirstDay());
         Assert.Equal(new[] { 28, 29, 1, 2 }, TheProgram.MonthCells().Take(4).Select(cell => cell.Day));
         Assert.Equal(DisplayManager.Config.czp().daq().auu().GetName(1), CalendarState.WeekdayShortNames[0]);
+        Assert.Equal(new[] { 5 }, CalendarState.WeekendDays); // Saturday, counted from Monday
         Assert.Equal(-1, page.GetSelectedIndex());
     }
 

@@ -70,6 +70,7 @@ public class StartTests
         Assert.Equal(1, cells[34].Day);
         Assert.Equal(2, cells[34].Month);
         Assert.Equal(CalendarView.CalendarCell.DayState.ThisMonthSelected, cells[7].State);
+        Assert.Equal(new[] { "Persian", "Farvardin", "1403" }, new[] { CalendarState.CalendarName, CalendarState.MonthNameText, CalendarState.YearText });
     }
 
     [Fact]
