@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using Microsoft.WindowsMobile.Samples.Location;
 
@@ -47,6 +46,8 @@ public sealed class EntryPanel : ControlHost
             {
                 searchBox.StopSearch();
             }
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
             GetLayoutNode().GetItems().Clear();
             var content = DisplayManager.GetCurrentScreen().dep().btp().dfq();
             locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));
@@ -190,33 +191,13 @@ public sealed class EntryPanel : ControlHost
     }
 
     /// <summary>
-    /// The representative place of the machine's time zone: the zone's country when the system's
-    /// zone table names it, else the first country with the zone's standard offset.
+    /// The representative place of the machine's time zone: the first country with its standard offset.
     /// </summary>
     private static void SetDefaultLocation()
     {
         TimeZoneCatalog catalog = new TimeZoneCatalog();
         List<string> names = catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset);
         string country = names.Count > 0 ? names[0] : string.Empty;
-        try
-        {
-            string code = null;
-            foreach (string line in File.ReadAllLines("/usr/share/zoneinfo/zone.tab"))
-            {
-                string[] fields = line.Split('\t');
-                if (fields.Length > 2 && fields[2] == TimeZoneInfo.Local.Id)
-                    code = fields[0];
-            }
-            foreach (string line in File.ReadAllLines("/usr/share/zoneinfo/iso3166.tab"))
-            {
-                string[] fields = line.Split('\t');
-                if (fields[0] == code && names.Contains(fields[1]))
-                    country = fields[1];
-            }
-        }
-        catch (IOException)
-        {
-        }
         catalog.SetZoneName(country);
         GeoPoint point = catalog.CurrentTimeZone;
         SetLocation(country, string.Empty, string.Empty, point.GetLatitude(), point.GetLongitude());

@@ -130,11 +130,6 @@ public sealed class TextLabel2 : ControlBase
 
     #region 成员函数
     /// <summary>
-    /// 获取或设置文本颜色。
-    /// </summary>
-    public new Color ForeColor { get; set; }
-
-    /// <summary>
     /// 获取要显示的文本。
     /// </summary>
     public string GetText()

@@ -47,9 +47,6 @@ public sealed class SoftKeyBar : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        if (!Visible)
-            return;
-
         var titleBar = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
         int shown = GetHost() is CalendarPanel ? 0 : GetHost() is MainMenuPage ? 1 : GetHost() is HomeScreen ? 2 : -1;
         string[] texts = { CalendarState.YearText, CalendarState.MonthNameText, CalendarState.DayText };
@@ -125,9 +122,6 @@ public sealed class ChoiceItem : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        if (!Visible)
-            return;
-
         UpdateLayout();
 
         var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
@@ -226,9 +220,6 @@ public sealed class PanelItem : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        if (!Visible)
-            return;
-
         int iconArea = iconMargin * 2 + iconWidth;
         int iconTop = boundsTop + (boundsWidth - accentSize - iconHeight) / 2;
         Rectangle iconColumn = Mirror(new Rectangle(boundsLeft, boundsTop, iconArea, boundsWidth - accentSize));
@@ -323,9 +314,6 @@ public sealed class MonthCalendarGrid : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        if (!Visible)
-            return;
-
         BuildLayout();
 
         var style = DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle();

@@ -65,7 +65,7 @@ public abstract partial class ControlBase
     public bool ctm() { return LayoutValid; }
     public void lz(bool value) { LayoutValid = value; }
 
-    public Color ForeColor { get { return foreColor; } }
+    public Color ForeColor { get { return foreColor; } set { foreColor = value; } }
     public Color GetBackColor() { return backColor; }
     public void SetBackColor(Color value) { backColor = value; }
     public byte cte() { return alpha; }
