@@ -23,11 +23,6 @@ public sealed class HomeScreen : ControlHost
     {
         switch (cmdId)
         {
-            case 0:
-            case 1:
-            case 2:
-                HandleMenuResult(cmdId);
-                break;
             case 9:
                 HandleMenuResult((int)cmdData);
                 break;
@@ -49,9 +44,6 @@ public sealed class HomeScreen : ControlHost
             case 10:
                 UpdateLayout(false);
                 break;
-            case 3:
-            case 4:
-            case 5:
             case 53:
                 PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
                 break;
