@@ -133,10 +133,10 @@ public class MenuTests
         {
             location.aru(35.6892);
             location.arv(51.3890);
-            CalendarState.SetDate(new DateTime(2024, 3, 20)); // 1 Farvardin 1403, 10 Ramadan 1445, ten days after the new moon
+            CalendarState.SetDate(new DateTime(2024, 3, 20)); // 1 Farvardin 1403, 11 Ramadan 1445 in LunarCalendar, ten days after the new moon
             TheProgram.MonthPage.OnIndexSelected(54, null);
             HomeScreen day = Assert.IsType<HomeScreen>(TheProgram.Form.GetPages()[0]);
-            Assert.Equal(new[] { "20 March|Gregorian 2024", "10 Ramadan|Hijri 1445", "Waxing gibbous|Moon phase" }, Rows(day).Take(3));
+            Assert.Equal(new[] { "20 March|Gregorian 2024", "11 Ramadan|Hijri 1445", "Waxing gibbous|Moon phase" }, Rows(day).Take(3));
 
             day.OnIndexSelected(51, null);
             Assert.Equal("21 March|Gregorian 2024", Rows(day)[0]);
@@ -144,7 +144,7 @@ public class MenuTests
             DisplayManager.Settings.GetGeneral().aro(SettingsBundle.ViewMode.Convenient);
             CalendarState.ApplyCalendarType();
             day.OnIndexSelected(10, null);
-            Assert.Equal(new[] { "2 Farvardin|Persian 1403", "11 Ramadan|Hijri 1445" }, Rows(day).Take(2));
+            Assert.Equal(new[] { "2 Farvardin|Persian 1403", "12 Ramadan|Hijri 1445" }, Rows(day).Take(2));
 
             Tap(day.GetLayoutNode(), Centre(day.GetLayoutNode().GetItems().OfType<DateHeader>().Single().GetBounds()));
             Assert.IsType<MainMenuPage>(TheProgram.Form.GetPages()[0]);

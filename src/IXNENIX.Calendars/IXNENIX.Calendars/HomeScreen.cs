@@ -159,8 +159,8 @@ public sealed class HomeScreen : ControlHost
             AddDateRow(date.Day, dates.dar().avx().GetName(date.Month), date.Year, dates.aor());
         if (shown != SettingsBundle.ViewMode.Strict)
         {
-            VersionNumber hijri = HijriConverter.ToHijriDate(date.AddDays(DisplayManager.Settings.GetDates().GetExtended().GetOffset()));
-            AddDateRow(hijri.kl(), dates.dar().avy().GetName(hijri.km()), hijri.kn(), dates.aos());
+            LunarCalendar hijri = new LunarCalendar();
+            AddDateRow(hijri.GetDayOfMonth(date), dates.dar().avy().GetName(hijri.GetMonth(date)), hijri.GetYear(date), dates.aos());
         }
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
