@@ -185,12 +185,12 @@ public sealed class SolarCalculator
         fuzzy_time *= MinutesBetweenRound;  // convert back, to clean times
 
         int temp1 = trunc(fuzzy_time / 60.0);
+        fuzzy_time -= ((temp1) * 60);
 
-        if (temp1 > 24)
+        if (temp1 >= 24)
         {
             temp1 -= 24;
         }
-        fuzzy_time -= ((temp1) * 60);
 
         return date.AddHours(temp1).AddMinutes(fuzzy_time);
     }

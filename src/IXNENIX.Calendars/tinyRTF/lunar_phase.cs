@@ -51,7 +51,7 @@ public sealed class AstronomicalCalculator
                     Long_NW = obselev.bcf.IsNegative;
 
             // check the coordinates are in range
-            if (latitude_Degrees >= 0 && latitude_Minutes < 90 &&
+            if (latitude_Degrees >= 0 && latitude_Degrees < 90 &&
                     latitude_Minutes >= 0 && latitude_Minutes < 60 &&
                     longitude_Degrees >= 0 && longitude_Degrees < 180 &&
                     longitude_Minutes >= 0 && longitude_Minutes < 60)

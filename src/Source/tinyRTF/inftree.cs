@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 ///  Converts dates between the Gregorian and the Persian calendar
@@ -52,19 +53,23 @@ public sealed class PersianCalendar
     }
 
 	/// <summary>
-	/// Gets the short weekday names
+	/// Gets the short weekday names, Sunday to Saturday: the first letter of each name
 	/// </summary>
     internal static string[] GetShortWeekdayNames()
     {
-        return moonPhaseDates;
+        string[] names = GetWeekdayNames();
+        for (int i = 0; i < names.Length; i++)
+            names[i] = names[i].Substring(0, 1);
+        return names;
     }
 
 	/// <summary>
-	/// Gets the weekday names
+	/// Gets the weekday names, Sunday to Saturday
 	/// </summary>
     internal static string[] GetWeekdayNames()
     {
-        return gregorianDates;
+        PersianDate.WeekdayNames names = PersianDate.jg.cmu();
+        return new string[] { names.cmm, names.cmn, names.cmo, names.cmp, names.cmq, names.cmr, names.cms };
     }
 
 	/// <summary>
@@ -277,7 +282,7 @@ public sealed class PersianCalendar
     public static System.DateTime ParseToDateTime(string sDate)
     {
         PersianDate ixnenix = new PersianDate(sDate);
-        return Convert.ToDateTime(FormatDate(ixnenix));
+        return Convert.ToDateTime(FormatDate(ixnenix), CultureInfo.InvariantCulture);
     }
 
 	/// <summary>
@@ -286,7 +291,7 @@ public sealed class PersianCalendar
 	/// <param name="getDate"></param>
     public static System.DateTime ToDateTime(PersianDate getDate)
     {
-        return Convert.ToDateTime(FormatDate(getDate));
+        return Convert.ToDateTime(FormatDate(getDate), CultureInfo.InvariantCulture);
     }
 
 	/// <summary>

@@ -177,7 +177,7 @@ public sealed partial class LunarCalendar : Calendar
         if (day < 1 || day > GetDaysInMonth(year, month, era))
             throw new Exception("Invalid day value");
 
-        return IsLeapMonth(year, month, era) && day == 30;
+        return IsLeapYear(year, era) && month == 12 && day == 30;
     }
 
     public override bool IsLeapMonth(int year, int month, int era)
@@ -185,7 +185,7 @@ public sealed partial class LunarCalendar : Calendar
         if (month < 1 || month > 12)
             throw new Exception("Invalid calendar month");
 
-        return IsLeapYear(year, era) && month == 12;
+        return false;
     }
 
     public override bool IsLeapYear(int year, int era)
