@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +51,23 @@ public class LocationTests
         }
     }
 
+    /// <summary>
+    /// Runs the test with the culture of a comma decimal separator and a dot group separator.
+    /// </summary>
+    private static void InGermanCulture(Action test)
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            test();
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
     private static void Search(string text)
     {
         SearchBox searchBox = TheProgram.Field<SearchBox>(Page, "searchBox");
@@ -66,6 +85,11 @@ public class LocationTests
             EntryRecord tehran = Assert.Single(Page.entries);
             Assert.Equal(new object[] { "Iran", "Tehran", "Tehran", 35.6892, 51.389, new TimeSpan(3, 30, 0) },
                 new object[] { tehran.GetCategory(), tehran.GetTitle(), tehran.GetIdentifier(), tehran.GetEndValue(), tehran.GetStartValue(), tehran.GetDuration() });
+            InGermanCulture(() =>
+            {
+                Search("TEHRAN");
+                Assert.Equal(new[] { 35.6892, 51.389 }, new[] { Page.entries.Single().GetEndValue(), Page.entries.Single().GetStartValue() });
+            });
 
             Search("Atlantis");
             Assert.Empty(Page.entries);
@@ -97,26 +121,49 @@ public class LocationTests
     [Fact]
     public void TypedCoordinatesReachTheLocation()
     {
+        WithLocation(0, 0, TypeCoordinates);
+        InGermanCulture(() => WithLocation(0, 0, TypeCoordinates));
+    }
+
+    private static void TypeCoordinates()
+    {
+        PanelManager.ShowSettingsPage();
+        TheProgram.Form.Refresh();
+        DateRangeBox box = TheProgram.Field<DateRangeBox>(Page, "coordinates");
+        GroupElement root = Page.GetLayoutNode();
+
+        Action<int, string> type = (x, keys) =>
+        {
+            var tap = new MouseEventArgs(MouseButtons.Left, 1, x, box.Top + box.Height / 2, 0);
+            root.HandleMouseDown(tap);
+            root.HandleMouseUp(tap);
+            foreach (char key in keys)
+                root.HandleKeyPress(new KeyPressEventArgs(key));
+        };
+        type(box.Left + box.Width * 3 / 4, "-33.8x7");
+        type(box.Left + box.Width / 4, "151.2");
+
+        SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
+        Assert.Equal(new object[] { -33.87, 151.2, "" }, new object[] { location.aru(), location.arv(), location.arw() });
+    }
+
+    [Fact]
+    public void TheSearchTextTakesTwentySixLettersAndStaysEditable()
+    {
         WithLocation(0, 0, () =>
         {
             PanelManager.ShowSettingsPage();
             TheProgram.Form.Refresh();
-            DateRangeBox box = TheProgram.Field<DateRangeBox>(Page, "coordinates");
+            SearchBox searchBox = TheProgram.Field<SearchBox>(Page, "searchBox");
             GroupElement root = Page.GetLayoutNode();
+            var tap = new MouseEventArgs(MouseButtons.Left, 1, searchBox.Left + searchBox.Width / 2, searchBox.Top + searchBox.Height / 2, 0);
+            root.HandleMouseDown(tap);
+            root.HandleMouseUp(tap);
 
-            Action<int, string> type = (x, keys) =>
-            {
-                var tap = new MouseEventArgs(MouseButtons.Left, 1, x, box.Top + box.Height / 2, 0);
-                root.HandleMouseDown(tap);
-                root.HandleMouseUp(tap);
-                foreach (char key in keys)
-                    root.HandleKeyPress(new KeyPressEventArgs(key));
-            };
-            type(box.Left + box.Width * 3 / 4, "-33.8x7");
-            type(box.Left + box.Width / 4, "151.2");
-
-            SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-            Assert.Equal(new object[] { -33.87, 151.2, "" }, new object[] { location.aru(), location.arv(), location.arw() });
+            foreach (char key in "abcdefghijklmnopqrstuvwxyz!\b")
+                root.HandleKeyPress(new KeyPressEventArgs(key));
+            searchBox.GetSearchTimer().Enabled = false;
+            Assert.Equal("abcdefghijklmnopqrstuvwxy", searchBox.GetSearchText());
         });
     }
 

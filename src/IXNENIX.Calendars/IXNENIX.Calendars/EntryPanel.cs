@@ -156,11 +156,15 @@ public sealed class EntryPanel : ControlHost
         }
         else
         {
-            int count = entries.Count;
-            for (int i = 0; i < count; i++)
+            int count;
+            lock (entries)
             {
-                EntryRecord record = entries[i];
-                resultPanel.AddItem(PanelManager.CreateItemWithAction(0, record.GetIdentifier(), record.GetTitle() + ", " + record.GetCategory(), StringTable.Get(196000387), this, ChooseCommand, record));
+                count = entries.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    EntryRecord record = entries[i];
+                    resultPanel.AddItem(PanelManager.CreateItemWithAction(0, record.GetIdentifier(), record.GetTitle() + ", " + record.GetCategory(), StringTable.Get(196000387), this, ChooseCommand, record));
+                }
             }
             if (count == 0 && !searchBox.IsSearching())
             {

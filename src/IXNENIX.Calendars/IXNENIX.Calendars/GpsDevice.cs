@@ -202,7 +202,9 @@ public sealed class GpsDevice
 				{
 					NotifyServiceThread();
 				}
-				_available = true;
+				_available = _hGPS != IntPtr.Zero;
+				if (!_available)
+					Close();
 			}
 			catch
 			{
@@ -277,10 +279,10 @@ public sealed class GpsDevice
 				{
 					GPSCloseDevice(hDevice);
 					hDevice = IntPtr.Zero;
+					_available = true;
 				}
 
-				_available = true;
-				return true;
+				return _available;
 			}
 			catch (Exception)
 			{

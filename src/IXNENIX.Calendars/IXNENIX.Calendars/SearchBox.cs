@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using System.IO;
+using System.Globalization;
 
 public sealed partial class SearchBox : ControlBase
 {
@@ -177,7 +178,7 @@ public sealed partial class SearchBox : ControlBase
 
     private void OnKeyPress(object sender, KeyPressEventArgs e)
     {
-        if (GetSearchText().Length > 25)
+        if (GetSearchText().Length > 25 && (int)e.KeyChar != 8 && (int)e.KeyChar != 27 && e.KeyChar != '\r')
         {
             return;
         }
@@ -311,7 +312,10 @@ public sealed partial class SearchBox : ControlBase
                                         record.SetEndValue(ParseDouble(data[3]));
                                         record.SetStartValue(ParseDouble(data[4]));
                                         record.SetDuration(ParseTime(data[5]));
-                                        (cti() as EntryPanel).entries.Add(record);
+                                        lock ((cti() as EntryPanel).entries)
+                                        {
+                                            (cti() as EntryPanel).entries.Add(record);
+                                        }
                                         (cti() as EntryPanel).RefreshSelection();
                                         InvalidateOwner();
                                         // stop searching?
@@ -359,6 +363,7 @@ public sealed partial class SearchBox : ControlBase
             }
         }
 
+        citysearch_stop = false;
         citysearch_progress = 0;
         InvalidateOwner();
     }
@@ -397,7 +402,7 @@ public sealed partial class SearchBox : ControlBase
         double num = 0.0;
         try
         {
-            num = Convert.ToDouble(value);
+            num = Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
         catch
         {

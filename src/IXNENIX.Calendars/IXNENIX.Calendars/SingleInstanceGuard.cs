@@ -5,7 +5,7 @@ public sealed class SingleInstanceGuard
 	[DllImport("coredll.dll")]
 	private static extern int GetLastError();
 
-	[DllImport("coredll.dll")]
+	[DllImport("coredll.dll", SetLastError = true)]
 	private static extern int CreateMutexW(
 		System.IntPtr lpMutexAttributes,
 		bool bInitialOwner,
@@ -18,7 +18,7 @@ public sealed class SingleInstanceGuard
 
 		CreateMutexW(System.IntPtr.Zero, true, szMutexName);
 
-		dwLastError = GetLastError();
+		dwLastError = Marshal.GetLastWin32Error();
 
 
 		return (dwLastError == 183);

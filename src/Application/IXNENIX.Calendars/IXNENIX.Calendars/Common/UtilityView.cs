@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
@@ -498,8 +499,8 @@ public sealed partial class DateRangeBox : ControlBase
     private Rectangle rightHeaderRect;
     private Rectangle rightValueRect;
     private bool isValueMode;
-    private string plusValue = string.Empty;
-    private string minusValue = string.Empty;
+    private string plusValue = "+0";
+    private string minusValue = "+0";
     private List<Rectangle> gapRects = new List<Rectangle>();
 
     /// <summary>
@@ -822,7 +823,7 @@ public sealed partial class DateRangeBox : ControlBase
             returnValue = "+";
         }
 
-        returnValue += value.ToString();
+        returnValue += value.ToString(CultureInfo.InvariantCulture);
 
         return returnValue;
     }
@@ -841,7 +842,7 @@ public sealed partial class DateRangeBox : ControlBase
 
         try
         {
-            returnValue = Convert.ToDouble(value);
+            returnValue = Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
         catch { }
 
