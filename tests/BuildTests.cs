@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
 using Xunit;
 
 public class CalendarConversionTests
@@ -14,6 +17,21 @@ public class CalendarConversionTests
         Assert.Equal(new[] { 1402, 12, 29 }, new[] { lastDay.dja(), lastDay.djd(), lastDay.cjp() });
 
         Assert.Equal(new DateTime(2024, 3, 20), PersianCalendar.ToDateTime(new PersianDate(1403, 1, 1, 0, 0, 0)));
+
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR"); // day before month
+            Assert.Equal(new DateTime(2024, 3, 20), PersianCalendar.ToDateTime(new PersianDate(1403, 1, 1, 0, 0, 0)));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+
+        Func<string, string[]> names = name => (string[])typeof(PersianCalendar).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        Assert.Equal(new[] { "یکشنبه", "دوشنبه", "سه‌شنبه", "چهارشنبه", "پنجشنبه", "جمعه", "شنبه" }, names("GetWeekdayNames"));
+        Assert.Equal(new[] { "ی", "د", "س", "چ", "پ", "ج", "ش" }, names("GetShortWeekdayNames"));
     }
 
     [Fact]
@@ -78,5 +96,26 @@ public class PlatformTests
         tween.Update();
         Color color = holder.Brush.Color;
         Assert.True(color.R > 0 && color.R < 255 && color.R == color.G && color.G == color.B, color.ToString());
+        Assert.False(tween.IsFinished());
+        tween.Complete();
+        Assert.True(tween.IsFinished());
+    }
+
+    [Fact]
+    public void FramedBitmapsCarryTheirWholeFrameInTheFrameColour()
+    {
+        using (var bitmap = new Bitmap(20, 10))
+        {
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                GraphicsExtensions.DrawFilledBorder(graphics, Color.Red, Color.White, new Rectangle(0, 0, 20, 10), 255);
+            }
+            Assert.Equal(new[] { Color.Red.ToArgb(), Color.Red.ToArgb() }, new[] { bitmap.GetPixel(19, 5).ToArgb(), bitmap.GetPixel(10, 9).ToArgb() });
+        }
+        using (Bitmap split = GraphicsExtensions.CreateHalfSplitBitmap(new Rectangle(0, 0, 20, 10), Color.White, Color.White, Color.Red, new Size(4, 4)))
+        {
+            Assert.Equal(Color.Red.ToArgb(), split.GetPixel(10, 0).ToArgb());
+        }
     }
 }

@@ -82,6 +82,13 @@ public class MenuTests
 
         Tap(help, new Point(10, 10));
         Assert.Null(TheProgram.Form.GetActiveDialog());
+
+        MainMenuPage month = TheProgram.MonthPage;
+        OptionBar bar = TheProgram.Field<OptionBar>(month, "contextmenus_calendaroptions");
+        Point centre = Centre(bar.GetBounds());
+        month.GetLayoutNode().HandleMouseDown(new MouseEventArgs(MouseButtons.Left, 1, centre.X, centre.Y, 0));
+        month.GetLayoutNode().HandleMouseMove(new MouseEventArgs(MouseButtons.Left, 0, centre.X, bar.Top + bar.Height + 20, 0));
+        Assert.Null(TheProgram.Form.GetActiveDialog()); // a press dragged off the bar opens nothing
     }
 
     [Fact]

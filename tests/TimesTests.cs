@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using Xunit;
@@ -35,6 +36,20 @@ public class TimesTests
     }
 
     /// <summary>
+    /// The offset of the cell's first painted column that differs from its background.
+    /// </summary>
+    private static int TextStart(ControlBase cell)
+    {
+        using (var bitmap = new Bitmap(cell.Left + cell.Width, cell.Top + cell.Height))
+        {
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                cell.lw(graphics);
+            Color back = bitmap.GetPixel(cell.Left, cell.Top);
+            return Enumerable.Range(0, cell.Width).First(x => Enumerable.Range(cell.Top, cell.Height).Any(y => bitmap.GetPixel(cell.Left + x, y) != back));
+        }
+    }
+
+    /// <summary>
     /// Runs the test at the place and date, then puts back the location, date, language and page.
     /// </summary>
     private static void AtPlace(double latitude, double longitude, DateTime date, Action test)
@@ -66,6 +81,9 @@ public class TimesTests
         AtPlace(35.6892, 51.3890, new DateTime(2024, 6, 21), () => // Tehran
         {
             TheProgram.MonthPage.OnIndexSelected(9, 2); // menu item 2
+
+            TextCell place = TheProgram.Field<ContentPanel>(TimesPage, "timesPanel").GetItems().OfType<TextCell>().Single();
+            Assert.True(TextStart(place) < place.Width / 4, "the place is written from the left in English");
 
             TitleCell[] rows = Rows();
             AstroTexts labels = DisplayManager.Config.czo();

@@ -46,7 +46,7 @@ public sealed partial class CalendarView
                 if (value)
                     State = today ? DayState.ThisMonthSelectedCurrent : DayState.ThisMonthSelected;
                 else if (IsSelected)
-                    State = today ? DayState.ThisMonthToday : DayState.ThisMonthWeek;
+                    State = today ? DayState.ThisMonthToday : Month == CalendarState.SelectedMonth ? DayState.ThisMonthWeek : DayState.AnotherMonthWeek;
             }
         }
     }

@@ -144,6 +144,7 @@ public abstract class ImageTransition
         oldFrame.Dispose();
         buffer.Dispose();
         SetRunning(false);
+        SetCancelled(false);
     }
 
     public void Cancel()
@@ -612,7 +613,7 @@ public sealed class TextCell : ControlBase
         SetFont                  (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhb());
         SetPadding               (DisplayManager.GetCurrentScreen().dep().btp().dfs().cal());
         SetBackgroundBrush       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhf());
-        SetLeftAligned           (DisplayManager.Config.ahw().dan());
+        SetLeftAligned           (!DisplayManager.Config.ahw().dan());
 
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsHeight - GetPadding() * 2, boundsWidth);
         rectangle         = new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth);

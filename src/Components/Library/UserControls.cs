@@ -221,8 +221,8 @@ public partial class UiResources : IDisposable
 
                 public HeaderStyle()
                 {
-                    X(114);
-                    Y(0);
+                    X(0);
+                    Y(114);
                     Width(480);
                     Height(100);
                     Radio(4);
@@ -265,10 +265,10 @@ public partial class UiResources : IDisposable
 
                 public FooterMetrics()
                 {
-                    X(74);
+                    X(0);
                     Y(566);
-                    Width(0);
-                    Height(480);
+                    Width(480);
+                    Height(74);
                     Radio(4);
                     WidthIcon(38);
                     HeightIcon(38);

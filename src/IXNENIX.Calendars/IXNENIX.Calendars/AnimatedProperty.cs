@@ -178,7 +178,7 @@ public abstract class AnimatedProperty
         Nullable<long> that = GetStartTicks();
         if (that != null)
         {
-            return false == GetEndTicks().HasValue;
+            return GetEndTicks().HasValue;
         }
 
         return false;

@@ -116,6 +116,7 @@ public static class GraphicsExtensions
 
         DrawImageWithColorKey(@this, bitmap, rect);
 
+        verLine.Dispose();
         rAttribs.Dispose();
         bgGrap.Dispose();
         bg.Dispose();
@@ -166,6 +167,7 @@ public static class GraphicsExtensions
         var g = Graphics.FromImage(bitmap);
 
         GradientDrawer.FillGradient(g, rect, horStart, horEnd, fillMode);
+        g.Dispose();
 
         return bitmap;
     }
@@ -208,6 +210,7 @@ public static class GraphicsExtensions
         var bitmap = CreateBorderedBitmap(new Rectangle(0, 0, rect.Width, rect.Height), horStart, horEnd, verColor, borderRad);
 
         DrawImageWithColorKey(@this, bitmap, rect);
+        bitmap.Dispose();
     }
     
     /// <summary>
@@ -241,6 +244,7 @@ public static class GraphicsExtensions
         g.DrawImage(verLine, rect, 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
         #endregion
 
+        verLine.Dispose();
         rAttribs.Dispose();
         g.Dispose();
         
@@ -274,7 +278,7 @@ public static class GraphicsExtensions
         r.Width = r.Width - 1;
         r.Height = r.Height - 1;
 
-        var verLine = CreateOutlineBitmap(r, Color.Green, borderRad);
+        var verLine = CreateOutlineBitmap(r, verColor, borderRad);
 
         // transparent bitmap
         var rAttribs = new System.Drawing.Imaging.ImageAttributes();
@@ -284,6 +288,7 @@ public static class GraphicsExtensions
         g.DrawImage(verLine, rect, 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
         #endregion
                     
+        verLine.Dispose();
         rAttribs.Dispose();
         g.Dispose();
 
@@ -361,7 +366,7 @@ public static class GraphicsExtensions
 
         using (var pen = new Pen(outLineColor))
         {
-            g.DrawRectangle(pen, new Rectangle(0, 0, rect.Width, rect.Height));
+            g.DrawRectangle(pen, new Rectangle(0, 0, rect.Width - 1, rect.Height - 1));
         }
 
         AlphaBlendBitmap(@this, bitmap, alpha, rect.X, rect.Y);
@@ -417,6 +422,7 @@ public static class GraphicsExtensions
 
         DrawImageWithColorKey(@this, bitmap, rect);
 
+        verLine.Dispose();
         rAttribs.Dispose();
         bgGrap.Dispose();
         bg.Dispose();

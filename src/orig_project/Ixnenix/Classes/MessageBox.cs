@@ -179,7 +179,9 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	private void mouseLeave(object sender, System.Windows.Forms.MouseEventArgs e) {
-		variantsSelect(sender, e);
+		HoverState = 0;
+		NeedsRedraw = true;
+		repaintThisInstantly();
 	}
 
 	public List<string> Items {

@@ -395,7 +395,7 @@ public sealed partial class PanelManager
         cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());
         cell.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
         cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBackBrush());
-        cell.SetLeftAligned(DisplayManager.Config.GetRegionSettings().IsRightToLeft());
+        cell.SetLeftAligned(!DisplayManager.Config.GetRegionSettings().IsRightToLeft());
         cell.SetHighlighted(highlighted);
         return cell;
     }
