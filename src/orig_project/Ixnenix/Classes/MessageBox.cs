@@ -20,6 +20,7 @@ public sealed class OptionBar : ControlBase {
 	private bool mIsRtlLayout = false;
 	private List<string> mVariantsLines;
 	private int mVariantsFocused = 0;
+	private int mPressFocused = 0;
 	private int mBottomBorderFocused = 0;
 	private bool mIsCaption = false;
 	private bool mIsActive = false;
@@ -128,6 +129,7 @@ public sealed class OptionBar : ControlBase {
 		if (!IsActive) {
 			return;
 		}
+		mPressFocused = SelectedIndex;
 
 		for (int i = 0; i < mVariantsMaxLength; i++) {
 			if (mVariantsRects[i].Contains(e.X, e.Y)) {
@@ -179,6 +181,7 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	private void mouseLeave(object sender, System.Windows.Forms.MouseEventArgs e) {
+		SelectedIndex = mPressFocused;
 		HoverState = 0;
 		NeedsRedraw = true;
 		repaintThisInstantly();
