@@ -18,24 +18,6 @@ public sealed class PersianCalendar
                                                    {31, 31, 31, 31, 31, 31, 30, 30, 30, 30, 30, 29},
                                                    {31, 31, 31, 31, 31, 31, 30, 30, 30, 30, 30, 30}};
 
-    static string[] gregorianDates = new string[] {
-                                                      "March 21, 1963",
-                                                      "March 29, 1963",
-                                                      "March 12, 1963",
-                                                      "March 7, 1963",
-                                                      "February 12, 1963",
-                                                      "January 19, 1963",
-                                                      "January 22, 1963"};
-
-    static string[] moonPhaseDates = new string[] {
-                                                      "March 14, 1963",
-                                                      "March 30, 1963",
-                                                      "March 23, 1963",
-                                                      "March 7, 1963",
-                                                      "February 21, 1963",
-                                                      "January 9, 1963",
-                                                      "January 28, 1963"};
-
 	/// <summary>
 	/// Gets the days per Gregorian month (common year, leap year)
 	/// </summary>
