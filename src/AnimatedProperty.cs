@@ -31,11 +31,11 @@ public abstract class AnimatedProperty
         this.property = System.ComponentModel.TypeDescriptor.GetProperties(target).Find(targetPropertyName, false);
         if (this.property == null)
         {
-            throw new ArgumentException(string.Format(StringTable.cqw(196017338), targetPropertyName, target.GetType().Name), StringTable.cqw(196017300));
+            throw new ArgumentException(string.Format(StringTable.Get(196017338), targetPropertyName, target.GetType().Name), StringTable.Get(196017300));
         }
         else if (this.property.IsReadOnly)
         {
-            throw new ArgumentException(string.Format(StringTable.cqw(196017273), targetPropertyName, target.GetType().Name), StringTable.cqw(196017300));
+            throw new ArgumentException(string.Format(StringTable.Get(196017273), targetPropertyName, target.GetType().Name), StringTable.Get(196017300));
         }
     }
 
@@ -150,7 +150,7 @@ public abstract class AnimatedProperty
         Nullable<long> that = GetStartTicks();
         if (that == null)
         {
-            throw new System.InvalidOperationException(StringTable.cqw(196017202));
+            throw new System.InvalidOperationException(StringTable.Get(196017202));
         }
 
         long num = Environment.TickCount;

@@ -47,7 +47,7 @@ public sealed class CalendarPanel : ControlHost
         {
             HeaderText = CalendarState.CalendarName,
             LeftText = CalendarState.YearText,
-            RightText = StringTable.GetString(196017942),
+            RightText = StringTable.Get(196017942),
             HasHeader = true,
             SelectedIndex = 2,
             Items = this.GetYearItems()
@@ -338,7 +338,7 @@ public sealed class CalendarPanel : ControlHost
         this.yearBar.Items = this.GetYearItems();
         this.yearBar.HeaderText = CalendarState.CalendarName;
         this.yearBar.LeftText = CalendarState.YearText;
-        this.yearBar.RightText = StringTable.GetString(196017942);
+        this.yearBar.RightText = StringTable.Get(196017942);
         this.yearBar.SelectedIndex = 2;
     }
 

@@ -85,7 +85,7 @@ public sealed class ClockControl : ControlHost
         TimeRecord times = new SolarCalculator().GetSolarEventTimes(CalendarState.CurrentDate, new GeoLocation(location.aru(), location.arv()));
         string place = location.arw();
         if (string.IsNullOrEmpty(place))
-            place = DisplayManager.LocalizeText(location.aru().ToString(CultureInfo.InvariantCulture) + StringTable.cqw(196017073) + location.arv().ToString(CultureInfo.InvariantCulture));
+            place = DisplayManager.LocalizeText(location.aru().ToString(CultureInfo.InvariantCulture) + StringTable.Get(196017073) + location.arv().ToString(CultureInfo.InvariantCulture));
 
         timesPanel.GetItems().Clear();
         timesPanel.AddItem(PanelManager.CreateLabel(0, place));
@@ -99,7 +99,7 @@ public sealed class ClockControl : ControlHost
 
     private void AddTimeRow(string label, DateTime time)
     {
-        string text = DisplayManager.LocalizeLabel(time.ToString(StringTable.cqw(196018058), CultureInfo.InvariantCulture));
+        string text = DisplayManager.LocalizeLabel(time.ToString(StringTable.Get(196018058), CultureInfo.InvariantCulture));
         timesPanel.AddItem(PanelManager.CreateItem(timesPanel.GetItems().Count, text, label, StringTable.Get(196014667)));
     }
 }

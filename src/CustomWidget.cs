@@ -33,7 +33,7 @@ public sealed class TextLabel2 : ControlBase
         : base()
     {
         //初始化缺省字体样式
-        this.fontName = StringTable.GetString(196016569);
+        this.fontName = StringTable.Get(196016569);
         this.fontSize = 9;
         this.fontStyle = FontStyle.Regular;
 

@@ -25,7 +25,7 @@ public sealed class DisplayManager
     {
         try
         {
-            Settings = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.cqw(196017580));
+            Settings = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.Get(196017580));
             if (!UseDefaults)
                 Settings.GetGeneral().aro(SettingsBundle.ViewMode.None);
         }
@@ -39,7 +39,7 @@ public sealed class DisplayManager
     {
         try
         {
-            SettingsBundle.SaveToArchive(AssetCache.GetAppDirectory() + StringTable.cqw(196017580), Settings);
+            SettingsBundle.SaveToArchive(AssetCache.GetAppDirectory() + StringTable.Get(196017580), Settings);
         }
         catch
         {
@@ -57,7 +57,7 @@ public sealed class DisplayManager
         {
             try
             {
-                DisplayManager.Config = ConfigData.ahw(AssetCache.GetAppDirectory() + StringTable.cqw(196017551) + DisplayManager.Settings.GetGeneral().aro().ToString() + StringTable.cqw(196017515));
+                DisplayManager.Config = ConfigData.ahw(AssetCache.GetAppDirectory() + StringTable.Get(196017551) + DisplayManager.Settings.GetGeneral().aro().ToString() + StringTable.Get(196017515));
                 if (DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Arabic || DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Persian)
                     DisplayManager.ConvertConfigTexts(DisplayManager.Config);
             }
@@ -410,12 +410,12 @@ public sealed class DisplayManager
     private static string ConvertText(string text)
     {
         text = TextCodec.akc(text);
-        text = text.Replace(StringTable.cqw(196017511), StringTable.cqw(196017535));
-        text = text.Replace(StringTable.cqw(196017481), StringTable.cqw(196017473));
-        text = text.Replace(StringTable.cqw(196017535), StringTable.cqw(196017481));
-        text = text.Replace(StringTable.cqw(196017473), StringTable.cqw(196017511));
-        text = text.Replace(StringTable.cqw(196017499), StringTable.cqw(196017490));
-        text = text.Replace(StringTable.cqw(196017453), StringTable.cqw(196017444));
+        text = text.Replace(StringTable.Get(196017511), StringTable.Get(196017535));
+        text = text.Replace(StringTable.Get(196017481), StringTable.Get(196017473));
+        text = text.Replace(StringTable.Get(196017535), StringTable.Get(196017481));
+        text = text.Replace(StringTable.Get(196017473), StringTable.Get(196017511));
+        text = text.Replace(StringTable.Get(196017499), StringTable.Get(196017490));
+        text = text.Replace(StringTable.Get(196017453), StringTable.Get(196017444));
         text = TextCodec.akd(text);
         return text;
     }
@@ -442,17 +442,17 @@ public sealed class DisplayManager
             text = DateFormatter.amd(text);
         if (DisplayManager.Settings.NeedsTextReversal())
         {
-            if (text.Contains(StringTable.cqw(196017471)))
-                text = DisplayManager.Config.czp().aot() + StringTable.cqw(196017073) + text.Replace(StringTable.cqw(196017471), string.Empty).Trim();
-            if (text.Contains(StringTable.cqw(196017462)))
-                text = DisplayManager.Config.czp().aou() + StringTable.cqw(196017073) + text.Replace(StringTable.cqw(196017462), string.Empty).Trim();
+            if (text.Contains(StringTable.Get(196017471)))
+                text = DisplayManager.Config.czp().aot() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017471), string.Empty).Trim();
+            if (text.Contains(StringTable.Get(196017462)))
+                text = DisplayManager.Config.czp().aou() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017462), string.Empty).Trim();
         }
         else
         {
-            if (text.Contains(StringTable.cqw(196017471)))
-                text = text.Replace(StringTable.cqw(196017471), DisplayManager.Config.czp().aot());
-            if (text.Contains(StringTable.cqw(196017462)))
-                text = text.Replace(StringTable.cqw(196017462), DisplayManager.Config.czp().aou());
+            if (text.Contains(StringTable.Get(196017471)))
+                text = text.Replace(StringTable.Get(196017471), DisplayManager.Config.czp().aot());
+            if (text.Contains(StringTable.Get(196017462)))
+                text = text.Replace(StringTable.Get(196017462), DisplayManager.Config.czp().aou());
         }
         return text;
     }

@@ -40,7 +40,7 @@ public class Angle
 
     public virtual string FormatCoordinate(bool bDirection)
     {
-        return string.Format(StringTable.cqw(bDirection ? 196010981 : 196010512), baz, bbb, bbc);
+        return string.Format(StringTable.Get(bDirection ? 196010981 : 196010512), baz, bbb, bbc);
     }
 }
 

@@ -202,6 +202,6 @@ public sealed class HomeScreen : ControlHost
     {
         if (!bound.ait)
             return bound.aiu;
-        return DisplayManager.LocalizeLabel(bound.aiv.ToString(StringTable.cqw(196018058), CultureInfo.InvariantCulture));
+        return DisplayManager.LocalizeLabel(bound.aiv.ToString(StringTable.Get(196018058), CultureInfo.InvariantCulture));
     }
 }

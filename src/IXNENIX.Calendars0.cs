@@ -421,7 +421,7 @@ internal sealed class IntQuadruple
 
     public override string ToString()
     {
-        return string.Format(StringTable.cqw(195998271), GetFourth(), GetFirst(), GetSecond(), GetThird());
+        return string.Format(StringTable.Get(195998271), GetFourth(), GetFirst(), GetSecond(), GetThird());
     }
 
     public void SetFirst(int value)
@@ -483,14 +483,14 @@ public sealed class SignedCoordinate : Angle
     {
         string sResult;
         if (bDirection)
-            sResult = string.Format(StringTable.cqw(196010981), baz, bbb, bbc);
+            sResult = string.Format(StringTable.Get(196010981), baz, bbb, bbc);
         else
-            sResult = string.Format(StringTable.cqw(196010512), baz, bbb, bbc);
+            sResult = string.Format(StringTable.Get(196010512), baz, bbb, bbc);
 
         if (IsNegative)
-            return sResult + StringTable.cqw(196000980);
+            return sResult + StringTable.Get(196000980);
 
-        return sResult + StringTable.cqw(196018026);
+        return sResult + StringTable.Get(196018026);
     }
 }
 
@@ -632,7 +632,7 @@ public sealed class NativeEvent : IDisposable
 
     public NativeEvent(string eName)
     {
-        m_handle = CreateEvent(IntPtr.Zero, true, false, eName + StringTable.cqw(196001623));
+        m_handle = CreateEvent(IntPtr.Zero, true, false, eName + StringTable.Get(196001623));
         m_created = (System.Runtime.InteropServices.Marshal.GetLastWin32Error() == 0);
     }
 

@@ -207,11 +207,11 @@ public sealed class DmsAngle
         return string.Concat(new object[]
         {
             degrees,
-            StringTable.cqw(196001075),
+            StringTable.Get(196001075),
             minutes,
-            StringTable.cqw(196001034),
+            StringTable.Get(196001034),
             seconds,
-            StringTable.cqw(196001029)
+            StringTable.Get(196001029)
         });
     }
 
@@ -346,45 +346,45 @@ public sealed class DateRange
 
     public string GetLowerBoundText()
     {
-        string text = StringTable.cqw(196001053);
+        string text = StringTable.Get(196001053);
         if (LowerBound.ait && UpperBound.ait)
         {
             if (LowerBound.aiv <= UpperBound.aiv)
-                text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+                text = LowerBound.aiv.ToString(StringTable.Get(196018058));
             else
-                text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+                text = UpperBound.aiv.ToString(StringTable.Get(196018058));
         }
         else
         {
-            text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+            text = LowerBound.aiv.ToString(StringTable.Get(196018058));
         }
         return text;
     }
 
     public string GetUpperBoundText()
     {
-        string text = StringTable.cqw(196001053);
+        string text = StringTable.Get(196001053);
         if (LowerBound.ait && UpperBound.ait)
         {
             if (LowerBound.aiv <= UpperBound.aiv)
-                text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+                text = UpperBound.aiv.ToString(StringTable.Get(196018058));
             else
-                text = LowerBound.aiv.ToString(StringTable.cqw(196018058));
+                text = LowerBound.aiv.ToString(StringTable.Get(196018058));
         }
         else
         {
-            text = UpperBound.aiv.ToString(StringTable.cqw(196018058));
+            text = UpperBound.aiv.ToString(StringTable.Get(196018058));
         }
         return text;
     }
 
     public string GetMidpointText()
     {
-        string text = StringTable.cqw(196001053);
+        string text = StringTable.Get(196001053);
         if (LowerBound.ait && UpperBound.ait)
         {
             long ticks = (LowerBound.aiv.Ticks + UpperBound.aiv.Ticks) / 2L;
-            text = new DateTime(ticks).ToString(StringTable.cqw(196018058));
+            text = new DateTime(ticks).ToString(StringTable.Get(196018058));
         }
         else if (!LowerBound.ait && !UpperBound.ait)
         {
@@ -819,7 +819,7 @@ internal sealed class LayoutHintAttribute : System.Attribute
     {
         enabled  = true;
         required = true;
-        label    = StringTable.cqw(195998441);
+        label    = StringTable.Get(195998441);
         visible  = true;
     }
 

@@ -253,14 +253,14 @@ public sealed partial class SearchBox : ControlBase
             if (GetSearchText() != string.Empty)
             {
                 string lower = GetSearchText().ToLower();
-                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zipStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(AssetCache.GetAppDirectory() + StringTable.cqw(196000940))))
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zipStream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(AssetCache.GetAppDirectory() + StringTable.Get(196000940))))
                 {
-                    zipStream.Password = StringTable.cqw(196000908);
+                    zipStream.Password = StringTable.Get(196000908);
                     ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
                     while ((entry = zipStream.GetNextEntry()) != null)
                     {
                         string FileName = System.IO.Path.GetFileName(entry.Name);
-                        if (!(FileName != StringTable.cqw(196013407)))
+                        if (!(FileName != StringTable.Get(196013407)))
                         {
                             // open file from the ZIP-package
                             using (System.IO.StreamReader sr = new System.IO.StreamReader(zipStream))

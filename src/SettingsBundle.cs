@@ -80,13 +80,13 @@ public sealed partial class SettingsBundle
 
         using (ZipInputStream stream = new ZipInputStream(File.OpenRead(path)))
         {
-            stream.Password = StringTable.cqw(196010571);
+            stream.Password = StringTable.Get(196010571);
 
             ZipEntry entry;
             while ((entry = stream.GetNextEntry()) != null)
             {
                 string filename = Path.GetFileName(entry.Name);
-                if (filename == StringTable.cqw(196013407))
+                if (filename == StringTable.Get(196013407))
                 {
                     bundle = ReadFromStream(stream);
                     break;
@@ -142,9 +142,9 @@ public sealed partial class SettingsBundle
     {
         using (ZipOutputStream stream = new ZipOutputStream(File.Create(path)))
         {
-            stream.Password = StringTable.cqw(196010571);
+            stream.Password = StringTable.Get(196010571);
 
-            ZipEntry entry = new ZipEntry(StringTable.cqw(196013407));
+            ZipEntry entry = new ZipEntry(StringTable.Get(196013407));
             stream.PutNextEntry(entry);
             SettingsBundle.WriteToStream(stream, bundle);
             stream.Finish();
@@ -198,7 +198,7 @@ public sealed partial class SettingsBundle
         private DayOfWeek lastDay = DayOfWeek.Saturday;
         private SettingsBundle.CalendarFormat format = CalendarFormat.Adaptive;
         private SettingsBundle.CalendarSystem system = CalendarSystem.Adaptive;
-        private string label = StringTable.cqw(196010656);
+        private string label = StringTable.Get(196010656);
 
         public DateSettings() { }
 
@@ -220,7 +220,7 @@ public sealed partial class SettingsBundle
 
         public override string ToString()
         {
-            return StringTable.cqw(196010692);
+            return StringTable.Get(196010692);
         }
     }
 
@@ -233,7 +233,7 @@ public sealed partial class SettingsBundle
 
         public override string ToString()
         {
-            return StringTable.cqw(196013343);
+            return StringTable.Get(196013343);
         }
     }
 
@@ -249,7 +249,7 @@ public sealed partial class SettingsBundle
 
         public override string ToString()
         {
-            return StringTable.cqw(196010744);
+            return StringTable.Get(196010744);
         }
     }
 
@@ -268,7 +268,7 @@ public sealed partial class SettingsBundle
 
         public override string ToString()
         {
-            return StringTable.cqw(196010634);
+            return StringTable.Get(196010634);
         }
     }
 
@@ -291,7 +291,7 @@ public sealed partial class SettingsBundle
 
         public override string ToString()
         {
-            return StringTable.cqw(196010604);
+            return StringTable.Get(196010604);
         }
     }
 

@@ -609,7 +609,5 @@ public static class StringTable
         return texts[id];
     }
 
-    public static string GetString(int id) { return Get(id); }
 
-    public static string cqw(int id) { return Get(id); }
 }

@@ -15,7 +15,7 @@ public partial class UiResources : IDisposable
         SetScreens(new ScreenLayouts());
     }
 
-    public static string FontName = StringTable.GetString(196014264);
+    public static string FontName = StringTable.Get(196014264);
 
     #region Disposable
     public void Dispose()
@@ -181,10 +181,10 @@ public partial class UiResources : IDisposable
                     Radio(4);
                     WidthLogo(73);
                     HeightLogo(73);
-                    Logo(StringTable.GetString(196017409));
-                    Color(StringTable.GetString(196017426));
-                    Blue(StringTable.GetString(196014840));
-                    Mountain(StringTable.GetString(196014798));
+                    Logo(StringTable.Get(196017409));
+                    Color(StringTable.Get(196017426));
+                    Blue(StringTable.Get(196014840));
+                    Mountain(StringTable.Get(196014798));
                 }
 
                 public void Dispose()
@@ -423,8 +423,8 @@ public partial class UiResources : IDisposable
                     BrushNoUser(new SolidBrush(Color.FromArgb(60, 60, 60)));
                     BrushBack(new SolidBrush(Color.FromArgb(120, 120, 120)));
                     WidthGo(72);
-                    TextTitulo(StringTable.GetString(196014803));
-                    TextPlace(StringTable.GetString(196014757));
+                    TextTitulo(StringTable.Get(196014803));
+                    TextPlace(StringTable.Get(196014757));
                 }
 
                 public void Dispose()
@@ -463,14 +463,14 @@ public partial class UiResources : IDisposable
 
             public ScreenLabels()
             {
-                Caption1(StringTable.GetString(196014774));
-                Caption2(StringTable.GetString(196014748));
-                Caption3(StringTable.GetString(196014693));
-                Caption4(StringTable.GetString(196014667));
-                Caption5(StringTable.GetString(196014748));
-                Caption6(StringTable.GetString(196014686));
-                Caption7(StringTable.GetString(196014624));
-                Caption8(StringTable.GetString(196014642));
+                Caption1(StringTable.Get(196014774));
+                Caption2(StringTable.Get(196014748));
+                Caption3(StringTable.Get(196014693));
+                Caption4(StringTable.Get(196014667));
+                Caption5(StringTable.Get(196014748));
+                Caption6(StringTable.Get(196014686));
+                Caption7(StringTable.Get(196014624));
+                Caption8(StringTable.Get(196014642));
             }
 
             public void Dispose()
@@ -573,11 +573,11 @@ public partial class UiResources : IDisposable
                 public LoginLabels()
                 {
                     string[] keys = new string[5];
-                    keys[0] = StringTable.GetString(196014599);
-                    keys[1] = StringTable.GetString(196014624);
-                    keys[2] = StringTable.GetString(196014748);
-                    keys[3] = StringTable.GetString(196014614);
-                    keys[4] = StringTable.GetString(196015088);
+                    keys[0] = StringTable.Get(196014599);
+                    keys[1] = StringTable.Get(196014624);
+                    keys[2] = StringTable.Get(196014748);
+                    keys[3] = StringTable.Get(196014614);
+                    keys[4] = StringTable.Get(196015088);
                     SoftKeys(keys);
                 }
 
@@ -623,15 +623,15 @@ public partial class UiResources : IDisposable
 
                 public SettingsLabels()
                 {
-                    Caption1(StringTable.GetString(196014624));
-                    Caption2(StringTable.GetString(196014686));
-                    Caption3(StringTable.GetString(196015042));
-                    Caption4(StringTable.GetString(196015061));
-                    Caption5(StringTable.GetString(196015015));
-                    Caption6(StringTable.GetString(196014986));
-                    Caption7(StringTable.GetString(196014993));
-                    Caption8(StringTable.GetString(196014950));
-                    Caption9(StringTable.GetString(196014912));
+                    Caption1(StringTable.Get(196014624));
+                    Caption2(StringTable.Get(196014686));
+                    Caption3(StringTable.Get(196015042));
+                    Caption4(StringTable.Get(196015061));
+                    Caption5(StringTable.Get(196015015));
+                    Caption6(StringTable.Get(196014986));
+                    Caption7(StringTable.Get(196014993));
+                    Caption8(StringTable.Get(196014950));
+                    Caption9(StringTable.Get(196014912));
                 }
 
                 public void Dispose()
@@ -651,7 +651,7 @@ public partial class UiResources : IDisposable
                     keys[1] = string.Empty;
                     keys[2] = string.Empty;
                     keys[3] = string.Empty;
-                    keys[4] = StringTable.GetString(196014642);
+                    keys[4] = StringTable.Get(196014642);
                     SoftKeys(keys);
                 }
 
@@ -756,11 +756,11 @@ public partial class UiResources : IDisposable
                 public ListLabels()
                 {
                     string[] keys = new string[5];
-                    keys[0] = StringTable.GetString(196014599);
-                    keys[1] = StringTable.GetString(196014624);
-                    keys[2] = StringTable.GetString(196014774);
-                    keys[3] = StringTable.GetString(196014614);
-                    keys[4] = StringTable.GetString(196015088);
+                    keys[0] = StringTable.Get(196014599);
+                    keys[1] = StringTable.Get(196014624);
+                    keys[2] = StringTable.Get(196014774);
+                    keys[3] = StringTable.Get(196014614);
+                    keys[4] = StringTable.Get(196015088);
                     SoftKeys(keys);
                 }
 
@@ -805,14 +805,14 @@ public partial class UiResources : IDisposable
 
                 public HelpLabels()
                 {
-                    Caption1(StringTable.GetString(196014686));
-                    Caption2(StringTable.GetString(196014748));
-                    Caption3(StringTable.GetString(196014624));
-                    Caption4(StringTable.GetString(196014890));
-                    Caption5(StringTable.GetString(196014898));
-                    Caption6(StringTable.GetString(196014874));
-                    Caption7(StringTable.GetString(196014307));
-                    Caption8(StringTable.GetString(196014282));
+                    Caption1(StringTable.Get(196014686));
+                    Caption2(StringTable.Get(196014748));
+                    Caption3(StringTable.Get(196014624));
+                    Caption4(StringTable.Get(196014890));
+                    Caption5(StringTable.Get(196014898));
+                    Caption6(StringTable.Get(196014874));
+                    Caption7(StringTable.Get(196014307));
+                    Caption8(StringTable.Get(196014282));
                 }
 
                 public void Dispose()
@@ -831,8 +831,8 @@ public partial class UiResources : IDisposable
                     keys[0] = string.Empty;
                     keys[1] = string.Empty;
                     keys[2] = string.Empty;
-                    keys[3] = StringTable.GetString(196014642);
-                    keys[4] = StringTable.GetString(196014295);
+                    keys[3] = StringTable.Get(196014642);
+                    keys[4] = StringTable.Get(196014295);
                     SoftKeys(keys);
                 }
 

@@ -155,10 +155,10 @@ public class OverlayPanel : ControlBase
             SetDarkened(true);
             boundsTop = host.GetItemView().Height;
             GetHost().style.StopAnimations();
-            PointTween slide = new PointTween(this, StringTable.GetString(196017654), new TimeSpan(0, 0, 0, 1, 500));
+            PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 1, 500));
             slide.SetStartValue(new Point(boundsLeft, boundsTop - boundsWidth));
             slide.SetEasing(new ElasticEase());
-            FloatTween fade = new FloatTween(this, StringTable.GetString(196017607), new TimeSpan(0, 0, 0, 1, 500));
+            FloatTween fade = new FloatTween(this, StringTable.Get(196017607), new TimeSpan(0, 0, 0, 1, 500));
             fade.SetStartValue(100f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnShowCompleted);
@@ -195,10 +195,10 @@ public class OverlayPanel : ControlBase
             SetAnimating(true);
             GetHost().style.StopAnimations();
             ControlBounds = GetHost().GetItemView().Bounds;
-            PointTween slide = new PointTween(this, StringTable.GetString(196017654), new TimeSpan(0, 0, 0, 0, 400));
+            PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 0, 400));
             slide.SetStartValue(new Point(boundsLeft, GetHost().GetItemView().Height + GetPadding()));
             slide.SetEasing(new CosineEasing());
-            FloatTween fade = new FloatTween(this, StringTable.GetString(196017607), new TimeSpan(0, 0, 0, 0, 700));
+            FloatTween fade = new FloatTween(this, StringTable.Get(196017607), new TimeSpan(0, 0, 0, 0, 700));
             fade.SetStartValue(0f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnDismissCompleted);

@@ -108,15 +108,15 @@ public sealed class AstronomicalCalculator
                 {
                     if (AR[2] < 0)
                     {
-                        moon.LowerBound.aiu = StringTable.cqw(196000430);
-                        moon.UpperBound.aiu = StringTable.cqw(196000430);
+                        moon.LowerBound.aiu = StringTable.Get(196000430);
+                        moon.UpperBound.aiu = StringTable.Get(196000430);
                         moon.LowerBound.ait = false;
                         moon.UpperBound.ait = false;
                     }
                     else
                     {
-                        moon.LowerBound.aiu = StringTable.cqw(196000443);
-                        moon.UpperBound.aiu = StringTable.cqw(196000443);
+                        moon.LowerBound.aiu = StringTable.Get(196000443);
+                        moon.UpperBound.aiu = StringTable.Get(196000443);
                         moon.LowerBound.ait = false;
                         moon.UpperBound.ait = false;
                     }
@@ -124,12 +124,12 @@ public sealed class AstronomicalCalculator
                 else if (!rising)
                 {
                     moon.LowerBound.ait = false;
-                    moon.LowerBound.aiu = StringTable.cqw(196000434);
+                    moon.LowerBound.aiu = StringTable.Get(196000434);
                 }
                 else if (!rising_small)
                 {
                     moon.UpperBound.ait = false;
-                    moon.UpperBound.aiu = StringTable.cqw(196000434);
+                    moon.UpperBound.aiu = StringTable.Get(196000434);
                 }
             }
         }

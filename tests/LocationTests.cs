@@ -25,7 +25,7 @@ public class LocationTests
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
         string[] names = { location.day(), location.daz(), location.arw() };
         double[] coordinates = { location.aru(), location.arv() };
-        string settingsFile = AssetCache.GetAppDirectory() + StringTable.cqw(196017580);
+        string settingsFile = AssetCache.GetAppDirectory() + StringTable.Get(196017580);
         try
         {
             location.aru(string.Empty);
@@ -112,7 +112,7 @@ public class LocationTests
             SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
             Assert.Equal(new object[] { "France", "Ile-de-France", "Paris", 48.8566, 2.3522 },
                 new object[] { location.day(), location.daz(), location.arw(), location.aru(), location.arv() });
-            SettingsBundle saved = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.cqw(196017580));
+            SettingsBundle saved = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.Get(196017580));
             Assert.Equal(new object[] { "Paris", 48.8566, 2.3522 }, new object[] { saved.GetLocation().arw(), saved.GetLocation().aru(), saved.GetLocation().arv() });
             Assert.Empty(Page.entries);
         });

@@ -38,7 +38,7 @@ public class RegistrationTests
     public void AStoredWrongCodeLeavesTheProgramUnregisteredAndTheViewModeReset()
     {
         SettingsBundle settings = DisplayManager.Settings;
-        string settingsFile = AssetCache.GetAppDirectory() + StringTable.cqw(196017580);
+        string settingsFile = AssetCache.GetAppDirectory() + StringTable.Get(196017580);
         try
         {
             File.WriteAllText(Codec.GetCodeFile(), Convert.ToBase64String(new byte[256]));

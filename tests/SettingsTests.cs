@@ -13,7 +13,7 @@ public class SettingsTests : IDisposable
 {
     private readonly SettingsBundle settings = DisplayManager.Settings;
     private readonly DateTime date = CalendarState.CurrentDate;
-    private readonly string settingsFile = AssetCache.GetAppDirectory() + StringTable.cqw(196017580);
+    private readonly string settingsFile = AssetCache.GetAppDirectory() + StringTable.Get(196017580);
     private readonly SettingsPage page = (SettingsPage)TheProgram.Form.GetPages()[1];
 
     public SettingsTests()
