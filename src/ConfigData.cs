@@ -42,18 +42,12 @@ public sealed class ConfigData
     }
 
     public InfoTexts ahw() { return this.info; }
-    public InfoTexts Options { get { return this.ahw(); } }
-    public InfoTexts SystemInfo { get { return this.ahw(); } }
-    public InfoTexts GetRegionSettings() { return this.ahw(); }
-    public InfoTexts GetLocale() { return this.ahw(); }
 
     public AstroTexts czo() { return this.astro; }
     public DateTexts czp() { return this.dates; }
     public DayTexts czq() { return this.days; }
 
     public PageTexts czr() { return this.pages; }
-    public PageTexts Language { get { return this.czr(); } }
-    public PageTexts GetLanguage() { return this.czr(); }
 }
 
 /// <summary>
@@ -158,10 +152,6 @@ public sealed class PageTexts
     public DialogTexts dav() { return this.dialog; }
     public LocationTexts daw() { return this.location; }
 
-    public MenuTexts Menu { get { return this.apb(); } }
-    public HelpTexts Help { get { return this.das(); } }
-    public RegisterTexts Settings { get { return this.dau(); } }
-    public LocationTexts GetLabels() { return this.daw(); }
 }
 
 public sealed class InfoTexts : TextGroup
@@ -175,9 +165,6 @@ public sealed class InfoTexts : TextGroup
 
     public bool dan() { return this.rightToLeft; }
     public void dan(bool value) { this.rightToLeft = value; }
-    public bool RightToLeft { get { return this.dan(); } }
-    public bool IsRTL { get { return this.dan(); } }
-    public bool IsRightToLeft() { return this.dan(); }
 
     internal override void Load(string key, string value)
     {
@@ -375,11 +362,6 @@ public sealed class MenuTexts : TextGroup
     {
     }
 
-    public string Title { get { return this.awe(); } }
-    public string Today { get { return this.awf(); } }
-    public string Records { get { return this.awg(); } }
-    public string Reports { get { return this.awh(); } }
-    public string Exit { get { return this.awi(); } }
 
     public string awe() { return T(0); } public void awe(string value) { T(0, value); }
     public string awf() { return T(1); } public void awf(string value) { T(1, value); }
@@ -395,7 +377,6 @@ public sealed class HelpTexts : TextGroup
     {
     }
 
-    public string Text { get { return this.awy(); } }
 
     public string awt() { return T(0); } public void awt(string value) { T(0, value); }
     public string awu() { return T(1); } public void awu(string value) { T(1, value); }
@@ -443,7 +424,6 @@ public sealed class RegisterTexts : TextGroup
     {
     }
 
-    public string Title { get { return this.azq(); } }
 
     public string azh() { return T(0); } public void azh(string value) { T(0, value); }
     public string azi() { return T(1); } public void azi(string value) { T(1, value); }
@@ -478,8 +458,6 @@ public sealed class LocationTexts : TextGroup
     {
     }
 
-    public string GetFirstLabel() { return this.ban(); }
-    public string GetSecondLabel() { return this.bao(); }
 
     public string bai() { return T(0); } public void bai(string value) { T(0, value); }
     public string baj() { return T(1); } public void baj(string value) { T(1, value); }

@@ -153,7 +153,7 @@ public sealed class TextItemPanel : ControlBase {
 
 	private void initImgAndPos() {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.TextItem;
-		bool isRtl = DisplayManager.Config.SystemInfo.IsRTL;
+		bool isRtl = DisplayManager.Config.ahw().dan();
 
 		NeedsRedraw = settings.RedrawOnLayout;
 		BarHeight = settings.BarHeight;
