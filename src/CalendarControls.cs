@@ -35,12 +35,12 @@ public sealed class SoftKeyBar : ControlBase
     private int GetSheetAt(int x)
     {
         int sheet = Math.Min(SheetCount - 1, Math.Max(0, (x - boundsLeft) * SheetCount / boundsHeight));
-        return DisplayManager.Config.ahw().dan() ? SheetCount - 1 - sheet : sheet;
+        return DisplayManager.Config.GetInfo().IsRightToLeft() ? SheetCount - 1 - sheet : sheet;
     }
 
     private Rectangle GetSheetBounds(int sheet)
     {
-        int column = DisplayManager.Config.ahw().dan() ? SheetCount - 1 - sheet : sheet;
+        int column = DisplayManager.Config.GetInfo().IsRightToLeft() ? SheetCount - 1 - sheet : sheet;
         int width = boundsHeight / SheetCount;
         return new Rectangle(boundsLeft + width * column, boundsTop, width, boundsWidth);
     }
@@ -333,15 +333,15 @@ public sealed class MonthCalendarGrid : ControlBase
     /// </summary>
     private static MonthNames GetMonthNames()
     {
-        MonthTexts months = DisplayManager.Config.czp().dar();
+        MonthTexts months = DisplayManager.Config.GetDates().GetMonths();
         switch (DisplayManager.Settings.GetGeneral().dax())
         {
             case SettingsBundle.ViewMode.Convenient:
-                return months.avx();
+                return months.GetGregorian();
             case SettingsBundle.ViewMode.Strict:
-                return months.avy();
+                return months.GetHijri();
             default:
-                return months.avw();
+                return months.GetPersian();
         }
     }
 

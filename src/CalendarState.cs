@@ -111,33 +111,33 @@ public static class CalendarState
         WeekendDays = new List<int> { ((int)week.GetLastDay() - firstDay + 7) % 7 };
         WeekdayShortNames = new List<string>();
         for (int i = 0; i < 7; i++)
-            WeekdayShortNames.Add(DisplayManager.Config.czp().daq().auu().GetName((firstDay + i) % 7));
+            WeekdayShortNames.Add(DisplayManager.Config.GetDates().GetWeekdays().GetShortNames().GetName((firstDay + i) % 7));
 
-        DateTexts texts = DisplayManager.Config.czp();
+        DateTexts texts = DisplayManager.Config.GetDates();
         if (calendar == null)
         {
             CalendarName = texts.aoq();
-            MonthNameText = texts.dar().avw().GetName(month);
+            MonthNameText = texts.GetMonths().GetPersian().GetName(month);
         }
         else if (calendar is LunarCalendar)
         {
             CalendarName = texts.aos();
-            MonthNameText = texts.dar().avy().GetName(month);
+            MonthNameText = texts.GetMonths().GetHijri().GetName(month);
         }
         else
         {
             CalendarName = texts.aor();
-            MonthNameText = texts.dar().avx().GetName(month);
+            MonthNameText = texts.GetMonths().GetGregorian().GetName(month);
         }
         YearText = DisplayManager.FormatNumber(year);
         DayText = DisplayManager.FormatNumber(day);
-        WeekdayText = texts.daq().aut().GetName((int)CurrentDate.DayOfWeek);
+        WeekdayText = texts.GetWeekdays().GetFullNames().GetName((int)CurrentDate.DayOfWeek);
     }
 
     /// <summary>"Today", "Yesterday", "Tomorrow" or the number of days from today.</summary>
     public static string GetRelativeDayText()
     {
-        DateTexts texts = DisplayManager.Config.czp();
+        DateTexts texts = DisplayManager.Config.GetDates();
         int days = (CurrentDate - DateTime.Today).Days;
         if (days == 0)
             return texts.aol();

@@ -21,11 +21,11 @@ public sealed class ClockControl : ControlHost
         switch (cmdId)
         {
             case 50:
-                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.ahw().dan() ? 1 : -1);
+                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.GetInfo().IsRightToLeft() ? 1 : -1);
                 ShowDay();
                 break;
             case 51:
-                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.ahw().dan() ? -1 : 1);
+                CalendarState.MoveByOffset(0, 0, DisplayManager.Config.GetInfo().IsRightToLeft() ? -1 : 1);
                 ShowDay();
                 break;
             case 54:
@@ -41,7 +41,7 @@ public sealed class ClockControl : ControlHost
                 PanelManager.ShowMode((int)cmdData);
                 break;
             case 53:
-                PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
                 break;
         }
     }
@@ -89,11 +89,11 @@ public sealed class ClockControl : ControlHost
 
         timesPanel.GetItems().Clear();
         timesPanel.AddItem(PanelManager.CreateLabel(0, place));
-        AddTimeRow(DisplayManager.Config.czo().ano(), times.GetCreatedAt());
-        AddTimeRow(DisplayManager.Config.czo().anp(), times.GetUpdatedAt());
-        AddTimeRow(DisplayManager.Config.czo().anq(), times.GetStartedAt());
-        AddTimeRow(DisplayManager.Config.czo().anr(), times.GetEndedAt());
-        AddTimeRow(DisplayManager.Config.czo().ans(), times.GetExpiresAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().ano(), times.GetCreatedAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().anp(), times.GetUpdatedAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().anq(), times.GetStartedAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().anr(), times.GetEndedAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().ans(), times.GetExpiresAt());
         ShowAllItems();
     }
 

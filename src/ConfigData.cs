@@ -25,7 +25,7 @@ public sealed class ConfigData
         this.pages = new PageTexts(this.all);
     }
 
-    public static ConfigData ahw(string path)
+    public static ConfigData Load(string path)
     {
         ConfigData config = new ConfigData();
         foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
@@ -41,13 +41,13 @@ public sealed class ConfigData
         return config;
     }
 
-    public InfoTexts ahw() { return this.info; }
+    public InfoTexts GetInfo() { return this.info; }
 
-    public AstroTexts czo() { return this.astro; }
-    public DateTexts czp() { return this.dates; }
-    public DayTexts czq() { return this.days; }
+    public AstroTexts GetAstro() { return this.astro; }
+    public DateTexts GetDates() { return this.dates; }
+    public DayTexts GetDays() { return this.days; }
 
-    public PageTexts czr() { return this.pages; }
+    public PageTexts GetPages() { return this.pages; }
 }
 
 /// <summary>
@@ -73,8 +73,8 @@ public class TextGroup
         all.Add(this);
     }
 
-    protected string T(int index) { return this.texts[index]; }
-    protected void T(int index, string value) { this.texts[index] = value; }
+    protected string Get(int index) { return this.texts[index]; }
+    protected void Set(int index, string value) { this.texts[index] = value; }
 
     internal virtual void Load(string key, string value)
     {
@@ -98,8 +98,8 @@ public sealed class WeekdayTexts
         this.shortNames = new WeekdayNames(all, "Weekdays.Short", "0=Sun|1=Mon|2=Tue|3=Wed|4=Thu|5=Fri|6=Sat");
     }
 
-    public WeekdayNames aut() { return this.full; }
-    public WeekdayNames auu() { return this.shortNames; }
+    public WeekdayNames GetFullNames() { return this.full; }
+    public WeekdayNames GetShortNames() { return this.shortNames; }
 }
 
 /// <summary>
@@ -118,9 +118,9 @@ public sealed class MonthTexts
         this.hijri = new MonthNames(all, "Months.Hijri", "1=Muharram|2=Safar|3=Rabi al-Awwal|4=Rabi al-Thani|5=Jumada al-Awwal|6=Jumada al-Thani|7=Rajab|8=Shaban|9=Ramadan|10=Shawwal|11=Dhu al-Qadah|12=Dhu al-Hijjah");
     }
 
-    public MonthNames avw() { return this.persian; }
-    public MonthNames avx() { return this.gregorian; }
-    public MonthNames avy() { return this.hijri; }
+    public MonthNames GetPersian() { return this.persian; }
+    public MonthNames GetGregorian() { return this.gregorian; }
+    public MonthNames GetHijri() { return this.hijri; }
 }
 
 /// <summary>
@@ -145,12 +145,12 @@ public sealed class PageTexts
         this.location = new LocationTexts(all);
     }
 
-    public MenuTexts apb() { return this.menu; }
-    public HelpTexts das() { return this.help; }
-    public SettingsTexts dat() { return this.settings; }
-    public RegisterTexts dau() { return this.register; }
-    public DialogTexts dav() { return this.dialog; }
-    public LocationTexts daw() { return this.location; }
+    public MenuTexts GetMenu() { return this.menu; }
+    public HelpTexts GetHelp() { return this.help; }
+    public SettingsTexts GetSettings() { return this.settings; }
+    public RegisterTexts GetRegister() { return this.register; }
+    public DialogTexts GetDialog() { return this.dialog; }
+    public LocationTexts GetLocation() { return this.location; }
 
 }
 
@@ -163,26 +163,26 @@ public sealed class InfoTexts : TextGroup
 
     private bool rightToLeft;
 
-    public bool dan() { return this.rightToLeft; }
-    public void dan(bool value) { this.rightToLeft = value; }
+    public bool IsRightToLeft() { return this.rightToLeft; }
+    public void SetRightToLeft(bool value) { this.rightToLeft = value; }
 
     internal override void Load(string key, string value)
     {
         if (key == "Info.RightToLeft")
-            this.dan(bool.Parse(value));
+            this.SetRightToLeft(bool.Parse(value));
         else
             base.Load(key, value);
     }
 
-    public string amr() { return T(0); } public void amr(string value) { T(0, value); }
-    public string ams() { return T(1); } public void ams(string value) { T(1, value); }
-    public string amt() { return T(2); } public void amt(string value) { T(2, value); }
-    public string amu() { return T(3); } public void amu(string value) { T(3, value); }
-    public string amv() { return T(4); } public void amv(string value) { T(4, value); }
-    public string amw() { return T(5); } public void amw(string value) { T(5, value); }
-    public string amx() { return T(6); } public void amx(string value) { T(6, value); }
-    public string amy() { return T(7); } public void amy(string value) { T(7, value); }
-    public string amz() { return T(8); } public void amz(string value) { T(8, value); }
+    public string amr() { return Get(0); } public void amr(string value) { Set(0, value); }
+    public string ams() { return Get(1); } public void ams(string value) { Set(1, value); }
+    public string amt() { return Get(2); } public void amt(string value) { Set(2, value); }
+    public string amu() { return Get(3); } public void amu(string value) { Set(3, value); }
+    public string amv() { return Get(4); } public void amv(string value) { Set(4, value); }
+    public string amw() { return Get(5); } public void amw(string value) { Set(5, value); }
+    public string amx() { return Get(6); } public void amx(string value) { Set(6, value); }
+    public string amy() { return Get(7); } public void amy(string value) { Set(7, value); }
+    public string amz() { return Get(8); } public void amz(string value) { Set(8, value); }
 }
 
 public sealed class AstroTexts : TextGroup
@@ -197,20 +197,20 @@ public sealed class AstroTexts : TextGroup
     private readonly ZodiacTexts zodiac;
     private readonly MoonPhaseTexts phases;
 
-    public ZodiacTexts dao() { return this.zodiac; }
-    public MoonPhaseTexts dap() { return this.phases; }
+    public ZodiacTexts GetZodiacSigns() { return this.zodiac; }
+    public MoonPhaseTexts GetMoonPhases() { return this.phases; }
 
-    public string ano() { return T(0); } public void ano(string value) { T(0, value); }
-    public string anp() { return T(1); } public void anp(string value) { T(1, value); }
-    public string anq() { return T(2); } public void anq(string value) { T(2, value); }
-    public string anr() { return T(3); } public void anr(string value) { T(3, value); }
-    public string ans() { return T(4); } public void ans(string value) { T(4, value); }
-    public string ant() { return T(5); } public void ant(string value) { T(5, value); }
-    public string anu() { return T(6); } public void anu(string value) { T(6, value); }
-    public string anv() { return T(7); } public void anv(string value) { T(7, value); }
-    public string anw() { return T(8); } public void anw(string value) { T(8, value); }
-    public string anx() { return T(9); } public void anx(string value) { T(9, value); }
-    public string any() { return T(10); } public void any(string value) { T(10, value); }
+    public string ano() { return Get(0); } public void ano(string value) { Set(0, value); }
+    public string anp() { return Get(1); } public void anp(string value) { Set(1, value); }
+    public string anq() { return Get(2); } public void anq(string value) { Set(2, value); }
+    public string anr() { return Get(3); } public void anr(string value) { Set(3, value); }
+    public string ans() { return Get(4); } public void ans(string value) { Set(4, value); }
+    public string ant() { return Get(5); } public void ant(string value) { Set(5, value); }
+    public string anu() { return Get(6); } public void anu(string value) { Set(6, value); }
+    public string anv() { return Get(7); } public void anv(string value) { Set(7, value); }
+    public string anw() { return Get(8); } public void anw(string value) { Set(8, value); }
+    public string anx() { return Get(9); } public void anx(string value) { Set(9, value); }
+    public string any() { return Get(10); } public void any(string value) { Set(10, value); }
 }
 
 public sealed class ZodiacTexts : TextGroup
@@ -220,19 +220,19 @@ public sealed class ZodiacTexts : TextGroup
     {
     }
 
-    public string asy() { return T(0); } public void asy(string value) { T(0, value); }
-    public string asz() { return T(1); } public void asz(string value) { T(1, value); }
-    public string ata() { return T(2); } public void ata(string value) { T(2, value); }
-    public string atb() { return T(3); } public void atb(string value) { T(3, value); }
-    public string atc() { return T(4); } public void atc(string value) { T(4, value); }
-    public string atd() { return T(5); } public void atd(string value) { T(5, value); }
-    public string ate() { return T(6); } public void ate(string value) { T(6, value); }
-    public string atf() { return T(7); } public void atf(string value) { T(7, value); }
-    public string atg() { return T(8); } public void atg(string value) { T(8, value); }
-    public string ath() { return T(9); } public void ath(string value) { T(9, value); }
-    public string ati() { return T(10); } public void ati(string value) { T(10, value); }
-    public string atj() { return T(11); } public void atj(string value) { T(11, value); }
-    public string atk() { return T(12); } public void atk(string value) { T(12, value); }
+    public string asy() { return Get(0); } public void asy(string value) { Set(0, value); }
+    public string asz() { return Get(1); } public void asz(string value) { Set(1, value); }
+    public string ata() { return Get(2); } public void ata(string value) { Set(2, value); }
+    public string atb() { return Get(3); } public void atb(string value) { Set(3, value); }
+    public string atc() { return Get(4); } public void atc(string value) { Set(4, value); }
+    public string atd() { return Get(5); } public void atd(string value) { Set(5, value); }
+    public string ate() { return Get(6); } public void ate(string value) { Set(6, value); }
+    public string atf() { return Get(7); } public void atf(string value) { Set(7, value); }
+    public string atg() { return Get(8); } public void atg(string value) { Set(8, value); }
+    public string ath() { return Get(9); } public void ath(string value) { Set(9, value); }
+    public string ati() { return Get(10); } public void ati(string value) { Set(10, value); }
+    public string atj() { return Get(11); } public void atj(string value) { Set(11, value); }
+    public string atk() { return Get(12); } public void atk(string value) { Set(12, value); }
 }
 
 public sealed class MoonPhaseTexts : TextGroup
@@ -242,15 +242,15 @@ public sealed class MoonPhaseTexts : TextGroup
     {
     }
 
-    public string atu() { return T(0); } public void atu(string value) { T(0, value); }
-    public string atv() { return T(1); } public void atv(string value) { T(1, value); }
-    public string atw() { return T(2); } public void atw(string value) { T(2, value); }
-    public string atx() { return T(3); } public void atx(string value) { T(3, value); }
-    public string aty() { return T(4); } public void aty(string value) { T(4, value); }
-    public string atz() { return T(5); } public void atz(string value) { T(5, value); }
-    public string aua() { return T(6); } public void aua(string value) { T(6, value); }
-    public string aub() { return T(7); } public void aub(string value) { T(7, value); }
-    public string auc() { return T(8); } public void auc(string value) { T(8, value); }
+    public string atu() { return Get(0); } public void atu(string value) { Set(0, value); }
+    public string atv() { return Get(1); } public void atv(string value) { Set(1, value); }
+    public string atw() { return Get(2); } public void atw(string value) { Set(2, value); }
+    public string atx() { return Get(3); } public void atx(string value) { Set(3, value); }
+    public string aty() { return Get(4); } public void aty(string value) { Set(4, value); }
+    public string atz() { return Get(5); } public void atz(string value) { Set(5, value); }
+    public string aua() { return Get(6); } public void aua(string value) { Set(6, value); }
+    public string aub() { return Get(7); } public void aub(string value) { Set(7, value); }
+    public string auc() { return Get(8); } public void auc(string value) { Set(8, value); }
 }
 
 public sealed class DateTexts : TextGroup
@@ -265,54 +265,54 @@ public sealed class DateTexts : TextGroup
     private readonly WeekdayTexts weekdays;
     private readonly MonthTexts months;
 
-    public WeekdayTexts daq() { return this.weekdays; }
-    public MonthTexts dar() { return this.months; }
+    public WeekdayTexts GetWeekdays() { return this.weekdays; }
+    public MonthTexts GetMonths() { return this.months; }
 
-    public string aol() { return T(0); } public void aol(string value) { T(0, value); }
-    public string aom() { return T(1); } public void aom(string value) { T(1, value); }
-    public string aon() { return T(2); } public void aon(string value) { T(2, value); }
-    public string aoo() { return T(3); } public void aoo(string value) { T(3, value); }
-    public string aop() { return T(4); } public void aop(string value) { T(4, value); }
-    public string aoq() { return T(5); } public void aoq(string value) { T(5, value); }
-    public string aor() { return T(6); } public void aor(string value) { T(6, value); }
-    public string aos() { return T(7); } public void aos(string value) { T(7, value); }
-    public string aot() { return T(8); } public void aot(string value) { T(8, value); }
-    public string aou() { return T(9); } public void aou(string value) { T(9, value); }
+    public string aol() { return Get(0); } public void aol(string value) { Set(0, value); }
+    public string aom() { return Get(1); } public void aom(string value) { Set(1, value); }
+    public string aon() { return Get(2); } public void aon(string value) { Set(2, value); }
+    public string aoo() { return Get(3); } public void aoo(string value) { Set(3, value); }
+    public string aop() { return Get(4); } public void aop(string value) { Set(4, value); }
+    public string aoq() { return Get(5); } public void aoq(string value) { Set(5, value); }
+    public string aor() { return Get(6); } public void aor(string value) { Set(6, value); }
+    public string aos() { return Get(7); } public void aos(string value) { Set(7, value); }
+    public string aot() { return Get(8); } public void aot(string value) { Set(8, value); }
+    public string aou() { return Get(9); } public void aou(string value) { Set(9, value); }
 }
 
 public sealed class WeekdayNames : TextGroup
 {
     public WeekdayNames(List<TextGroup> all, string prefix, string defaults) : base(all, prefix, defaults) { }
 
-    public string GetName(int day) { return T(day); }
+    public string GetName(int day) { return Get(day); }
 
-    public string auk() { return T(0); } public void auk(string value) { T(0, value); }
-    public string aul() { return T(1); } public void aul(string value) { T(1, value); }
-    public string aum() { return T(2); } public void aum(string value) { T(2, value); }
-    public string aun() { return T(3); } public void aun(string value) { T(3, value); }
-    public string auo() { return T(4); } public void auo(string value) { T(4, value); }
-    public string aup() { return T(5); } public void aup(string value) { T(5, value); }
-    public string auq() { return T(6); } public void auq(string value) { T(6, value); }
+    public string auk() { return Get(0); } public void auk(string value) { Set(0, value); }
+    public string aul() { return Get(1); } public void aul(string value) { Set(1, value); }
+    public string aum() { return Get(2); } public void aum(string value) { Set(2, value); }
+    public string aun() { return Get(3); } public void aun(string value) { Set(3, value); }
+    public string auo() { return Get(4); } public void auo(string value) { Set(4, value); }
+    public string aup() { return Get(5); } public void aup(string value) { Set(5, value); }
+    public string auq() { return Get(6); } public void auq(string value) { Set(6, value); }
 }
 
 public sealed class MonthNames : TextGroup
 {
     public MonthNames(List<TextGroup> all, string prefix, string defaults) : base(all, prefix, defaults) { }
 
-    public string GetName(int month) { return T(month - 1); }
+    public string GetName(int month) { return Get(month - 1); }
 
-    public string avh() { return T(0); } public void avh(string value) { T(0, value); }
-    public string avi() { return T(1); } public void avi(string value) { T(1, value); }
-    public string avj() { return T(2); } public void avj(string value) { T(2, value); }
-    public string avk() { return T(3); } public void avk(string value) { T(3, value); }
-    public string avl() { return T(4); } public void avl(string value) { T(4, value); }
-    public string avm() { return T(5); } public void avm(string value) { T(5, value); }
-    public string avn() { return T(6); } public void avn(string value) { T(6, value); }
-    public string avo() { return T(7); } public void avo(string value) { T(7, value); }
-    public string avp() { return T(8); } public void avp(string value) { T(8, value); }
-    public string avq() { return T(9); } public void avq(string value) { T(9, value); }
-    public string avr() { return T(10); } public void avr(string value) { T(10, value); }
-    public string avs() { return T(11); } public void avs(string value) { T(11, value); }
+    public string avh() { return Get(0); } public void avh(string value) { Set(0, value); }
+    public string avi() { return Get(1); } public void avi(string value) { Set(1, value); }
+    public string avj() { return Get(2); } public void avj(string value) { Set(2, value); }
+    public string avk() { return Get(3); } public void avk(string value) { Set(3, value); }
+    public string avl() { return Get(4); } public void avl(string value) { Set(4, value); }
+    public string avm() { return Get(5); } public void avm(string value) { Set(5, value); }
+    public string avn() { return Get(6); } public void avn(string value) { Set(6, value); }
+    public string avo() { return Get(7); } public void avo(string value) { Set(7, value); }
+    public string avp() { return Get(8); } public void avp(string value) { Set(8, value); }
+    public string avq() { return Get(9); } public void avq(string value) { Set(9, value); }
+    public string avr() { return Get(10); } public void avr(string value) { Set(10, value); }
+    public string avs() { return Get(11); } public void avs(string value) { Set(11, value); }
 }
 
 public sealed class DayTexts : TextGroup
@@ -322,37 +322,37 @@ public sealed class DayTexts : TextGroup
     {
     }
 
-    public string aqh() { return T(0); } public void aqh(string value) { T(0, value); }
-    public string aqi() { return T(1); } public void aqi(string value) { T(1, value); }
-    public string aqj() { return T(2); } public void aqj(string value) { T(2, value); }
-    public string aqk() { return T(3); } public void aqk(string value) { T(3, value); }
-    public string aql() { return T(4); } public void aql(string value) { T(4, value); }
-    public string aqm() { return T(5); } public void aqm(string value) { T(5, value); }
-    public string aqn() { return T(6); } public void aqn(string value) { T(6, value); }
-    public string aqo() { return T(7); } public void aqo(string value) { T(7, value); }
-    public string aqp() { return T(8); } public void aqp(string value) { T(8, value); }
-    public string aqq() { return T(9); } public void aqq(string value) { T(9, value); }
-    public string aqr() { return T(10); } public void aqr(string value) { T(10, value); }
-    public string aqs() { return T(11); } public void aqs(string value) { T(11, value); }
-    public string aqt() { return T(12); } public void aqt(string value) { T(12, value); }
-    public string aqu() { return T(13); } public void aqu(string value) { T(13, value); }
-    public string aqv() { return T(14); } public void aqv(string value) { T(14, value); }
-    public string aqw() { return T(15); } public void aqw(string value) { T(15, value); }
-    public string aqx() { return T(16); } public void aqx(string value) { T(16, value); }
-    public string aqy() { return T(17); } public void aqy(string value) { T(17, value); }
-    public string aqz() { return T(18); } public void aqz(string value) { T(18, value); }
-    public string ara() { return T(19); } public void ara(string value) { T(19, value); }
-    public string arb() { return T(20); } public void arb(string value) { T(20, value); }
-    public string arc() { return T(21); } public void arc(string value) { T(21, value); }
-    public string ard() { return T(22); } public void ard(string value) { T(22, value); }
-    public string are() { return T(23); } public void are(string value) { T(23, value); }
-    public string arf() { return T(24); } public void arf(string value) { T(24, value); }
-    public string arg() { return T(25); } public void arg(string value) { T(25, value); }
-    public string arh() { return T(26); } public void arh(string value) { T(26, value); }
-    public string ari() { return T(27); } public void ari(string value) { T(27, value); }
-    public string arj() { return T(28); } public void arj(string value) { T(28, value); }
-    public string ark() { return T(29); } public void ark(string value) { T(29, value); }
-    public string arl() { return T(30); } public void arl(string value) { T(30, value); }
+    public string aqh() { return Get(0); } public void aqh(string value) { Set(0, value); }
+    public string aqi() { return Get(1); } public void aqi(string value) { Set(1, value); }
+    public string aqj() { return Get(2); } public void aqj(string value) { Set(2, value); }
+    public string aqk() { return Get(3); } public void aqk(string value) { Set(3, value); }
+    public string aql() { return Get(4); } public void aql(string value) { Set(4, value); }
+    public string aqm() { return Get(5); } public void aqm(string value) { Set(5, value); }
+    public string aqn() { return Get(6); } public void aqn(string value) { Set(6, value); }
+    public string aqo() { return Get(7); } public void aqo(string value) { Set(7, value); }
+    public string aqp() { return Get(8); } public void aqp(string value) { Set(8, value); }
+    public string aqq() { return Get(9); } public void aqq(string value) { Set(9, value); }
+    public string aqr() { return Get(10); } public void aqr(string value) { Set(10, value); }
+    public string aqs() { return Get(11); } public void aqs(string value) { Set(11, value); }
+    public string aqt() { return Get(12); } public void aqt(string value) { Set(12, value); }
+    public string aqu() { return Get(13); } public void aqu(string value) { Set(13, value); }
+    public string aqv() { return Get(14); } public void aqv(string value) { Set(14, value); }
+    public string aqw() { return Get(15); } public void aqw(string value) { Set(15, value); }
+    public string aqx() { return Get(16); } public void aqx(string value) { Set(16, value); }
+    public string aqy() { return Get(17); } public void aqy(string value) { Set(17, value); }
+    public string aqz() { return Get(18); } public void aqz(string value) { Set(18, value); }
+    public string ara() { return Get(19); } public void ara(string value) { Set(19, value); }
+    public string arb() { return Get(20); } public void arb(string value) { Set(20, value); }
+    public string arc() { return Get(21); } public void arc(string value) { Set(21, value); }
+    public string ard() { return Get(22); } public void ard(string value) { Set(22, value); }
+    public string are() { return Get(23); } public void are(string value) { Set(23, value); }
+    public string arf() { return Get(24); } public void arf(string value) { Set(24, value); }
+    public string arg() { return Get(25); } public void arg(string value) { Set(25, value); }
+    public string arh() { return Get(26); } public void arh(string value) { Set(26, value); }
+    public string ari() { return Get(27); } public void ari(string value) { Set(27, value); }
+    public string arj() { return Get(28); } public void arj(string value) { Set(28, value); }
+    public string ark() { return Get(29); } public void ark(string value) { Set(29, value); }
+    public string arl() { return Get(30); } public void arl(string value) { Set(30, value); }
 }
 
 public sealed class MenuTexts : TextGroup
@@ -363,11 +363,11 @@ public sealed class MenuTexts : TextGroup
     }
 
 
-    public string awe() { return T(0); } public void awe(string value) { T(0, value); }
-    public string awf() { return T(1); } public void awf(string value) { T(1, value); }
-    public string awg() { return T(2); } public void awg(string value) { T(2, value); }
-    public string awh() { return T(3); } public void awh(string value) { T(3, value); }
-    public string awi() { return T(4); } public void awi(string value) { T(4, value); }
+    public string awe() { return Get(0); } public void awe(string value) { Set(0, value); }
+    public string awf() { return Get(1); } public void awf(string value) { Set(1, value); }
+    public string awg() { return Get(2); } public void awg(string value) { Set(2, value); }
+    public string awh() { return Get(3); } public void awh(string value) { Set(3, value); }
+    public string awi() { return Get(4); } public void awi(string value) { Set(4, value); }
 }
 
 public sealed class HelpTexts : TextGroup
@@ -378,16 +378,16 @@ public sealed class HelpTexts : TextGroup
     }
 
 
-    public string awt() { return T(0); } public void awt(string value) { T(0, value); }
-    public string awu() { return T(1); } public void awu(string value) { T(1, value); }
-    public string awv() { return T(2); } public void awv(string value) { T(2, value); }
-    public string aww() { return T(3); } public void aww(string value) { T(3, value); }
-    public string awx() { return T(4); } public void awx(string value) { T(4, value); }
-    public string awy() { return T(5); } public void awy(string value) { T(5, value); }
-    public string awz() { return T(6); } public void awz(string value) { T(6, value); }
-    public string axa() { return T(7); } public void axa(string value) { T(7, value); }
-    public string axb() { return T(8); } public void axb(string value) { T(8, value); }
-    public string axc() { return T(9); } public void axc(string value) { T(9, value); }
+    public string awt() { return Get(0); } public void awt(string value) { Set(0, value); }
+    public string awu() { return Get(1); } public void awu(string value) { Set(1, value); }
+    public string awv() { return Get(2); } public void awv(string value) { Set(2, value); }
+    public string aww() { return Get(3); } public void aww(string value) { Set(3, value); }
+    public string awx() { return Get(4); } public void awx(string value) { Set(4, value); }
+    public string awy() { return Get(5); } public void awy(string value) { Set(5, value); }
+    public string awz() { return Get(6); } public void awz(string value) { Set(6, value); }
+    public string axa() { return Get(7); } public void axa(string value) { Set(7, value); }
+    public string axb() { return Get(8); } public void axb(string value) { Set(8, value); }
+    public string axc() { return Get(9); } public void axc(string value) { Set(9, value); }
 }
 
 public sealed class SettingsTexts : TextGroup
@@ -397,24 +397,24 @@ public sealed class SettingsTexts : TextGroup
     {
     }
 
-    public string axv() { return T(0); } public void axv(string value) { T(0, value); }
-    public string axw() { return T(1); } public void axw(string value) { T(1, value); }
-    public string axx() { return T(2); } public void axx(string value) { T(2, value); }
-    public string axy() { return T(3); } public void axy(string value) { T(3, value); }
-    public string axz() { return T(4); } public void axz(string value) { T(4, value); }
-    public string aya() { return T(5); } public void aya(string value) { T(5, value); }
-    public string ayb() { return T(6); } public void ayb(string value) { T(6, value); }
-    public string ayc() { return T(7); } public void ayc(string value) { T(7, value); }
-    public string ayd() { return T(8); } public void ayd(string value) { T(8, value); }
-    public string aye() { return T(9); } public void aye(string value) { T(9, value); }
-    public string ayf() { return T(10); } public void ayf(string value) { T(10, value); }
-    public string ayg() { return T(11); } public void ayg(string value) { T(11, value); }
-    public string ayh() { return T(12); } public void ayh(string value) { T(12, value); }
-    public string ayi() { return T(13); } public void ayi(string value) { T(13, value); }
-    public string ayj() { return T(14); } public void ayj(string value) { T(14, value); }
-    public string ayk() { return T(15); } public void ayk(string value) { T(15, value); }
-    public string ayl() { return T(16); } public void ayl(string value) { T(16, value); }
-    public string aym() { return T(17); } public void aym(string value) { T(17, value); }
+    public string axv() { return Get(0); } public void axv(string value) { Set(0, value); }
+    public string axw() { return Get(1); } public void axw(string value) { Set(1, value); }
+    public string axx() { return Get(2); } public void axx(string value) { Set(2, value); }
+    public string axy() { return Get(3); } public void axy(string value) { Set(3, value); }
+    public string axz() { return Get(4); } public void axz(string value) { Set(4, value); }
+    public string aya() { return Get(5); } public void aya(string value) { Set(5, value); }
+    public string ayb() { return Get(6); } public void ayb(string value) { Set(6, value); }
+    public string ayc() { return Get(7); } public void ayc(string value) { Set(7, value); }
+    public string ayd() { return Get(8); } public void ayd(string value) { Set(8, value); }
+    public string aye() { return Get(9); } public void aye(string value) { Set(9, value); }
+    public string ayf() { return Get(10); } public void ayf(string value) { Set(10, value); }
+    public string ayg() { return Get(11); } public void ayg(string value) { Set(11, value); }
+    public string ayh() { return Get(12); } public void ayh(string value) { Set(12, value); }
+    public string ayi() { return Get(13); } public void ayi(string value) { Set(13, value); }
+    public string ayj() { return Get(14); } public void ayj(string value) { Set(14, value); }
+    public string ayk() { return Get(15); } public void ayk(string value) { Set(15, value); }
+    public string ayl() { return Get(16); } public void ayl(string value) { Set(16, value); }
+    public string aym() { return Get(17); } public void aym(string value) { Set(17, value); }
 }
 
 public sealed class RegisterTexts : TextGroup
@@ -425,16 +425,16 @@ public sealed class RegisterTexts : TextGroup
     }
 
 
-    public string azh() { return T(0); } public void azh(string value) { T(0, value); }
-    public string azi() { return T(1); } public void azi(string value) { T(1, value); }
-    public string azj() { return T(2); } public void azj(string value) { T(2, value); }
-    public string azk() { return T(3); } public void azk(string value) { T(3, value); }
-    public string azl() { return T(4); } public void azl(string value) { T(4, value); }
-    public string azm() { return T(5); } public void azm(string value) { T(5, value); }
-    public string azn() { return T(6); } public void azn(string value) { T(6, value); }
-    public string azo() { return T(7); } public void azo(string value) { T(7, value); }
-    public string azp() { return T(8); } public void azp(string value) { T(8, value); }
-    public string azq() { return T(9); } public void azq(string value) { T(9, value); }
+    public string azh() { return Get(0); } public void azh(string value) { Set(0, value); }
+    public string azi() { return Get(1); } public void azi(string value) { Set(1, value); }
+    public string azj() { return Get(2); } public void azj(string value) { Set(2, value); }
+    public string azk() { return Get(3); } public void azk(string value) { Set(3, value); }
+    public string azl() { return Get(4); } public void azl(string value) { Set(4, value); }
+    public string azm() { return Get(5); } public void azm(string value) { Set(5, value); }
+    public string azn() { return Get(6); } public void azn(string value) { Set(6, value); }
+    public string azo() { return Get(7); } public void azo(string value) { Set(7, value); }
+    public string azp() { return Get(8); } public void azp(string value) { Set(8, value); }
+    public string azq() { return Get(9); } public void azq(string value) { Set(9, value); }
 }
 
 public sealed class DialogTexts : TextGroup
@@ -444,11 +444,11 @@ public sealed class DialogTexts : TextGroup
     {
     }
 
-    public string ays() { return T(0); } public void ays(string value) { T(0, value); }
-    public string ayt() { return T(1); } public void ayt(string value) { T(1, value); }
-    public string ayu() { return T(2); } public void ayu(string value) { T(2, value); }
-    public string ayv() { return T(3); } public void ayv(string value) { T(3, value); }
-    public string ayw() { return T(4); } public void ayw(string value) { T(4, value); }
+    public string ays() { return Get(0); } public void ays(string value) { Set(0, value); }
+    public string ayt() { return Get(1); } public void ayt(string value) { Set(1, value); }
+    public string ayu() { return Get(2); } public void ayu(string value) { Set(2, value); }
+    public string ayv() { return Get(3); } public void ayv(string value) { Set(3, value); }
+    public string ayw() { return Get(4); } public void ayw(string value) { Set(4, value); }
 }
 
 public sealed class LocationTexts : TextGroup
@@ -459,21 +459,21 @@ public sealed class LocationTexts : TextGroup
     }
 
 
-    public string bai() { return T(0); } public void bai(string value) { T(0, value); }
-    public string baj() { return T(1); } public void baj(string value) { T(1, value); }
-    public string bak() { return T(2); } public void bak(string value) { T(2, value); }
-    public string bal() { return T(3); } public void bal(string value) { T(3, value); }
-    public string bam() { return T(4); } public void bam(string value) { T(4, value); }
-    public string ban() { return T(5); } public void ban(string value) { T(5, value); }
-    public string bao() { return T(6); } public void bao(string value) { T(6, value); }
-    public string bap() { return T(7); } public void bap(string value) { T(7, value); }
-    public string baq() { return T(8); } public void baq(string value) { T(8, value); }
-    public string bar() { return T(9); } public void bar(string value) { T(9, value); }
-    public string bas() { return T(10); } public void bas(string value) { T(10, value); }
-    public string bat() { return T(11); } public void bat(string value) { T(11, value); }
-    public string bau() { return T(12); } public void bau(string value) { T(12, value); }
-    public string bav() { return T(13); } public void bav(string value) { T(13, value); }
-    public string baw() { return T(14); } public void baw(string value) { T(14, value); }
-    public string bax() { return T(15); } public void bax(string value) { T(15, value); }
-    public string bay() { return T(16); } public void bay(string value) { T(16, value); }
+    public string bai() { return Get(0); } public void bai(string value) { Set(0, value); }
+    public string baj() { return Get(1); } public void baj(string value) { Set(1, value); }
+    public string bak() { return Get(2); } public void bak(string value) { Set(2, value); }
+    public string bal() { return Get(3); } public void bal(string value) { Set(3, value); }
+    public string bam() { return Get(4); } public void bam(string value) { Set(4, value); }
+    public string ban() { return Get(5); } public void ban(string value) { Set(5, value); }
+    public string bao() { return Get(6); } public void bao(string value) { Set(6, value); }
+    public string bap() { return Get(7); } public void bap(string value) { Set(7, value); }
+    public string baq() { return Get(8); } public void baq(string value) { Set(8, value); }
+    public string bar() { return Get(9); } public void bar(string value) { Set(9, value); }
+    public string bas() { return Get(10); } public void bas(string value) { Set(10, value); }
+    public string bat() { return Get(11); } public void bat(string value) { Set(11, value); }
+    public string bau() { return Get(12); } public void bau(string value) { Set(12, value); }
+    public string bav() { return Get(13); } public void bav(string value) { Set(13, value); }
+    public string baw() { return Get(14); } public void baw(string value) { Set(14, value); }
+    public string bax() { return Get(15); } public void bax(string value) { Set(15, value); }
+    public string bay() { return Get(16); } public void bay(string value) { Set(16, value); }
 }

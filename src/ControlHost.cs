@@ -429,7 +429,7 @@ public sealed class TextPageCommand : ControlBase
         var titleBar = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
         var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
         StringFormat format = new StringFormat();
-        format.Alignment = DisplayManager.Config.ahw().dan() ? StringAlignment.Far : StringAlignment.Near;
+        format.Alignment = DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
         Rectangle closeBar = new Rectangle(boundsLeft, buttonBar.Ypos, boundsHeight, buttonBar.Height);
         Rectangle textRect = new Rectangle(boundsLeft, boundsTop, boundsHeight, closeBar.Top - boundsTop);
         textRect.Inflate(-titleBar.Margin * 2, -titleBar.Margin * 2);
@@ -439,7 +439,7 @@ public sealed class TextPageCommand : ControlBase
         GraphicsExtensions.FillGradientWithSettings(graphics, closeBar, titleBar.BackgroundGradient);
         format.Alignment = StringAlignment.Center;
         format.LineAlignment = StringAlignment.Center;
-        graphics.DrawString(DisplayManager.Config.czr().das().axc(), titleBar.TitleFont, titleBar.TitleBrush, closeBar, format);
+        graphics.DrawString(DisplayManager.Config.GetPages().GetHelp().axc(), titleBar.TitleFont, titleBar.TitleBrush, closeBar, format);
     }
 
     private void OnClick(object sender, EventArgs e)

@@ -53,11 +53,11 @@ public sealed class DisplayManager
     public static bool ReloadConfig()
     {
         bool flag = false;
-        if (null == DisplayManager.Config || DisplayManager.Config.ahw().amr() != DisplayManager.Settings.GetGeneral().aro().ToString())
+        if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().amr() != DisplayManager.Settings.GetGeneral().aro().ToString())
         {
             try
             {
-                DisplayManager.Config = ConfigData.ahw(AssetCache.GetAppDirectory() + StringTable.Get(196017551) + DisplayManager.Settings.GetGeneral().aro().ToString() + StringTable.Get(196017515));
+                DisplayManager.Config = ConfigData.Load(AssetCache.GetAppDirectory() + StringTable.Get(196017551) + DisplayManager.Settings.GetGeneral().aro().ToString() + StringTable.Get(196017515));
                 if (DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Arabic || DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Persian)
                     DisplayManager.ConvertConfigTexts(DisplayManager.Config);
             }
@@ -73,12 +73,12 @@ public sealed class DisplayManager
 
     internal static void ChangeLanguage(SettingsBundle.Language language)
     {
-        bool previousDirection = DisplayManager.Config.ahw().dan();
+        bool previousDirection = DisplayManager.Config.GetInfo().IsRightToLeft();
         if (language != DisplayManager.Settings.GetGeneral().aro())
         {
             DisplayManager.Settings.GetGeneral().aro(language);
             DisplayManager.ReloadConfig();
-            if (previousDirection != DisplayManager.Config.ahw().dan())
+            if (previousDirection != DisplayManager.Config.GetInfo().IsRightToLeft())
             {
                 DisplayManager.CurrentLayout = DisplayManager.LayoutKind.Unknown;
                 AssetCache.DisposeAllFonts();
@@ -120,7 +120,7 @@ public sealed class DisplayManager
 
         if (kind != DisplayManager.CurrentLayout)
         {
-            LayoutBase.bpp = DisplayManager.Config.ahw().dan();
+            LayoutBase.bpp = DisplayManager.Config.GetInfo().IsRightToLeft();
             AssetCache.useHighDensity = DisplayManager.IsWideLayout();
             DisplayManager.SetCurrentScreen(DisplayManager.CreateScreen(kind));
             DisplayManager.CurrentLayout = kind;
@@ -194,217 +194,217 @@ public sealed class DisplayManager
 
     private static void ConvertConfigTexts(ConfigData config)
     {
-        config.ahw().amr(DisplayManager.ConvertText(config.ahw().amr()));
-        config.ahw().ams(DisplayManager.ConvertText(config.ahw().ams()));
-        config.ahw().amt(DisplayManager.ConvertText(config.ahw().amt()));
-        config.ahw().amu(DisplayManager.ConvertText(config.ahw().amu()));
-        config.ahw().amv(DisplayManager.ConvertText(config.ahw().amv()));
-        config.ahw().amw(DisplayManager.ConvertText(config.ahw().amw()));
-        config.ahw().amx(DisplayManager.ConvertText(config.ahw().amx()));
-        config.ahw().amy(DisplayManager.ConvertText(config.ahw().amy()));
-        config.ahw().amz(DisplayManager.ConvertText(config.ahw().amz()));
+        config.GetInfo().amr(DisplayManager.ConvertText(config.GetInfo().amr()));
+        config.GetInfo().ams(DisplayManager.ConvertText(config.GetInfo().ams()));
+        config.GetInfo().amt(DisplayManager.ConvertText(config.GetInfo().amt()));
+        config.GetInfo().amu(DisplayManager.ConvertText(config.GetInfo().amu()));
+        config.GetInfo().amv(DisplayManager.ConvertText(config.GetInfo().amv()));
+        config.GetInfo().amw(DisplayManager.ConvertText(config.GetInfo().amw()));
+        config.GetInfo().amx(DisplayManager.ConvertText(config.GetInfo().amx()));
+        config.GetInfo().amy(DisplayManager.ConvertText(config.GetInfo().amy()));
+        config.GetInfo().amz(DisplayManager.ConvertText(config.GetInfo().amz()));
 
-        config.czo().ano(DisplayManager.ConvertText(config.czo().ano()));
-        config.czo().anp(DisplayManager.ConvertText(config.czo().anp()));
-        config.czo().anq(DisplayManager.ConvertText(config.czo().anq()));
-        config.czo().anr(DisplayManager.ConvertText(config.czo().anr()));
-        config.czo().ans(DisplayManager.ConvertText(config.czo().ans()));
-        config.czo().ant(DisplayManager.ConvertText(config.czo().ant()));
-        config.czo().anu(DisplayManager.ConvertText(config.czo().anu()));
-        config.czo().anv(DisplayManager.ConvertText(config.czo().anv()));
-        config.czo().anw(DisplayManager.ConvertText(config.czo().anw()));
-        config.czo().anx(DisplayManager.ConvertText(config.czo().anx()));
-        config.czo().any(DisplayManager.ConvertText(config.czo().any()));
+        config.GetAstro().ano(DisplayManager.ConvertText(config.GetAstro().ano()));
+        config.GetAstro().anp(DisplayManager.ConvertText(config.GetAstro().anp()));
+        config.GetAstro().anq(DisplayManager.ConvertText(config.GetAstro().anq()));
+        config.GetAstro().anr(DisplayManager.ConvertText(config.GetAstro().anr()));
+        config.GetAstro().ans(DisplayManager.ConvertText(config.GetAstro().ans()));
+        config.GetAstro().ant(DisplayManager.ConvertText(config.GetAstro().ant()));
+        config.GetAstro().anu(DisplayManager.ConvertText(config.GetAstro().anu()));
+        config.GetAstro().anv(DisplayManager.ConvertText(config.GetAstro().anv()));
+        config.GetAstro().anw(DisplayManager.ConvertText(config.GetAstro().anw()));
+        config.GetAstro().anx(DisplayManager.ConvertText(config.GetAstro().anx()));
+        config.GetAstro().any(DisplayManager.ConvertText(config.GetAstro().any()));
 
-        config.czo().dao().asy(DisplayManager.ConvertText(config.czo().dao().asy()));
-        config.czo().dao().asz(DisplayManager.ConvertText(config.czo().dao().asz()));
-        config.czo().dao().ata(DisplayManager.ConvertText(config.czo().dao().ata()));
-        config.czo().dao().atb(DisplayManager.ConvertText(config.czo().dao().atb()));
-        config.czo().dao().atc(DisplayManager.ConvertText(config.czo().dao().atc()));
-        config.czo().dao().atd(DisplayManager.ConvertText(config.czo().dao().atd()));
-        config.czo().dao().ate(DisplayManager.ConvertText(config.czo().dao().ate()));
-        config.czo().dao().atf(DisplayManager.ConvertText(config.czo().dao().atf()));
-        config.czo().dao().atg(DisplayManager.ConvertText(config.czo().dao().atg()));
-        config.czo().dao().ath(DisplayManager.ConvertText(config.czo().dao().ath()));
-        config.czo().dao().ati(DisplayManager.ConvertText(config.czo().dao().ati()));
-        config.czo().dao().atj(DisplayManager.ConvertText(config.czo().dao().atj()));
-        config.czo().dao().atk(DisplayManager.ConvertText(config.czo().dao().atk()));
+        config.GetAstro().GetZodiacSigns().asy(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().asy()));
+        config.GetAstro().GetZodiacSigns().asz(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().asz()));
+        config.GetAstro().GetZodiacSigns().ata(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ata()));
+        config.GetAstro().GetZodiacSigns().atb(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atb()));
+        config.GetAstro().GetZodiacSigns().atc(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atc()));
+        config.GetAstro().GetZodiacSigns().atd(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atd()));
+        config.GetAstro().GetZodiacSigns().ate(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ate()));
+        config.GetAstro().GetZodiacSigns().atf(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atf()));
+        config.GetAstro().GetZodiacSigns().atg(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atg()));
+        config.GetAstro().GetZodiacSigns().ath(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ath()));
+        config.GetAstro().GetZodiacSigns().ati(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ati()));
+        config.GetAstro().GetZodiacSigns().atj(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atj()));
+        config.GetAstro().GetZodiacSigns().atk(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atk()));
 
-        config.czo().dap().atu(DisplayManager.ConvertText(config.czo().dap().atu()));
-        config.czo().dap().atv(DisplayManager.ConvertText(config.czo().dap().atv()));
-        config.czo().dap().atw(DisplayManager.ConvertText(config.czo().dap().atw()));
-        config.czo().dap().atx(DisplayManager.ConvertText(config.czo().dap().atx()));
-        config.czo().dap().aty(DisplayManager.ConvertText(config.czo().dap().aty()));
-        config.czo().dap().atz(DisplayManager.ConvertText(config.czo().dap().atz()));
-        config.czo().dap().aua(DisplayManager.ConvertText(config.czo().dap().aua()));
-        config.czo().dap().aub(DisplayManager.ConvertText(config.czo().dap().aub()));
-        config.czo().dap().auc(DisplayManager.ConvertText(config.czo().dap().auc()));
+        config.GetAstro().GetMoonPhases().atu(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atu()));
+        config.GetAstro().GetMoonPhases().atv(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atv()));
+        config.GetAstro().GetMoonPhases().atw(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atw()));
+        config.GetAstro().GetMoonPhases().atx(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atx()));
+        config.GetAstro().GetMoonPhases().aty(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aty()));
+        config.GetAstro().GetMoonPhases().atz(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atz()));
+        config.GetAstro().GetMoonPhases().aua(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aua()));
+        config.GetAstro().GetMoonPhases().aub(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aub()));
+        config.GetAstro().GetMoonPhases().auc(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().auc()));
 
-        config.czp().aol(DisplayManager.ConvertText(config.czp().aol()));
-        config.czp().aom(DisplayManager.ConvertText(config.czp().aom()));
-        config.czp().aon(DisplayManager.ConvertText(config.czp().aon()));
-        config.czp().aoo(DisplayManager.ConvertText(config.czp().aoo()));
-        config.czp().aop(DisplayManager.ConvertText(config.czp().aop()));
-        config.czp().aoq(DisplayManager.ConvertText(config.czp().aoq()));
-        config.czp().aos(DisplayManager.ConvertText(config.czp().aos()));
-        config.czp().aor(DisplayManager.ConvertText(config.czp().aor()));
-        config.czp().aot(DisplayManager.ConvertText(config.czp().aot()));
-        config.czp().aou(DisplayManager.ConvertText(config.czp().aou()));
+        config.GetDates().aol(DisplayManager.ConvertText(config.GetDates().aol()));
+        config.GetDates().aom(DisplayManager.ConvertText(config.GetDates().aom()));
+        config.GetDates().aon(DisplayManager.ConvertText(config.GetDates().aon()));
+        config.GetDates().aoo(DisplayManager.ConvertText(config.GetDates().aoo()));
+        config.GetDates().aop(DisplayManager.ConvertText(config.GetDates().aop()));
+        config.GetDates().aoq(DisplayManager.ConvertText(config.GetDates().aoq()));
+        config.GetDates().aos(DisplayManager.ConvertText(config.GetDates().aos()));
+        config.GetDates().aor(DisplayManager.ConvertText(config.GetDates().aor()));
+        config.GetDates().aot(DisplayManager.ConvertText(config.GetDates().aot()));
+        config.GetDates().aou(DisplayManager.ConvertText(config.GetDates().aou()));
 
-        config.czp().daq().auu().auk(DisplayManager.ConvertText(config.czp().daq().auu().auk()));
-        config.czp().daq().auu().aul(DisplayManager.ConvertText(config.czp().daq().auu().aul()));
-        config.czp().daq().auu().aum(DisplayManager.ConvertText(config.czp().daq().auu().aum()));
-        config.czp().daq().auu().aun(DisplayManager.ConvertText(config.czp().daq().auu().aun()));
-        config.czp().daq().auu().auo(DisplayManager.ConvertText(config.czp().daq().auu().auo()));
-        config.czp().daq().auu().aup(DisplayManager.ConvertText(config.czp().daq().auu().aup()));
-        config.czp().daq().auu().auq(DisplayManager.ConvertText(config.czp().daq().auu().auq()));
-        config.czp().daq().aut().auk(DisplayManager.ConvertText(config.czp().daq().aut().auk()));
-        config.czp().daq().aut().aul(DisplayManager.ConvertText(config.czp().daq().aut().aul()));
-        config.czp().daq().aut().aum(DisplayManager.ConvertText(config.czp().daq().aut().aum()));
-        config.czp().daq().aut().aun(DisplayManager.ConvertText(config.czp().daq().aut().aun()));
-        config.czp().daq().aut().auo(DisplayManager.ConvertText(config.czp().daq().aut().auo()));
-        config.czp().daq().aut().aup(DisplayManager.ConvertText(config.czp().daq().aut().aup()));
-        config.czp().daq().aut().auq(DisplayManager.ConvertText(config.czp().daq().aut().auq()));
+        config.GetDates().GetWeekdays().GetShortNames().auk(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().auk()));
+        config.GetDates().GetWeekdays().GetShortNames().aul(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().aul()));
+        config.GetDates().GetWeekdays().GetShortNames().aum(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().aum()));
+        config.GetDates().GetWeekdays().GetShortNames().aun(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().aun()));
+        config.GetDates().GetWeekdays().GetShortNames().auo(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().auo()));
+        config.GetDates().GetWeekdays().GetShortNames().aup(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().aup()));
+        config.GetDates().GetWeekdays().GetShortNames().auq(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetShortNames().auq()));
+        config.GetDates().GetWeekdays().GetFullNames().auk(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().auk()));
+        config.GetDates().GetWeekdays().GetFullNames().aul(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().aul()));
+        config.GetDates().GetWeekdays().GetFullNames().aum(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().aum()));
+        config.GetDates().GetWeekdays().GetFullNames().aun(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().aun()));
+        config.GetDates().GetWeekdays().GetFullNames().auo(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().auo()));
+        config.GetDates().GetWeekdays().GetFullNames().aup(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().aup()));
+        config.GetDates().GetWeekdays().GetFullNames().auq(DisplayManager.ConvertText(config.GetDates().GetWeekdays().GetFullNames().auq()));
 
-        config.czp().dar().avw().avh(DisplayManager.ConvertText(config.czp().dar().avw().avh()));
-        config.czp().dar().avw().avi(DisplayManager.ConvertText(config.czp().dar().avw().avi()));
-        config.czp().dar().avw().avj(DisplayManager.ConvertText(config.czp().dar().avw().avj()));
-        config.czp().dar().avw().avk(DisplayManager.ConvertText(config.czp().dar().avw().avk()));
-        config.czp().dar().avw().avl(DisplayManager.ConvertText(config.czp().dar().avw().avl()));
-        config.czp().dar().avw().avm(DisplayManager.ConvertText(config.czp().dar().avw().avm()));
-        config.czp().dar().avw().avn(DisplayManager.ConvertText(config.czp().dar().avw().avn()));
-        config.czp().dar().avw().avo(DisplayManager.ConvertText(config.czp().dar().avw().avo()));
-        config.czp().dar().avw().avp(DisplayManager.ConvertText(config.czp().dar().avw().avp()));
-        config.czp().dar().avw().avq(DisplayManager.ConvertText(config.czp().dar().avw().avq()));
-        config.czp().dar().avw().avr(DisplayManager.ConvertText(config.czp().dar().avw().avr()));
-        config.czp().dar().avw().avs(DisplayManager.ConvertText(config.czp().dar().avw().avs()));
-        config.czp().dar().avx().avh(DisplayManager.ConvertText(config.czp().dar().avx().avh()));
-        config.czp().dar().avx().avi(DisplayManager.ConvertText(config.czp().dar().avx().avi()));
-        config.czp().dar().avx().avj(DisplayManager.ConvertText(config.czp().dar().avx().avj()));
-        config.czp().dar().avx().avk(DisplayManager.ConvertText(config.czp().dar().avx().avk()));
-        config.czp().dar().avx().avl(DisplayManager.ConvertText(config.czp().dar().avx().avl()));
-        config.czp().dar().avx().avm(DisplayManager.ConvertText(config.czp().dar().avx().avm()));
-        config.czp().dar().avx().avn(DisplayManager.ConvertText(config.czp().dar().avx().avn()));
-        config.czp().dar().avx().avo(DisplayManager.ConvertText(config.czp().dar().avx().avo()));
-        config.czp().dar().avx().avp(DisplayManager.ConvertText(config.czp().dar().avx().avp()));
-        config.czp().dar().avx().avq(DisplayManager.ConvertText(config.czp().dar().avx().avq()));
-        config.czp().dar().avx().avr(DisplayManager.ConvertText(config.czp().dar().avx().avr()));
-        config.czp().dar().avx().avs(DisplayManager.ConvertText(config.czp().dar().avx().avs()));
-        config.czp().dar().avy().avh(DisplayManager.ConvertText(config.czp().dar().avy().avh()));
-        config.czp().dar().avy().avi(DisplayManager.ConvertText(config.czp().dar().avy().avi()));
-        config.czp().dar().avy().avj(DisplayManager.ConvertText(config.czp().dar().avy().avj()));
-        config.czp().dar().avy().avk(DisplayManager.ConvertText(config.czp().dar().avy().avk()));
-        config.czp().dar().avy().avl(DisplayManager.ConvertText(config.czp().dar().avy().avl()));
-        config.czp().dar().avy().avm(DisplayManager.ConvertText(config.czp().dar().avy().avm()));
-        config.czp().dar().avy().avn(DisplayManager.ConvertText(config.czp().dar().avy().avn()));
-        config.czp().dar().avy().avo(DisplayManager.ConvertText(config.czp().dar().avy().avo()));
-        config.czp().dar().avy().avp(DisplayManager.ConvertText(config.czp().dar().avy().avp()));
-        config.czp().dar().avy().avq(DisplayManager.ConvertText(config.czp().dar().avy().avq()));
-        config.czp().dar().avy().avr(DisplayManager.ConvertText(config.czp().dar().avy().avr()));
-        config.czp().dar().avy().avs(DisplayManager.ConvertText(config.czp().dar().avy().avs()));
+        config.GetDates().GetMonths().GetPersian().avh(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avh()));
+        config.GetDates().GetMonths().GetPersian().avi(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avi()));
+        config.GetDates().GetMonths().GetPersian().avj(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avj()));
+        config.GetDates().GetMonths().GetPersian().avk(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avk()));
+        config.GetDates().GetMonths().GetPersian().avl(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avl()));
+        config.GetDates().GetMonths().GetPersian().avm(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avm()));
+        config.GetDates().GetMonths().GetPersian().avn(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avn()));
+        config.GetDates().GetMonths().GetPersian().avo(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avo()));
+        config.GetDates().GetMonths().GetPersian().avp(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avp()));
+        config.GetDates().GetMonths().GetPersian().avq(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avq()));
+        config.GetDates().GetMonths().GetPersian().avr(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avr()));
+        config.GetDates().GetMonths().GetPersian().avs(DisplayManager.ConvertText(config.GetDates().GetMonths().GetPersian().avs()));
+        config.GetDates().GetMonths().GetGregorian().avh(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avh()));
+        config.GetDates().GetMonths().GetGregorian().avi(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avi()));
+        config.GetDates().GetMonths().GetGregorian().avj(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avj()));
+        config.GetDates().GetMonths().GetGregorian().avk(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avk()));
+        config.GetDates().GetMonths().GetGregorian().avl(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avl()));
+        config.GetDates().GetMonths().GetGregorian().avm(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avm()));
+        config.GetDates().GetMonths().GetGregorian().avn(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avn()));
+        config.GetDates().GetMonths().GetGregorian().avo(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avo()));
+        config.GetDates().GetMonths().GetGregorian().avp(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avp()));
+        config.GetDates().GetMonths().GetGregorian().avq(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avq()));
+        config.GetDates().GetMonths().GetGregorian().avr(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avr()));
+        config.GetDates().GetMonths().GetGregorian().avs(DisplayManager.ConvertText(config.GetDates().GetMonths().GetGregorian().avs()));
+        config.GetDates().GetMonths().GetHijri().avh(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avh()));
+        config.GetDates().GetMonths().GetHijri().avi(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avi()));
+        config.GetDates().GetMonths().GetHijri().avj(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avj()));
+        config.GetDates().GetMonths().GetHijri().avk(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avk()));
+        config.GetDates().GetMonths().GetHijri().avl(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avl()));
+        config.GetDates().GetMonths().GetHijri().avm(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avm()));
+        config.GetDates().GetMonths().GetHijri().avn(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avn()));
+        config.GetDates().GetMonths().GetHijri().avo(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avo()));
+        config.GetDates().GetMonths().GetHijri().avp(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avp()));
+        config.GetDates().GetMonths().GetHijri().avq(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avq()));
+        config.GetDates().GetMonths().GetHijri().avr(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avr()));
+        config.GetDates().GetMonths().GetHijri().avs(DisplayManager.ConvertText(config.GetDates().GetMonths().GetHijri().avs()));
 
-        config.czq().aqh(DisplayManager.ConvertText(config.czq().aqh()));
-        config.czq().aqi(DisplayManager.ConvertText(config.czq().aqi()));
-        config.czq().aqj(DisplayManager.ConvertText(config.czq().aqj()));
-        config.czq().aqk(DisplayManager.ConvertText(config.czq().aqk()));
-        config.czq().aql(DisplayManager.ConvertText(config.czq().aql()));
-        config.czq().aqm(DisplayManager.ConvertText(config.czq().aqm()));
-        config.czq().aqn(DisplayManager.ConvertText(config.czq().aqn()));
-        config.czq().aqo(DisplayManager.ConvertText(config.czq().aqo()));
-        config.czq().aqp(DisplayManager.ConvertText(config.czq().aqp()));
-        config.czq().aqq(DisplayManager.ConvertText(config.czq().aqq()));
-        config.czq().aqr(DisplayManager.ConvertText(config.czq().aqr()));
-        config.czq().aqs(DisplayManager.ConvertText(config.czq().aqs()));
-        config.czq().aqt(DisplayManager.ConvertText(config.czq().aqt()));
-        config.czq().aqu(DisplayManager.ConvertText(config.czq().aqu()));
-        config.czq().aqv(DisplayManager.ConvertText(config.czq().aqv()));
-        config.czq().aqw(DisplayManager.ConvertText(config.czq().aqw()));
-        config.czq().aqx(DisplayManager.ConvertText(config.czq().aqx()));
-        config.czq().aqy(DisplayManager.ConvertText(config.czq().aqy()));
-        config.czq().aqz(DisplayManager.ConvertText(config.czq().aqz()));
-        config.czq().ara(DisplayManager.ConvertText(config.czq().ara()));
-        config.czq().arb(DisplayManager.ConvertText(config.czq().arb()));
-        config.czq().arc(DisplayManager.ConvertText(config.czq().arc()));
-        config.czq().ard(DisplayManager.ConvertText(config.czq().ard()));
-        config.czq().are(DisplayManager.ConvertText(config.czq().are()));
-        config.czq().arf(DisplayManager.ConvertText(config.czq().arf()));
-        config.czq().arg(DisplayManager.ConvertText(config.czq().arg()));
-        config.czq().arh(DisplayManager.ConvertText(config.czq().arh()));
-        config.czq().ari(DisplayManager.ConvertText(config.czq().ari()));
-        config.czq().arj(DisplayManager.ConvertText(config.czq().arj()));
-        config.czq().ark(DisplayManager.ConvertText(config.czq().ark()));
-        config.czq().arl(DisplayManager.ConvertText(config.czq().arl()));
+        config.GetDays().aqh(DisplayManager.ConvertText(config.GetDays().aqh()));
+        config.GetDays().aqi(DisplayManager.ConvertText(config.GetDays().aqi()));
+        config.GetDays().aqj(DisplayManager.ConvertText(config.GetDays().aqj()));
+        config.GetDays().aqk(DisplayManager.ConvertText(config.GetDays().aqk()));
+        config.GetDays().aql(DisplayManager.ConvertText(config.GetDays().aql()));
+        config.GetDays().aqm(DisplayManager.ConvertText(config.GetDays().aqm()));
+        config.GetDays().aqn(DisplayManager.ConvertText(config.GetDays().aqn()));
+        config.GetDays().aqo(DisplayManager.ConvertText(config.GetDays().aqo()));
+        config.GetDays().aqp(DisplayManager.ConvertText(config.GetDays().aqp()));
+        config.GetDays().aqq(DisplayManager.ConvertText(config.GetDays().aqq()));
+        config.GetDays().aqr(DisplayManager.ConvertText(config.GetDays().aqr()));
+        config.GetDays().aqs(DisplayManager.ConvertText(config.GetDays().aqs()));
+        config.GetDays().aqt(DisplayManager.ConvertText(config.GetDays().aqt()));
+        config.GetDays().aqu(DisplayManager.ConvertText(config.GetDays().aqu()));
+        config.GetDays().aqv(DisplayManager.ConvertText(config.GetDays().aqv()));
+        config.GetDays().aqw(DisplayManager.ConvertText(config.GetDays().aqw()));
+        config.GetDays().aqx(DisplayManager.ConvertText(config.GetDays().aqx()));
+        config.GetDays().aqy(DisplayManager.ConvertText(config.GetDays().aqy()));
+        config.GetDays().aqz(DisplayManager.ConvertText(config.GetDays().aqz()));
+        config.GetDays().ara(DisplayManager.ConvertText(config.GetDays().ara()));
+        config.GetDays().arb(DisplayManager.ConvertText(config.GetDays().arb()));
+        config.GetDays().arc(DisplayManager.ConvertText(config.GetDays().arc()));
+        config.GetDays().ard(DisplayManager.ConvertText(config.GetDays().ard()));
+        config.GetDays().are(DisplayManager.ConvertText(config.GetDays().are()));
+        config.GetDays().arf(DisplayManager.ConvertText(config.GetDays().arf()));
+        config.GetDays().arg(DisplayManager.ConvertText(config.GetDays().arg()));
+        config.GetDays().arh(DisplayManager.ConvertText(config.GetDays().arh()));
+        config.GetDays().ari(DisplayManager.ConvertText(config.GetDays().ari()));
+        config.GetDays().arj(DisplayManager.ConvertText(config.GetDays().arj()));
+        config.GetDays().ark(DisplayManager.ConvertText(config.GetDays().ark()));
+        config.GetDays().arl(DisplayManager.ConvertText(config.GetDays().arl()));
 
-        config.czr().apb().awe(DisplayManager.ConvertText(config.czr().apb().awe()));
-        config.czr().apb().awf(DisplayManager.ConvertText(config.czr().apb().awf()));
-        config.czr().apb().awg(DisplayManager.ConvertText(config.czr().apb().awg()));
-        config.czr().apb().awh(DisplayManager.ConvertText(config.czr().apb().awh()));
-        config.czr().apb().awi(DisplayManager.ConvertText(config.czr().apb().awi()));
+        config.GetPages().GetMenu().awe(DisplayManager.ConvertText(config.GetPages().GetMenu().awe()));
+        config.GetPages().GetMenu().awf(DisplayManager.ConvertText(config.GetPages().GetMenu().awf()));
+        config.GetPages().GetMenu().awg(DisplayManager.ConvertText(config.GetPages().GetMenu().awg()));
+        config.GetPages().GetMenu().awh(DisplayManager.ConvertText(config.GetPages().GetMenu().awh()));
+        config.GetPages().GetMenu().awi(DisplayManager.ConvertText(config.GetPages().GetMenu().awi()));
 
-        config.czr().das().awt(DisplayManager.ConvertText(config.czr().das().awt()));
-        config.czr().das().awu(DisplayManager.ConvertText(config.czr().das().awu()));
-        config.czr().das().awv(DisplayManager.ConvertText(config.czr().das().awv()));
-        config.czr().das().aww(DisplayManager.ConvertText(config.czr().das().aww()));
-        config.czr().das().awx(DisplayManager.ConvertText(config.czr().das().awx()));
-        config.czr().das().awy(DisplayManager.ConvertText(config.czr().das().awy()));
-        config.czr().das().awz(DisplayManager.ConvertText(config.czr().das().awz()));
-        config.czr().das().axa(DisplayManager.ConvertText(config.czr().das().axa()));
-        config.czr().das().axb(DisplayManager.ConvertText(config.czr().das().axb()));
-        config.czr().das().axc(DisplayManager.ConvertText(config.czr().das().axc()));
+        config.GetPages().GetHelp().awt(DisplayManager.ConvertText(config.GetPages().GetHelp().awt()));
+        config.GetPages().GetHelp().awu(DisplayManager.ConvertText(config.GetPages().GetHelp().awu()));
+        config.GetPages().GetHelp().awv(DisplayManager.ConvertText(config.GetPages().GetHelp().awv()));
+        config.GetPages().GetHelp().aww(DisplayManager.ConvertText(config.GetPages().GetHelp().aww()));
+        config.GetPages().GetHelp().awx(DisplayManager.ConvertText(config.GetPages().GetHelp().awx()));
+        config.GetPages().GetHelp().awy(DisplayManager.ConvertText(config.GetPages().GetHelp().awy()));
+        config.GetPages().GetHelp().awz(DisplayManager.ConvertText(config.GetPages().GetHelp().awz()));
+        config.GetPages().GetHelp().axa(DisplayManager.ConvertText(config.GetPages().GetHelp().axa()));
+        config.GetPages().GetHelp().axb(DisplayManager.ConvertText(config.GetPages().GetHelp().axb()));
+        config.GetPages().GetHelp().axc(DisplayManager.ConvertText(config.GetPages().GetHelp().axc()));
 
-        config.czr().dat().axv(DisplayManager.ConvertText(config.czr().dat().axv()));
-        config.czr().dat().axw(DisplayManager.ConvertText(config.czr().dat().axw()));
-        config.czr().dat().axx(DisplayManager.ConvertText(config.czr().dat().axx()));
-        config.czr().dat().axy(DisplayManager.ConvertText(config.czr().dat().axy()));
-        config.czr().dat().axz(DisplayManager.ConvertText(config.czr().dat().axz()));
-        config.czr().dat().aya(DisplayManager.ConvertText(config.czr().dat().aya()));
-        config.czr().dat().ayb(DisplayManager.ConvertText(config.czr().dat().ayb()));
-        config.czr().dat().ayc(DisplayManager.ConvertText(config.czr().dat().ayc()));
-        config.czr().dat().ayd(DisplayManager.ConvertText(config.czr().dat().ayd()));
-        config.czr().dat().aye(DisplayManager.ConvertText(config.czr().dat().aye()));
-        config.czr().dat().ayf(DisplayManager.ConvertText(config.czr().dat().ayf()));
-        config.czr().dat().ayg(DisplayManager.ConvertText(config.czr().dat().ayg()));
-        config.czr().dat().ayh(DisplayManager.ConvertText(config.czr().dat().ayh()));
-        config.czr().dat().ayi(DisplayManager.ConvertText(config.czr().dat().ayi()));
-        config.czr().dat().ayj(DisplayManager.ConvertText(config.czr().dat().ayj()));
-        config.czr().dat().ayk(DisplayManager.ConvertText(config.czr().dat().ayk()));
-        config.czr().dat().ayl(DisplayManager.ConvertText(config.czr().dat().ayl()));
-        config.czr().dat().aym(DisplayManager.ConvertText(config.czr().dat().aym()));
+        config.GetPages().GetSettings().axv(DisplayManager.ConvertText(config.GetPages().GetSettings().axv()));
+        config.GetPages().GetSettings().axw(DisplayManager.ConvertText(config.GetPages().GetSettings().axw()));
+        config.GetPages().GetSettings().axx(DisplayManager.ConvertText(config.GetPages().GetSettings().axx()));
+        config.GetPages().GetSettings().axy(DisplayManager.ConvertText(config.GetPages().GetSettings().axy()));
+        config.GetPages().GetSettings().axz(DisplayManager.ConvertText(config.GetPages().GetSettings().axz()));
+        config.GetPages().GetSettings().aya(DisplayManager.ConvertText(config.GetPages().GetSettings().aya()));
+        config.GetPages().GetSettings().ayb(DisplayManager.ConvertText(config.GetPages().GetSettings().ayb()));
+        config.GetPages().GetSettings().ayc(DisplayManager.ConvertText(config.GetPages().GetSettings().ayc()));
+        config.GetPages().GetSettings().ayd(DisplayManager.ConvertText(config.GetPages().GetSettings().ayd()));
+        config.GetPages().GetSettings().aye(DisplayManager.ConvertText(config.GetPages().GetSettings().aye()));
+        config.GetPages().GetSettings().ayf(DisplayManager.ConvertText(config.GetPages().GetSettings().ayf()));
+        config.GetPages().GetSettings().ayg(DisplayManager.ConvertText(config.GetPages().GetSettings().ayg()));
+        config.GetPages().GetSettings().ayh(DisplayManager.ConvertText(config.GetPages().GetSettings().ayh()));
+        config.GetPages().GetSettings().ayi(DisplayManager.ConvertText(config.GetPages().GetSettings().ayi()));
+        config.GetPages().GetSettings().ayj(DisplayManager.ConvertText(config.GetPages().GetSettings().ayj()));
+        config.GetPages().GetSettings().ayk(DisplayManager.ConvertText(config.GetPages().GetSettings().ayk()));
+        config.GetPages().GetSettings().ayl(DisplayManager.ConvertText(config.GetPages().GetSettings().ayl()));
+        config.GetPages().GetSettings().aym(DisplayManager.ConvertText(config.GetPages().GetSettings().aym()));
 
-        config.czr().dau().azh(DisplayManager.ConvertText(config.czr().dau().azh()));
-        config.czr().dau().azi(DisplayManager.ConvertText(config.czr().dau().azi()));
-        config.czr().dau().azj(DisplayManager.ConvertText(config.czr().dau().azj()));
-        config.czr().dau().azk(DisplayManager.ConvertText(config.czr().dau().azk()));
-        config.czr().dau().azl(DisplayManager.ConvertText(config.czr().dau().azl()));
-        config.czr().dau().azm(DisplayManager.ConvertText(config.czr().dau().azm()));
-        config.czr().dau().azn(DisplayManager.ConvertText(config.czr().dau().azn()));
-        config.czr().dau().azo(DisplayManager.ConvertText(config.czr().dau().azo()));
-        config.czr().dau().azp(DisplayManager.ConvertText(config.czr().dau().azp()));
-        config.czr().dau().azq(DisplayManager.ConvertText(config.czr().dau().azq()));
+        config.GetPages().GetRegister().azh(DisplayManager.ConvertText(config.GetPages().GetRegister().azh()));
+        config.GetPages().GetRegister().azi(DisplayManager.ConvertText(config.GetPages().GetRegister().azi()));
+        config.GetPages().GetRegister().azj(DisplayManager.ConvertText(config.GetPages().GetRegister().azj()));
+        config.GetPages().GetRegister().azk(DisplayManager.ConvertText(config.GetPages().GetRegister().azk()));
+        config.GetPages().GetRegister().azl(DisplayManager.ConvertText(config.GetPages().GetRegister().azl()));
+        config.GetPages().GetRegister().azm(DisplayManager.ConvertText(config.GetPages().GetRegister().azm()));
+        config.GetPages().GetRegister().azn(DisplayManager.ConvertText(config.GetPages().GetRegister().azn()));
+        config.GetPages().GetRegister().azo(DisplayManager.ConvertText(config.GetPages().GetRegister().azo()));
+        config.GetPages().GetRegister().azp(DisplayManager.ConvertText(config.GetPages().GetRegister().azp()));
+        config.GetPages().GetRegister().azq(DisplayManager.ConvertText(config.GetPages().GetRegister().azq()));
 
-        config.czr().dav().ays(DisplayManager.ConvertText(config.czr().dav().ays()));
-        config.czr().dav().ayt(DisplayManager.ConvertText(config.czr().dav().ayt()));
-        config.czr().dav().ayu(DisplayManager.ConvertText(config.czr().dav().ayu()));
-        config.czr().dav().ayv(DisplayManager.ConvertText(config.czr().dav().ayv()));
-        config.czr().dav().ayw(DisplayManager.ConvertText(config.czr().dav().ayw()));
+        config.GetPages().GetDialog().ays(DisplayManager.ConvertText(config.GetPages().GetDialog().ays()));
+        config.GetPages().GetDialog().ayt(DisplayManager.ConvertText(config.GetPages().GetDialog().ayt()));
+        config.GetPages().GetDialog().ayu(DisplayManager.ConvertText(config.GetPages().GetDialog().ayu()));
+        config.GetPages().GetDialog().ayv(DisplayManager.ConvertText(config.GetPages().GetDialog().ayv()));
+        config.GetPages().GetDialog().ayw(DisplayManager.ConvertText(config.GetPages().GetDialog().ayw()));
 
-        config.czr().daw().bai(DisplayManager.ConvertText(config.czr().daw().bai()));
-        config.czr().daw().baj(DisplayManager.ConvertText(config.czr().daw().baj()));
-        config.czr().daw().bak(DisplayManager.ConvertText(config.czr().daw().bak()));
-        config.czr().daw().bal(DisplayManager.ConvertText(config.czr().daw().bal()));
-        config.czr().daw().bam(DisplayManager.ConvertText(config.czr().daw().bam()));
-        config.czr().daw().ban(DisplayManager.ConvertText(config.czr().daw().ban()));
-        config.czr().daw().bao(DisplayManager.ConvertText(config.czr().daw().bao()));
-        config.czr().daw().bap(DisplayManager.ConvertText(config.czr().daw().bap()));
-        config.czr().daw().baq(DisplayManager.ConvertText(config.czr().daw().baq()));
-        config.czr().daw().bar(DisplayManager.ConvertText(config.czr().daw().bar()));
-        config.czr().daw().bas(DisplayManager.ConvertText(config.czr().daw().bas()));
-        config.czr().daw().bat(DisplayManager.ConvertText(config.czr().daw().bat()));
-        config.czr().daw().bau(DisplayManager.ConvertText(config.czr().daw().bau()));
-        config.czr().daw().bav(DisplayManager.ConvertText(config.czr().daw().bav()));
-        config.czr().daw().baw(DisplayManager.ConvertText(config.czr().daw().baw()));
-        config.czr().daw().bax(DisplayManager.ConvertText(config.czr().daw().bax()));
-        config.czr().daw().bay(DisplayManager.ConvertText(config.czr().daw().bay()));
+        config.GetPages().GetLocation().bai(DisplayManager.ConvertText(config.GetPages().GetLocation().bai()));
+        config.GetPages().GetLocation().baj(DisplayManager.ConvertText(config.GetPages().GetLocation().baj()));
+        config.GetPages().GetLocation().bak(DisplayManager.ConvertText(config.GetPages().GetLocation().bak()));
+        config.GetPages().GetLocation().bal(DisplayManager.ConvertText(config.GetPages().GetLocation().bal()));
+        config.GetPages().GetLocation().bam(DisplayManager.ConvertText(config.GetPages().GetLocation().bam()));
+        config.GetPages().GetLocation().ban(DisplayManager.ConvertText(config.GetPages().GetLocation().ban()));
+        config.GetPages().GetLocation().bao(DisplayManager.ConvertText(config.GetPages().GetLocation().bao()));
+        config.GetPages().GetLocation().bap(DisplayManager.ConvertText(config.GetPages().GetLocation().bap()));
+        config.GetPages().GetLocation().baq(DisplayManager.ConvertText(config.GetPages().GetLocation().baq()));
+        config.GetPages().GetLocation().bar(DisplayManager.ConvertText(config.GetPages().GetLocation().bar()));
+        config.GetPages().GetLocation().bas(DisplayManager.ConvertText(config.GetPages().GetLocation().bas()));
+        config.GetPages().GetLocation().bat(DisplayManager.ConvertText(config.GetPages().GetLocation().bat()));
+        config.GetPages().GetLocation().bau(DisplayManager.ConvertText(config.GetPages().GetLocation().bau()));
+        config.GetPages().GetLocation().bav(DisplayManager.ConvertText(config.GetPages().GetLocation().bav()));
+        config.GetPages().GetLocation().baw(DisplayManager.ConvertText(config.GetPages().GetLocation().baw()));
+        config.GetPages().GetLocation().bax(DisplayManager.ConvertText(config.GetPages().GetLocation().bax()));
+        config.GetPages().GetLocation().bay(DisplayManager.ConvertText(config.GetPages().GetLocation().bay()));
     }
 
     private static string ConvertText(string text)
@@ -443,16 +443,16 @@ public sealed class DisplayManager
         if (DisplayManager.Settings.NeedsTextReversal())
         {
             if (text.Contains(StringTable.Get(196017471)))
-                text = DisplayManager.Config.czp().aot() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017471), string.Empty).Trim();
+                text = DisplayManager.Config.GetDates().aot() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017471), string.Empty).Trim();
             if (text.Contains(StringTable.Get(196017462)))
-                text = DisplayManager.Config.czp().aou() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017462), string.Empty).Trim();
+                text = DisplayManager.Config.GetDates().aou() + StringTable.Get(196017073) + text.Replace(StringTable.Get(196017462), string.Empty).Trim();
         }
         else
         {
             if (text.Contains(StringTable.Get(196017471)))
-                text = text.Replace(StringTable.Get(196017471), DisplayManager.Config.czp().aot());
+                text = text.Replace(StringTable.Get(196017471), DisplayManager.Config.GetDates().aot());
             if (text.Contains(StringTable.Get(196017462)))
-                text = text.Replace(StringTable.Get(196017462), DisplayManager.Config.czp().aou());
+                text = text.Replace(StringTable.Get(196017462), DisplayManager.Config.GetDates().aou());
         }
         return text;
     }

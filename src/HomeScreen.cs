@@ -27,10 +27,10 @@ public sealed class HomeScreen : ControlHost
                 HandleMenuResult((int)cmdData);
                 break;
             case 50:
-                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.ahw().dan() ? 1 : -1));
+                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.GetInfo().IsRightToLeft() ? 1 : -1));
                 break;
             case 51:
-                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.ahw().dan() ? -1 : 1));
+                ShowDay(CalendarState.CurrentDate.AddDays(DisplayManager.Config.GetInfo().IsRightToLeft() ? -1 : 1));
                 break;
             case 52:
                 ShowMainMenu();
@@ -45,7 +45,7 @@ public sealed class HomeScreen : ControlHost
                 UpdateLayout(false);
                 break;
             case 53:
-                PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
                 break;
         }
     }
@@ -60,13 +60,13 @@ public sealed class HomeScreen : ControlHost
     private void ShowMainMenu()
     {
         List<TextSettings> items = new List<TextSettings>();
-        AddMenuItem(items, DisplayManager.Config.czr().apb().awf(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
-        AddMenuItem(items, DisplayManager.Config.czr().apb().awg(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
-        AddMenuItem(items, DisplayManager.Config.czr().apb().awh(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awf(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awg(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awh(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
         if (!DisplayManager.UseDefaults)
-            AddMenuItem(items, DisplayManager.Config.czr().dau().azq(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
-        AddMenuItem(items, DisplayManager.Config.czr().apb().awi(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
-        PanelManager.ShowList(DisplayManager.Config.czr().apb().awe(), items, 0, 9);
+            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().azq(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awi(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
+        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().awe(), items, 0, 9);
     }
 
     private static void AddMenuItem(List<TextSettings> items, string title, string icon)
@@ -144,8 +144,8 @@ public sealed class HomeScreen : ControlHost
     {
         CurrentSelection = selection;
         DateTime date = CalendarState.CurrentDate;
-        DateTexts dates = DisplayManager.Config.czp();
-        AstroTexts astro = DisplayManager.Config.czo();
+        DateTexts dates = DisplayManager.Config.GetDates();
+        AstroTexts astro = DisplayManager.Config.GetAstro();
         SettingsBundle.ViewMode shown = DisplayManager.Settings.GetGeneral().dax();
         string moonIcon = StringTable.Get(196014748);
 
@@ -153,19 +153,19 @@ public sealed class HomeScreen : ControlHost
         if (shown != SettingsBundle.ViewMode.None)
         {
             PersianDate persian = PersianCalendar.FromDateTime(date);
-            AddDateRow(persian.cjp(), dates.dar().avw().GetName(persian.djd()), persian.dja(), dates.aoq());
+            AddDateRow(persian.cjp(), dates.GetMonths().GetPersian().GetName(persian.djd()), persian.dja(), dates.aoq());
         }
         if (shown != SettingsBundle.ViewMode.Convenient)
-            AddDateRow(date.Day, dates.dar().avx().GetName(date.Month), date.Year, dates.aor());
+            AddDateRow(date.Day, dates.GetMonths().GetGregorian().GetName(date.Month), date.Year, dates.aor());
         if (shown != SettingsBundle.ViewMode.Strict)
         {
             LunarCalendar hijri = new LunarCalendar();
-            AddDateRow(hijri.GetDayOfMonth(date), dates.dar().avy().GetName(hijri.GetMonth(date)), hijri.GetYear(date), dates.aos());
+            AddDateRow(hijri.GetDayOfMonth(date), dates.GetMonths().GetHijri().GetName(hijri.GetMonth(date)), hijri.GetYear(date), dates.aos());
         }
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
         DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.aru(), location.arv()));
-        MoonPhaseTexts phases = astro.dap();
+        MoonPhaseTexts phases = astro.GetMoonPhases();
         string[] phaseNames = { phases.atu(), phases.atv(), phases.atw(), phases.atx(), phases.aty(), phases.atz(), phases.aua(), phases.aub() };
         AddRow(phaseNames[(int)moon.Label], astro.anx(), moonIcon);
         AddRow(DisplayManager.LocalizeText(moon.Weight.ToString("0.0", CultureInfo.InvariantCulture)), astro.anv(), moonIcon);
@@ -173,7 +173,7 @@ public sealed class HomeScreen : ControlHost
         AddRow(FormatTime(moon.LowerBound), astro.ant(), moonIcon);
         AddRow(FormatTime(moon.UpperBound), astro.anu(), moonIcon);
 
-        ZodiacTexts signs = astro.dao();
+        ZodiacTexts signs = astro.GetZodiacSigns();
         string[] signNames = { signs.asy(), signs.asz(), signs.ata(), signs.atb(), signs.atc(), signs.atd(), signs.ate(), signs.atf(), signs.atg(), signs.ath(), signs.ati(), signs.atj(), signs.atk() };
         AddRow(signNames[(int)new SolarCalculator().GetZodiacSign(date)], astro.any(), StringTable.Get(196014667));
 

@@ -57,7 +57,7 @@ public sealed class MainMenuPage : ControlHost
                 HandleMenuResult((int)cmdData);
                 break;
             case 50:
-                if (DisplayManager.Config.ahw().dan())
+                if (DisplayManager.Config.GetInfo().IsRightToLeft())
                 {
                     ShowNextMonth();
                 }
@@ -67,7 +67,7 @@ public sealed class MainMenuPage : ControlHost
                 }
                 break;
             case 51:
-                if (DisplayManager.Config.ahw().dan())
+                if (DisplayManager.Config.GetInfo().IsRightToLeft())
                 {
                     ShowPreviousMonth();
                 }
@@ -168,34 +168,34 @@ public sealed class MainMenuPage : ControlHost
         var cmdItems = new List<TextSettings>();
 
         TextSettings item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.czr().apb().awf());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awf());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buk());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.czr().apb().awg());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awg());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bul());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.czr().apb().awh());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awh());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bun());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.czr().apb().awi());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awi());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buo());
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
-            settingsItem.SetTitle(DisplayManager.Config.czr().dau().azq());
+            settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().azq());
             settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bum());
             cmdItems.Insert(3, settingsItem);
         }
 
-        PanelManager.ShowList(DisplayManager.Config.czr().apb().awe(), cmdItems, 0, 9);
+        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().awe(), cmdItems, 0, 9);
     }
 
     private void HandleMenuResult(int result)
@@ -231,7 +231,7 @@ public sealed class MainMenuPage : ControlHost
 
     private void ShowInfo()
     {
-        PanelManager.ShowText(DisplayManager.Config.czr().das().awy());
+        PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
     }
 
     public void RefreshControls()
@@ -241,7 +241,7 @@ public sealed class MainMenuPage : ControlHost
         contextmenus_calendarpagedays.BuildCells();
         contextmenus_calendaroptions.Items.Clear();
         contextmenus_calendaroptions.Items.AddRange(CalendarState.WeekdayShortNames);
-        if (DisplayManager.Config.ahw().dan() != DisplayManager.Settings.aiq())
+        if (DisplayManager.Config.GetInfo().IsRightToLeft() != DisplayManager.Settings.aiq())
         {
             contextmenus_calendaroptions.Items.Reverse();
         }

@@ -73,7 +73,7 @@ public sealed class OptionBar : ControlBase {
 
 		var screen = DisplayManager.GetCurrentScreen();
 		var settings = screen.Theme.Layout.OptionBarSettings;
-		bool isRtl = DisplayManager.Config.ahw().dan();
+		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		GraphicsExtensions.FillGradientWithSettings(tGraphics, Bounds, screen.Colors.BackgroundGradient);
 		tGraphics.FillRectangle(screen.Colors.PanelBrush, mCaptionPos);
@@ -133,7 +133,7 @@ public sealed class OptionBar : ControlBase {
 
 		for (int i = 0; i < mVariantsMaxLength; i++) {
 			if (mVariantsRects[i].Contains(e.X, e.Y)) {
-				int num = DisplayManager.Config.ahw().dan() ? Items.Count - i - 1 : i;
+				int num = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
 				SelectedIndex = num;
 				HoverState = 0;
 				break;
@@ -157,7 +157,7 @@ public sealed class OptionBar : ControlBase {
 		}
 		for (int i = 0; i < mVariantsMaxLength; i++) {
 			if (mVariantsRects[i].Contains(e.X, e.Y)) {
-				int num = DisplayManager.Config.ahw().dan() ? Items.Count - i - 1 : i;
+				int num = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
 				if (SelectedIndex == num) {
 					break;
 				}
@@ -233,7 +233,7 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	public void UpdateLayout() {
-		bool isRtl = DisplayManager.Config.ahw().dan();
+		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 		if (LayoutValid && mIsRtlLayout == isRtl) {
 			return;
 		}

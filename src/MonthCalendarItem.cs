@@ -502,7 +502,7 @@ public sealed class TitleCell : ControlBase
         SetIconWidth             (DisplayManager.GetCurrentScreen().dep().btp().dfs().caj());
         SetIconHeight            (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj());
         SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().dep().btp().dfs().dhh());
-        SetRightAligned          (DisplayManager.Config.ahw().dan());
+        SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
         accentRect = new Rectangle(boundsLeft, boundsTop + boundsWidth - GetAccentThickness(), boundsHeight, GetAccentThickness());
@@ -613,7 +613,7 @@ public sealed class TextCell : ControlBase
         SetFont                  (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhb());
         SetPadding               (DisplayManager.GetCurrentScreen().dep().btp().dfs().cal());
         SetBackgroundBrush       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhf());
-        SetLeftAligned           (!DisplayManager.Config.ahw().dan());
+        SetLeftAligned           (!DisplayManager.Config.GetInfo().IsRightToLeft());
 
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsHeight - GetPadding() * 2, boundsWidth);
         rectangle         = new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth);
@@ -738,9 +738,9 @@ public sealed class DateHeader : ControlBase
 
     public void RefreshLayout()
     {
-        if (ctm() && validate == DisplayManager.Config.ahw().dan())
+        if (ctm() && validate == DisplayManager.Config.GetInfo().IsRightToLeft())
             return;
-        validate = DisplayManager.Config.ahw().dan();
+        validate = DisplayManager.Config.GetInfo().IsRightToLeft();
 
         int offset = boundsWidth - DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz();
         rectangle = new Rectangle(boundsLeft, boundsTop + offset, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
@@ -751,17 +751,17 @@ public sealed class DateHeader : ControlBase
         stringf.LineAlignment        = StringAlignment.Center;
 
         yearf                       = new StringFormat();
-        yearf.Alignment              = !DisplayManager.Config.ahw().dan() ? StringAlignment.Far : StringAlignment.Near;
+        yearf.Alignment              = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
         yearf.FormatFlags           = StringFormatFlags.NoClip;
         yearf.LineAlignment          = StringAlignment.Center;
 
         monthf                      = new StringFormat();
-        monthf.Alignment             = !DisplayManager.Config.ahw().dan() ? StringAlignment.Near : StringAlignment.Far;
+        monthf.Alignment             = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Near : StringAlignment.Far;
         monthf.FormatFlags          = StringFormatFlags.NoClip;
         monthf.LineAlignment         = StringAlignment.Center;
 
         int monthTop = boundsTop + boundsWidth / 4;
-        if (!DisplayManager.Config.ahw().dan())
+        if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
             dayr    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsWidth);
             monthr  = new Rectangle(boundsLeft + dayr.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsHeight - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsWidth * 3 / 4);

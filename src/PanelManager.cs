@@ -268,14 +268,14 @@ public sealed partial class PanelManager
         item.SecondaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont();
         item.SecondaryBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush();
         item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTextOffset()
-            - (DisplayManager.Config.ahw().dan()
+            - (DisplayManager.Config.GetInfo().IsRightToLeft()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize() * 3
                 : 0);
         item.IconPadding = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin();
         item.IconWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth();
         item.IconHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight();
         item.BackgroundBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush();
-        item.AlignRight = DisplayManager.Config.ahw().dan();
+        item.AlignRight = DisplayManager.Config.GetInfo().IsRightToLeft();
         return item;
     }
 
@@ -307,7 +307,7 @@ public sealed partial class PanelManager
         cell.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
         cell.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
         cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        cell.SetRightAligned(DisplayManager.Config.ahw().dan());
+        cell.SetRightAligned(DisplayManager.Config.GetInfo().IsRightToLeft());
         return cell;
     }
 
@@ -340,7 +340,7 @@ public sealed partial class PanelManager
         toggle.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
         toggle.SetIconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
         toggle.SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        toggle.SetChecked(DisplayManager.Config.ahw().dan());
+        toggle.SetChecked(DisplayManager.Config.GetInfo().IsRightToLeft());
         return toggle;
     }
 
@@ -375,7 +375,7 @@ public sealed partial class PanelManager
         item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
         item.SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
         item.SetPressedGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
-        item.SetRightToLeft(DisplayManager.Config.ahw().dan());
+        item.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         item.SetShowState(showState);
         return item;
     }
@@ -395,7 +395,7 @@ public sealed partial class PanelManager
         cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());
         cell.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
         cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBackBrush());
-        cell.SetLeftAligned(!DisplayManager.Config.ahw().dan());
+        cell.SetLeftAligned(!DisplayManager.Config.GetInfo().IsRightToLeft());
         cell.SetHighlighted(highlighted);
         return cell;
     }

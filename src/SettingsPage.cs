@@ -115,7 +115,7 @@ public sealed class SettingsPage : ControlHost
         title.Top = common.TitleBar.Ypos + common.TitleBar.Height / 4;
         title.Height = common.TitleBar.Height / 2;
         title.ForeColor = common.TitleBar.TitleBrush.Color;
-        title.SetText(DisplayManager.Config.czr().dat().axv());
+        title.SetText(DisplayManager.Config.GetPages().GetSettings().axv());
         BuildPageItems(selectedIndex);
     }
 
@@ -127,13 +127,13 @@ public sealed class SettingsPage : ControlHost
         selectedIndex = index;
         SettingsBundle settings = DisplayManager.Settings;
         SettingsBundle.DateSettings dates = settings.GetActiveDates();
-        SettingsTexts texts = DisplayManager.Config.czr().dat();
+        SettingsTexts texts = DisplayManager.Config.GetPages().GetSettings();
         var icons = DisplayManager.GetCurrentScreen().View.Settings.Texts;
         string[] days = new string[7];
         object[] dayValues = new object[7];
         for (int i = 0; i < 7; i++)
         {
-            days[i] = DisplayManager.Config.czp().daq().aut().GetName(i);
+            days[i] = DisplayManager.Config.GetDates().GetWeekdays().GetFullNames().GetName(i);
             dayValues[i] = (DayOfWeek)i;
         }
         string[] calendars = { texts.ayb(), texts.ayc(), texts.ayd() };

@@ -153,7 +153,7 @@ public sealed class TextItemPanel : ControlBase {
 
 	private void initImgAndPos() {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.TextItem;
-		bool isRtl = DisplayManager.Config.ahw().dan();
+		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		NeedsRedraw = settings.RedrawOnLayout;
 		BarHeight = settings.BarHeight;

@@ -387,7 +387,7 @@ public sealed class CalendarHeader : ControlBase
         SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
         SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
         SetGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
-        SetChecked(DisplayManager.Config.ahw().dan());
+        SetChecked(DisplayManager.Config.GetInfo().IsRightToLeft());
 
         int textOffset = GetIconHeight() * 2 + GetIconPadding() + GetInnerPadding();
 
@@ -578,7 +578,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             leftValueRect);
-        values.graphics.DrawString(DisplayManager.Config.czr().daw().bao(),
+        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().bao(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
@@ -604,7 +604,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             rightValueRect);
-        values.graphics.DrawString(DisplayManager.Config.czr().daw().ban(),
+        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().ban(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()

@@ -190,7 +190,7 @@ public sealed class SelectionList : OverlayPanel
         ControlBounds = GetBounds();
 
         StringFormat format = new StringFormat();
-        format.Alignment = DisplayManager.Config.ahw().dan() ? StringAlignment.Far : StringAlignment.Near;
+        format.Alignment = DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
         format.LineAlignment = StringAlignment.Center;
         format.FormatFlags = StringFormatFlags.NoWrap;
         itemFormat = format;
@@ -211,7 +211,7 @@ public sealed class SelectionList : OverlayPanel
         int itemWidth = boundsHeight - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
         int textWidth = itemWidth - (GetItemHeight2() + GetPadding() * 2);
 
-        if (DisplayManager.Config.ahw().dan())
+        if (DisplayManager.Config.GetInfo().IsRightToLeft())
         {
             textLeft = left;
             iconLeft += textWidth;

@@ -48,11 +48,11 @@ public class SettingsTests : IDisposable
         page.OnIndexSelected(61, SettingsBundle.Language.Persian);
 
         OptionBar bar = TheProgram.Field<OptionBar>(TheProgram.MonthPage, "contextmenus_calendaroptions");
-        Assert.True(DisplayManager.Config.ahw().dan());
-        Assert.Equal(DisplayManager.Config.czp().aoq(), bar.HeaderText);
-        Assert.NotEqual(new ConfigData().czp().aoq(), bar.HeaderText);
+        Assert.True(DisplayManager.Config.GetInfo().IsRightToLeft());
+        Assert.Equal(DisplayManager.Config.GetDates().aoq(), bar.HeaderText);
+        Assert.NotEqual(new ConfigData().GetDates().aoq(), bar.HeaderText);
         CalendarHeader languageRow = (CalendarHeader)TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems()[0];
-        Assert.Equal(DisplayManager.Config.czr().dat().axy(), languageRow.GetSecondaryText());
+        Assert.Equal(DisplayManager.Config.GetPages().GetSettings().axy(), languageRow.GetSecondaryText());
         Assert.True(File.Exists(settingsFile));
     }
 
@@ -71,7 +71,7 @@ public class SettingsTests : IDisposable
 
         Assert.Equal(DayOfWeek.Monday, DisplayManager.Settings.GetActiveDates().GetFirstDay());
         Assert.Equal(new[] { 28, 29, 1, 2 }, TheProgram.MonthCells().Take(4).Select(cell => cell.Day));
-        Assert.Equal(DisplayManager.Config.czp().daq().auu().GetName(1), CalendarState.WeekdayShortNames[0]);
+        Assert.Equal(DisplayManager.Config.GetDates().GetWeekdays().GetShortNames().GetName(1), CalendarState.WeekdayShortNames[0]);
         Assert.Equal(new[] { 5 }, CalendarState.WeekendDays); // Saturday, counted from Monday
         Assert.Equal(-1, page.GetSelectedIndex());
     }
@@ -81,7 +81,7 @@ public class SettingsTests : IDisposable
     {
         CalendarState.SetDate(new DateTime(2024, 3, 24));
         page.OnIndexSelected(62, SettingsBundle.ViewMode.Strict);
-        Assert.Equal(DisplayManager.Config.czp().aos(), CalendarState.CalendarName);
+        Assert.Equal(DisplayManager.Config.GetDates().aos(), CalendarState.CalendarName);
         int day = CalendarState.SelectedDay;
 
         page.OnIndexSelected(67, 1);

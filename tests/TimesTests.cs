@@ -86,7 +86,7 @@ public class TimesTests
             Assert.True(TextStart(place) < place.Width / 4, "the place is written from the left in English");
 
             TitleCell[] rows = Rows();
-            AstroTexts labels = DisplayManager.Config.czo();
+            AstroTexts labels = DisplayManager.Config.GetAstro();
             Assert.Equal(new[] { labels.ano(), labels.anp(), labels.anq(), labels.anr(), labels.ans() }, rows.Select(row => row.GetSecondaryText()));
             AssertTime(1, 19, rows[1]);
             AssertTime(15, 54, rows[3]);
@@ -128,7 +128,7 @@ public class TimesTests
             PanelManager.RefreshReportPage();
 
             string[] expected = english.Select(text =>
-                (text.EndsWith("AM") ? DisplayManager.Config.czp().aot() : DisplayManager.Config.czp().aou()) + " "
+                (text.EndsWith("AM") ? DisplayManager.Config.GetDates().aot() : DisplayManager.Config.GetDates().aou()) + " "
                 + new string(text.Substring(0, 5).Select(c => char.IsDigit(c) ? (char)('\u06F0' + c - '0') : c).ToArray())).ToArray();
             Assert.Equal(expected, Rows().Select(row => row.GetPrimaryText()));
         });
