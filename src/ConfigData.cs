@@ -174,15 +174,15 @@ public sealed class InfoTexts : TextGroup
             base.Load(key, value);
     }
 
-    public string amr() { return Get(0); } public void amr(string value) { Set(0, value); }
-    public string ams() { return Get(1); } public void ams(string value) { Set(1, value); }
-    public string amt() { return Get(2); } public void amt(string value) { Set(2, value); }
-    public string amu() { return Get(3); } public void amu(string value) { Set(3, value); }
-    public string amv() { return Get(4); } public void amv(string value) { Set(4, value); }
-    public string amw() { return Get(5); } public void amw(string value) { Set(5, value); }
-    public string amx() { return Get(6); } public void amx(string value) { Set(6, value); }
-    public string amy() { return Get(7); } public void amy(string value) { Set(7, value); }
-    public string amz() { return Get(8); } public void amz(string value) { Set(8, value); }
+    public string GetName() { return Get(0); } public void SetName(string value) { Set(0, value); }
+    public string GetNativeName() { return Get(1); } public void SetNativeName(string value) { Set(1, value); }
+    public string GetAuthor() { return Get(2); } public void SetAuthor(string value) { Set(2, value); }
+    public string GetVersion() { return Get(3); } public void SetVersion(string value) { Set(3, value); }
+    public string GetCopyright() { return Get(4); } public void SetCopyright(string value) { Set(4, value); }
+    public string GetWebsite() { return Get(5); } public void SetWebsite(string value) { Set(5, value); }
+    public string GetEmail() { return Get(6); } public void SetEmail(string value) { Set(6, value); }
+    public string GetFont() { return Get(7); } public void SetFont(string value) { Set(7, value); }
+    public string GetTranslator() { return Get(8); } public void SetTranslator(string value) { Set(8, value); }
 }
 
 public sealed class AstroTexts : TextGroup
@@ -200,17 +200,17 @@ public sealed class AstroTexts : TextGroup
     public ZodiacTexts GetZodiacSigns() { return this.zodiac; }
     public MoonPhaseTexts GetMoonPhases() { return this.phases; }
 
-    public string ano() { return Get(0); } public void ano(string value) { Set(0, value); }
-    public string anp() { return Get(1); } public void anp(string value) { Set(1, value); }
-    public string anq() { return Get(2); } public void anq(string value) { Set(2, value); }
-    public string anr() { return Get(3); } public void anr(string value) { Set(3, value); }
-    public string ans() { return Get(4); } public void ans(string value) { Set(4, value); }
-    public string ant() { return Get(5); } public void ant(string value) { Set(5, value); }
-    public string anu() { return Get(6); } public void anu(string value) { Set(6, value); }
-    public string anv() { return Get(7); } public void anv(string value) { Set(7, value); }
-    public string anw() { return Get(8); } public void anw(string value) { Set(8, value); }
-    public string anx() { return Get(9); } public void anx(string value) { Set(9, value); }
-    public string any() { return Get(10); } public void any(string value) { Set(10, value); }
+    public string GetDawn() { return Get(0); } public void SetDawn(string value) { Set(0, value); }
+    public string GetSunrise() { return Get(1); } public void SetSunrise(string value) { Set(1, value); }
+    public string GetNoon() { return Get(2); } public void SetNoon(string value) { Set(2, value); }
+    public string GetSunset() { return Get(3); } public void SetSunset(string value) { Set(3, value); }
+    public string GetMaghrib() { return Get(4); } public void SetMaghrib(string value) { Set(4, value); }
+    public string GetMoonrise() { return Get(5); } public void SetMoonrise(string value) { Set(5, value); }
+    public string GetMoonset() { return Get(6); } public void SetMoonset(string value) { Set(6, value); }
+    public string GetMoonAge() { return Get(7); } public void SetMoonAge(string value) { Set(7, value); }
+    public string GetIllumination() { return Get(8); } public void SetIllumination(string value) { Set(8, value); }
+    public string GetMoonPhase() { return Get(9); } public void SetMoonPhase(string value) { Set(9, value); }
+    public string GetSunSign() { return Get(10); } public void SetSunSign(string value) { Set(10, value); }
 }
 
 public sealed class ZodiacTexts : TextGroup
@@ -220,19 +220,19 @@ public sealed class ZodiacTexts : TextGroup
     {
     }
 
-    public string asy() { return Get(0); } public void asy(string value) { Set(0, value); }
-    public string asz() { return Get(1); } public void asz(string value) { Set(1, value); }
-    public string ata() { return Get(2); } public void ata(string value) { Set(2, value); }
-    public string atb() { return Get(3); } public void atb(string value) { Set(3, value); }
-    public string atc() { return Get(4); } public void atc(string value) { Set(4, value); }
-    public string atd() { return Get(5); } public void atd(string value) { Set(5, value); }
-    public string ate() { return Get(6); } public void ate(string value) { Set(6, value); }
-    public string atf() { return Get(7); } public void atf(string value) { Set(7, value); }
-    public string atg() { return Get(8); } public void atg(string value) { Set(8, value); }
-    public string ath() { return Get(9); } public void ath(string value) { Set(9, value); }
-    public string ati() { return Get(10); } public void ati(string value) { Set(10, value); }
-    public string atj() { return Get(11); } public void atj(string value) { Set(11, value); }
-    public string atk() { return Get(12); } public void atk(string value) { Set(12, value); }
+    public string GetUnknown() { return Get(0); } public void SetUnknown(string value) { Set(0, value); }
+    public string GetAries() { return Get(1); } public void SetAries(string value) { Set(1, value); }
+    public string GetTaurus() { return Get(2); } public void SetTaurus(string value) { Set(2, value); }
+    public string GetGemini() { return Get(3); } public void SetGemini(string value) { Set(3, value); }
+    public string GetCancer() { return Get(4); } public void SetCancer(string value) { Set(4, value); }
+    public string GetLeo() { return Get(5); } public void SetLeo(string value) { Set(5, value); }
+    public string GetVirgo() { return Get(6); } public void SetVirgo(string value) { Set(6, value); }
+    public string GetLibra() { return Get(7); } public void SetLibra(string value) { Set(7, value); }
+    public string GetScorpio() { return Get(8); } public void SetScorpio(string value) { Set(8, value); }
+    public string GetSagittarius() { return Get(9); } public void SetSagittarius(string value) { Set(9, value); }
+    public string GetCapricorn() { return Get(10); } public void SetCapricorn(string value) { Set(10, value); }
+    public string GetAquarius() { return Get(11); } public void SetAquarius(string value) { Set(11, value); }
+    public string GetPisces() { return Get(12); } public void SetPisces(string value) { Set(12, value); }
 }
 
 public sealed class MoonPhaseTexts : TextGroup
@@ -242,15 +242,15 @@ public sealed class MoonPhaseTexts : TextGroup
     {
     }
 
-    public string atu() { return Get(0); } public void atu(string value) { Set(0, value); }
-    public string atv() { return Get(1); } public void atv(string value) { Set(1, value); }
-    public string atw() { return Get(2); } public void atw(string value) { Set(2, value); }
-    public string atx() { return Get(3); } public void atx(string value) { Set(3, value); }
-    public string aty() { return Get(4); } public void aty(string value) { Set(4, value); }
-    public string atz() { return Get(5); } public void atz(string value) { Set(5, value); }
-    public string aua() { return Get(6); } public void aua(string value) { Set(6, value); }
-    public string aub() { return Get(7); } public void aub(string value) { Set(7, value); }
-    public string auc() { return Get(8); } public void auc(string value) { Set(8, value); }
+    public string GetNewMoon() { return Get(0); } public void SetNewMoon(string value) { Set(0, value); }
+    public string GetWaxingCrescent() { return Get(1); } public void SetWaxingCrescent(string value) { Set(1, value); }
+    public string GetFirstQuarter() { return Get(2); } public void SetFirstQuarter(string value) { Set(2, value); }
+    public string GetWaxingGibbous() { return Get(3); } public void SetWaxingGibbous(string value) { Set(3, value); }
+    public string GetFullMoon() { return Get(4); } public void SetFullMoon(string value) { Set(4, value); }
+    public string GetWaningGibbous() { return Get(5); } public void SetWaningGibbous(string value) { Set(5, value); }
+    public string GetLastQuarter() { return Get(6); } public void SetLastQuarter(string value) { Set(6, value); }
+    public string GetWaningCrescent() { return Get(7); } public void SetWaningCrescent(string value) { Set(7, value); }
+    public string GetUnknown() { return Get(8); } public void SetUnknown(string value) { Set(8, value); }
 }
 
 public sealed class DateTexts : TextGroup

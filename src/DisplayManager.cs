@@ -53,7 +53,7 @@ public sealed class DisplayManager
     public static bool ReloadConfig()
     {
         bool flag = false;
-        if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().amr() != DisplayManager.Settings.GetGeneral().aro().ToString())
+        if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().GetName() != DisplayManager.Settings.GetGeneral().aro().ToString())
         {
             try
             {
@@ -194,51 +194,51 @@ public sealed class DisplayManager
 
     private static void ConvertConfigTexts(ConfigData config)
     {
-        config.GetInfo().amr(DisplayManager.ConvertText(config.GetInfo().amr()));
-        config.GetInfo().ams(DisplayManager.ConvertText(config.GetInfo().ams()));
-        config.GetInfo().amt(DisplayManager.ConvertText(config.GetInfo().amt()));
-        config.GetInfo().amu(DisplayManager.ConvertText(config.GetInfo().amu()));
-        config.GetInfo().amv(DisplayManager.ConvertText(config.GetInfo().amv()));
-        config.GetInfo().amw(DisplayManager.ConvertText(config.GetInfo().amw()));
-        config.GetInfo().amx(DisplayManager.ConvertText(config.GetInfo().amx()));
-        config.GetInfo().amy(DisplayManager.ConvertText(config.GetInfo().amy()));
-        config.GetInfo().amz(DisplayManager.ConvertText(config.GetInfo().amz()));
+        config.GetInfo().SetName(DisplayManager.ConvertText(config.GetInfo().GetName()));
+        config.GetInfo().SetNativeName(DisplayManager.ConvertText(config.GetInfo().GetNativeName()));
+        config.GetInfo().SetAuthor(DisplayManager.ConvertText(config.GetInfo().GetAuthor()));
+        config.GetInfo().SetVersion(DisplayManager.ConvertText(config.GetInfo().GetVersion()));
+        config.GetInfo().SetCopyright(DisplayManager.ConvertText(config.GetInfo().GetCopyright()));
+        config.GetInfo().SetWebsite(DisplayManager.ConvertText(config.GetInfo().GetWebsite()));
+        config.GetInfo().SetEmail(DisplayManager.ConvertText(config.GetInfo().GetEmail()));
+        config.GetInfo().SetFont(DisplayManager.ConvertText(config.GetInfo().GetFont()));
+        config.GetInfo().SetTranslator(DisplayManager.ConvertText(config.GetInfo().GetTranslator()));
 
-        config.GetAstro().ano(DisplayManager.ConvertText(config.GetAstro().ano()));
-        config.GetAstro().anp(DisplayManager.ConvertText(config.GetAstro().anp()));
-        config.GetAstro().anq(DisplayManager.ConvertText(config.GetAstro().anq()));
-        config.GetAstro().anr(DisplayManager.ConvertText(config.GetAstro().anr()));
-        config.GetAstro().ans(DisplayManager.ConvertText(config.GetAstro().ans()));
-        config.GetAstro().ant(DisplayManager.ConvertText(config.GetAstro().ant()));
-        config.GetAstro().anu(DisplayManager.ConvertText(config.GetAstro().anu()));
-        config.GetAstro().anv(DisplayManager.ConvertText(config.GetAstro().anv()));
-        config.GetAstro().anw(DisplayManager.ConvertText(config.GetAstro().anw()));
-        config.GetAstro().anx(DisplayManager.ConvertText(config.GetAstro().anx()));
-        config.GetAstro().any(DisplayManager.ConvertText(config.GetAstro().any()));
+        config.GetAstro().SetDawn(DisplayManager.ConvertText(config.GetAstro().GetDawn()));
+        config.GetAstro().SetSunrise(DisplayManager.ConvertText(config.GetAstro().GetSunrise()));
+        config.GetAstro().SetNoon(DisplayManager.ConvertText(config.GetAstro().GetNoon()));
+        config.GetAstro().SetSunset(DisplayManager.ConvertText(config.GetAstro().GetSunset()));
+        config.GetAstro().SetMaghrib(DisplayManager.ConvertText(config.GetAstro().GetMaghrib()));
+        config.GetAstro().SetMoonrise(DisplayManager.ConvertText(config.GetAstro().GetMoonrise()));
+        config.GetAstro().SetMoonset(DisplayManager.ConvertText(config.GetAstro().GetMoonset()));
+        config.GetAstro().SetMoonAge(DisplayManager.ConvertText(config.GetAstro().GetMoonAge()));
+        config.GetAstro().SetIllumination(DisplayManager.ConvertText(config.GetAstro().GetIllumination()));
+        config.GetAstro().SetMoonPhase(DisplayManager.ConvertText(config.GetAstro().GetMoonPhase()));
+        config.GetAstro().SetSunSign(DisplayManager.ConvertText(config.GetAstro().GetSunSign()));
 
-        config.GetAstro().GetZodiacSigns().asy(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().asy()));
-        config.GetAstro().GetZodiacSigns().asz(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().asz()));
-        config.GetAstro().GetZodiacSigns().ata(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ata()));
-        config.GetAstro().GetZodiacSigns().atb(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atb()));
-        config.GetAstro().GetZodiacSigns().atc(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atc()));
-        config.GetAstro().GetZodiacSigns().atd(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atd()));
-        config.GetAstro().GetZodiacSigns().ate(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ate()));
-        config.GetAstro().GetZodiacSigns().atf(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atf()));
-        config.GetAstro().GetZodiacSigns().atg(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atg()));
-        config.GetAstro().GetZodiacSigns().ath(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ath()));
-        config.GetAstro().GetZodiacSigns().ati(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().ati()));
-        config.GetAstro().GetZodiacSigns().atj(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atj()));
-        config.GetAstro().GetZodiacSigns().atk(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().atk()));
+        config.GetAstro().GetZodiacSigns().SetUnknown(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetUnknown()));
+        config.GetAstro().GetZodiacSigns().SetAries(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetAries()));
+        config.GetAstro().GetZodiacSigns().SetTaurus(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetTaurus()));
+        config.GetAstro().GetZodiacSigns().SetGemini(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetGemini()));
+        config.GetAstro().GetZodiacSigns().SetCancer(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetCancer()));
+        config.GetAstro().GetZodiacSigns().SetLeo(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetLeo()));
+        config.GetAstro().GetZodiacSigns().SetVirgo(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetVirgo()));
+        config.GetAstro().GetZodiacSigns().SetLibra(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetLibra()));
+        config.GetAstro().GetZodiacSigns().SetScorpio(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetScorpio()));
+        config.GetAstro().GetZodiacSigns().SetSagittarius(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetSagittarius()));
+        config.GetAstro().GetZodiacSigns().SetCapricorn(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetCapricorn()));
+        config.GetAstro().GetZodiacSigns().SetAquarius(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetAquarius()));
+        config.GetAstro().GetZodiacSigns().SetPisces(DisplayManager.ConvertText(config.GetAstro().GetZodiacSigns().GetPisces()));
 
-        config.GetAstro().GetMoonPhases().atu(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atu()));
-        config.GetAstro().GetMoonPhases().atv(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atv()));
-        config.GetAstro().GetMoonPhases().atw(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atw()));
-        config.GetAstro().GetMoonPhases().atx(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atx()));
-        config.GetAstro().GetMoonPhases().aty(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aty()));
-        config.GetAstro().GetMoonPhases().atz(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().atz()));
-        config.GetAstro().GetMoonPhases().aua(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aua()));
-        config.GetAstro().GetMoonPhases().aub(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().aub()));
-        config.GetAstro().GetMoonPhases().auc(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().auc()));
+        config.GetAstro().GetMoonPhases().SetNewMoon(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetNewMoon()));
+        config.GetAstro().GetMoonPhases().SetWaxingCrescent(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetWaxingCrescent()));
+        config.GetAstro().GetMoonPhases().SetFirstQuarter(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetFirstQuarter()));
+        config.GetAstro().GetMoonPhases().SetWaxingGibbous(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetWaxingGibbous()));
+        config.GetAstro().GetMoonPhases().SetFullMoon(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetFullMoon()));
+        config.GetAstro().GetMoonPhases().SetWaningGibbous(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetWaningGibbous()));
+        config.GetAstro().GetMoonPhases().SetLastQuarter(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetLastQuarter()));
+        config.GetAstro().GetMoonPhases().SetWaningCrescent(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetWaningCrescent()));
+        config.GetAstro().GetMoonPhases().SetUnknown(DisplayManager.ConvertText(config.GetAstro().GetMoonPhases().GetUnknown()));
 
         config.GetDates().aol(DisplayManager.ConvertText(config.GetDates().aol()));
         config.GetDates().aom(DisplayManager.ConvertText(config.GetDates().aom()));

@@ -166,16 +166,16 @@ public sealed class HomeScreen : ControlHost
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
         DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.aru(), location.arv()));
         MoonPhaseTexts phases = astro.GetMoonPhases();
-        string[] phaseNames = { phases.atu(), phases.atv(), phases.atw(), phases.atx(), phases.aty(), phases.atz(), phases.aua(), phases.aub() };
-        AddRow(phaseNames[(int)moon.Label], astro.anx(), moonIcon);
-        AddRow(DisplayManager.LocalizeText(moon.Weight.ToString("0.0", CultureInfo.InvariantCulture)), astro.anv(), moonIcon);
-        AddRow(DisplayManager.LocalizeText(moon.Count + "%"), astro.anw(), moonIcon);
-        AddRow(FormatTime(moon.LowerBound), astro.ant(), moonIcon);
-        AddRow(FormatTime(moon.UpperBound), astro.anu(), moonIcon);
+        string[] phaseNames = { phases.GetNewMoon(), phases.GetWaxingCrescent(), phases.GetFirstQuarter(), phases.GetWaxingGibbous(), phases.GetFullMoon(), phases.GetWaningGibbous(), phases.GetLastQuarter(), phases.GetWaningCrescent() };
+        AddRow(phaseNames[(int)moon.Label], astro.GetMoonPhase(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Weight.ToString("0.0", CultureInfo.InvariantCulture)), astro.GetMoonAge(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Count + "%"), astro.GetIllumination(), moonIcon);
+        AddRow(FormatTime(moon.LowerBound), astro.GetMoonrise(), moonIcon);
+        AddRow(FormatTime(moon.UpperBound), astro.GetMoonset(), moonIcon);
 
         ZodiacTexts signs = astro.GetZodiacSigns();
-        string[] signNames = { signs.asy(), signs.asz(), signs.ata(), signs.atb(), signs.atc(), signs.atd(), signs.ate(), signs.atf(), signs.atg(), signs.ath(), signs.ati(), signs.atj(), signs.atk() };
-        AddRow(signNames[(int)new SolarCalculator().GetZodiacSign(date)], astro.any(), StringTable.Get(196014667));
+        string[] signNames = { signs.GetUnknown(), signs.GetAries(), signs.GetTaurus(), signs.GetGemini(), signs.GetCancer(), signs.GetLeo(), signs.GetVirgo(), signs.GetLibra(), signs.GetScorpio(), signs.GetSagittarius(), signs.GetCapricorn(), signs.GetAquarius(), signs.GetPisces() };
+        AddRow(signNames[(int)new SolarCalculator().GetZodiacSign(date)], astro.GetSunSign(), StringTable.Get(196014667));
 
         if (selection < rows.GetItems().Count)
             rows.ScrollIntoView(rows.GetItems()[selection]);

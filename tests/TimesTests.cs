@@ -87,7 +87,7 @@ public class TimesTests
 
             TitleCell[] rows = Rows();
             AstroTexts labels = DisplayManager.Config.GetAstro();
-            Assert.Equal(new[] { labels.ano(), labels.anp(), labels.anq(), labels.anr(), labels.ans() }, rows.Select(row => row.GetSecondaryText()));
+            Assert.Equal(new[] { labels.GetDawn(), labels.GetSunrise(), labels.GetNoon(), labels.GetSunset(), labels.GetMaghrib() }, rows.Select(row => row.GetSecondaryText()));
             AssertTime(1, 19, rows[1]);
             AssertTime(15, 54, rows[3]);
 
