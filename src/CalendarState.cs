@@ -116,17 +116,17 @@ public static class CalendarState
         DateTexts texts = DisplayManager.Config.GetDates();
         if (calendar == null)
         {
-            CalendarName = texts.aoq();
+            CalendarName = texts.GetPersian();
             MonthNameText = texts.GetMonths().GetPersian().GetName(month);
         }
         else if (calendar is LunarCalendar)
         {
-            CalendarName = texts.aos();
+            CalendarName = texts.GetHijri();
             MonthNameText = texts.GetMonths().GetHijri().GetName(month);
         }
         else
         {
-            CalendarName = texts.aor();
+            CalendarName = texts.GetGregorian();
             MonthNameText = texts.GetMonths().GetGregorian().GetName(month);
         }
         YearText = DisplayManager.FormatNumber(year);
@@ -140,13 +140,13 @@ public static class CalendarState
         DateTexts texts = DisplayManager.Config.GetDates();
         int days = (CurrentDate - DateTime.Today).Days;
         if (days == 0)
-            return texts.aol();
+            return texts.GetToday();
         if (days == -1)
-            return texts.aom();
+            return texts.GetYesterday();
         if (days == 1)
-            return texts.aon();
+            return texts.GetTomorrow();
         string number = DisplayManager.FormatNumber(Math.Abs(days));
-        string text = (days < 0) ? texts.aoo() : texts.aop();
+        string text = (days < 0) ? texts.GetDaysAgo() : texts.GetDaysLater();
         if (DisplayManager.Settings.NeedsTextReversal())
             return text + " " + number;
         return number + " " + text;

@@ -268,16 +268,16 @@ public sealed class DateTexts : TextGroup
     public WeekdayTexts GetWeekdays() { return this.weekdays; }
     public MonthTexts GetMonths() { return this.months; }
 
-    public string aol() { return Get(0); } public void aol(string value) { Set(0, value); }
-    public string aom() { return Get(1); } public void aom(string value) { Set(1, value); }
-    public string aon() { return Get(2); } public void aon(string value) { Set(2, value); }
-    public string aoo() { return Get(3); } public void aoo(string value) { Set(3, value); }
-    public string aop() { return Get(4); } public void aop(string value) { Set(4, value); }
-    public string aoq() { return Get(5); } public void aoq(string value) { Set(5, value); }
-    public string aor() { return Get(6); } public void aor(string value) { Set(6, value); }
-    public string aos() { return Get(7); } public void aos(string value) { Set(7, value); }
-    public string aot() { return Get(8); } public void aot(string value) { Set(8, value); }
-    public string aou() { return Get(9); } public void aou(string value) { Set(9, value); }
+    public string GetToday() { return Get(0); } public void SetToday(string value) { Set(0, value); }
+    public string GetYesterday() { return Get(1); } public void SetYesterday(string value) { Set(1, value); }
+    public string GetTomorrow() { return Get(2); } public void SetTomorrow(string value) { Set(2, value); }
+    public string GetDaysAgo() { return Get(3); } public void SetDaysAgo(string value) { Set(3, value); }
+    public string GetDaysLater() { return Get(4); } public void SetDaysLater(string value) { Set(4, value); }
+    public string GetPersian() { return Get(5); } public void SetPersian(string value) { Set(5, value); }
+    public string GetGregorian() { return Get(6); } public void SetGregorian(string value) { Set(6, value); }
+    public string GetHijri() { return Get(7); } public void SetHijri(string value) { Set(7, value); }
+    public string GetAM() { return Get(8); } public void SetAM(string value) { Set(8, value); }
+    public string GetPM() { return Get(9); } public void SetPM(string value) { Set(9, value); }
 }
 
 public sealed class WeekdayNames : TextGroup
@@ -286,13 +286,13 @@ public sealed class WeekdayNames : TextGroup
 
     public string GetName(int day) { return Get(day); }
 
-    public string auk() { return Get(0); } public void auk(string value) { Set(0, value); }
-    public string aul() { return Get(1); } public void aul(string value) { Set(1, value); }
-    public string aum() { return Get(2); } public void aum(string value) { Set(2, value); }
-    public string aun() { return Get(3); } public void aun(string value) { Set(3, value); }
-    public string auo() { return Get(4); } public void auo(string value) { Set(4, value); }
-    public string aup() { return Get(5); } public void aup(string value) { Set(5, value); }
-    public string auq() { return Get(6); } public void auq(string value) { Set(6, value); }
+    public string GetSunday() { return Get(0); } public void SetSunday(string value) { Set(0, value); }
+    public string GetMonday() { return Get(1); } public void SetMonday(string value) { Set(1, value); }
+    public string GetTuesday() { return Get(2); } public void SetTuesday(string value) { Set(2, value); }
+    public string GetWednesday() { return Get(3); } public void SetWednesday(string value) { Set(3, value); }
+    public string GetThursday() { return Get(4); } public void SetThursday(string value) { Set(4, value); }
+    public string GetFriday() { return Get(5); } public void SetFriday(string value) { Set(5, value); }
+    public string GetSaturday() { return Get(6); } public void SetSaturday(string value) { Set(6, value); }
 }
 
 public sealed class MonthNames : TextGroup
@@ -301,18 +301,18 @@ public sealed class MonthNames : TextGroup
 
     public string GetName(int month) { return Get(month - 1); }
 
-    public string avh() { return Get(0); } public void avh(string value) { Set(0, value); }
-    public string avi() { return Get(1); } public void avi(string value) { Set(1, value); }
-    public string avj() { return Get(2); } public void avj(string value) { Set(2, value); }
-    public string avk() { return Get(3); } public void avk(string value) { Set(3, value); }
-    public string avl() { return Get(4); } public void avl(string value) { Set(4, value); }
-    public string avm() { return Get(5); } public void avm(string value) { Set(5, value); }
-    public string avn() { return Get(6); } public void avn(string value) { Set(6, value); }
-    public string avo() { return Get(7); } public void avo(string value) { Set(7, value); }
-    public string avp() { return Get(8); } public void avp(string value) { Set(8, value); }
-    public string avq() { return Get(9); } public void avq(string value) { Set(9, value); }
-    public string avr() { return Get(10); } public void avr(string value) { Set(10, value); }
-    public string avs() { return Get(11); } public void avs(string value) { Set(11, value); }
+    public string GetMonth1() { return Get(0); } public void SetMonth1(string value) { Set(0, value); }
+    public string GetMonth2() { return Get(1); } public void SetMonth2(string value) { Set(1, value); }
+    public string GetMonth3() { return Get(2); } public void SetMonth3(string value) { Set(2, value); }
+    public string GetMonth4() { return Get(3); } public void SetMonth4(string value) { Set(3, value); }
+    public string GetMonth5() { return Get(4); } public void SetMonth5(string value) { Set(4, value); }
+    public string GetMonth6() { return Get(5); } public void SetMonth6(string value) { Set(5, value); }
+    public string GetMonth7() { return Get(6); } public void SetMonth7(string value) { Set(6, value); }
+    public string GetMonth8() { return Get(7); } public void SetMonth8(string value) { Set(7, value); }
+    public string GetMonth9() { return Get(8); } public void SetMonth9(string value) { Set(8, value); }
+    public string GetMonth10() { return Get(9); } public void SetMonth10(string value) { Set(9, value); }
+    public string GetMonth11() { return Get(10); } public void SetMonth11(string value) { Set(10, value); }
+    public string GetMonth12() { return Get(11); } public void SetMonth12(string value) { Set(11, value); }
 }
 
 public sealed class DayTexts : TextGroup
@@ -322,37 +322,37 @@ public sealed class DayTexts : TextGroup
     {
     }
 
-    public string aqh() { return Get(0); } public void aqh(string value) { Set(0, value); }
-    public string aqi() { return Get(1); } public void aqi(string value) { Set(1, value); }
-    public string aqj() { return Get(2); } public void aqj(string value) { Set(2, value); }
-    public string aqk() { return Get(3); } public void aqk(string value) { Set(3, value); }
-    public string aql() { return Get(4); } public void aql(string value) { Set(4, value); }
-    public string aqm() { return Get(5); } public void aqm(string value) { Set(5, value); }
-    public string aqn() { return Get(6); } public void aqn(string value) { Set(6, value); }
-    public string aqo() { return Get(7); } public void aqo(string value) { Set(7, value); }
-    public string aqp() { return Get(8); } public void aqp(string value) { Set(8, value); }
-    public string aqq() { return Get(9); } public void aqq(string value) { Set(9, value); }
-    public string aqr() { return Get(10); } public void aqr(string value) { Set(10, value); }
-    public string aqs() { return Get(11); } public void aqs(string value) { Set(11, value); }
-    public string aqt() { return Get(12); } public void aqt(string value) { Set(12, value); }
-    public string aqu() { return Get(13); } public void aqu(string value) { Set(13, value); }
-    public string aqv() { return Get(14); } public void aqv(string value) { Set(14, value); }
-    public string aqw() { return Get(15); } public void aqw(string value) { Set(15, value); }
-    public string aqx() { return Get(16); } public void aqx(string value) { Set(16, value); }
-    public string aqy() { return Get(17); } public void aqy(string value) { Set(17, value); }
-    public string aqz() { return Get(18); } public void aqz(string value) { Set(18, value); }
-    public string ara() { return Get(19); } public void ara(string value) { Set(19, value); }
-    public string arb() { return Get(20); } public void arb(string value) { Set(20, value); }
-    public string arc() { return Get(21); } public void arc(string value) { Set(21, value); }
-    public string ard() { return Get(22); } public void ard(string value) { Set(22, value); }
-    public string are() { return Get(23); } public void are(string value) { Set(23, value); }
-    public string arf() { return Get(24); } public void arf(string value) { Set(24, value); }
-    public string arg() { return Get(25); } public void arg(string value) { Set(25, value); }
-    public string arh() { return Get(26); } public void arh(string value) { Set(26, value); }
-    public string ari() { return Get(27); } public void ari(string value) { Set(27, value); }
-    public string arj() { return Get(28); } public void arj(string value) { Set(28, value); }
-    public string ark() { return Get(29); } public void ark(string value) { Set(29, value); }
-    public string arl() { return Get(30); } public void arl(string value) { Set(30, value); }
+    public string GetDay1() { return Get(0); } public void SetDay1(string value) { Set(0, value); }
+    public string GetDay2() { return Get(1); } public void SetDay2(string value) { Set(1, value); }
+    public string GetDay3() { return Get(2); } public void SetDay3(string value) { Set(2, value); }
+    public string GetDay4() { return Get(3); } public void SetDay4(string value) { Set(3, value); }
+    public string GetDay5() { return Get(4); } public void SetDay5(string value) { Set(4, value); }
+    public string GetDay6() { return Get(5); } public void SetDay6(string value) { Set(5, value); }
+    public string GetDay7() { return Get(6); } public void SetDay7(string value) { Set(6, value); }
+    public string GetDay8() { return Get(7); } public void SetDay8(string value) { Set(7, value); }
+    public string GetDay9() { return Get(8); } public void SetDay9(string value) { Set(8, value); }
+    public string GetDay10() { return Get(9); } public void SetDay10(string value) { Set(9, value); }
+    public string GetDay11() { return Get(10); } public void SetDay11(string value) { Set(10, value); }
+    public string GetDay12() { return Get(11); } public void SetDay12(string value) { Set(11, value); }
+    public string GetDay13() { return Get(12); } public void SetDay13(string value) { Set(12, value); }
+    public string GetDay14() { return Get(13); } public void SetDay14(string value) { Set(13, value); }
+    public string GetDay15() { return Get(14); } public void SetDay15(string value) { Set(14, value); }
+    public string GetDay16() { return Get(15); } public void SetDay16(string value) { Set(15, value); }
+    public string GetDay17() { return Get(16); } public void SetDay17(string value) { Set(16, value); }
+    public string GetDay18() { return Get(17); } public void SetDay18(string value) { Set(17, value); }
+    public string GetDay19() { return Get(18); } public void SetDay19(string value) { Set(18, value); }
+    public string GetDay20() { return Get(19); } public void SetDay20(string value) { Set(19, value); }
+    public string GetDay21() { return Get(20); } public void SetDay21(string value) { Set(20, value); }
+    public string GetDay22() { return Get(21); } public void SetDay22(string value) { Set(21, value); }
+    public string GetDay23() { return Get(22); } public void SetDay23(string value) { Set(22, value); }
+    public string GetDay24() { return Get(23); } public void SetDay24(string value) { Set(23, value); }
+    public string GetDay25() { return Get(24); } public void SetDay25(string value) { Set(24, value); }
+    public string GetDay26() { return Get(25); } public void SetDay26(string value) { Set(25, value); }
+    public string GetDay27() { return Get(26); } public void SetDay27(string value) { Set(26, value); }
+    public string GetDay28() { return Get(27); } public void SetDay28(string value) { Set(27, value); }
+    public string GetDay29() { return Get(28); } public void SetDay29(string value) { Set(28, value); }
+    public string GetDay30() { return Get(29); } public void SetDay30(string value) { Set(29, value); }
+    public string GetDay31() { return Get(30); } public void SetDay31(string value) { Set(30, value); }
 }
 
 public sealed class MenuTexts : TextGroup

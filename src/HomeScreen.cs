@@ -153,14 +153,14 @@ public sealed class HomeScreen : ControlHost
         if (shown != SettingsBundle.ViewMode.None)
         {
             PersianDate persian = PersianCalendar.FromDateTime(date);
-            AddDateRow(persian.cjp(), dates.GetMonths().GetPersian().GetName(persian.djd()), persian.dja(), dates.aoq());
+            AddDateRow(persian.cjp(), dates.GetMonths().GetPersian().GetName(persian.djd()), persian.dja(), dates.GetPersian());
         }
         if (shown != SettingsBundle.ViewMode.Convenient)
-            AddDateRow(date.Day, dates.GetMonths().GetGregorian().GetName(date.Month), date.Year, dates.aor());
+            AddDateRow(date.Day, dates.GetMonths().GetGregorian().GetName(date.Month), date.Year, dates.GetGregorian());
         if (shown != SettingsBundle.ViewMode.Strict)
         {
             LunarCalendar hijri = new LunarCalendar();
-            AddDateRow(hijri.GetDayOfMonth(date), dates.GetMonths().GetHijri().GetName(hijri.GetMonth(date)), hijri.GetYear(date), dates.aos());
+            AddDateRow(hijri.GetDayOfMonth(date), dates.GetMonths().GetHijri().GetName(hijri.GetMonth(date)), hijri.GetYear(date), dates.GetHijri());
         }
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();

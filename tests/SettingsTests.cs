@@ -49,8 +49,8 @@ public class SettingsTests : IDisposable
 
         OptionBar bar = TheProgram.Field<OptionBar>(TheProgram.MonthPage, "contextmenus_calendaroptions");
         Assert.True(DisplayManager.Config.GetInfo().IsRightToLeft());
-        Assert.Equal(DisplayManager.Config.GetDates().aoq(), bar.HeaderText);
-        Assert.NotEqual(new ConfigData().GetDates().aoq(), bar.HeaderText);
+        Assert.Equal(DisplayManager.Config.GetDates().GetPersian(), bar.HeaderText);
+        Assert.NotEqual(new ConfigData().GetDates().GetPersian(), bar.HeaderText);
         CalendarHeader languageRow = (CalendarHeader)TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems()[0];
         Assert.Equal(DisplayManager.Config.GetPages().GetSettings().axy(), languageRow.GetSecondaryText());
         Assert.True(File.Exists(settingsFile));
@@ -81,7 +81,7 @@ public class SettingsTests : IDisposable
     {
         CalendarState.SetDate(new DateTime(2024, 3, 24));
         page.OnIndexSelected(62, SettingsBundle.ViewMode.Strict);
-        Assert.Equal(DisplayManager.Config.GetDates().aos(), CalendarState.CalendarName);
+        Assert.Equal(DisplayManager.Config.GetDates().GetHijri(), CalendarState.CalendarName);
         int day = CalendarState.SelectedDay;
 
         page.OnIndexSelected(67, 1);

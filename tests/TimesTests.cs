@@ -128,7 +128,7 @@ public class TimesTests
             PanelManager.RefreshReportPage();
 
             string[] expected = english.Select(text =>
-                (text.EndsWith("AM") ? DisplayManager.Config.GetDates().aot() : DisplayManager.Config.GetDates().aou()) + " "
+                (text.EndsWith("AM") ? DisplayManager.Config.GetDates().GetAM() : DisplayManager.Config.GetDates().GetPM()) + " "
                 + new string(text.Substring(0, 5).Select(c => char.IsDigit(c) ? (char)('\u06F0' + c - '0') : c).ToArray())).ToArray();
             Assert.Equal(expected, Rows().Select(row => row.GetPrimaryText()));
         });
