@@ -14,7 +14,7 @@ public sealed class ActivationForm : Form
     public ActivationForm()
     {
         Label idLabel = new Label();
-        idLabel.Text = DisplayManager.Config.GetPages().GetRegister().azi();
+        idLabel.Text = DisplayManager.Config.GetPages().GetRegister().GetDeviceId();
         idLabel.SetBounds(10, 10, 420, 20);
 
         TextBox idBox = new TextBox();
@@ -24,25 +24,25 @@ public sealed class ActivationForm : Form
         idBox.SetBounds(10, 32, 420, 24);
 
         Label codeLabel = new Label();
-        codeLabel.Text = DisplayManager.Config.GetPages().GetRegister().azj();
+        codeLabel.Text = DisplayManager.Config.GetPages().GetRegister().GetCode();
         codeLabel.SetBounds(10, 66, 420, 20);
 
         codeBox.Multiline = true;
         codeBox.SetBounds(10, 88, 420, 100);
 
         Button okButton = new Button();
-        okButton.Text = DisplayManager.Config.GetPages().GetRegister().azk();
+        okButton.Text = DisplayManager.Config.GetPages().GetRegister().GetOk();
         okButton.SetBounds(250, 200, 85, 28);
         okButton.Click += OkButton_Click;
 
         Button cancelButton = new Button();
-        cancelButton.Text = DisplayManager.Config.GetPages().GetRegister().azl();
+        cancelButton.Text = DisplayManager.Config.GetPages().GetRegister().GetCancel();
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.SetBounds(345, 200, 85, 28);
 
         messageLabel.SetBounds(10, 200, 230, 28);
 
-        Text = DisplayManager.Config.GetPages().GetRegister().azh();
+        Text = DisplayManager.Config.GetPages().GetRegister().GetCaption();
         ClientSize = new Size(440, 240);
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MinimizeBox = false;
@@ -57,7 +57,7 @@ public sealed class ActivationForm : Form
     {
         if (!Codec.IsValid(codeBox.Text))
         {
-            messageLabel.Text = DisplayManager.Config.GetPages().GetRegister().azn();
+            messageLabel.Text = DisplayManager.Config.GetPages().GetRegister().GetInvalid();
             return;
         }
 

@@ -224,22 +224,22 @@ public sealed class CalendarPanel : ControlHost
         List<TextSettings> items = new List<TextSettings>();
 
         TextSettings today = new TextSettings();
-        today.SetTitle(DisplayManager.Config.GetPages().GetMenu().awf());
+        today.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
         today.SetSubtitle(DisplayManager.GetCurrentScreen().Layout.MenuHints.Today);
         items.Add(today);
 
         TextSettings records = new TextSettings();
-        records.SetTitle(DisplayManager.Config.GetPages().GetMenu().awg());
+        records.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
         records.SetSubtitle(DisplayManager.GetCurrentScreen().Layout.MenuHints.Records);
         items.Add(records);
 
         TextSettings reports = new TextSettings();
-        reports.SetTitle(DisplayManager.Config.GetPages().GetMenu().awh());
+        reports.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
         reports.SetSubtitle(DisplayManager.GetCurrentScreen().Layout.MenuHints.Reports);
         items.Add(reports);
 
         TextSettings exit = new TextSettings();
-        exit.SetTitle(DisplayManager.Config.GetPages().GetMenu().awi());
+        exit.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
         exit.SetSubtitle(DisplayManager.GetCurrentScreen().Layout.MenuHints.Exit);
         items.Add(exit);
 
@@ -247,12 +247,12 @@ public sealed class CalendarPanel : ControlHost
         if (!DisplayManager.UseDefaults)
         {
             TextSettings settings = new TextSettings();
-            settings.SetTitle(DisplayManager.Config.GetPages().GetRegister().azq());
+            settings.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
             settings.SetSubtitle(DisplayManager.GetCurrentScreen().Layout.MenuHints.Settings);
             items.Insert(3, settings);
         }
 
-        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().awe(), items, 0, 9);
+        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), items, 0, 9);
     }
 
     /// <summary>
@@ -299,7 +299,7 @@ public sealed class CalendarPanel : ControlHost
     /// </summary>
     private void ShowHelp()
     {
-        PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
+        PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().GetText());
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ public sealed class ClockControl : ControlHost
                 PanelManager.ShowMode((int)cmdData);
                 break;
             case 53:
-                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
+                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().GetText());
                 break;
         }
     }

@@ -363,11 +363,11 @@ public sealed class MenuTexts : TextGroup
     }
 
 
-    public string awe() { return Get(0); } public void awe(string value) { Set(0, value); }
-    public string awf() { return Get(1); } public void awf(string value) { Set(1, value); }
-    public string awg() { return Get(2); } public void awg(string value) { Set(2, value); }
-    public string awh() { return Get(3); } public void awh(string value) { Set(3, value); }
-    public string awi() { return Get(4); } public void awi(string value) { Set(4, value); }
+    public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
+    public string GetToday() { return Get(1); } public void SetToday(string value) { Set(1, value); }
+    public string GetSettings() { return Get(2); } public void SetSettings(string value) { Set(2, value); }
+    public string GetTimes() { return Get(3); } public void SetTimes(string value) { Set(3, value); }
+    public string GetExit() { return Get(4); } public void SetExit(string value) { Set(4, value); }
 }
 
 public sealed class HelpTexts : TextGroup
@@ -378,16 +378,16 @@ public sealed class HelpTexts : TextGroup
     }
 
 
-    public string awt() { return Get(0); } public void awt(string value) { Set(0, value); }
-    public string awu() { return Get(1); } public void awu(string value) { Set(1, value); }
-    public string awv() { return Get(2); } public void awv(string value) { Set(2, value); }
-    public string aww() { return Get(3); } public void aww(string value) { Set(3, value); }
-    public string awx() { return Get(4); } public void awx(string value) { Set(4, value); }
-    public string awy() { return Get(5); } public void awy(string value) { Set(5, value); }
-    public string awz() { return Get(6); } public void awz(string value) { Set(6, value); }
-    public string axa() { return Get(7); } public void axa(string value) { Set(7, value); }
-    public string axb() { return Get(8); } public void axb(string value) { Set(8, value); }
-    public string axc() { return Get(9); } public void axc(string value) { Set(9, value); }
+    public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
+    public string GetAbout() { return Get(1); } public void SetAbout(string value) { Set(1, value); }
+    public string GetVersion() { return Get(2); } public void SetVersion(string value) { Set(2, value); }
+    public string GetProduct() { return Get(3); } public void SetProduct(string value) { Set(3, value); }
+    public string GetCopyright() { return Get(4); } public void SetCopyright(string value) { Set(4, value); }
+    public string GetText() { return Get(5); } public void SetText(string value) { Set(5, value); }
+    public string GetWebsite() { return Get(6); } public void SetWebsite(string value) { Set(6, value); }
+    public string GetEmail() { return Get(7); } public void SetEmail(string value) { Set(7, value); }
+    public string GetThanks() { return Get(8); } public void SetThanks(string value) { Set(8, value); }
+    public string GetClose() { return Get(9); } public void SetClose(string value) { Set(9, value); }
 }
 
 public sealed class SettingsTexts : TextGroup
@@ -397,24 +397,24 @@ public sealed class SettingsTexts : TextGroup
     {
     }
 
-    public string axv() { return Get(0); } public void axv(string value) { Set(0, value); }
-    public string axw() { return Get(1); } public void axw(string value) { Set(1, value); }
-    public string axx() { return Get(2); } public void axx(string value) { Set(2, value); }
-    public string axy() { return Get(3); } public void axy(string value) { Set(3, value); }
-    public string axz() { return Get(4); } public void axz(string value) { Set(4, value); }
-    public string aya() { return Get(5); } public void aya(string value) { Set(5, value); }
-    public string ayb() { return Get(6); } public void ayb(string value) { Set(6, value); }
-    public string ayc() { return Get(7); } public void ayc(string value) { Set(7, value); }
-    public string ayd() { return Get(8); } public void ayd(string value) { Set(8, value); }
-    public string aye() { return Get(9); } public void aye(string value) { Set(9, value); }
-    public string ayf() { return Get(10); } public void ayf(string value) { Set(10, value); }
-    public string ayg() { return Get(11); } public void ayg(string value) { Set(11, value); }
-    public string ayh() { return Get(12); } public void ayh(string value) { Set(12, value); }
-    public string ayi() { return Get(13); } public void ayi(string value) { Set(13, value); }
-    public string ayj() { return Get(14); } public void ayj(string value) { Set(14, value); }
-    public string ayk() { return Get(15); } public void ayk(string value) { Set(15, value); }
-    public string ayl() { return Get(16); } public void ayl(string value) { Set(16, value); }
-    public string aym() { return Get(17); } public void aym(string value) { Set(17, value); }
+    public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
+    public string GetLanguage() { return Get(1); } public void SetLanguage(string value) { Set(1, value); }
+    public string GetEnglish() { return Get(2); } public void SetEnglish(string value) { Set(2, value); }
+    public string GetPersian() { return Get(3); } public void SetPersian(string value) { Set(3, value); }
+    public string GetArabic() { return Get(4); } public void SetArabic(string value) { Set(4, value); }
+    public string GetCalendar() { return Get(5); } public void SetCalendar(string value) { Set(5, value); }
+    public string GetPrimary() { return Get(6); } public void SetPrimary(string value) { Set(6, value); }
+    public string GetSecondary() { return Get(7); } public void SetSecondary(string value) { Set(7, value); }
+    public string GetExtended() { return Get(8); } public void SetExtended(string value) { Set(8, value); }
+    public string GetFirstDay() { return Get(9); } public void SetFirstDay(string value) { Set(9, value); }
+    public string GetWeekend() { return Get(10); } public void SetWeekend(string value) { Set(10, value); }
+    public string GetDigits() { return Get(11); } public void SetDigits(string value) { Set(11, value); }
+    public string GetDirection() { return Get(12); } public void SetDirection(string value) { Set(12, value); }
+    public string GetByLanguage() { return Get(13); } public void SetByLanguage(string value) { Set(13, value); }
+    public string GetAlways() { return Get(14); } public void SetAlways(string value) { Set(14, value); }
+    public string GetOffset() { return Get(15); } public void SetOffset(string value) { Set(15, value); }
+    public string GetLocation() { return Get(16); } public void SetLocation(string value) { Set(16, value); }
+    public string GetSave() { return Get(17); } public void SetSave(string value) { Set(17, value); }
 }
 
 public sealed class RegisterTexts : TextGroup
@@ -425,16 +425,16 @@ public sealed class RegisterTexts : TextGroup
     }
 
 
-    public string azh() { return Get(0); } public void azh(string value) { Set(0, value); }
-    public string azi() { return Get(1); } public void azi(string value) { Set(1, value); }
-    public string azj() { return Get(2); } public void azj(string value) { Set(2, value); }
-    public string azk() { return Get(3); } public void azk(string value) { Set(3, value); }
-    public string azl() { return Get(4); } public void azl(string value) { Set(4, value); }
-    public string azm() { return Get(5); } public void azm(string value) { Set(5, value); }
-    public string azn() { return Get(6); } public void azn(string value) { Set(6, value); }
-    public string azo() { return Get(7); } public void azo(string value) { Set(7, value); }
-    public string azp() { return Get(8); } public void azp(string value) { Set(8, value); }
-    public string azq() { return Get(9); } public void azq(string value) { Set(9, value); }
+    public string GetCaption() { return Get(0); } public void SetCaption(string value) { Set(0, value); }
+    public string GetDeviceId() { return Get(1); } public void SetDeviceId(string value) { Set(1, value); }
+    public string GetCode() { return Get(2); } public void SetCode(string value) { Set(2, value); }
+    public string GetOk() { return Get(3); } public void SetOk(string value) { Set(3, value); }
+    public string GetCancel() { return Get(4); } public void SetCancel(string value) { Set(4, value); }
+    public string GetDone() { return Get(5); } public void SetDone(string value) { Set(5, value); }
+    public string GetInvalid() { return Get(6); } public void SetInvalid(string value) { Set(6, value); }
+    public string GetRegistered() { return Get(7); } public void SetRegistered(string value) { Set(7, value); }
+    public string GetUnregistered() { return Get(8); } public void SetUnregistered(string value) { Set(8, value); }
+    public string GetTitle() { return Get(9); } public void SetTitle(string value) { Set(9, value); }
 }
 
 public sealed class DialogTexts : TextGroup
@@ -444,11 +444,11 @@ public sealed class DialogTexts : TextGroup
     {
     }
 
-    public string ays() { return Get(0); } public void ays(string value) { Set(0, value); }
-    public string ayt() { return Get(1); } public void ayt(string value) { Set(1, value); }
-    public string ayu() { return Get(2); } public void ayu(string value) { Set(2, value); }
-    public string ayv() { return Get(3); } public void ayv(string value) { Set(3, value); }
-    public string ayw() { return Get(4); } public void ayw(string value) { Set(4, value); }
+    public string GetOk() { return Get(0); } public void SetOk(string value) { Set(0, value); }
+    public string GetCancel() { return Get(1); } public void SetCancel(string value) { Set(1, value); }
+    public string GetYes() { return Get(2); } public void SetYes(string value) { Set(2, value); }
+    public string GetNo() { return Get(3); } public void SetNo(string value) { Set(3, value); }
+    public string GetBack() { return Get(4); } public void SetBack(string value) { Set(4, value); }
 }
 
 public sealed class LocationTexts : TextGroup
@@ -459,21 +459,21 @@ public sealed class LocationTexts : TextGroup
     }
 
 
-    public string bai() { return Get(0); } public void bai(string value) { Set(0, value); }
-    public string baj() { return Get(1); } public void baj(string value) { Set(1, value); }
-    public string bak() { return Get(2); } public void bak(string value) { Set(2, value); }
-    public string bal() { return Get(3); } public void bal(string value) { Set(3, value); }
-    public string bam() { return Get(4); } public void bam(string value) { Set(4, value); }
-    public string ban() { return Get(5); } public void ban(string value) { Set(5, value); }
-    public string bao() { return Get(6); } public void bao(string value) { Set(6, value); }
-    public string bap() { return Get(7); } public void bap(string value) { Set(7, value); }
-    public string baq() { return Get(8); } public void baq(string value) { Set(8, value); }
-    public string bar() { return Get(9); } public void bar(string value) { Set(9, value); }
-    public string bas() { return Get(10); } public void bas(string value) { Set(10, value); }
-    public string bat() { return Get(11); } public void bat(string value) { Set(11, value); }
-    public string bau() { return Get(12); } public void bau(string value) { Set(12, value); }
-    public string bav() { return Get(13); } public void bav(string value) { Set(13, value); }
-    public string baw() { return Get(14); } public void baw(string value) { Set(14, value); }
-    public string bax() { return Get(15); } public void bax(string value) { Set(15, value); }
-    public string bay() { return Get(16); } public void bay(string value) { Set(16, value); }
+    public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
+    public string GetCity() { return Get(1); } public void SetCity(string value) { Set(1, value); }
+    public string GetCountry() { return Get(2); } public void SetCountry(string value) { Set(2, value); }
+    public string GetSearchHeader() { return Get(3); } public void SetSearchHeader(string value) { Set(3, value); }
+    public string GetSearchHint() { return Get(4); } public void SetSearchHint(string value) { Set(4, value); }
+    public string GetLatitude() { return Get(5); } public void SetLatitude(string value) { Set(5, value); }
+    public string GetLongitude() { return Get(6); } public void SetLongitude(string value) { Set(6, value); }
+    public string GetGps() { return Get(7); } public void SetGps(string value) { Set(7, value); }
+    public string GetSearching() { return Get(8); } public void SetSearching(string value) { Set(8, value); }
+    public string GetNotFound() { return Get(9); } public void SetNotFound(string value) { Set(9, value); }
+    public string GetNoGps() { return Get(10); } public void SetNoGps(string value) { Set(10, value); }
+    public string GetWaitingGps() { return Get(11); } public void SetWaitingGps(string value) { Set(11, value); }
+    public string GetTimeZone() { return Get(12); } public void SetTimeZone(string value) { Set(12, value); }
+    public string GetDefault() { return Get(13); } public void SetDefault(string value) { Set(13, value); }
+    public string GetSelect() { return Get(14); } public void SetSelect(string value) { Set(14, value); }
+    public string GetCancel() { return Get(15); } public void SetCancel(string value) { Set(15, value); }
+    public string GetOk() { return Get(16); } public void SetOk(string value) { Set(16, value); }
 }

@@ -439,7 +439,7 @@ public sealed class TextPageCommand : ControlBase
         GraphicsExtensions.FillGradientWithSettings(graphics, closeBar, titleBar.BackgroundGradient);
         format.Alignment = StringAlignment.Center;
         format.LineAlignment = StringAlignment.Center;
-        graphics.DrawString(DisplayManager.Config.GetPages().GetHelp().axc(), titleBar.TitleFont, titleBar.TitleBrush, closeBar, format);
+        graphics.DrawString(DisplayManager.Config.GetPages().GetHelp().GetClose(), titleBar.TitleFont, titleBar.TitleBrush, closeBar, format);
     }
 
     private void OnClick(object sender, EventArgs e)

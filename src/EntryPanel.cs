@@ -122,7 +122,7 @@ public sealed class EntryPanel : ControlHost
                 }
                 else
                 {
-                    gpsText = DisplayManager.Config.GetPages().GetLocation().bas();
+                    gpsText = DisplayManager.Config.GetPages().GetLocation().GetNoGps();
                     RefreshEntries(mode);
                 }
                 GetItemView().Invalidate();
@@ -152,7 +152,7 @@ public sealed class EntryPanel : ControlHost
             coordinates.SetFirstValue(location.aru());
             coordinates.SetSecondValue(location.arv());
             resultPanel.AddItem(coordinates);
-            resultPanel.AddItem(PanelManager.CreateItemWithAction(0, DisplayManager.Config.GetPages().GetLocation().bap(), gpsText, StringTable.Get(196000387), this, GpsCommand, null));
+            resultPanel.AddItem(PanelManager.CreateItemWithAction(0, DisplayManager.Config.GetPages().GetLocation().GetGps(), gpsText, StringTable.Get(196000387), this, GpsCommand, null));
         }
         else
         {
@@ -168,7 +168,7 @@ public sealed class EntryPanel : ControlHost
             }
             if (count == 0 && !searchBox.IsSearching())
             {
-                resultPanel.AddItem(PanelManager.CreateLabel(1, DisplayManager.Config.GetPages().GetLocation().bar()));
+                resultPanel.AddItem(PanelManager.CreateLabel(1, DisplayManager.Config.GetPages().GetLocation().GetNotFound()));
             }
         }
         resultPanel.Redraw();
@@ -179,7 +179,7 @@ public sealed class EntryPanel : ControlHost
     {
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
         string place = location.arw() != string.Empty ? location.arw() : location.day();
-        locationCell.SetPrimaryText(place != string.Empty ? place : DisplayManager.Config.GetPages().GetLocation().bai());
+        locationCell.SetPrimaryText(place != string.Empty ? place : DisplayManager.Config.GetPages().GetLocation().GetTitle());
         locationCell.SetSecondaryText(DisplayManager.LocalizeText(location.aru().ToString("0.####") + ", " + location.arv().ToString("0.####")));
         locationCell.Redraw();
     }

@@ -45,7 +45,7 @@ public sealed class HomeScreen : ControlHost
                 UpdateLayout(false);
                 break;
             case 53:
-                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
+                PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().GetText());
                 break;
         }
     }
@@ -60,13 +60,13 @@ public sealed class HomeScreen : ControlHost
     private void ShowMainMenu()
     {
         List<TextSettings> items = new List<TextSettings>();
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awf(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awg(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awh(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
         if (!DisplayManager.UseDefaults)
-            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().azq(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().awi(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
-        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().awe(), items, 0, 9);
+            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
+        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), items, 0, 9);
     }
 
     private static void AddMenuItem(List<TextSettings> items, string title, string icon)

@@ -168,34 +168,34 @@ public sealed class MainMenuPage : ControlHost
         var cmdItems = new List<TextSettings>();
 
         TextSettings item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awf());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buk());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awg());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bul());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awh());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bun());
         cmdItems.Add(item);
 
         item = new TextSettings();
-        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().awi());
+        item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
         item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buo());
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
-            settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().azq());
+            settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
             settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bum());
             cmdItems.Insert(3, settingsItem);
         }
 
-        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().awe(), cmdItems, 0, 9);
+        PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), cmdItems, 0, 9);
     }
 
     private void HandleMenuResult(int result)
@@ -231,7 +231,7 @@ public sealed class MainMenuPage : ControlHost
 
     private void ShowInfo()
     {
-        PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().awy());
+        PanelManager.ShowText(DisplayManager.Config.GetPages().GetHelp().GetText());
     }
 
     public void RefreshControls()

@@ -117,14 +117,14 @@ public sealed partial class SearchBox : ControlBase
             GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().dep().dfj().buy().dir());
             context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), rect);
         }
-        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().bal(), DisplayManager.GetCurrentScreen().dep().dfj().buy().dik(), DisplayManager.GetCurrentScreen().dep().dfj().buy().ced(), rect_header, stringformat_draw_city);
+        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHeader(), DisplayManager.GetCurrentScreen().dep().dfj().buy().dik(), DisplayManager.GetCurrentScreen().dep().dfj().buy().ced(), rect_header, stringformat_draw_city);
         if (GetSearchText() != string.Empty)
         {
             context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().bvv(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cej(), rect_content, stringformat_draw_city);
         }
         else
         {
-            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().bam(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
+            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
         }
         rects.ForEach(new Action<Rectangle>(context.um));
         ly(false);

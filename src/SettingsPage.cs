@@ -115,7 +115,7 @@ public sealed class SettingsPage : ControlHost
         title.Top = common.TitleBar.Ypos + common.TitleBar.Height / 4;
         title.Height = common.TitleBar.Height / 2;
         title.ForeColor = common.TitleBar.TitleBrush.Color;
-        title.SetText(DisplayManager.Config.GetPages().GetSettings().axv());
+        title.SetText(DisplayManager.Config.GetPages().GetSettings().GetTitle());
         BuildPageItems(selectedIndex);
     }
 
@@ -136,27 +136,27 @@ public sealed class SettingsPage : ControlHost
             days[i] = DisplayManager.Config.GetDates().GetWeekdays().GetFullNames().GetName(i);
             dayValues[i] = (DayOfWeek)i;
         }
-        string[] calendars = { texts.ayb(), texts.ayc(), texts.ayd() };
+        string[] calendars = { texts.GetPrimary(), texts.GetSecondary(), texts.GetExtended() };
 
         panel.GetItems().Clear();
-        AddGroup(0, texts.axw(), icons.Text4, LanguageCommand, settings.GetGeneral().aro(),
-            new string[] { texts.axx(), texts.axy(), texts.axz() },
+        AddGroup(0, texts.GetLanguage(), icons.Text4, LanguageCommand, settings.GetGeneral().aro(),
+            new string[] { texts.GetEnglish(), texts.GetPersian(), texts.GetArabic() },
             new object[] { SettingsBundle.Language.English, SettingsBundle.Language.Persian, SettingsBundle.Language.Arabic });
-        AddGroup(1, texts.aya(), icons.Text5, CalendarCommand, settings.GetGeneral().dax(), calendars,
+        AddGroup(1, texts.GetCalendar(), icons.Text5, CalendarCommand, settings.GetGeneral().dax(), calendars,
             new object[] { SettingsBundle.ViewMode.None, SettingsBundle.ViewMode.Convenient, SettingsBundle.ViewMode.Strict });
         panel.AddItem(PanelManager.CreateLabel(0, calendars[(int)settings.GetGeneral().dax()]));
-        AddGroup(2, texts.aye(), icons.Text6, FirstDayCommand, dates.GetFirstDay(), days, dayValues);
-        AddGroup(3, texts.ayf(), icons.Text6, WeekendCommand, dates.GetLastDay(), days, dayValues);
-        AddGroup(4, texts.ayg(), icons.Text7, DigitsCommand, dates.GetFormat(),
-            new string[] { texts.ayi(), texts.ayj() },
+        AddGroup(2, texts.GetFirstDay(), icons.Text6, FirstDayCommand, dates.GetFirstDay(), days, dayValues);
+        AddGroup(3, texts.GetWeekend(), icons.Text6, WeekendCommand, dates.GetLastDay(), days, dayValues);
+        AddGroup(4, texts.GetDigits(), icons.Text7, DigitsCommand, dates.GetFormat(),
+            new string[] { texts.GetByLanguage(), texts.GetAlways() },
             new object[] { SettingsBundle.CalendarFormat.Adaptive, SettingsBundle.CalendarFormat.Strict });
-        AddGroup(5, texts.ayh(), icons.Text8, DirectionCommand, dates.GetSystem(),
-            new string[] { texts.ayi(), texts.ayj() },
+        AddGroup(5, texts.GetDirection(), icons.Text8, DirectionCommand, dates.GetSystem(),
+            new string[] { texts.GetByLanguage(), texts.GetAlways() },
             new object[] { SettingsBundle.CalendarSystem.Adaptive, SettingsBundle.CalendarSystem.Strict });
-        AddGroup(6, texts.ayk(), icons.Text9, OffsetCommand, settings.GetDates().GetExtended().GetOffset(),
+        AddGroup(6, texts.GetOffset(), icons.Text9, OffsetCommand, settings.GetDates().GetExtended().GetOffset(),
             new string[] { DisplayManager.FormatNumber(-2), DisplayManager.FormatNumber(-1), DisplayManager.FormatNumber(0), "+" + DisplayManager.FormatNumber(1), "+" + DisplayManager.FormatNumber(2) },
             new object[] { -2, -1, 0, 1, 2 });
-        panel.AddItem(PanelManager.CreateToggleWithState(0, texts.ayl(), settings.GetLocation().arw(), icons.Text2, this, LocationCommand, null, false));
+        panel.AddItem(PanelManager.CreateToggleWithState(0, texts.GetLocation(), settings.GetLocation().arw(), icons.Text2, this, LocationCommand, null, false));
         panel.Redraw();
     }
 

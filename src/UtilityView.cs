@@ -578,7 +578,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             leftValueRect);
-        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().bao(),
+        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
@@ -604,7 +604,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             rightValueRect);
-        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().ban(),
+        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()

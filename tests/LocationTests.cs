@@ -93,7 +93,7 @@ public class LocationTests
 
             Search("Atlantis");
             Assert.Empty(Page.entries);
-            Assert.Equal(DisplayManager.Config.GetPages().GetLocation().bar(), ((TextCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems().Single()).GetText());
+            Assert.Equal(DisplayManager.Config.GetPages().GetLocation().GetNotFound(), ((TextCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems().Single()).GetText());
 
             Search("a");
             Assert.Equal(50, Page.entries.Count);
@@ -178,7 +178,7 @@ public class LocationTests
                 Environment.SetEnvironmentVariable("GPS_FIX", null);
                 Page.OnIndexSelected(122, null);
                 TitleCell gpsRow = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems()[1];
-                Assert.Equal(DisplayManager.Config.GetPages().GetLocation().bas(), gpsRow.GetSecondaryText());
+                Assert.Equal(DisplayManager.Config.GetPages().GetLocation().GetNoGps(), gpsRow.GetSecondaryText());
                 Assert.Equal(new[] { 1.0, 2.0 }, new[] { location.aru(), location.arv() });
 
                 Environment.SetEnvironmentVariable("GPS_FIX", "-33.8688,151.2093");

@@ -78,7 +78,7 @@ public class MenuTests
     {
         TheProgram.MonthPage.OnIndexSelected(53, null);
         TextPageCommand help = Assert.IsType<TextPageCommand>(TheProgram.Form.GetActiveDialog());
-        Assert.Equal(DisplayManager.Config.GetPages().GetHelp().awy(), TheProgram.Field<string>(help, "text"));
+        Assert.Equal(DisplayManager.Config.GetPages().GetHelp().GetText(), TheProgram.Field<string>(help, "text"));
 
         Tap(help, new Point(10, 10));
         Assert.Null(TheProgram.Form.GetActiveDialog());

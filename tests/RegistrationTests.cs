@@ -21,7 +21,7 @@ public class RegistrationTests
                 ((Button)dialog.AcceptButton).PerformClick();
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
             }
-            Assert.Contains(dialog.Controls.OfType<Label>(), label => label.Text == DisplayManager.Config.GetPages().GetRegister().azn());
+            Assert.Contains(dialog.Controls.OfType<Label>(), label => label.Text == DisplayManager.Config.GetPages().GetRegister().GetInvalid());
             dialog.Close();
         }
         Assert.False(File.Exists(Codec.GetCodeFile()));
@@ -30,7 +30,7 @@ public class RegistrationTests
         Assert.False(DisplayManager.UseDefaults);
         TheProgram.MonthPage.OnIndexSelected(52, null);
         SelectionList menu = (SelectionList)TheProgram.Form.GetActiveDialog();
-        Assert.Equal(DisplayManager.Config.GetPages().GetRegister().azq(), menu.GetItems()[3].GetTitle());
+        Assert.Equal(DisplayManager.Config.GetPages().GetRegister().GetTitle(), menu.GetItems()[3].GetTitle());
         TheProgram.Form.CloseActiveDialog();
     }
 

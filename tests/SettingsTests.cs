@@ -52,7 +52,7 @@ public class SettingsTests : IDisposable
         Assert.Equal(DisplayManager.Config.GetDates().GetPersian(), bar.HeaderText);
         Assert.NotEqual(new ConfigData().GetDates().GetPersian(), bar.HeaderText);
         CalendarHeader languageRow = (CalendarHeader)TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems()[0];
-        Assert.Equal(DisplayManager.Config.GetPages().GetSettings().axy(), languageRow.GetSecondaryText());
+        Assert.Equal(DisplayManager.Config.GetPages().GetSettings().GetPersian(), languageRow.GetSecondaryText());
         Assert.True(File.Exists(settingsFile));
     }
 
