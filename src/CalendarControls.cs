@@ -301,7 +301,7 @@ public sealed class MonthCalendarGrid : ControlBase
         int cellHeight = boundsWidth / RowCount;
         for (int i = 0; i < ColumnCount * RowCount; i++)
         {
-            int column = DisplayManager.Settings.IsRightToLeft() ? ColumnCount - 1 - i % ColumnCount : i % ColumnCount;
+            int column = DisplayManager.Settings.NeedsTextReversal() ? ColumnCount - 1 - i % ColumnCount : i % ColumnCount;
             cells.Add(new Rectangle(boundsLeft + cellWidth * column, boundsTop + cellHeight * (i / ColumnCount), cellWidth, cellHeight));
         }
 
@@ -334,7 +334,7 @@ public sealed class MonthCalendarGrid : ControlBase
     private static MonthNames GetMonthNames()
     {
         MonthTexts months = DisplayManager.Config.GetDates().GetMonths();
-        switch (DisplayManager.Settings.GetGeneral().dax())
+        switch (DisplayManager.Settings.GetGeneral().GetViewMode())
         {
             case SettingsBundle.ViewMode.Convenient:
                 return months.GetGregorian();

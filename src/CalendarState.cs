@@ -43,7 +43,7 @@ public static class CalendarState
 
     public static void ApplyCalendarType()
     {
-        switch (DisplayManager.Settings.GetGeneral().dax())
+        switch (DisplayManager.Settings.GetGeneral().GetViewMode())
         {
             case SettingsBundle.ViewMode.Convenient:
                 calendar = new GregorianCalendar();
@@ -108,7 +108,7 @@ public static class CalendarState
 
         SettingsBundle.DateSettings week = DisplayManager.Settings.GetActiveDates();
         int firstDay = (int)week.GetFirstDay();
-        WeekendDays = new List<int> { ((int)week.GetLastDay() - firstDay + 7) % 7 };
+        WeekendDays = new List<int> { ((int)week.GetWeekendDay() - firstDay + 7) % 7 };
         WeekdayShortNames = new List<string>();
         for (int i = 0; i < 7; i++)
             WeekdayShortNames.Add(DisplayManager.Config.GetDates().GetWeekdays().GetShortNames().GetName((firstDay + i) % 7));

@@ -192,7 +192,7 @@ public sealed partial class CalendarView : ControlBase
         int topStart, topHeight;
         int leftStart, leftWidth;
 
-        if (!DisplayManager.Settings.IsRightToLeft())
+        if (!DisplayManager.Settings.NeedsTextReversal())
         {
             for (int i = 0; i < 6; i++)
             {
@@ -223,7 +223,7 @@ public sealed partial class CalendarView : ControlBase
             }
         }
 
-        int fixday = CalendarState.FirstWeekdayOffset - (int)DisplayManager.Settings.GetCulture().GetFirstDayOfWeek();
+        int fixday = CalendarState.FirstWeekdayOffset - (int)DisplayManager.Settings.GetActiveDates().GetFirstDay();
 
         if (fixday <= 0)
             fixday += 7;
@@ -284,7 +284,7 @@ public sealed partial class CalendarView : ControlBase
             WonderDays[MonthCurrentPosition].State = CalendarCell.DayState.ThisMonthSelectedCurrent;
         }
 
-        if (DisplayManager.Settings.UseNativeDigits())
+        if (DisplayManager.Settings.NeedsDigitConversion())
         {
             WonderDays.ForEach(wDayFix);
         }
@@ -294,7 +294,7 @@ public sealed partial class CalendarView : ControlBase
         weekendRectangles.Clear();
         for (int i = 0; i < CalendarState.WeekendDays.Count; i++)
         {
-            int column = DisplayManager.Settings.IsRightToLeft() ? m_ColumnCount - 1 - CalendarState.WeekendDays[i] : CalendarState.WeekendDays[i];
+            int column = DisplayManager.Settings.NeedsTextReversal() ? m_ColumnCount - 1 - CalendarState.WeekendDays[i] : CalendarState.WeekendDays[i];
             weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() * 2 : 0), boundsWidth));
         }
     }

@@ -82,10 +82,10 @@ public sealed class ClockControl : ControlHost
         }
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        TimeRecord times = new SolarCalculator().GetSolarEventTimes(CalendarState.CurrentDate, new GeoLocation(location.aru(), location.arv()));
-        string place = location.arw();
+        TimeRecord times = new SolarCalculator().GetSolarEventTimes(CalendarState.CurrentDate, new GeoLocation(location.GetLatitude(), location.GetLongitude()));
+        string place = location.GetCity();
         if (string.IsNullOrEmpty(place))
-            place = DisplayManager.LocalizeText(location.aru().ToString(CultureInfo.InvariantCulture) + StringTable.Get(196017073) + location.arv().ToString(CultureInfo.InvariantCulture));
+            place = DisplayManager.LocalizeText(location.GetLatitude().ToString(CultureInfo.InvariantCulture) + StringTable.Get(196017073) + location.GetLongitude().ToString(CultureInfo.InvariantCulture));
 
         timesPanel.GetItems().Clear();
         timesPanel.AddItem(PanelManager.CreateLabel(0, place));

@@ -7,7 +7,7 @@ public static class DateFormatter
 {
     public static string amd(string text)
     {
-        char zero = DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Arabic ? '\u0660' : '\u06F0';
+        char zero = DisplayManager.Settings.GetGeneral().GetLanguage() == SettingsBundle.Language.Arabic ? '\u0660' : '\u06F0';
         StringBuilder result = new StringBuilder(text);
         for (int i = 0; i < result.Length; i++)
             if (result[i] >= '0' && result[i] <= '9')

@@ -27,7 +27,7 @@ public sealed class DisplayManager
         {
             Settings = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.Get(196017580));
             if (!UseDefaults)
-                Settings.GetGeneral().aro(SettingsBundle.ViewMode.None);
+                Settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.None);
         }
         catch
         {
@@ -53,18 +53,18 @@ public sealed class DisplayManager
     public static bool ReloadConfig()
     {
         bool flag = false;
-        if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().GetName() != DisplayManager.Settings.GetGeneral().aro().ToString())
+        if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().GetName() != DisplayManager.Settings.GetGeneral().GetLanguage().ToString())
         {
             try
             {
-                DisplayManager.Config = ConfigData.Load(AssetCache.GetAppDirectory() + StringTable.Get(196017551) + DisplayManager.Settings.GetGeneral().aro().ToString() + StringTable.Get(196017515));
-                if (DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Arabic || DisplayManager.Settings.GetGeneral().aro() == SettingsBundle.Language.Persian)
+                DisplayManager.Config = ConfigData.Load(AssetCache.GetAppDirectory() + StringTable.Get(196017551) + DisplayManager.Settings.GetGeneral().GetLanguage().ToString() + StringTable.Get(196017515));
+                if (DisplayManager.Settings.GetGeneral().GetLanguage() == SettingsBundle.Language.Arabic || DisplayManager.Settings.GetGeneral().GetLanguage() == SettingsBundle.Language.Persian)
                     DisplayManager.ConvertConfigTexts(DisplayManager.Config);
             }
             catch
             {
                 DisplayManager.Config = new ConfigData();
-                DisplayManager.Settings.GetGeneral().aro(SettingsBundle.Language.English);
+                DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.English);
             }
             flag = true;
         }
@@ -74,9 +74,9 @@ public sealed class DisplayManager
     internal static void ChangeLanguage(SettingsBundle.Language language)
     {
         bool previousDirection = DisplayManager.Config.GetInfo().IsRightToLeft();
-        if (language != DisplayManager.Settings.GetGeneral().aro())
+        if (language != DisplayManager.Settings.GetGeneral().GetLanguage())
         {
-            DisplayManager.Settings.GetGeneral().aro(language);
+            DisplayManager.Settings.GetGeneral().SetLanguage(language);
             DisplayManager.ReloadConfig();
             if (previousDirection != DisplayManager.Config.GetInfo().IsRightToLeft())
             {

@@ -28,7 +28,7 @@ public sealed class EntryPanel : ControlHost
         : base(container, name)
     {
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        if (location.day() == string.Empty && location.daz() == string.Empty && location.arw() == string.Empty && location.aru() == 0 && location.arv() == 0)
+        if (location.GetCountry() == string.Empty && location.GetProvince() == string.Empty && location.GetCity() == string.Empty && location.GetLatitude() == 0 && location.GetLongitude() == 0)
         {
             SetDefaultLocation();
         }
@@ -149,8 +149,8 @@ public sealed class EntryPanel : ControlHost
         resultPanel.GetItems().Clear();
         if (searchBox.GetSearchText() == string.Empty)
         {
-            coordinates.SetFirstValue(location.aru());
-            coordinates.SetSecondValue(location.arv());
+            coordinates.SetFirstValue(location.GetLatitude());
+            coordinates.SetSecondValue(location.GetLongitude());
             resultPanel.AddItem(coordinates);
             resultPanel.AddItem(PanelManager.CreateItemWithAction(0, DisplayManager.Config.GetPages().GetLocation().GetGps(), gpsText, StringTable.Get(196000387), this, GpsCommand, null));
         }
@@ -178,20 +178,20 @@ public sealed class EntryPanel : ControlHost
     private void ShowLocation()
     {
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        string place = location.arw() != string.Empty ? location.arw() : location.day();
+        string place = location.GetCity() != string.Empty ? location.GetCity() : location.GetCountry();
         locationCell.SetPrimaryText(place != string.Empty ? place : DisplayManager.Config.GetPages().GetLocation().GetTitle());
-        locationCell.SetSecondaryText(DisplayManager.LocalizeText(location.aru().ToString("0.####") + ", " + location.arv().ToString("0.####")));
+        locationCell.SetSecondaryText(DisplayManager.LocalizeText(location.GetLatitude().ToString("0.####") + ", " + location.GetLongitude().ToString("0.####")));
         locationCell.Redraw();
     }
 
     private static void SetLocation(string country, string province, string city, double latitude, double longitude)
     {
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        location.aru(country);
-        location.arv(province);
-        location.arw(city);
-        location.aru(latitude);
-        location.arv(longitude);
+        location.SetCountry(country);
+        location.SetProvince(province);
+        location.SetCity(city);
+        location.SetLatitude(latitude);
+        location.SetLongitude(longitude);
     }
 
     /// <summary>

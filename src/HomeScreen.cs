@@ -146,7 +146,7 @@ public sealed class HomeScreen : ControlHost
         DateTime date = CalendarState.CurrentDate;
         DateTexts dates = DisplayManager.Config.GetDates();
         AstroTexts astro = DisplayManager.Config.GetAstro();
-        SettingsBundle.ViewMode shown = DisplayManager.Settings.GetGeneral().dax();
+        SettingsBundle.ViewMode shown = DisplayManager.Settings.GetGeneral().GetViewMode();
         string moonIcon = StringTable.Get(196014748);
 
         rows.GetItems().Clear();
@@ -164,7 +164,7 @@ public sealed class HomeScreen : ControlHost
         }
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.aru(), location.arv()));
+        DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.GetLatitude(), location.GetLongitude()));
         MoonPhaseTexts phases = astro.GetMoonPhases();
         string[] phaseNames = { phases.GetNewMoon(), phases.GetWaxingCrescent(), phases.GetFirstQuarter(), phases.GetWaxingGibbous(), phases.GetFullMoon(), phases.GetWaningGibbous(), phases.GetLastQuarter(), phases.GetWaningCrescent() };
         AddRow(phaseNames[(int)moon.Label], astro.GetMoonPhase(), moonIcon);

@@ -241,7 +241,7 @@ public sealed class MainMenuPage : ControlHost
         contextmenus_calendarpagedays.BuildCells();
         contextmenus_calendaroptions.Items.Clear();
         contextmenus_calendaroptions.Items.AddRange(CalendarState.WeekdayShortNames);
-        if (DisplayManager.Config.GetInfo().IsRightToLeft() != DisplayManager.Settings.aiq())
+        if (DisplayManager.Config.GetInfo().IsRightToLeft() != DisplayManager.Settings.NeedsTextReversal())
         {
             contextmenus_calendaroptions.Items.Reverse();
         }

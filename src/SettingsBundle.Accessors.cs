@@ -23,41 +23,33 @@ public sealed partial class SettingsBundle
         Strict
     }
 
-    #endregion
-
-    #region Checks
-
-    public bool IsRightToLeft() { return this.NeedsTextReversal(); }
-    public bool aiq() { return this.IsRightToLeft(); }
-    public bool UseNativeDigits() { return this.NeedsDigitConversion(); }
-    public SettingsBundle.DateSettings GetCulture() { return this.GetActiveDates(); }
 
     #endregion
 
     public sealed partial class GeneralSettings
     {
-        public void aro(SettingsBundle.Language value) { this.arm = value; }
-        public SettingsBundle.Language aro() { return this.arm; }
+        public void SetLanguage(SettingsBundle.Language value) { this.language = value; }
+        public SettingsBundle.Language GetLanguage() { return this.language; }
 
-        public void aro(SettingsBundle.ViewMode value) { this.arn = value; }
-        public SettingsBundle.ViewMode dax() { return this.arn; }
+        public void SetViewMode(SettingsBundle.ViewMode value) { this.viewMode = value; }
+        public SettingsBundle.ViewMode GetViewMode() { return this.viewMode; }
     }
 
     public sealed partial class LocationSettings
     {
-        public void aru(string value) { this.arr = value; }
-        public string day() { return this.arr; }
+        public void SetCountry(string value) { this.country = value; }
+        public string GetCountry() { return this.country; }
 
-        public void arv(string value) { this.ars = value; }
-        public string daz() { return this.ars; }
+        public void SetProvince(string value) { this.province = value; }
+        public string GetProvince() { return this.province; }
 
-        public void arw(string value) { this.art = value; }
-        public string arw() { return this.art; }
+        public void SetCity(string value) { this.city = value; }
+        public string GetCity() { return this.city; }
 
-        public void aru(double value) { this.arp = value; }
-        public double aru() { return this.arp; }
+        public void SetLatitude(double value) { this.latitude = value; }
+        public double GetLatitude() { return this.latitude; }
 
-        public void arv(double value) { this.arq = value; }
-        public double arv() { return this.arq; }
+        public void SetLongitude(double value) { this.longitude = value; }
+        public double GetLongitude() { return this.longitude; }
     }
 }

@@ -49,11 +49,11 @@ public sealed partial class SettingsBundle
     public SettingsBundle.DateSettings GetActiveDates()
     {
         SettingsBundle.DateSettings active = this.GetDates().GetPrimary();
-        if (this.GetGeneral().dax() == ViewMode.None)
+        if (this.GetGeneral().GetViewMode() == ViewMode.None)
             active = this.GetDates().GetPrimary();
-        if (this.GetGeneral().dax() == ViewMode.Convenient)
+        if (this.GetGeneral().GetViewMode() == ViewMode.Convenient)
             active = this.GetDates().GetSecondary();
-        if (this.GetGeneral().dax() == ViewMode.Strict)
+        if (this.GetGeneral().GetViewMode() == ViewMode.Strict)
             active = this.GetDates().GetExtended();
         return active;
     }
@@ -64,12 +64,12 @@ public sealed partial class SettingsBundle
 
     public bool NeedsDigitConversion()
     {
-        return (this.GetActiveDates().GetFormat() == CalendarFormat.Strict || (this.GetActiveDates().GetFormat() == CalendarFormat.Adaptive && (this.GetGeneral().aro() == Language.Persian || this.GetGeneral().aro() == Language.Arabic)));
+        return (this.GetActiveDates().GetFormat() == CalendarFormat.Strict || (this.GetActiveDates().GetFormat() == CalendarFormat.Adaptive && (this.GetGeneral().GetLanguage() == Language.Persian || this.GetGeneral().GetLanguage() == Language.Arabic)));
     }
 
     public bool NeedsTextReversal()
     {
-        return (this.GetActiveDates().GetSystem() == CalendarSystem.Strict || (this.GetActiveDates().GetSystem() == CalendarSystem.Adaptive && (this.GetGeneral().aro() == Language.Persian || this.GetGeneral().aro() == Language.Arabic)));
+        return (this.GetActiveDates().GetSystem() == CalendarSystem.Strict || (this.GetActiveDates().GetSystem() == CalendarSystem.Adaptive && (this.GetGeneral().GetLanguage() == Language.Persian || this.GetGeneral().GetLanguage() == Language.Arabic)));
     }
 
     #endregion
@@ -111,27 +111,27 @@ public sealed partial class SettingsBundle
         reader.Close();
 
         int i = 0;
-        bundle.GetGeneral().aro((ViewMode)Convert.ToInt32(lines[i++]));
-        bundle.GetGeneral().aro((Language)Convert.ToInt32(lines[i++]));
-        bundle.GetLocation().aru(lines[i++]);
-        bundle.GetLocation().arv(lines[i++]);
-        bundle.GetLocation().arw(lines[i++]);
-        bundle.GetLocation().aru(Convert.ToDouble(lines[i++]));
-        bundle.GetLocation().arv(Convert.ToDouble(lines[i++]));
+        bundle.GetGeneral().SetViewMode((ViewMode)Convert.ToInt32(lines[i++]));
+        bundle.GetGeneral().SetLanguage((Language)Convert.ToInt32(lines[i++]));
+        bundle.GetLocation().SetCountry(lines[i++]);
+        bundle.GetLocation().SetProvince(lines[i++]);
+        bundle.GetLocation().SetCity(lines[i++]);
+        bundle.GetLocation().SetLatitude(Convert.ToDouble(lines[i++]));
+        bundle.GetLocation().SetLongitude(Convert.ToDouble(lines[i++]));
         bundle.GetDates().GetPrimary().SetLabel(lines[i++]);
         bundle.GetDates().GetPrimary().SetSystem((CalendarSystem)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetPrimary().SetFirstDay((DayOfWeek)Convert.ToInt32(lines[i++]));
-        bundle.GetDates().GetPrimary().SetLastDay((DayOfWeek)Convert.ToInt32(lines[i++]));
+        bundle.GetDates().GetPrimary().SetWeekendDay((DayOfWeek)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetPrimary().SetFormat((CalendarFormat)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetSecondary().SetLabel(lines[i++]);
         bundle.GetDates().GetSecondary().SetSystem((CalendarSystem)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetSecondary().SetFirstDay((DayOfWeek)Convert.ToInt32(lines[i++]));
-        bundle.GetDates().GetSecondary().SetLastDay((DayOfWeek)Convert.ToInt32(lines[i++]));
+        bundle.GetDates().GetSecondary().SetWeekendDay((DayOfWeek)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetSecondary().SetFormat((CalendarFormat)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetExtended().SetLabel(lines[i++]);
         bundle.GetDates().GetExtended().SetSystem((CalendarSystem)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetExtended().SetFirstDay((DayOfWeek)Convert.ToInt32(lines[i++]));
-        bundle.GetDates().GetExtended().SetLastDay((DayOfWeek)Convert.ToInt32(lines[i++]));
+        bundle.GetDates().GetExtended().SetWeekendDay((DayOfWeek)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetExtended().SetFormat((CalendarFormat)Convert.ToInt32(lines[i++]));
         bundle.GetDates().GetExtended().SetOffset(Convert.ToInt32(lines[i++]));
 
@@ -155,27 +155,27 @@ public sealed partial class SettingsBundle
     public static void WriteToStream(Stream stream, SettingsBundle bundle)
     {
         List<string> lines = new List<string>();
-        lines.Add(((int)bundle.GetGeneral().dax()).ToString());
-        lines.Add(((int)bundle.GetGeneral().aro()).ToString());
-        lines.Add(bundle.GetLocation().day());
-        lines.Add(bundle.GetLocation().daz());
-        lines.Add(bundle.GetLocation().arw());
-        lines.Add(bundle.GetLocation().aru().ToString());
-        lines.Add(bundle.GetLocation().arv().ToString());
+        lines.Add(((int)bundle.GetGeneral().GetViewMode()).ToString());
+        lines.Add(((int)bundle.GetGeneral().GetLanguage()).ToString());
+        lines.Add(bundle.GetLocation().GetCountry());
+        lines.Add(bundle.GetLocation().GetProvince());
+        lines.Add(bundle.GetLocation().GetCity());
+        lines.Add(bundle.GetLocation().GetLatitude().ToString());
+        lines.Add(bundle.GetLocation().GetLongitude().ToString());
         lines.Add(bundle.GetDates().GetPrimary().GetLabel());
         lines.Add(((int)bundle.GetDates().GetPrimary().GetSystem()).ToString());
         lines.Add(((int)bundle.GetDates().GetPrimary().GetFirstDay()).ToString());
-        lines.Add(((int)bundle.GetDates().GetPrimary().GetLastDay()).ToString());
+        lines.Add(((int)bundle.GetDates().GetPrimary().GetWeekendDay()).ToString());
         lines.Add(((int)bundle.GetDates().GetPrimary().GetFormat()).ToString());
         lines.Add(bundle.GetDates().GetSecondary().GetLabel());
         lines.Add(((int)bundle.GetDates().GetSecondary().GetSystem()).ToString());
         lines.Add(((int)bundle.GetDates().GetSecondary().GetFirstDay()).ToString());
-        lines.Add(((int)bundle.GetDates().GetSecondary().GetLastDay()).ToString());
+        lines.Add(((int)bundle.GetDates().GetSecondary().GetWeekendDay()).ToString());
         lines.Add(((int)bundle.GetDates().GetSecondary().GetFormat()).ToString());
         lines.Add(bundle.GetDates().GetExtended().GetLabel());
         lines.Add(((int)bundle.GetDates().GetExtended().GetSystem()).ToString());
         lines.Add(((int)bundle.GetDates().GetExtended().GetFirstDay()).ToString());
-        lines.Add(((int)bundle.GetDates().GetExtended().GetLastDay()).ToString());
+        lines.Add(((int)bundle.GetDates().GetExtended().GetWeekendDay()).ToString());
         lines.Add(((int)bundle.GetDates().GetExtended().GetFormat()).ToString());
         lines.Add(bundle.GetDates().GetExtended().GetOffset().ToString());
         StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
@@ -195,7 +195,7 @@ public sealed partial class SettingsBundle
     public class DateSettings
     {
         private DayOfWeek firstDay;
-        private DayOfWeek lastDay = DayOfWeek.Saturday;
+        private DayOfWeek weekendDay = DayOfWeek.Saturday;
         private SettingsBundle.CalendarFormat format = CalendarFormat.Adaptive;
         private SettingsBundle.CalendarSystem system = CalendarSystem.Adaptive;
         private string label = StringTable.Get(196010656);
@@ -204,10 +204,9 @@ public sealed partial class SettingsBundle
 
         public void SetFirstDay(DayOfWeek value) { this.firstDay = value; }
         public DayOfWeek GetFirstDay() { return this.firstDay; }
-        public DayOfWeek GetFirstDayOfWeek() { return this.GetFirstDay(); }
 
-        public void SetLastDay(DayOfWeek value) { this.lastDay = value; }
-        public DayOfWeek GetLastDay() { return this.lastDay; }
+        public void SetWeekendDay(DayOfWeek value) { this.weekendDay = value; }
+        public DayOfWeek GetWeekendDay() { return this.weekendDay; }
 
         public void SetFormat(SettingsBundle.CalendarFormat value) { this.format = value; }
         public SettingsBundle.CalendarFormat GetFormat() { return this.format; }
@@ -226,8 +225,8 @@ public sealed partial class SettingsBundle
 
     public sealed partial class GeneralSettings
     {
-        private SettingsBundle.Language arm = Language.English;
-        private SettingsBundle.ViewMode arn = ViewMode.None;
+        private SettingsBundle.Language language = Language.English;
+        private SettingsBundle.ViewMode viewMode = ViewMode.None;
 
         public GeneralSettings() { }
 
@@ -239,11 +238,11 @@ public sealed partial class SettingsBundle
 
     public sealed partial class LocationSettings
     {
-        private double arp;
-        private double arq;
-        private string arr = string.Empty;
-        private string ars = string.Empty;
-        private string art = string.Empty;
+        private double latitude;
+        private double longitude;
+        private string country = string.Empty;
+        private string province = string.Empty;
+        private string city = string.Empty;
 
         public LocationSettings() { }
 

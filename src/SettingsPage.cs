@@ -58,14 +58,14 @@ public sealed class SettingsPage : ControlHost
                 DisplayManager.ChangeLanguage((SettingsBundle.Language)arg);
                 break;
             case CalendarCommand:
-                DisplayManager.Settings.GetGeneral().aro((SettingsBundle.ViewMode)arg);
+                DisplayManager.Settings.GetGeneral().SetViewMode((SettingsBundle.ViewMode)arg);
                 CalendarState.ApplyCalendarType();
                 break;
             case FirstDayCommand:
                 dates.SetFirstDay((DayOfWeek)arg);
                 break;
             case WeekendCommand:
-                dates.SetLastDay((DayOfWeek)arg);
+                dates.SetWeekendDay((DayOfWeek)arg);
                 break;
             case DigitsCommand:
                 dates.SetFormat((SettingsBundle.CalendarFormat)arg);
@@ -139,14 +139,14 @@ public sealed class SettingsPage : ControlHost
         string[] calendars = { texts.GetPrimary(), texts.GetSecondary(), texts.GetExtended() };
 
         panel.GetItems().Clear();
-        AddGroup(0, texts.GetLanguage(), icons.Text4, LanguageCommand, settings.GetGeneral().aro(),
+        AddGroup(0, texts.GetLanguage(), icons.Text4, LanguageCommand, settings.GetGeneral().GetLanguage(),
             new string[] { texts.GetEnglish(), texts.GetPersian(), texts.GetArabic() },
             new object[] { SettingsBundle.Language.English, SettingsBundle.Language.Persian, SettingsBundle.Language.Arabic });
-        AddGroup(1, texts.GetCalendar(), icons.Text5, CalendarCommand, settings.GetGeneral().dax(), calendars,
+        AddGroup(1, texts.GetCalendar(), icons.Text5, CalendarCommand, settings.GetGeneral().GetViewMode(), calendars,
             new object[] { SettingsBundle.ViewMode.None, SettingsBundle.ViewMode.Convenient, SettingsBundle.ViewMode.Strict });
-        panel.AddItem(PanelManager.CreateLabel(0, calendars[(int)settings.GetGeneral().dax()]));
+        panel.AddItem(PanelManager.CreateLabel(0, calendars[(int)settings.GetGeneral().GetViewMode()]));
         AddGroup(2, texts.GetFirstDay(), icons.Text6, FirstDayCommand, dates.GetFirstDay(), days, dayValues);
-        AddGroup(3, texts.GetWeekend(), icons.Text6, WeekendCommand, dates.GetLastDay(), days, dayValues);
+        AddGroup(3, texts.GetWeekend(), icons.Text6, WeekendCommand, dates.GetWeekendDay(), days, dayValues);
         AddGroup(4, texts.GetDigits(), icons.Text7, DigitsCommand, dates.GetFormat(),
             new string[] { texts.GetByLanguage(), texts.GetAlways() },
             new object[] { SettingsBundle.CalendarFormat.Adaptive, SettingsBundle.CalendarFormat.Strict });
@@ -156,7 +156,7 @@ public sealed class SettingsPage : ControlHost
         AddGroup(6, texts.GetOffset(), icons.Text9, OffsetCommand, settings.GetDates().GetExtended().GetOffset(),
             new string[] { DisplayManager.FormatNumber(-2), DisplayManager.FormatNumber(-1), DisplayManager.FormatNumber(0), "+" + DisplayManager.FormatNumber(1), "+" + DisplayManager.FormatNumber(2) },
             new object[] { -2, -1, 0, 1, 2 });
-        panel.AddItem(PanelManager.CreateToggleWithState(0, texts.GetLocation(), settings.GetLocation().arw(), icons.Text2, this, LocationCommand, null, false));
+        panel.AddItem(PanelManager.CreateToggleWithState(0, texts.GetLocation(), settings.GetLocation().GetCity(), icons.Text2, this, LocationCommand, null, false));
         panel.Redraw();
     }
 

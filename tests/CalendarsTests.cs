@@ -15,7 +15,7 @@ public class CalendarsTests
     private static List<CalendarView.CalendarCell> ShowMonth(SettingsBundle.ViewMode mode, DateTime date)
     {
         MainMenuPage page = TheProgram.MonthPage;
-        DisplayManager.Settings.GetGeneral().aro(mode);
+        DisplayManager.Settings.GetGeneral().SetViewMode(mode);
         CalendarState.ApplyCalendarType();
         CalendarState.SetDate(date);
         page.RefreshControls();

@@ -23,27 +23,27 @@ public class LocationTests
     {
         EntryPanel page = Page; // the program's start reads the settings
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        string[] names = { location.day(), location.daz(), location.arw() };
-        double[] coordinates = { location.aru(), location.arv() };
+        string[] names = { location.GetCountry(), location.GetProvince(), location.GetCity() };
+        double[] coordinates = { location.GetLatitude(), location.GetLongitude() };
         string settingsFile = AssetCache.GetAppDirectory() + StringTable.Get(196017580);
         try
         {
-            location.aru(string.Empty);
-            location.arv(string.Empty);
-            location.arw(string.Empty);
-            location.aru(latitude);
-            location.arv(longitude);
+            location.SetCountry(string.Empty);
+            location.SetProvince(string.Empty);
+            location.SetCity(string.Empty);
+            location.SetLatitude(latitude);
+            location.SetLongitude(longitude);
             page.RefreshEntries(0);
             test();
         }
         finally
         {
             File.Delete(settingsFile);
-            location.aru(names[0]);
-            location.arv(names[1]);
-            location.arw(names[2]);
-            location.aru(coordinates[0]);
-            location.arv(coordinates[1]);
+            location.SetCountry(names[0]);
+            location.SetProvince(names[1]);
+            location.SetCity(names[2]);
+            location.SetLatitude(coordinates[0]);
+            location.SetLongitude(coordinates[1]);
             TheProgram.Field<SearchBox>(Page, "searchBox").SetSearchText(string.Empty);
             Page.entries.Clear();
             PanelManager.RefreshAll();
@@ -111,9 +111,9 @@ public class LocationTests
 
             SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
             Assert.Equal(new object[] { "France", "Ile-de-France", "Paris", 48.8566, 2.3522 },
-                new object[] { location.day(), location.daz(), location.arw(), location.aru(), location.arv() });
+                new object[] { location.GetCountry(), location.GetProvince(), location.GetCity(), location.GetLatitude(), location.GetLongitude() });
             SettingsBundle saved = SettingsBundle.LoadFromArchive(AssetCache.GetAppDirectory() + StringTable.Get(196017580));
-            Assert.Equal(new object[] { "Paris", 48.8566, 2.3522 }, new object[] { saved.GetLocation().arw(), saved.GetLocation().aru(), saved.GetLocation().arv() });
+            Assert.Equal(new object[] { "Paris", 48.8566, 2.3522 }, new object[] { saved.GetLocation().GetCity(), saved.GetLocation().GetLatitude(), saved.GetLocation().GetLongitude() });
             Assert.Empty(Page.entries);
         });
     }
@@ -144,7 +144,7 @@ public class LocationTests
         type(box.Left + box.Width / 4, "151.2");
 
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        Assert.Equal(new object[] { -33.87, 151.2, "" }, new object[] { location.aru(), location.arv(), location.arw() });
+        Assert.Equal(new object[] { -33.87, 151.2, "" }, new object[] { location.GetLatitude(), location.GetLongitude(), location.GetCity() });
     }
 
     [Fact]
@@ -179,11 +179,11 @@ public class LocationTests
                 Page.OnIndexSelected(122, null);
                 TitleCell gpsRow = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems()[1];
                 Assert.Equal(DisplayManager.Config.GetPages().GetLocation().GetNoGps(), gpsRow.GetSecondaryText());
-                Assert.Equal(new[] { 1.0, 2.0 }, new[] { location.aru(), location.arv() });
+                Assert.Equal(new[] { 1.0, 2.0 }, new[] { location.GetLatitude(), location.GetLongitude() });
 
                 Environment.SetEnvironmentVariable("GPS_FIX", "-33.8688,151.2093");
                 Page.OnIndexSelected(gpsRow.GetActionIndex(), null);
-                Assert.Equal(new[] { -33.8688, 151.2093 }, new[] { location.aru(), location.arv() });
+                Assert.Equal(new[] { -33.8688, 151.2093 }, new[] { location.GetLatitude(), location.GetLongitude() });
             }
             finally
             {
@@ -206,10 +206,10 @@ public class LocationTests
             new EntryPanel(TheProgram.Form, string.Empty);
 
             SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-            Assert.Contains(location.day(), catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset));
-            GeoPoint zone = catalog.GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, location.day());
+            Assert.Contains(location.GetCountry(), catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset));
+            GeoPoint zone = catalog.GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, location.GetCountry());
             Assert.NotEqual(new GeoPoint(), zone);
-            Assert.Equal(new[] { zone.GetLatitude(), zone.GetLongitude() }, new[] { location.aru(), location.arv() });
+            Assert.Equal(new[] { zone.GetLatitude(), zone.GetLongitude() }, new[] { location.GetLatitude(), location.GetLongitude() });
         });
     }
 }

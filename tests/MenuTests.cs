@@ -135,11 +135,11 @@ public class MenuTests
     {
         DateTime date = CalendarState.CurrentDate;
         SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
-        double latitude = location.aru(), longitude = location.arv();
+        double latitude = location.GetLatitude(), longitude = location.GetLongitude();
         try
         {
-            location.aru(35.6892);
-            location.arv(51.3890);
+            location.SetLatitude(35.6892);
+            location.SetLongitude(51.3890);
             CalendarState.SetDate(new DateTime(2024, 3, 20)); // 1 Farvardin 1403, 11 Ramadan 1445 in LunarCalendar, ten days after the new moon
             TheProgram.MonthPage.OnIndexSelected(54, null);
             HomeScreen day = Assert.IsType<HomeScreen>(TheProgram.Form.GetPages()[0]);
@@ -148,7 +148,7 @@ public class MenuTests
             day.OnIndexSelected(51, null);
             Assert.Equal("21 March|Gregorian 2024", Rows(day)[0]);
 
-            DisplayManager.Settings.GetGeneral().aro(SettingsBundle.ViewMode.Convenient);
+            DisplayManager.Settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.Convenient);
             CalendarState.ApplyCalendarType();
             day.OnIndexSelected(10, null);
             Assert.Equal(new[] { "2 Farvardin|Persian 1403", "12 Ramadan|Hijri 1445" }, Rows(day).Take(2));
@@ -158,10 +158,10 @@ public class MenuTests
         }
         finally
         {
-            DisplayManager.Settings.GetGeneral().aro(SettingsBundle.ViewMode.None);
+            DisplayManager.Settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.None);
             CalendarState.ApplyCalendarType();
-            location.aru(latitude);
-            location.arv(longitude);
+            location.SetLatitude(latitude);
+            location.SetLongitude(longitude);
             BackToTheMonthView(date);
         }
     }

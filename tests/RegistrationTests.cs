@@ -45,16 +45,16 @@ public class RegistrationTests
             Codec.Reload();
             Assert.False(DisplayManager.UseDefaults);
 
-            DisplayManager.Settings.GetGeneral().aro(SettingsBundle.ViewMode.Strict);
+            DisplayManager.Settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.Strict);
             DisplayManager.SaveSettings();
             DisplayManager.LoadSettings();
-            Assert.Equal(SettingsBundle.ViewMode.None, DisplayManager.Settings.GetGeneral().dax());
+            Assert.Equal(SettingsBundle.ViewMode.None, DisplayManager.Settings.GetGeneral().GetViewMode());
         }
         finally
         {
             File.Delete(Codec.GetCodeFile());
             File.Delete(settingsFile);
-            settings.GetGeneral().aro(SettingsBundle.ViewMode.None);
+            settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.None);
             DisplayManager.Settings = settings;
         }
     }

@@ -36,9 +36,9 @@ public class SettingsTests : IDisposable
     {
         SettingsBundle.LocationSettings location = bundle.GetLocation();
         SettingsBundle.DateSettingsGroup dates = bundle.GetDates();
-        return new object[] { bundle.GetGeneral().aro(), location.day(), location.daz(), location.arw(), location.aru(), location.arv(), dates.GetExtended().GetOffset() }
+        return new object[] { bundle.GetGeneral().GetLanguage(), location.GetCountry(), location.GetProvince(), location.GetCity(), location.GetLatitude(), location.GetLongitude(), dates.GetExtended().GetOffset() }
             .Concat(new[] { dates.GetPrimary(), dates.GetSecondary(), dates.GetExtended() }
-                .SelectMany(week => new object[] { week.GetLabel(), week.GetSystem(), week.GetFirstDay(), week.GetLastDay(), week.GetFormat() }))
+                .SelectMany(week => new object[] { week.GetLabel(), week.GetSystem(), week.GetFirstDay(), week.GetWeekendDay(), week.GetFormat() }))
             .ToArray();
     }
 
@@ -92,19 +92,19 @@ public class SettingsTests : IDisposable
     public void TheSettingsFileIsReadBackWithEveryValueButTheViewModeWhileUnregistered()
     {
         SettingsBundle saved = DisplayManager.Settings;
-        saved.GetGeneral().aro(SettingsBundle.Language.Arabic);
-        saved.GetGeneral().aro(SettingsBundle.ViewMode.Strict);
-        saved.GetLocation().aru("Iran");
-        saved.GetLocation().arv("Tehran Province");
-        saved.GetLocation().arw("Tehran");
-        saved.GetLocation().aru(35.6892);
-        saved.GetLocation().arv(51.389);
+        saved.GetGeneral().SetLanguage(SettingsBundle.Language.Arabic);
+        saved.GetGeneral().SetViewMode(SettingsBundle.ViewMode.Strict);
+        saved.GetLocation().SetCountry("Iran");
+        saved.GetLocation().SetProvince("Tehran Province");
+        saved.GetLocation().SetCity("Tehran");
+        saved.GetLocation().SetLatitude(35.6892);
+        saved.GetLocation().SetLongitude(51.389);
         saved.GetDates().GetPrimary().SetFirstDay(DayOfWeek.Saturday);
-        saved.GetDates().GetPrimary().SetLastDay(DayOfWeek.Friday);
+        saved.GetDates().GetPrimary().SetWeekendDay(DayOfWeek.Friday);
         saved.GetDates().GetPrimary().SetFormat(SettingsBundle.CalendarFormat.Strict);
         saved.GetDates().GetSecondary().SetFirstDay(DayOfWeek.Monday);
         saved.GetDates().GetSecondary().SetSystem(SettingsBundle.CalendarSystem.Strict);
-        saved.GetDates().GetExtended().SetLastDay(DayOfWeek.Thursday);
+        saved.GetDates().GetExtended().SetWeekendDay(DayOfWeek.Thursday);
         saved.GetDates().GetExtended().SetOffset(-2);
 
         DisplayManager.SaveSettings();
@@ -112,14 +112,14 @@ public class SettingsTests : IDisposable
 
         Assert.NotSame(saved, DisplayManager.Settings);
         Assert.Equal(Values(saved), Values(DisplayManager.Settings));
-        Assert.Equal(SettingsBundle.ViewMode.None, DisplayManager.Settings.GetGeneral().dax());
+        Assert.Equal(SettingsBundle.ViewMode.None, DisplayManager.Settings.GetGeneral().GetViewMode());
     }
 
     [Fact]
     public void AnUnreadableSettingsFileLeavesTheDefaults()
     {
         File.WriteAllText(settingsFile, "not a settings file");
-        DisplayManager.Settings.GetGeneral().aro(SettingsBundle.Language.Arabic);
+        DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.Arabic);
 
         DisplayManager.LoadSettings();
 

@@ -19,8 +19,8 @@ public class TimesTests
     private static SettingsBundle.LocationSettings Place(double latitude, double longitude)
     {
         var location = new SettingsBundle.LocationSettings();
-        location.aru(latitude);
-        location.arv(longitude);
+        location.SetLatitude(latitude);
+        location.SetLongitude(longitude);
         return location;
     }
 
@@ -65,7 +65,7 @@ public class TimesTests
         }
         finally
         {
-            DisplayManager.Settings.GetGeneral().aro(SettingsBundle.Language.English);
+            DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.English);
             DisplayManager.ReloadConfig();
             DisplayManager.Settings.SetLocation(savedLocation);
             CalendarState.SetDate(savedDate);
@@ -123,7 +123,7 @@ public class TimesTests
             PanelManager.RefreshReportPage();
             string[] english = Rows().Select(row => row.GetPrimaryText()).ToArray();
 
-            DisplayManager.Settings.GetGeneral().aro(SettingsBundle.Language.Persian);
+            DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.Persian);
             DisplayManager.ReloadConfig();
             PanelManager.RefreshReportPage();
 
