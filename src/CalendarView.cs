@@ -233,7 +233,7 @@ public sealed partial class CalendarView : ControlBase
         MonthCurrentPosition = -1;
         for (int i = fixday - 1; i >= 0; i--)
         {
-            WonderDays[pos].Text = DateFormatter.ToLocalDigits(CalendarState.PreviousMonthDays - i);
+            WonderDays[pos].Text = (CalendarState.PreviousMonthDays - i).ToString();
             WonderDays[pos].State = CalendarCell.DayState.AnotherMonthWeek;
             WonderDays[pos].Day = CalendarState.PreviousMonthDays - i;
             WonderDays[pos].Month = CalendarState.PreviousMonth;
@@ -243,7 +243,7 @@ public sealed partial class CalendarView : ControlBase
 
         for (int i = 1; i <= CalendarState.DaysInMonth; i++)
         {
-            WonderDays[pos].Text = DateFormatter.ToLocalDigits(i);
+            WonderDays[pos].Text = i.ToString();
             WonderDays[pos].State = CalendarCell.DayState.ThisMonthWeek;
             WonderDays[pos].Day = i;
             WonderDays[pos].Month = CalendarState.SelectedMonth;
@@ -254,7 +254,7 @@ public sealed partial class CalendarView : ControlBase
         int dayCount = 1;
         while (true)
         {
-            WonderDays[pos].Text = DateFormatter.ToLocalDigits(dayCount);
+            WonderDays[pos].Text = dayCount.ToString();
             WonderDays[pos].State = CalendarCell.DayState.AnotherMonthWeek;
             WonderDays[pos].Day = dayCount;
             WonderDays[pos].Month = CalendarState.NextMonth;

@@ -5,7 +5,7 @@ using System.Text;
 /// </summary>
 public static class DateFormatter
 {
-    public static string amd(string text)
+    public static string ToLocalDigits(string text)
     {
         char zero = DisplayManager.Settings.GetGeneral().GetLanguage() == SettingsBundle.Language.Arabic ? '\u0660' : '\u06F0';
         StringBuilder result = new StringBuilder(text);
@@ -15,7 +15,5 @@ public static class DateFormatter
         return result.ToString();
     }
 
-    public static string ToLocalDigits(string text) { return amd(text); }
 
-    public static string ToLocalDigits(int number) { return number.ToString(); }
 }

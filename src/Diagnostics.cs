@@ -3,8 +3,6 @@
 /// </summary>
 public static class Diagnostics
 {
-    public static void bcc() { }
-    public static void bcd() { }
-    public static void ReportHit() { bcc(); }
-    public static void ReportMiss() { bcd(); }
+    public static void ReportHit() { }
+    public static void ReportMiss() { }
 }

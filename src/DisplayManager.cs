@@ -409,14 +409,14 @@ public sealed class DisplayManager
 
     private static string ConvertText(string text)
     {
-        text = TextCodec.akc(text);
+        text = TextCodec.Shape(text);
         text = text.Replace(StringTable.Get(196017511), StringTable.Get(196017535));
         text = text.Replace(StringTable.Get(196017481), StringTable.Get(196017473));
         text = text.Replace(StringTable.Get(196017535), StringTable.Get(196017481));
         text = text.Replace(StringTable.Get(196017473), StringTable.Get(196017511));
         text = text.Replace(StringTable.Get(196017499), StringTable.Get(196017490));
         text = text.Replace(StringTable.Get(196017453), StringTable.Get(196017444));
-        text = TextCodec.akd(text);
+        text = TextCodec.ToVisualOrder(text);
         return text;
     }
 
@@ -432,14 +432,14 @@ public sealed class DisplayManager
     public static string LocalizeText(string text)
     {
         if (DisplayManager.Settings.NeedsDigitConversion())
-            text = DateFormatter.amd(text);
+            text = DateFormatter.ToLocalDigits(text);
         return text;
     }
 
     public static string LocalizeLabel(string text)
     {
         if (DisplayManager.Settings.NeedsDigitConversion())
-            text = DateFormatter.amd(text);
+            text = DateFormatter.ToLocalDigits(text);
         if (DisplayManager.Settings.NeedsTextReversal())
         {
             if (text.Contains(StringTable.Get(196017471)))

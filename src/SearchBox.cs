@@ -157,10 +157,10 @@ public sealed partial class SearchBox : ControlBase
         bool flag2 = rect_highlight.Contains(e.X, e.Y);
         if (flag2)
         {
-            Diagnostics.bcc();
+            Diagnostics.ReportHit();
             return;
         }
-        Diagnostics.bcd();
+        Diagnostics.ReportMiss();
     }
 
     private void MouseMove(object sender, MouseEventArgs e)

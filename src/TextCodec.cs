@@ -52,7 +52,7 @@ public static class TextCodec
         return ' ';
     }
 
-    public static string akc(string text)
+    public static string Shape(string text)
     {
         StringBuilder result = new StringBuilder(text.Length);
         for (int i = 0; i < text.Length; i++)
@@ -92,7 +92,7 @@ public static class TextCodec
         return char.IsDigit(c) || (c < '\u0590' && char.IsLetter(c));
     }
 
-    public static string akd(string text)
+    public static string ToVisualOrder(string text)
     {
         string[] lines = text.Split('\n');
         for (int n = 0; n < lines.Length; n++)
