@@ -102,7 +102,7 @@ public sealed class EntryPanel : ControlHost
                 break;
             case ChooseCommand:
                 EntryRecord record = (EntryRecord)arg;
-                SetLocation(record.GetCategory(), record.GetTitle(), record.GetIdentifier(), record.GetEndValue(), record.GetStartValue());
+                SetLocation(record.GetCountry(), record.GetProvince(), record.GetCity(), record.GetLatitude(), record.GetLongitude());
                 searchBox.StopSearch();
                 searchBox.SetSearchText(string.Empty);
                 entries.Clear();
@@ -163,7 +163,7 @@ public sealed class EntryPanel : ControlHost
                 for (int i = 0; i < count; i++)
                 {
                     EntryRecord record = entries[i];
-                    resultPanel.AddItem(PanelManager.CreateItemWithAction(0, record.GetIdentifier(), record.GetTitle() + ", " + record.GetCategory(), StringTable.Get(196000387), this, ChooseCommand, record));
+                    resultPanel.AddItem(PanelManager.CreateItemWithAction(0, record.GetCity(), record.GetProvince() + ", " + record.GetCountry(), StringTable.Get(196000387), this, ChooseCommand, record));
                 }
             }
             if (count == 0 && !searchBox.IsSearching())
@@ -203,7 +203,7 @@ public sealed class EntryPanel : ControlHost
         List<string> names = catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset);
         string country = names.Count > 0 ? names[0] : string.Empty;
         catalog.SetZoneName(country);
-        GeoPoint point = catalog.CurrentTimeZone;
+        GeoPoint point = catalog.CurrentLocation;
         SetLocation(country, string.Empty, string.Empty, point.GetLatitude(), point.GetLongitude());
     }
 }

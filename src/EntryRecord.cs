@@ -6,70 +6,70 @@ using System;
 /// </summary>
 public sealed class EntryRecord
 {
-    private string category;
-    private string title;
-    private string identifier;
-    private double endValue;
-    private double startValue;
-    private TimeSpan duration;
+    private string country;
+    private string province;
+    private string city;
+    private double latitude;
+    private double longitude;
+    private TimeSpan utcOffset;
 
-    public void SetCategory(string value)
+    public void SetCountry(string value)
     {
-        category = value;
+        country = value;
     }
 
-    public string GetCategory()
+    public string GetCountry()
     {
-        return category;
+        return country;
     }
 
-    public void SetTitle(string value)
+    public void SetProvince(string value)
     {
-        title = value;
+        province = value;
     }
 
-    public string GetTitle()
+    public string GetProvince()
     {
-        return title;
+        return province;
     }
 
-    public void SetIdentifier(string value)
+    public void SetCity(string value)
     {
-        identifier = value;
+        city = value;
     }
 
-    public string GetIdentifier()
+    public string GetCity()
     {
-        return identifier;
+        return city;
     }
 
-    public void SetEndValue(double value)
+    public void SetLatitude(double value)
     {
-        endValue = value;
+        latitude = value;
     }
 
-    public double GetEndValue()
+    public double GetLatitude()
     {
-        return endValue;
+        return latitude;
     }
 
-    public void SetStartValue(double value)
+    public void SetLongitude(double value)
     {
-        startValue = value;
+        longitude = value;
     }
 
-    public double GetStartValue()
+    public double GetLongitude()
     {
-        return startValue;
+        return longitude;
     }
 
-    public void SetDuration(TimeSpan value)
+    public void SetUtcOffset(TimeSpan value)
     {
-        duration = value;
+        utcOffset = value;
     }
 
-    public TimeSpan GetDuration()
+    public TimeSpan GetUtcOffset()
     {
-        return duration;
+        return utcOffset;
     }
 }

@@ -306,12 +306,12 @@ public sealed partial class SearchBox : ControlBase
                                     {
                                         // found
                                         EntryRecord record = new EntryRecord();
-                                        record.SetCategory(data[0]);
-                                        record.SetTitle(data[1]);
-                                        record.SetIdentifier(data[2]);
-                                        record.SetEndValue(ParseDouble(data[3]));
-                                        record.SetStartValue(ParseDouble(data[4]));
-                                        record.SetDuration(ParseTime(data[5]));
+                                        record.SetCountry(data[0]);
+                                        record.SetProvince(data[1]);
+                                        record.SetCity(data[2]);
+                                        record.SetLatitude(ParseDouble(data[3]));
+                                        record.SetLongitude(ParseDouble(data[4]));
+                                        record.SetUtcOffset(ParseTime(data[5]));
                                         lock ((cti() as EntryPanel).entries)
                                         {
                                             (cti() as EntryPanel).entries.Add(record);

@@ -934,22 +934,22 @@ public sealed class TimeZoneCatalog : IEventSource
 
     public List<string> ZoneNamesAt(TimeSpan ts)
     {
-        var r = new List<string>();
+        var names = new List<string>();
         foreach (var tz in _timeZones)
         {
-            if (tz.aly.ContainsKey(ts))
+            if (tz.Locations.ContainsKey(ts))
             {
-                r.Add(tz.amb);
+                names.Add(tz.Name);
             }
         }
-        return r;
+        return names;
     }
 
     public TimeZoneRecord FindZone(string name)
     {
         foreach (var tz in _timeZones)
         {
-            if (tz.amb.ToLower() == name.ToLower())
+            if (tz.Name.ToLower() == name.ToLower())
             {
                 return tz;
             }
@@ -957,14 +957,14 @@ public sealed class TimeZoneCatalog : IEventSource
         return null;
     }
 
-    public GeoPoint GetOffsetInfo(TimeSpan currentUtcOffset, string timeZoneName)
+    public GeoPoint GetLocation(TimeSpan currentUtcOffset, string timeZoneName)
     {
         var infos = new GeoPoint();
         var tz = FindZone(timeZoneName);
-        if (tz != null && tz.aly.ContainsKey(currentUtcOffset))
+        if (tz != null && tz.Locations.ContainsKey(currentUtcOffset))
         {
-            infos.SetLatitude(tz.aly[currentUtcOffset].bce.bba);
-            infos.SetLongitude(tz.aly[currentUtcOffset].bcf.bba);
+            infos.SetLatitude(tz.Locations[currentUtcOffset].bce.bba);
+            infos.SetLongitude(tz.Locations[currentUtcOffset].bcf.bba);
         }
         return infos;
     }
@@ -976,9 +976,9 @@ public sealed class TimeZoneCatalog : IEventSource
     {
         foreach (var tz in _timeZones)
         {
-            if (tz.amb.ToLower() == timeZoneKey.ToLower())
+            if (tz.Name.ToLower() == timeZoneKey.ToLower())
             {
-                tz.amc(newRule);
+                tz.SetLocation(newRule);
                 break;
             }
         }
@@ -1211,67 +1211,67 @@ public sealed class TimeZoneCatalog : IEventSource
 			var zone = FindZone(StringTable.Get(196010362));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010378)), StringTable.Get(196003571));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196003547)), StringTable.Get(196006771));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003543));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010378)), StringTable.Get(196003571));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196003547)), StringTable.Get(196006771));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003543));
 			}
 			zone = FindZone(StringTable.Get(196011563));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010441)), StringTable.Get(196003519));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196009990)), StringTable.Get(196003460));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010441)), StringTable.Get(196003519));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196009990)), StringTable.Get(196003460));
 			}
 			zone = FindZone(StringTable.Get(196011949));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196009990)), StringTable.Get(196003437));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010283)), StringTable.Get(196003442));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196003419));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196003360));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011998)), StringTable.Get(196003336));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196009990)), StringTable.Get(196003437));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010283)), StringTable.Get(196003442));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196003419));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196003360));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011998)), StringTable.Get(196003336));
 			}
 			zone = FindZone(StringTable.Get(196011221));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011598)), StringTable.Get(196003344));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010057)), StringTable.Get(196003814));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011598)), StringTable.Get(196003344));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010057)), StringTable.Get(196003814));
 			}
 			zone = FindZone(StringTable.Get(196008547));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010374)), StringTable.Get(196003788));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003797));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010350)), StringTable.Get(196003770));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010374)), StringTable.Get(196003788));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003797));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010350)), StringTable.Get(196003770));
 			}
 			zone = FindZone(StringTable.Get(196007944));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196005578));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196003715));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196005578));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196003715));
 			}
 			zone = FindZone(StringTable.Get(196009978));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010292)), StringTable.Get(196003691));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010452)), StringTable.Get(196003696));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196008113)), StringTable.Get(196003673));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010270)), StringTable.Get(196003630));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010350)), StringTable.Get(196003639));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003612));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010374)), StringTable.Get(196003045));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010378)), StringTable.Get(196003021));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196008256)), StringTable.Get(196003029));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011512)), StringTable.Get(196003005));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010292)), StringTable.Get(196003691));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010452)), StringTable.Get(196003696));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196008113)), StringTable.Get(196003673));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010270)), StringTable.Get(196003630));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010350)), StringTable.Get(196003639));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010386)), StringTable.Get(196003612));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010374)), StringTable.Get(196003045));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010378)), StringTable.Get(196003021));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196008256)), StringTable.Get(196003029));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011512)), StringTable.Get(196003005));
 			}
 			zone = FindZone(StringTable.Get(196006635));
 			if (zone != null)
 			{
-				zone.amc(TimeSpan.Parse(StringTable.Get(196010283)), StringTable.Get(196002949));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196002922));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196002931));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011998)), StringTable.Get(196002907));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196009244)), StringTable.Get(196002851));
-				zone.amc(TimeSpan.Parse(StringTable.Get(196011838)), StringTable.Get(196002827));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196010283)), StringTable.Get(196002949));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011734)), StringTable.Get(196002922));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011971)), StringTable.Get(196002931));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011998)), StringTable.Get(196002907));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196009244)), StringTable.Get(196002851));
+				zone.SetLocation(TimeSpan.Parse(StringTable.Get(196011838)), StringTable.Get(196002827));
 			}
 		}
 		catch (Exception)
@@ -1295,14 +1295,14 @@ public sealed class TimeZoneCatalog : IEventSource
         }
     }
 
-    public GeoPoint CurrentTimeZone
+    public GeoPoint CurrentLocation
     {
         get
         {
             if (!string.IsNullOrEmpty(_tzname))
             {
                 // the catalog lists standard offsets
-                return GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, _tzname);
+                return GetLocation(TimeZoneInfo.Local.BaseUtcOffset, _tzname);
             }
             return new GeoPoint();
         }

@@ -7,31 +7,31 @@ using System.Globalization;
 /// </summary>
 public sealed class TimeZoneRecord
 {
-    public string amb;
-    public Dictionary<TimeSpan, GeoLocation> aly = new Dictionary<TimeSpan, GeoLocation>();
+    public string Name;
+    public Dictionary<TimeSpan, GeoLocation> Locations = new Dictionary<TimeSpan, GeoLocation>();
 
     public TimeZoneRecord(string name, TimeSpan[] offsets)
     {
-        amb = name;
+        Name = name;
         foreach (TimeSpan offset in offsets)
-            aly[offset] = null;
+            Locations[offset] = null;
     }
 
     /// <summary>
     /// Sets the location ("latitude,longitude") of every offset of the zone.
     /// </summary>
-    public void amc(string rule)
+    public void SetLocation(string rule)
     {
-        foreach (TimeSpan offset in new List<TimeSpan>(aly.Keys))
-            amc(offset, rule);
+        foreach (TimeSpan offset in new List<TimeSpan>(Locations.Keys))
+            SetLocation(offset, rule);
     }
 
     /// <summary>
     /// Sets the location ("latitude,longitude") of one offset.
     /// </summary>
-    public void amc(TimeSpan offset, string rule)
+    public void SetLocation(TimeSpan offset, string rule)
     {
         string[] parts = rule.Split(',');
-        aly[offset] = new GeoLocation(double.Parse(parts[0], CultureInfo.InvariantCulture), double.Parse(parts[1], CultureInfo.InvariantCulture));
+        Locations[offset] = new GeoLocation(double.Parse(parts[0], CultureInfo.InvariantCulture), double.Parse(parts[1], CultureInfo.InvariantCulture));
     }
 }

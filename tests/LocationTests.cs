@@ -84,11 +84,11 @@ public class LocationTests
             Search("TEHRAN");
             EntryRecord tehran = Assert.Single(Page.entries);
             Assert.Equal(new object[] { "Iran", "Tehran", "Tehran", 35.6892, 51.389, new TimeSpan(3, 30, 0) },
-                new object[] { tehran.GetCategory(), tehran.GetTitle(), tehran.GetIdentifier(), tehran.GetEndValue(), tehran.GetStartValue(), tehran.GetDuration() });
+                new object[] { tehran.GetCountry(), tehran.GetProvince(), tehran.GetCity(), tehran.GetLatitude(), tehran.GetLongitude(), tehran.GetUtcOffset() });
             InGermanCulture(() =>
             {
                 Search("TEHRAN");
-                Assert.Equal(new[] { 35.6892, 51.389 }, new[] { Page.entries.Single().GetEndValue(), Page.entries.Single().GetStartValue() });
+                Assert.Equal(new[] { 35.6892, 51.389 }, new[] { Page.entries.Single().GetLatitude(), Page.entries.Single().GetLongitude() });
             });
 
             Search("Atlantis");
@@ -196,10 +196,10 @@ public class LocationTests
     public void TheTimeZoneCatalogGivesAZonesPlaceForItsOffsetAndTheDefaultLocation()
     {
         TimeZoneCatalog catalog = new TimeZoneCatalog();
-        GeoPoint tehran = catalog.GetOffsetInfo(new TimeSpan(3, 30, 0), "Iran");
-        GeoPoint perth = catalog.GetOffsetInfo(new TimeSpan(8, 0, 0), "Australia");
+        GeoPoint tehran = catalog.GetLocation(new TimeSpan(3, 30, 0), "Iran");
+        GeoPoint perth = catalog.GetLocation(new TimeSpan(8, 0, 0), "Australia");
         Assert.Equal(new[] { 35.69, 51.39, -31.95, 115.86 }, new[] { tehran.GetLatitude(), tehran.GetLongitude(), perth.GetLatitude(), perth.GetLongitude() });
-        Assert.Equal(new GeoPoint(), catalog.GetOffsetInfo(new TimeSpan(1, 0, 0), "Iran"));
+        Assert.Equal(new GeoPoint(), catalog.GetLocation(new TimeSpan(1, 0, 0), "Iran"));
 
         WithLocation(0, 0, () =>
         {
@@ -207,7 +207,7 @@ public class LocationTests
 
             SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
             Assert.Contains(location.GetCountry(), catalog.ZoneNamesAt(TimeZoneInfo.Local.BaseUtcOffset));
-            GeoPoint zone = catalog.GetOffsetInfo(TimeZoneInfo.Local.BaseUtcOffset, location.GetCountry());
+            GeoPoint zone = catalog.GetLocation(TimeZoneInfo.Local.BaseUtcOffset, location.GetCountry());
             Assert.NotEqual(new GeoPoint(), zone);
             Assert.Equal(new[] { zone.GetLatitude(), zone.GetLongitude() }, new[] { location.GetLatitude(), location.GetLongitude() });
         });
