@@ -139,7 +139,7 @@ public sealed class GpsDevice
 	{
 		NativeRecord info = null;
 
-		IntPtr buffer = Placeholder.ke(NativeRecord.RecordSize);
+		IntPtr buffer = Placeholder.LocalAlloc(NativeRecord.RecordSize);
 		System.Runtime.InteropServices.Marshal.WriteInt32(buffer, 1);
 		System.Runtime.InteropServices.Marshal.WriteInt32(buffer, 4, NativeRecord.RecordSize); 
 
@@ -147,7 +147,7 @@ public sealed class GpsDevice
 		{ 
 			info = new NativeRecord(buffer); 
 		}
-		Placeholder.ke(buffer);
+		Placeholder.LocalFree(buffer);
 
 		return info;
 	}
@@ -163,7 +163,7 @@ public sealed class GpsDevice
 
 		if (IsOpen())
 		{
-			IntPtr buffer = Placeholder.ke(Marshal.SizeOf(typeof(GpsPosition)));
+			IntPtr buffer = Placeholder.LocalAlloc(Marshal.SizeOf(typeof(GpsPosition)));
 			pos = new GpsPosition();
 			pos.crz = 1;
 			pos.csa = Marshal.SizeOf(typeof(GpsPosition));
@@ -180,7 +180,7 @@ public sealed class GpsDevice
 					}
 				}
 			}
-			Placeholder.ke(buffer);
+			Placeholder.LocalFree(buffer);
 		} 
 		return pos;
 	}
@@ -218,21 +218,21 @@ public sealed class GpsDevice
 		lock(this) // don't allow Close until we are finished
 		{
 #pragma warning disable 168
-			bool bDone = true;
+			bool running = true;
 
-			IntPtr waitHandles = Placeholder.ke(12);
+			IntPtr waitHandles = Placeholder.LocalAlloc(12);
 
 			System.Runtime.InteropServices.Marshal.WriteInt32(waitHandles, 0, _statusEvent.ToInt32());
 			System.Runtime.InteropServices.Marshal.WriteInt32(waitHandles, 4, _devStateEvent.ToInt32());
 			System.Runtime.InteropServices.Marshal.WriteInt32(waitHandles, 8, _posEvent.ToInt32());
 
-			while (bDone)
+			while (running)
 			{
 				int res = WaitForMultipleObjects(3, waitHandles, 0, -1);
 				switch (res)
 				{
 					case 0: // Close
-						bDone = false;
+						running = false;
 						break;
 					case 1: // devState
 						if (_devStatusChanged != null)
@@ -250,7 +250,7 @@ public sealed class GpsDevice
 						break;
 				}
 			}
-			Placeholder.ke(waitHandles);
+			Placeholder.LocalFree(waitHandles);
 #pragma warning restore 168
 
 			_thread = null;

@@ -3,12 +3,12 @@ using Microsoft.WindowsMobile.Samples.Location;
 
 public sealed class Placeholder
 {
-    public static IntPtr ke(int size)
+    public static IntPtr LocalAlloc(int size)
     {
         return System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
     }
 
-    public static void ke(IntPtr block)
+    public static void LocalFree(IntPtr block)
     {
         System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
     }
@@ -40,30 +40,30 @@ public sealed class VersionNumber
         public string FifthText = VersionNumber.Texts[4];
         public string SixthText = VersionNumber.Texts[5];
     }
-    private int build;
-    private int minor;
-    private int major;
+    private int day;
+    private int month;
+    private int year;
 
     public VersionNumber()
     {
     }
 
-    public VersionNumber(int major, int minor, int build)
+    public VersionNumber(int year, int month, int day)
     {
-        this.build = build;
-        this.minor = minor;
-        this.major = major;
+        this.day = day;
+        this.month = month;
+        this.year = year;
     }
 
-    public int kn()            { return major;  }
-    public void kn(int value)  { major = value; }
-    public int km()            { return minor;  }
-    public void km(int value)  { minor = value; }
-    public int kl()            { return build;  }
-    public void kl(int value)  { build = value; }
+    public int GetYear()            { return year;  }
+    public void SetYear(int value)  { year = value; }
+    public int GetMonth()            { return month;  }
+    public void SetMonth(int value)  { month = value; }
+    public int GetDay()            { return day;  }
+    public void SetDay(int value)  { day = value; }
 
     public override string ToString()
     {
-        return "" + major + "-" + minor + "-" + build;
+        return "" + year + "-" + month + "-" + day;
     }
 }

@@ -9,7 +9,7 @@ using System.Globalization;
 
 public sealed partial class SearchBox : ControlBase
 {
-    private List<Rectangle> rects = new List<Rectangle>();
+    private List<Rectangle> separators = new List<Rectangle>();
 
     private System.Drawing.StringFormat stringformat_draw_city;
 
@@ -19,7 +19,7 @@ public sealed partial class SearchBox : ControlBase
 
     private Rectangle rect_content;
 
-    private bool citysearch_isarseching;
+    private bool citysearch_issearching;
 
     private bool citysearch_stop;
 
@@ -126,7 +126,7 @@ public sealed partial class SearchBox : ControlBase
         {
             context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
         }
-        rects.ForEach(new Action<Rectangle>(context.um));
+        separators.ForEach(new Action<Rectangle>(context.um));
         ly(false);
     }
 
@@ -145,10 +145,10 @@ public sealed partial class SearchBox : ControlBase
         rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp());
         rect_header = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
         rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsHeight, rect_highlight.Height - rect_header.Height);
-        rects.Clear();
+        separators.Clear();
         int num = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
-        rects.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, num));
-        rects.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - num, boundsHeight, num));
+        separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, num));
+        separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - num, boundsHeight, num));
         lz(true);
     }
 
@@ -246,7 +246,7 @@ public sealed partial class SearchBox : ControlBase
 
     public void SearchFile()
     {
-        citysearch_isarseching = true;
+        citysearch_issearching = true;
         try
         {
             citysearch_progress = 0;
@@ -337,7 +337,7 @@ public sealed partial class SearchBox : ControlBase
         }
 
         citysearch_progress = 0;
-        citysearch_isarseching = false;
+        citysearch_issearching = false;
         citysearch_stop = false;
         (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
         ly(true);
@@ -346,13 +346,13 @@ public sealed partial class SearchBox : ControlBase
 
     public bool IsSearching()
     {
-        return citysearch_isarseching;
+        return citysearch_issearching;
     }
 
     public void StopSearch()
     {
         int counter = 0; ;
-        while (citysearch_isarseching)
+        while (citysearch_issearching)
         {
             counter++;
             citysearch_stop = true;
@@ -381,34 +381,34 @@ public sealed partial class SearchBox : ControlBase
 
     private TimeSpan ParseTime(string value)
     {
-        TimeSpan value2 = new TimeSpan();
+        TimeSpan time = new TimeSpan();
         try
         {
             string[] array = value.Split(':');
             if (array.Length == 2)
             {
-                value2 = new TimeSpan(Convert.ToInt32(array[0]), Convert.ToInt32(array[1]), 0);
+                time = new TimeSpan(Convert.ToInt32(array[0]), Convert.ToInt32(array[1]), 0);
             }
         }
         catch
         {
         }
 
-        return value2;
+        return time;
     }
 
     private double ParseDouble(string value)
     {
-        double num = 0.0;
+        double number = 0.0;
         try
         {
-            num = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
         catch
         {
         }
 
-        return num;
+        return number;
     }
 
     private void RepaintPage()

@@ -71,13 +71,13 @@ public sealed class HijriConverter
             mod_discussed(calc_diff_dates / 16) * mod_discussed(15238 * calc_diff_dates / 43) + 29;
 
         // calc -> MM=INT(24*FFF/709)
-        islamic_hijri.km((int)mod_discussed(24 * second_gregorian_conversion / 709));
+        islamic_hijri.SetMonth((int)mod_discussed(24 * second_gregorian_conversion / 709));
 
         // calc -> DD=FFF-INT(709*MM/24)
-        islamic_hijri.kl((int)(second_gregorian_conversion - mod_discussed(709 * islamic_hijri.km() / 24)));
+        islamic_hijri.SetDay((int)(second_gregorian_conversion - mod_discussed(709 * islamic_hijri.GetMonth() / 24)));
 
         // calc -> YY=30*CC+JJ-30
-        islamic_hijri.kn((int)(30 * cc + calc_diff_dates - 30));
+        islamic_hijri.SetYear((int)(30 * cc + calc_diff_dates - 30));
 
         return islamic_hijri;
     }
@@ -94,11 +94,11 @@ public sealed class HijriConverter
             calc_jula_date = 0;
 
         calc_jula_date =
-            mod_discussed((double)((11 * hijri_input.kn() + 3) / 30)) +
-            354 * hijri_input.kn() +
-            30 * hijri_input.km() -
-                        mod_discussed((double)((hijri_input.km() - 1) / 2)) + (double)
-            hijri_input.kl() + 1948440.0 - 385;
+            mod_discussed((double)((11 * hijri_input.GetYear() + 3) / 30)) +
+            354 * hijri_input.GetYear() +
+            30 * hijri_input.GetMonth() -
+                        mod_discussed((double)((hijri_input.GetMonth() - 1) / 2)) + (double)
+            hijri_input.GetDay() + 1948440.0 - 385;
 
         double
                 wtf_step_1,

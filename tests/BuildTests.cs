@@ -50,7 +50,7 @@ public class CalendarConversionTests
     public void HijriConverterConvertsBothWays()
     {
         VersionNumber ramadan = HijriConverter.ToHijriDate(new DateTime(2024, 3, 11));
-        Assert.Equal(new[] { 1445, 9, 1 }, new[] { ramadan.kn(), ramadan.km(), ramadan.kl() });
+        Assert.Equal(new[] { 1445, 9, 1 }, new[] { ramadan.GetYear(), ramadan.GetMonth(), ramadan.GetDay() });
         Assert.Equal(new DateTime(2024, 3, 11), HijriConverter.ToGregorianDate(new VersionNumber(1445, 9, 1)));
     }
 }
