@@ -52,7 +52,7 @@ public sealed class DisplayManager
 
     public static bool ReloadConfig()
     {
-        bool flag = false;
+        bool reloaded = false;
         if (null == DisplayManager.Config || DisplayManager.Config.GetInfo().GetName() != DisplayManager.Settings.GetGeneral().GetLanguage().ToString())
         {
             try
@@ -66,9 +66,9 @@ public sealed class DisplayManager
                 DisplayManager.Config = new ConfigData();
                 DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.English);
             }
-            flag = true;
+            reloaded = true;
         }
-        return flag;
+        return reloaded;
     }
 
     internal static void ChangeLanguage(SettingsBundle.Language language)

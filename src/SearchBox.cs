@@ -146,9 +146,9 @@ public sealed partial class SearchBox : ControlBase
         rect_header = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
         rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsHeight, rect_highlight.Height - rect_header.Height);
         separators.Clear();
-        int num = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
-        separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, num));
-        separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - num, boundsHeight, num));
+        int separatorHeight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
+        separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, separatorHeight));
+        separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsHeight, separatorHeight));
         lz(true);
     }
 
