@@ -136,12 +136,11 @@ public sealed partial class SearchBox : ControlBase
         {
             return;
         }
-        SearchBox searchBox = this;
         StringFormat stringFormat = new StringFormat();
         stringFormat.Alignment = StringAlignment.Center;
         stringFormat.FormatFlags = StringFormatFlags.NoWrap;
         stringFormat.LineAlignment = StringAlignment.Center;
-        searchBox.stringformat_draw_city = stringFormat;
+        stringformat_draw_city = stringFormat;
         rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp());
         rect_header = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
         rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsHeight, rect_highlight.Height - rect_header.Height);
@@ -154,8 +153,7 @@ public sealed partial class SearchBox : ControlBase
 
     private void MouseDown(object sender, MouseEventArgs e)
     {
-        bool flag2 = rect_highlight.Contains(e.X, e.Y);
-        if (flag2)
+        if (rect_highlight.Contains(e.X, e.Y))
         {
             Diagnostics.ReportHit();
             return;
@@ -178,11 +176,11 @@ public sealed partial class SearchBox : ControlBase
 
     private void OnKeyPress(object sender, KeyPressEventArgs e)
     {
-        if (GetSearchText().Length > 25 && (int)e.KeyChar != 8 && (int)e.KeyChar != 27 && e.KeyChar != '\r')
+        if (GetSearchText().Length > 25 && e.KeyChar != 8 && e.KeyChar != 27 && e.KeyChar != '\r')
         {
             return;
         }
-        if (GetSearchText().Length == 0 && (int)e.KeyChar == 8)
+        if (GetSearchText().Length == 0 && e.KeyChar == 8)
         {
             return;
         }
@@ -199,11 +197,11 @@ public sealed partial class SearchBox : ControlBase
             StopSearch();
             return;
         }
-        if ((int)e.KeyChar == 8)
+        if (e.KeyChar == 8)
         {
             SetSearchText(GetSearchText().Substring(0, GetSearchText().Length - 1));
         }
-        else if ((int)e.KeyChar == 27)
+        else if (e.KeyChar == 27)
         {
             SetSearchText(string.Empty);
         }
@@ -351,7 +349,7 @@ public sealed partial class SearchBox : ControlBase
 
     public void StopSearch()
     {
-        int counter = 0; ;
+        int counter = 0;
         while (citysearch_issearching)
         {
             counter++;
