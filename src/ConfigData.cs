@@ -151,7 +151,6 @@ public sealed class PageTexts
     public RegisterTexts GetRegister() { return this.register; }
     public DialogTexts GetDialog() { return this.dialog; }
     public LocationTexts GetLocation() { return this.location; }
-
 }
 
 public sealed class InfoTexts : TextGroup
@@ -362,7 +361,6 @@ public sealed class MenuTexts : TextGroup
     {
     }
 
-
     public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
     public string GetToday() { return Get(1); } public void SetToday(string value) { Set(1, value); }
     public string GetSettings() { return Get(2); } public void SetSettings(string value) { Set(2, value); }
@@ -376,7 +374,6 @@ public sealed class HelpTexts : TextGroup
         : base(all, "Help", "Title=Help|About=About|Version=Version|Product=IXNENIX Calendars|Copyright=Copyright IXNENIX|Text=IXNENIX Calendars\nPersian, Gregorian and Hijri calendars with sun and moon times.\n\nLeft and right arrows: previous and next month.\nTap a day to select it; tap it again for the day view.\nTap the bar above the month for the year view.\nMenu: today, settings, times, register and exit.|Website=www.ixnenix.com|Email=info@ixnenix.com|Thanks=Thanks for using IXNENIX Calendars.|Close=Close")
     {
     }
-
 
     public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
     public string GetAbout() { return Get(1); } public void SetAbout(string value) { Set(1, value); }
@@ -424,7 +421,6 @@ public sealed class RegisterTexts : TextGroup
     {
     }
 
-
     public string GetCaption() { return Get(0); } public void SetCaption(string value) { Set(0, value); }
     public string GetDeviceId() { return Get(1); } public void SetDeviceId(string value) { Set(1, value); }
     public string GetCode() { return Get(2); } public void SetCode(string value) { Set(2, value); }
@@ -457,7 +453,6 @@ public sealed class LocationTexts : TextGroup
         : base(all, "Location", "Title=Location|City=City|Country=Country|SearchHeader=Search|SearchHint=Type a city name|Latitude=Latitude|Longitude=Longitude|Gps=Use GPS|Searching=Searching...|NotFound=No city found|NoGps=GPS not available|WaitingGps=Waiting for GPS...|TimeZone=Time zone|Default=Default location|Select=Select|Cancel=Cancel|Ok=OK")
     {
     }
-
 
     public string GetTitle() { return Get(0); } public void SetTitle(string value) { Set(0, value); }
     public string GetCity() { return Get(1); } public void SetCity(string value) { Set(1, value); }

@@ -14,6 +14,4 @@ public static class DateFormatter
                 result[i] = (char)(zero + result[i] - '0');
         return result.ToString();
     }
-
-
 }

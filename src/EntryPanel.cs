@@ -6,7 +6,7 @@ using Microsoft.WindowsMobile.Samples.Location;
 /// <summary>
 /// The location page: the city search with its results, latitude / longitude typed by hand
 /// and the GPS position. The location is kept in the settings as country, province, city,
-/// latitude (aru) and longitude (arv).
+/// latitude and longitude.
 /// </summary>
 public sealed class EntryPanel : ControlHost
 {

@@ -1,8 +1,7 @@
 using System;
 
 /// <summary>
-/// One row of the city data: country (category), province (title), city (identifier),
-/// latitude (end value), longitude (start value) and the UTC offset (duration).
+/// One row of the city data: country, province, city, latitude, longitude and the UTC offset.
 /// </summary>
 public sealed class EntryRecord
 {

@@ -55,12 +55,12 @@ public sealed class VersionNumber
         this.year = year;
     }
 
-    public int GetYear()            { return year;  }
+    public int GetYear()            { return year; }
     public void SetYear(int value)  { year = value; }
-    public int GetMonth()            { return month;  }
-    public void SetMonth(int value)  { month = value; }
-    public int GetDay()            { return day;  }
-    public void SetDay(int value)  { day = value; }
+    public int GetMonth()           { return month; }
+    public void SetMonth(int value) { month = value; }
+    public int GetDay()             { return day; }
+    public void SetDay(int value)   { day = value; }
 
     public override string ToString()
     {

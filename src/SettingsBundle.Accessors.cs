@@ -23,7 +23,6 @@ public sealed partial class SettingsBundle
         Strict
     }
 
-
     #endregion
 
     public sealed partial class GeneralSettings

@@ -608,6 +608,4 @@ public static class StringTable
     {
         return texts[id];
     }
-
-
 }

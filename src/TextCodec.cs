@@ -2,8 +2,8 @@ using System;
 using System.Text;
 
 /// <summary>
-/// Prepares Persian and Arabic text for drawing without a shaping engine: akc picks the contextual
-/// letter forms (Arabic Presentation Forms), akd puts each line into visual (right-to-left) order.
+/// Prepares Persian and Arabic text for drawing without a shaping engine: Shape picks the contextual
+/// letter forms (Arabic Presentation Forms), ToVisualOrder puts each line into visual (right-to-left) order.
 /// </summary>
 public static class TextCodec
 {

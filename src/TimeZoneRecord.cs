@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 
 /// <summary>
-/// A named time zone (amb) with a representative location per UTC offset (aly).
+/// A named time zone with a representative location per UTC offset.
 /// </summary>
 public sealed class TimeZoneRecord
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The location page (J13): city search, choosing a result, typed coordinates, GPS and the time-zone default.
+/// The location page: city search, choosing a result, typed coordinates, GPS and the time-zone default.
 /// </summary>
 public class LocationTests
 {
