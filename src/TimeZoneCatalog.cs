@@ -959,14 +959,14 @@ public sealed class TimeZoneCatalog : IEventSource
 
     public GeoPoint GetLocation(TimeSpan currentUtcOffset, string timeZoneName)
     {
-        var infos = new GeoPoint();
+        var location = new GeoPoint();
         var tz = FindZone(timeZoneName);
         if (tz != null && tz.Locations.ContainsKey(currentUtcOffset))
         {
-            infos.SetLatitude(tz.Locations[currentUtcOffset].bce.bba);
-            infos.SetLongitude(tz.Locations[currentUtcOffset].bcf.bba);
+            location.SetLatitude(tz.Locations[currentUtcOffset].bce.bba);
+            location.SetLongitude(tz.Locations[currentUtcOffset].bcf.bba);
         }
-        return infos;
+        return location;
     }
 
     /// <summary>
