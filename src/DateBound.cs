@@ -5,9 +5,9 @@ using System;
 /// </summary>
 public sealed class DateBound
 {
-    public bool ait;
-    public string aiu = string.Empty;
-    public DateTime aiv;
+    public bool IsValid;
+    public string Message = string.Empty;
+    public DateTime Time;
     public Angle Azimuth;
 
     public DateBound()
@@ -16,9 +16,9 @@ public sealed class DateBound
 
     public DateBound(DateTime time, Angle azimuth, bool valid)
     {
-        aiv = time;
+        Time = time;
         Azimuth = azimuth;
-        ait = valid;
+        IsValid = valid;
     }
 }
 

@@ -5,13 +5,13 @@ using System;
 /// </summary>
 public sealed class GeoLocation
 {
-    public Declination bce;
-    public SignedCoordinate bcf;
+    public Declination Latitude;
+    public SignedCoordinate Longitude;
 
     public GeoLocation(double latitude, double longitude)
     {
-        bce = new Declination(latitude);
-        bcf = new SignedCoordinate(longitude);
+        Latitude = new Declination(latitude);
+        Longitude = new SignedCoordinate(longitude);
     }
 }
 
@@ -20,10 +20,10 @@ public sealed class GeoLocation
 /// </summary>
 public class Angle
 {
-    public double bba;
-    public int baz;
-    public int bbb;
-    public int bbc;
+    public double DecimalDegrees;
+    public int Degrees;
+    public int Minutes;
+    public int Seconds;
 
     public Angle()
     {
@@ -31,16 +31,16 @@ public class Angle
 
     public Angle(double degrees)
     {
-        bba = degrees;
+        DecimalDegrees = degrees;
         int seconds = (int)Math.Round(Math.Abs(degrees) * 3600);
-        baz = seconds / 3600;
-        bbb = seconds / 60 % 60;
-        bbc = seconds % 60;
+        Degrees = seconds / 3600;
+        Minutes = seconds / 60 % 60;
+        Seconds = seconds % 60;
     }
 
     public virtual string FormatCoordinate(bool bDirection)
     {
-        return string.Format(StringTable.Get(bDirection ? 196010981 : 196010512), baz, bbb, bbc);
+        return string.Format(StringTable.Get(bDirection ? 196010981 : 196010512), Degrees, Minutes, Seconds);
     }
 }
 
@@ -49,11 +49,11 @@ public class Angle
 /// </summary>
 public sealed class Declination : Angle
 {
-    public bool bbe;
+    public bool IsNegative;
 
     public Declination(double degrees)
         : base(degrees)
     {
-        bbe = degrees < 0;
+        IsNegative = degrees < 0;
     }
 }

@@ -200,8 +200,8 @@ public sealed class HomeScreen : ControlHost
     /// </summary>
     private static string FormatTime(DateBound bound)
     {
-        if (!bound.ait)
-            return bound.aiu;
-        return DisplayManager.LocalizeLabel(bound.aiv.ToString(StringTable.Get(196018058), CultureInfo.InvariantCulture));
+        if (!bound.IsValid)
+            return bound.Message;
+        return DisplayManager.LocalizeLabel(bound.Time.ToString(StringTable.Get(196018058), CultureInfo.InvariantCulture));
     }
 }

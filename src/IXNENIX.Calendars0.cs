@@ -374,8 +374,8 @@ public sealed class SolarCalculator
 
     public TimeRecord GetSolarEventTimes(DateTime date, GeoLocation location)
     {
-        m_longitude = location.bcf.bba;
-        m_latitude = location.bce.bba;
+        m_longitude = location.Longitude.DecimalDegrees;
+        m_latitude = location.Latitude.DecimalDegrees;
         m_timezone = TimeZone.CurrentTimeZone.GetUtcOffset(date.Date).TotalHours;
         m_bUseDST = false;
 
@@ -470,10 +470,10 @@ public sealed class SignedCoordinate : Angle
     {
     }
 
-    public SignedCoordinate(double decletion)
-        : base(decletion)
+    public SignedCoordinate(double degrees)
+        : base(degrees)
     {
-        if (Math.Sign(decletion) < 0)
+        if (Math.Sign(degrees) < 0)
             IsNegative = true;
         else
             IsNegative = false;
@@ -483,9 +483,9 @@ public sealed class SignedCoordinate : Angle
     {
         string sResult;
         if (bDirection)
-            sResult = string.Format(StringTable.Get(196010981), baz, bbb, bbc);
+            sResult = string.Format(StringTable.Get(196010981), Degrees, Minutes, Seconds);
         else
-            sResult = string.Format(StringTable.Get(196010512), baz, bbb, bbc);
+            sResult = string.Format(StringTable.Get(196010512), Degrees, Minutes, Seconds);
 
         if (IsNegative)
             return sResult + StringTable.Get(196000980);

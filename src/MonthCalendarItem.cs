@@ -347,16 +347,16 @@ public sealed class DateRange
     public string GetLowerBoundText()
     {
         string text = StringTable.Get(196001053);
-        if (LowerBound.ait && UpperBound.ait)
+        if (LowerBound.IsValid && UpperBound.IsValid)
         {
-            if (LowerBound.aiv <= UpperBound.aiv)
-                text = LowerBound.aiv.ToString(StringTable.Get(196018058));
+            if (LowerBound.Time <= UpperBound.Time)
+                text = LowerBound.Time.ToString(StringTable.Get(196018058));
             else
-                text = UpperBound.aiv.ToString(StringTable.Get(196018058));
+                text = UpperBound.Time.ToString(StringTable.Get(196018058));
         }
         else
         {
-            text = LowerBound.aiv.ToString(StringTable.Get(196018058));
+            text = LowerBound.Time.ToString(StringTable.Get(196018058));
         }
         return text;
     }
@@ -364,16 +364,16 @@ public sealed class DateRange
     public string GetUpperBoundText()
     {
         string text = StringTable.Get(196001053);
-        if (LowerBound.ait && UpperBound.ait)
+        if (LowerBound.IsValid && UpperBound.IsValid)
         {
-            if (LowerBound.aiv <= UpperBound.aiv)
-                text = UpperBound.aiv.ToString(StringTable.Get(196018058));
+            if (LowerBound.Time <= UpperBound.Time)
+                text = UpperBound.Time.ToString(StringTable.Get(196018058));
             else
-                text = LowerBound.aiv.ToString(StringTable.Get(196018058));
+                text = LowerBound.Time.ToString(StringTable.Get(196018058));
         }
         else
         {
-            text = UpperBound.aiv.ToString(StringTable.Get(196018058));
+            text = UpperBound.Time.ToString(StringTable.Get(196018058));
         }
         return text;
     }
@@ -381,14 +381,14 @@ public sealed class DateRange
     public string GetMidpointText()
     {
         string text = StringTable.Get(196001053);
-        if (LowerBound.ait && UpperBound.ait)
+        if (LowerBound.IsValid && UpperBound.IsValid)
         {
-            long ticks = (LowerBound.aiv.Ticks + UpperBound.aiv.Ticks) / 2L;
+            long ticks = (LowerBound.Time.Ticks + UpperBound.Time.Ticks) / 2L;
             text = new DateTime(ticks).ToString(StringTable.Get(196018058));
         }
-        else if (!LowerBound.ait && !UpperBound.ait)
+        else if (!LowerBound.IsValid && !UpperBound.IsValid)
         {
-            text = UpperBound.aiu;
+            text = UpperBound.Message;
         }
         return text;
     }

@@ -963,8 +963,8 @@ public sealed class TimeZoneCatalog : IEventSource
         var tz = FindZone(timeZoneName);
         if (tz != null && tz.Locations.ContainsKey(currentUtcOffset))
         {
-            location.SetLatitude(tz.Locations[currentUtcOffset].bce.bba);
-            location.SetLongitude(tz.Locations[currentUtcOffset].bcf.bba);
+            location.SetLatitude(tz.Locations[currentUtcOffset].Latitude.DecimalDegrees);
+            location.SetLongitude(tz.Locations[currentUtcOffset].Longitude.DecimalDegrees);
         }
         return location;
     }

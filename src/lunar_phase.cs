@@ -41,14 +41,14 @@ public sealed class AstronomicalCalculator
         try
         {
             int
-                    latitude_Degrees = obselev.bce.baz,
-                    longitude_Degrees = obselev.bcf.baz,
-                    latitude_Minutes = obselev.bce.bbb,
-                    longitude_Minutes = obselev.bcf.bbb;
+                    latitude_Degrees = obselev.Latitude.Degrees,
+                    longitude_Degrees = obselev.Longitude.Degrees,
+                    latitude_Minutes = obselev.Latitude.Minutes,
+                    longitude_Minutes = obselev.Longitude.Minutes;
 
             bool
-                    Lati_NW = obselev.bce.bbe,
-                    Long_NW = obselev.bcf.IsNegative;
+                    Lati_NW = obselev.Latitude.IsNegative,
+                    Long_NW = obselev.Longitude.IsNegative;
 
             // check the coordinates are in range
             if (latitude_Degrees >= 0 && latitude_Degrees < 90 &&
@@ -108,28 +108,28 @@ public sealed class AstronomicalCalculator
                 {
                     if (AR[2] < 0)
                     {
-                        moon.LowerBound.aiu = StringTable.Get(196000430);
-                        moon.UpperBound.aiu = StringTable.Get(196000430);
-                        moon.LowerBound.ait = false;
-                        moon.UpperBound.ait = false;
+                        moon.LowerBound.Message = StringTable.Get(196000430);
+                        moon.UpperBound.Message = StringTable.Get(196000430);
+                        moon.LowerBound.IsValid = false;
+                        moon.UpperBound.IsValid = false;
                     }
                     else
                     {
-                        moon.LowerBound.aiu = StringTable.Get(196000443);
-                        moon.UpperBound.aiu = StringTable.Get(196000443);
-                        moon.LowerBound.ait = false;
-                        moon.UpperBound.ait = false;
+                        moon.LowerBound.Message = StringTable.Get(196000443);
+                        moon.UpperBound.Message = StringTable.Get(196000443);
+                        moon.LowerBound.IsValid = false;
+                        moon.UpperBound.IsValid = false;
                     }
                 }
                 else if (!rising)
                 {
-                    moon.LowerBound.ait = false;
-                    moon.LowerBound.aiu = StringTable.Get(196000434);
+                    moon.LowerBound.IsValid = false;
+                    moon.LowerBound.Message = StringTable.Get(196000434);
                 }
                 else if (!rising_small)
                 {
-                    moon.UpperBound.ait = false;
-                    moon.UpperBound.aiu = StringTable.Get(196000434);
+                    moon.UpperBound.IsValid = false;
+                    moon.UpperBound.Message = StringTable.Get(196000434);
                 }
             }
         }
