@@ -157,9 +157,9 @@ public static class CalendarState
         if (calendar == null)
         {
             PersianDate persian = PersianCalendar.FromDateTime(date);
-            year = persian.dja();
-            month = persian.djd();
-            day = persian.cjp();
+            year = persian.GetYear();
+            month = persian.GetMonth();
+            day = persian.GetDay();
         }
         else
         {
@@ -174,7 +174,7 @@ public static class CalendarState
         if (calendar != null)
             return calendar.ToDateTime(year, month, day, 0, 0, 0, 0);
         PersianDate today = PersianCalendar.FromDateTime(DateTime.Today);
-        return DateTime.Today.AddDays(PersianCalendar.ToSerialDayNumber(year, month, day) - PersianCalendar.ToSerialDayNumber(today.dja(), today.djd(), today.cjp()));
+        return DateTime.Today.AddDays(PersianCalendar.ToSerialDayNumber(year, month, day) - PersianCalendar.ToSerialDayNumber(today.GetYear(), today.GetMonth(), today.GetDay()));
     }
 
     private static int DaysIn(int year, int month)

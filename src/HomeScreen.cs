@@ -153,7 +153,7 @@ public sealed class HomeScreen : ControlHost
         if (shown != SettingsBundle.ViewMode.None)
         {
             PersianDate persian = PersianCalendar.FromDateTime(date);
-            AddDateRow(persian.cjp(), dates.GetMonths().GetPersian().GetName(persian.djd()), persian.dja(), dates.GetPersian());
+            AddDateRow(persian.GetDay(), dates.GetMonths().GetPersian().GetName(persian.GetMonth()), persian.GetYear(), dates.GetPersian());
         }
         if (shown != SettingsBundle.ViewMode.Convenient)
             AddDateRow(date.Day, dates.GetMonths().GetGregorian().GetName(date.Month), date.Year, dates.GetGregorian());

@@ -10,23 +10,23 @@ public sealed class PersianDate
     /// </summary>
     public sealed class WeekdayNames
     {
-        public string cmm = "یکشنبه";
-        public string cmn = "دوشنبه";
-        public string cmo = "سه‌شنبه";
-        public string cmp = "چهارشنبه";
-        public string cmq = "پنجشنبه";
-        public string cmr = "جمعه";
-        public string cms = "شنبه";
+        public string Sunday = "یکشنبه";
+        public string Monday = "دوشنبه";
+        public string Tuesday = "سه‌شنبه";
+        public string Wednesday = "چهارشنبه";
+        public string Thursday = "پنجشنبه";
+        public string Friday = "جمعه";
+        public string Saturday = "شنبه";
     }
 
     public sealed class Texts
     {
         private WeekdayNames weekdayNames = new WeekdayNames();
 
-        public WeekdayNames cmu() { return weekdayNames; }
+        public WeekdayNames GetWeekdayNames() { return weekdayNames; }
     }
 
-    public static Texts jg = new Texts();
+    public static Texts Strings = new Texts();
 
     private int year, month, day, hour, minute, second;
 
@@ -60,20 +60,20 @@ public sealed class PersianDate
         hour = values[3]; minute = values[4]; second = values[5];
     }
 
-    public int dja()            { return year;    }
-    public int djd()            { return month;   }
-    public int cjp()            { return day;     }
-    public int cjq()            { return hour;    }
-    public void cjq(int value)  { hour = value;   }
-    public int cjr()            { return minute;  }
-    public void cjr(int value)  { minute = value; }
-    public int cjs()            { return second;  }
-    public void cjs(int value)  { second = value; }
+    public int GetYear()            { return year;    }
+    public int GetMonth()            { return month;   }
+    public int GetDay()            { return day;     }
+    public int GetHour()            { return hour;    }
+    public void SetHour(int value)  { hour = value;   }
+    public int GetMinute()            { return minute;  }
+    public void SetMinute(int value)  { minute = value; }
+    public int GetSecond()            { return second;  }
+    public void SetSecond(int value)  { second = value; }
 
 	/// <summary>
 	/// Whether the date is empty (unset or unreadable)
 	/// </summary>
-    public bool djc()
+    public bool IsEmpty()
     {
         return year == 0 && month == 0 && day == 0;
     }

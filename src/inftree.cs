@@ -50,8 +50,8 @@ public sealed class PersianCalendar
 	/// </summary>
     internal static string[] GetWeekdayNames()
     {
-        PersianDate.WeekdayNames names = PersianDate.jg.cmu();
-        return new string[] { names.cmm, names.cmn, names.cmo, names.cmp, names.cmq, names.cmr, names.cms };
+        PersianDate.WeekdayNames names = PersianDate.Strings.GetWeekdayNames();
+        return new string[] { names.Sunday, names.Monday, names.Tuesday, names.Wednesday, names.Thursday, names.Friday, names.Saturday };
     }
 
 	/// <summary>
@@ -202,9 +202,9 @@ public sealed class PersianCalendar
     public static PersianDate ParseToPersianDateTime(string dateToConvert, TimeSpan newTime)
     {
         PersianDate ixnenix = ParseToPersianDate(dateToConvert);
-        ixnenix.cjq(newTime.Hours);
-        ixnenix.cjr(newTime.Minutes);
-        ixnenix.cjs(newTime.Seconds);
+        ixnenix.SetHour(newTime.Hours);
+        ixnenix.SetMinute(newTime.Minutes);
+        ixnenix.SetSecond(newTime.Seconds);
         return ixnenix;
     }
 
@@ -283,9 +283,9 @@ public sealed class PersianCalendar
     public static string FormatDate(PersianDate getDate)
     {
         int
-                year = getDate.dja(),
-                month = getDate.djd(),
-                day = getDate.cjp();
+                year = getDate.GetYear(),
+                month = getDate.GetMonth(),
+                day = getDate.GetDay();
 
         int julian_day_number = ToSerialDayNumber(year, month, day);
 
@@ -333,9 +333,9 @@ public sealed class PersianCalendar
         return  
             FormatDate(month2) + "/" +
             FormatDate(day2) + "/" + theyear +
-            " " + FormatDate(getDate.cjq()) + ":" +
-            FormatDate(getDate.cjr()) + ":" +
-            FormatDate(getDate.cjs());
+            " " + FormatDate(getDate.GetHour()) + ":" +
+            FormatDate(getDate.GetMinute()) + ":" +
+            FormatDate(getDate.GetSecond());
     }
 
 	/// <summary>
@@ -356,7 +356,7 @@ public sealed class PersianCalendar
 	/// <param name="date">Date to use for the day</param>
     internal static string GetWeekdayNameOf(PersianDate date)
     {
-        if (!date.djc())
+        if (!date.IsEmpty())
         {
             DateTime tmpDateTime = ToDateTime(date);
             return GetLocalizedWeekdayName(tmpDateTime);
@@ -375,19 +375,19 @@ public sealed class PersianCalendar
         switch (englishDay)
         {
             case "sunday":
-                return PersianDate.jg.cmu().cmm;
+                return PersianDate.Strings.GetWeekdayNames().Sunday;
             case "monday":
-                return PersianDate.jg.cmu().cmn;
+                return PersianDate.Strings.GetWeekdayNames().Monday;
             case "tuesday":
-                return PersianDate.jg.cmu().cmo;
+                return PersianDate.Strings.GetWeekdayNames().Tuesday;
             case "wednesday":
-                return PersianDate.jg.cmu().cmp;
+                return PersianDate.Strings.GetWeekdayNames().Wednesday;
             case "thursday":
-                return PersianDate.jg.cmu().cmq;
+                return PersianDate.Strings.GetWeekdayNames().Thursday;
             case "friday":
-                return PersianDate.jg.cmu().cmr;
+                return PersianDate.Strings.GetWeekdayNames().Friday;
             case "saturday":
-                return PersianDate.jg.cmu().cms;
+                return PersianDate.Strings.GetWeekdayNames().Saturday;
             default:
                 return string.Empty;
         }

@@ -11,10 +11,10 @@ public class CalendarConversionTests
     public void PersianCalendarConvertsBothWays()
     {
         PersianDate nowruz = PersianCalendar.FromDateTime(new DateTime(2024, 3, 20));
-        Assert.Equal(new[] { 1403, 1, 1 }, new[] { nowruz.dja(), nowruz.djd(), nowruz.cjp() });
+        Assert.Equal(new[] { 1403, 1, 1 }, new[] { nowruz.GetYear(), nowruz.GetMonth(), nowruz.GetDay() });
 
         PersianDate lastDay = PersianCalendar.FromDateTime(new DateTime(2024, 3, 19));
-        Assert.Equal(new[] { 1402, 12, 29 }, new[] { lastDay.dja(), lastDay.djd(), lastDay.cjp() });
+        Assert.Equal(new[] { 1402, 12, 29 }, new[] { lastDay.GetYear(), lastDay.GetMonth(), lastDay.GetDay() });
 
         Assert.Equal(new DateTime(2024, 3, 20), PersianCalendar.ToDateTime(new PersianDate(1403, 1, 1, 0, 0, 0)));
 
