@@ -6,9 +6,9 @@ using System.Globalization;
 /// </summary>
 public sealed class PersianCalendar
 {
-    static double MEAN_SYNODIC_MONTH = 365.25;
+    static double MEAN_JULIAN_YEAR = 365.25;
 
-    static int _get_julian_day_number_offset = 226894;
+    static int _persian_epoch_offset = 226894;
 
     static int[,] _days_in_month = new int[,] {
                                                    {31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31},
@@ -60,7 +60,7 @@ public sealed class PersianCalendar
 	/// (cycles of 33 years; 1, 5, 9, 13, 17, 22, 26, 30)
 	/// </summary>
 	/// <param name="wYear">Year</param>
-    private static int _is_holocene_leap_year(int wYear)
+    private static int _is_persian_leap_year(int wYear)
     {
         switch (wYear - wYear / 33 * 33)
         {
@@ -81,7 +81,7 @@ public sealed class PersianCalendar
 	/// Determines if a Gregorian year is a leap year
 	/// </summary>
 	/// <param name="wYear">Year</param>
-    private static int _is_leap_year(int wYear)
+    private static int _is_gregorian_leap_year(int wYear)
     {
         int
                 iFour = (wYear - (wYear / 4) * 4),
@@ -100,64 +100,64 @@ public sealed class PersianCalendar
 	/// <param name="wYear"></param>
 	/// <param name="wMonth"></param>
 	/// <param name="wDay"></param>
-    private static int _holocene_day_of_year(int wYear, int wMonth, int wDay)
+    private static int _gregorian_day_number(int wYear, int wMonth, int wDay)
     {
         int
                 four, hundred, fourhundred,
-                leap, day, ds, year;
+                leap, day, ds, daynumber;
 
         four = (wYear - 1) / 4;
         hundred = (wYear - 1) / 100;
         fourhundred = (wYear - 1) / 400;
 
-        leap = _is_leap_year(wYear);
+        leap = _is_gregorian_leap_year(wYear);
         day = wDay;
 
         for (ds = 0; ds < (wMonth - 1); ds++)
             day += GetGregorianMonthDays()[leap, ds];
 
-        year = (wYear - 1) * 365 + day + four - hundred + fourhundred;
+        daynumber = (wYear - 1) * 365 + day + four - hundred + fourhundred;
 
-        return  year;
+        return  daynumber;
     }
 
 	/// <summary>
 	/// Counts the leap days of the Persian years up to the given year
 	/// </summary>
 	/// <param name="wYear"></param>
-    private static int _holocene_extra_days_at_year_begin(int wYear)
+    private static int _persian_leap_days_up_to(int wYear)
     {
         int
-                dayofyear, tmp_value,
-                yearprefix, one = 1;
+                leapdays, yearincycle,
+                cycles, leapyear = 1;
 
-        yearprefix = wYear / 33;
-        tmp_value = wYear - yearprefix * 33;
-        dayofyear = yearprefix * 8;
+        cycles = wYear / 33;
+        yearincycle = wYear - cycles * 33;
+        leapdays = cycles * 8;
 
-        if (tmp_value > 0)
+        if (yearincycle > 0)
         {
-            for (one = 1; one <= 18; one += 4)
+            for (leapyear = 1; leapyear <= 18; leapyear += 4)
             {
-                if (one > tmp_value)
+                if (leapyear > yearincycle)
                     break;
 
-                dayofyear++;
+                leapdays++;
             }
         }
 
-        if (tmp_value > 21)
+        if (yearincycle > 21)
         {
-            for (one = 22; one <= 31; one += 4)
+            for (leapyear = 22; leapyear <= 31; leapyear += 4)
             {
-                if (one > tmp_value)
+                if (leapyear > yearincycle)
                     break;
 
-                dayofyear++;
+                leapdays++;
             }
         }
 
-        return  dayofyear;
+        return  leapdays;
     }
 
 	/// <summary>
@@ -170,17 +170,17 @@ public sealed class PersianCalendar
     {
         int
                 leapyear, ds, extradays,
-                dayofyear;
+                daynumber;
 
-        leapyear = _is_holocene_leap_year(wYear);
+        leapyear = _is_persian_leap_year(wYear);
 
         for (ds = 0; ds < (wMonth - 1); ds++)
             wDay += GetPersianMonthDays()[leapyear, ds];
 
-        extradays = _holocene_extra_days_at_year_begin(wYear - 1);
-        dayofyear = ((wYear - 1) * 365 + extradays + wDay);
+        extradays = _persian_leap_days_up_to(wYear - 1);
+        daynumber = ((wYear - 1) * 365 + extradays + wDay);
 
-        return  dayofyear;
+        return  daynumber;
     }
 
 	/// <summary>
@@ -201,31 +201,31 @@ public sealed class PersianCalendar
 	/// <returns>Returns a converted date with a new time</returns>
     public static PersianDate ParseToPersianDateTime(string dateToConvert, TimeSpan newTime)
     {
-        PersianDate ixnenix = ParseToPersianDate(dateToConvert);
-        ixnenix.SetHour(newTime.Hours);
-        ixnenix.SetMinute(newTime.Minutes);
-        ixnenix.SetSecond(newTime.Seconds);
-        return ixnenix;
+        PersianDate date = ParseToPersianDate(dateToConvert);
+        date.SetHour(newTime.Hours);
+        date.SetMinute(newTime.Minutes);
+        date.SetSecond(newTime.Seconds);
+        return date;
     }
 
 
     /// <summary>
     ///  Converts a Gregorian date into a Persian date
     /// </summary>
-    /// <param name="getDate"></param>
-    public static PersianDate FromDateTime(DateTime getDate)
+    /// <param name="date"></param>
+    public static PersianDate FromDateTime(DateTime date)
     {
         int
-            year = getDate.Year,
-            month = getDate.Month,
-            day = getDate.Day;
+            year = date.Year,
+            month = date.Month,
+            day = date.Day;
 
-        int julian_date = _holocene_day_of_year(year, month, day);
-        julian_date = julian_date - _get_julian_day_number_offset;
-        int theyear = (int)(julian_date / (MEAN_SYNODIC_MONTH - 0.007575757575757576));
+        int daynumber = _gregorian_day_number(year, month, day);
+        daynumber = daynumber - _persian_epoch_offset;
+        int theyear = (int)(daynumber / (MEAN_JULIAN_YEAR - 0.007575757575757576));
 
-        int extradaysb = _holocene_extra_days_at_year_begin(theyear);
-        int dayofyear = julian_date - (365 * theyear + extradaysb);
+        int leapdays = _persian_leap_days_up_to(theyear);
+        int dayofyear = daynumber - (365 * theyear + leapdays);
 
         theyear++;
 
@@ -233,19 +233,19 @@ public sealed class PersianCalendar
         {
             theyear--;
 
-            if (_is_holocene_leap_year(theyear) == 1)
+            if (_is_persian_leap_year(theyear) == 1)
                 dayofyear = 366;
             else
                 dayofyear = 365;
         }
-        else if (dayofyear == 366 && _is_holocene_leap_year(theyear) != 1)
+        else if (dayofyear == 366 && _is_persian_leap_year(theyear) != 1)
         {
             dayofyear = 1;
             theyear++;
         }
 
         int leapyear, i;
-        leapyear = _is_holocene_leap_year(theyear);
+        leapyear = _is_persian_leap_year(theyear);
 
         for (i = 0; i <= 12; i++)
         {
@@ -258,91 +258,91 @@ public sealed class PersianCalendar
         int month2 = i + 1;
         int day2 = dayofyear;
 
-        return  new PersianDate(theyear, month2, day2, getDate.Hour, getDate.Minute, getDate.Second);
+        return  new PersianDate(theyear, month2, day2, date.Hour, date.Minute, date.Second);
     }
 
     public static System.DateTime ParseToDateTime(string sDate)
     {
-        PersianDate ixnenix = new PersianDate(sDate);
-        return Convert.ToDateTime(FormatDate(ixnenix), CultureInfo.InvariantCulture);
+        PersianDate date = new PersianDate(sDate);
+        return Convert.ToDateTime(FormatDate(date), CultureInfo.InvariantCulture);
     }
 
 	/// <summary>
 	/// Converts a Persian date into a Gregorian date
 	/// </summary>
-	/// <param name="getDate"></param>
-    public static System.DateTime ToDateTime(PersianDate getDate)
+	/// <param name="date"></param>
+    public static System.DateTime ToDateTime(PersianDate date)
     {
-        return Convert.ToDateTime(FormatDate(getDate), CultureInfo.InvariantCulture);
+        return Convert.ToDateTime(FormatDate(date), CultureInfo.InvariantCulture);
     }
 
 	/// <summary>
 	/// Converts a Persian date into a Gregorian date string
 	/// </summary>
-	/// <param name="getDate"></param>
-    public static string FormatDate(PersianDate getDate)
+	/// <param name="date"></param>
+    public static string FormatDate(PersianDate date)
     {
         int
-                year = getDate.GetYear(),
-                month = getDate.GetMonth(),
-                day = getDate.GetDay();
+                year = date.GetYear(),
+                month = date.GetMonth(),
+                day = date.GetDay();
 
-        int julian_day_number = ToSerialDayNumber(year, month, day);
+        int daynumber = ToSerialDayNumber(year, month, day);
 
-        julian_day_number += _get_julian_day_number_offset;
+        daynumber += _persian_epoch_offset;
 
-        int theyear = (int)(julian_day_number / (MEAN_SYNODIC_MONTH - 0.007575757575757576));
-        int yearprefix = 0, yearsuffix = 0, dayinyear = 0;
+        int theyear = (int)(daynumber / (MEAN_JULIAN_YEAR - 0.007575757575757576));
+        int fours = 0, hundreds = 0, fourhundreds = 0;
 
-        yearprefix = theyear / 4;
-        yearsuffix = theyear / 100;
-        dayinyear = theyear / 400;
+        fours = theyear / 4;
+        hundreds = theyear / 100;
+        fourhundreds = theyear / 400;
 
-        int extradaysb = julian_day_number - 365 * theyear - (yearprefix - yearsuffix + dayinyear);
+        int dayofyear = daynumber - 365 * theyear - (fours - hundreds + fourhundreds);
         theyear++;
 
-        if (extradaysb == 0)
+        if (dayofyear == 0)
         {
             theyear--;
 
-            if (_is_leap_year(theyear) == 1)
-                extradaysb = 366;
+            if (_is_gregorian_leap_year(theyear) == 1)
+                dayofyear = 366;
             else
-                extradaysb = 365;
+                dayofyear = 365;
         }
-        else if (extradaysb == 366 && _is_leap_year(theyear) != 1)
+        else if (dayofyear == 366 && _is_gregorian_leap_year(theyear) != 1)
         {
-            extradaysb = 1;
+            dayofyear = 1;
             theyear++;
         }
 
         int leapyear, i;
-        leapyear = _is_leap_year(theyear);
+        leapyear = _is_gregorian_leap_year(theyear);
 
         for (i = 0; i <= 12; i++)
         {
-            if (extradaysb <= GetGregorianMonthDays()[leapyear, i])
+            if (dayofyear <= GetGregorianMonthDays()[leapyear, i])
                 break;
 
-            extradaysb -= GetGregorianMonthDays()[leapyear, i];
+            dayofyear -= GetGregorianMonthDays()[leapyear, i];
         }
         int month2 = i + 1;
 
-        int day2 = extradaysb;
+        int day2 = dayofyear;
 
         return  
-            FormatDate(month2) + "/" +
-            FormatDate(day2) + "/" + theyear +
-            " " + FormatDate(getDate.GetHour()) + ":" +
-            FormatDate(getDate.GetMinute()) + ":" +
-            FormatDate(getDate.GetSecond());
+            FormatDatePart(month2) + "/" +
+            FormatDatePart(day2) + "/" + theyear +
+            " " + FormatDatePart(date.GetHour()) + ":" +
+            FormatDatePart(date.GetMinute()) + ":" +
+            FormatDatePart(date.GetSecond());
     }
 
 	/// <summary>
 	/// Formats a date part with two digits
 	/// </summary>
 	/// <param name="iDate">Date part to format</param>
-    static string FormatDate(int iDate)
+    static string FormatDatePart(int iDate)
     {
         if (iDate > 9)
             return  iDate.ToString();
