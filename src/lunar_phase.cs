@@ -6,13 +6,13 @@ using System;
 public sealed class AstronomicalCalculator
 {
     double riseAzimuth, setAzimuth;
-    bool rising, rising_small;
-    System.Double[] tA = new System.Double[2];
+    bool rising, setting;
+    System.Double[] riseTime = new System.Double[2];
     double radians_per_hour;
-    System.Double[] lastT = new System.Double[2];
-    System.Double[] piRise = new System.Double[3];
-    System.Double[] dRise = new System.Double[3];
-    System.Double[] AR = new System.Double[3];
+    System.Double[] setTime = new System.Double[2];
+    System.Double[] rightAscension = new System.Double[3];
+    System.Double[] declination = new System.Double[3];
+    System.Double[] altitude = new System.Double[3];
     double ToRad = 0.017453292519943295;
 
     /// Constructs a new calculator
@@ -21,34 +21,34 @@ public sealed class AstronomicalCalculator
         radians_per_hour = 15.0 * ToRad * 1.0027379;
     }
 
-    /// <param name = "getdate"> Date to use </param>
-    /// <param name = "obselev"> Observer location </param>
+    /// <param name = "date"> Date to use </param>
+    /// <param name = "observer"> Observer location </param>
     /// Get's the moon for the given date, including rise and set times
-    public DateRange CalculateRiseSetTimes(System.DateTime getdate, GeoLocation obselev)
+    public DateRange CalculateRiseSetTimes(System.DateTime date, GeoLocation observer)
     {
-        DateRange m = ComputeMoonInfo(getdate);
+        DateRange m = ComputeMoonInfo(date);
 
-        ApplyRiseSetTimes(m, obselev);
+        ApplyRiseSetTimes(m, observer);
 
         return m;
     }
 
     /// <param name = "moon"> Moon to use </param>
-    /// <param name = "obselev"> Observer location </param>
+    /// <param name = "observer"> Observer location </param>
     /// Using the given moon and observer location, calculate the moon rise and set
-    public void ApplyRiseSetTimes(DateRange moon, GeoLocation obselev)
+    public void ApplyRiseSetTimes(DateRange moon, GeoLocation observer)
     {
         try
         {
             int
-                    latitude_Degrees = obselev.Latitude.Degrees,
-                    longitude_Degrees = obselev.Longitude.Degrees,
-                    latitude_Minutes = obselev.Latitude.Minutes,
-                    longitude_Minutes = obselev.Longitude.Minutes;
+                    latitude_Degrees = observer.Latitude.Degrees,
+                    longitude_Degrees = observer.Longitude.Degrees,
+                    latitude_Minutes = observer.Latitude.Minutes,
+                    longitude_Minutes = observer.Longitude.Minutes;
 
             bool
-                    Lati_NW = obselev.Latitude.IsNegative,
-                    Long_NW = obselev.Longitude.IsNegative;
+                    southern = observer.Latitude.IsNegative,
+                    western = observer.Longitude.IsNegative;
 
             // check the coordinates are in range
             if (latitude_Degrees >= 0 && latitude_Degrees < 90 &&
@@ -59,27 +59,27 @@ public sealed class AstronomicalCalculator
                 double geo_lat = latitude_Degrees + latitude_Minutes / (double)60;
                 double geo_lon = longitude_Degrees + longitude_Minutes / (double)60;
 
-                if (Lati_NW == true)
+                if (southern == true)
                     geo_lat = -geo_lat;
 
-                if (Long_NW == true)
+                if (western == true)
                     geo_lon = -geo_lon;
 
-                GeoPosition(moon.RecordedAt, geo_lat, geo_lon);
+                FindRiseAndSet(moon.RecordedAt, geo_lat, geo_lon);
 
                 try
                 {
                     // clamp times past the end of the day
-                    if (lastT[0] >= 24)
+                    if (setTime[0] >= 24)
                     {
-                        lastT[0] = 23;
-                        lastT[1] = 59;
+                        setTime[0] = 23;
+                        setTime[1] = 59;
                     }
 
-                    if (tA[0] >= 24)
+                    if (riseTime[0] >= 24)
                     {
-                        tA[0] = 23;
-                        tA[1] = 59;
+                        riseTime[0] = 23;
+                        riseTime[1] = 59;
                     }
 
                     moon.LowerBound =
@@ -87,8 +87,8 @@ public sealed class AstronomicalCalculator
                                                  moon.RecordedAt.Date.Year,
                                                  moon.RecordedAt.Date.Month,
                                                  moon.RecordedAt.Date.Day,
-                                                 (int)tA[0],
-                                                 (int)tA[1], 0),
+                                                 (int)riseTime[0],
+                                                 (int)riseTime[1], 0),
                                          new Angle(riseAzimuth), true);
 
                     moon.UpperBound =
@@ -96,17 +96,17 @@ public sealed class AstronomicalCalculator
                                                  moon.RecordedAt.Date.Year,
                                                  moon.RecordedAt.Date.Month,
                                                  moon.RecordedAt.Date.Day,
-                                                 (int)lastT[0],
-                                                 (int)lastT[1], 0),
+                                                 (int)setTime[0],
+                                                 (int)setTime[1], 0),
                                          new Angle(setAzimuth), true);
                 }
                 catch
                 {
                 }
 
-                if (!rising && !rising_small)
+                if (!rising && !setting)
                 {
-                    if (AR[2] < 0)
+                    if (altitude[2] < 0)
                     {
                         moon.LowerBound.Message = StringTable.Get(196000430);
                         moon.UpperBound.Message = StringTable.Get(196000430);
@@ -126,7 +126,7 @@ public sealed class AstronomicalCalculator
                     moon.LowerBound.IsValid = false;
                     moon.LowerBound.Message = StringTable.Get(196000434);
                 }
-                else if (!rising_small)
+                else if (!setting)
                 {
                     moon.UpperBound.IsValid = false;
                     moon.UpperBound.Message = StringTable.Get(196000434);
@@ -138,33 +138,33 @@ public sealed class AstronomicalCalculator
         }
     }
 
-    /// <param name = "getdate"> Date to use </param>
+    /// <param name = "date"> Date to use </param>
     /// <returns> Returns the moon for the date </returns>
     /// Calculates the moon age, phase and position for a given date
-    public DateRange ComputeMoonInfo(System.DateTime getdate)
+    public DateRange ComputeMoonInfo(System.DateTime date)
     {
-        DateRange newmoon = new DateRange();
-        newmoon.RecordedAt = getdate;
+        DateRange moon = new DateRange();
+        moon.RecordedAt = date;
 
         double
-            year = getdate.Year,
-            month = getdate.Month,
-            day = getdate.Day,
+            year = date.Year,
+            month = date.Month,
+            day = date.Day,
 
             M_PI = 3.14159265358979323846;
 
         // convert year.month.day to Julian date
 
-        double month_number = year - Math.Floor((12 - month) / 10);
-        double month2 = month + 9;
+        double shiftedYear = year - Math.Floor((12 - month) / 10);
+        double shiftedMonth = month + 9;
 
-        if (month2 >= 12)
-            month2 = month2 - 12;
+        if (shiftedMonth >= 12)
+            shiftedMonth = shiftedMonth - 12;
 
 
-        double k1 = Math.Floor(365.25 * (month_number + 4712));
-        double k2 = Math.Floor(30.6 * month2 + 0.5);
-        double k3 = Math.Floor(Math.Floor((month_number / 100) + 49) * .75) - 38;
+        double k1 = Math.Floor(365.25 * (shiftedYear + 4712));
+        double k2 = Math.Floor(30.6 * shiftedMonth + 0.5);
+        double k3 = Math.Floor(Math.Floor((shiftedYear / 100) + 49) * .75) - 38;
 
         double jd = k1 + k2 + day + 59;
 
@@ -173,110 +173,110 @@ public sealed class AstronomicalCalculator
             jd = jd - k3;
 
         // fraction of the synodic month since the last new moon
-        double fractional_year = (jd - 2451550.1) / 29.530588853;
-        fractional_year = fractional_year - Math.Floor(fractional_year);
+        double cycleFraction = (jd - 2451550.1) / 29.530588853;
+        cycleFraction = cycleFraction - Math.Floor(cycleFraction);
 
-        if (fractional_year < 0)
-            ++fractional_year;
+        if (cycleFraction < 0)
+            ++cycleFraction;
 
         // convert to the days since the last new moon
-        double lastnewmoon = fractional_year * 29.53;
+        double lastnewmoon = cycleFraction * 29.53;
 
-        newmoon.Weight = lastnewmoon;
+        moon.Weight = lastnewmoon;
 
-        newmoon.Count =
+        moon.Count =
                 Convert.ToInt16(0.5 + 50 * (1 - Math.Cos((lastnewmoon * 360 / 29.530588853) * M_PI / 180)));
 
         if (lastnewmoon < 1.84566)
-            newmoon.Label = MoonPhase.NEW;
+            moon.Label = MoonPhase.NEW;
         else if (lastnewmoon < 5.53699)
-            newmoon.Label = MoonPhase.WAXING_CRESCENT;
+            moon.Label = MoonPhase.WAXING_CRESCENT;
         else if (lastnewmoon < 9.22831)
-            newmoon.Label = MoonPhase.FIRST_QUARTER;
+            moon.Label = MoonPhase.FIRST_QUARTER;
         else if (lastnewmoon < 12.91963)
-            newmoon.Label = MoonPhase.WAXING_GIBBOUS;
+            moon.Label = MoonPhase.WAXING_GIBBOUS;
         else if (lastnewmoon < 16.61096)
-            newmoon.Label = MoonPhase.FULL;
+            moon.Label = MoonPhase.FULL;
         else if (lastnewmoon < 20.30228)
-            newmoon.Label = MoonPhase.WANING_GIBBOUS;
+            moon.Label = MoonPhase.WANING_GIBBOUS;
         else if (lastnewmoon < 23.99361)
-            newmoon.Label = MoonPhase.LAST_QUARTER;
+            moon.Label = MoonPhase.LAST_QUARTER;
         else if (lastnewmoon < 27.68493)
-            newmoon.Label = MoonPhase.WANING_CRESCENT;
+            moon.Label = MoonPhase.WANING_CRESCENT;
         else
-            newmoon.Label = MoonPhase.NEW;
+            moon.Label = MoonPhase.NEW;
 
-        lastnewmoon = fractional_year * 2 * M_PI;
+        lastnewmoon = cycleFraction * 2 * M_PI;
 
         // lunar anomalistic period = 27.55454988 days
-        fractional_year = (jd - 2451562.2) / 27.55454988;
-        fractional_year = fractional_year - Math.Floor(fractional_year);
+        cycleFraction = (jd - 2451562.2) / 27.55454988;
+        cycleFraction = cycleFraction - Math.Floor(cycleFraction);
 
-        if (fractional_year < 0)
-            ++fractional_year;
+        if (cycleFraction < 0)
+            ++cycleFraction;
 
-        double kepoch = 2 * M_PI * fractional_year;
+        double anomaly = 2 * M_PI * cycleFraction;
 
         // draconic period
-        fractional_year = (jd - 2451565.2) / 27.212220817;
-        fractional_year = fractional_year - Math.Floor(fractional_year);
+        cycleFraction = (jd - 2451565.2) / 27.212220817;
+        cycleFraction = cycleFraction - Math.Floor(cycleFraction);
 
-        if (fractional_year < 0)
-            ++fractional_year;
+        if (cycleFraction < 0)
+            ++cycleFraction;
 
-        double fMoon = 2 * Math.PI * fractional_year;
+        double nodalPhase = 2 * Math.PI * cycleFraction;
 
-        double moonLatitude = 5.1 * Math.Sin(fMoon);
+        double moonLatitude = 5.1 * Math.Sin(nodalPhase);
 
         // sidereal period
-        fractional_year = (jd - 2451555.8) / 27.321582241;
-        fractional_year = fractional_year - Math.Floor(fractional_year);
+        cycleFraction = (jd - 2451555.8) / 27.321582241;
+        cycleFraction = cycleFraction - Math.Floor(cycleFraction);
 
-        if (fractional_year < 0)
-            ++fractional_year;
+        if (cycleFraction < 0)
+            ++cycleFraction;
 
-        double fractionalYearPlus = fractional_year;
+        double fractionalYearPlus = cycleFraction;
 
-        double total = 360 * fractionalYearPlus +
-                       6.3 * Math.Sin(kepoch) +
-                       1.3 * Math.Sin(2 * lastnewmoon - kepoch) +
+        double moonLongitude = 360 * fractionalYearPlus +
+                       6.3 * Math.Sin(anomaly) +
+                       1.3 * Math.Sin(2 * lastnewmoon - anomaly) +
                        0.7 * Math.Sin(2 * lastnewmoon);
 
-        newmoon.Origin = new Declination(moonLatitude);
-        newmoon.Marker = new SignedCoordinate(total);
+        moon.Origin = new Declination(moonLatitude);
+        moon.Marker = new SignedCoordinate(moonLongitude);
 
-        if (total < 33.18)
-            newmoon.Tag = ZodiacSign.PISCES;
-        else if (total < 51.16)
-            newmoon.Tag = ZodiacSign.ARIES;
-        else if (total < 93.44)
-            newmoon.Tag = ZodiacSign.TAURUS;
-        else if (total < 119.48)
-            newmoon.Tag = ZodiacSign.GEMINI;
-        else if (total < 135.30)
-            newmoon.Tag = ZodiacSign.CANCER;
-        else if (total < 173.34)
-            newmoon.Tag = ZodiacSign.LEO;
-        else if (total < 224.17)
-            newmoon.Tag = ZodiacSign.VIRGO;
-        else if (total < 242.57)
-            newmoon.Tag = ZodiacSign.LIBRA;
-        else if (total < 271.26)
-            newmoon.Tag = ZodiacSign.SCORPIO;
-        else if (total < 302.49)
-            newmoon.Tag = ZodiacSign.SAGITTARIUS;
-        else if (total < 311.72)
-            newmoon.Tag = ZodiacSign.CAPRICORN;
-        else if (total < 348.58)
-            newmoon.Tag = ZodiacSign.AQUARIUS;
+        if (moonLongitude < 33.18)
+            moon.Tag = ZodiacSign.PISCES;
+        else if (moonLongitude < 51.16)
+            moon.Tag = ZodiacSign.ARIES;
+        else if (moonLongitude < 93.44)
+            moon.Tag = ZodiacSign.TAURUS;
+        else if (moonLongitude < 119.48)
+            moon.Tag = ZodiacSign.GEMINI;
+        else if (moonLongitude < 135.30)
+            moon.Tag = ZodiacSign.CANCER;
+        else if (moonLongitude < 173.34)
+            moon.Tag = ZodiacSign.LEO;
+        else if (moonLongitude < 224.17)
+            moon.Tag = ZodiacSign.VIRGO;
+        else if (moonLongitude < 242.57)
+            moon.Tag = ZodiacSign.LIBRA;
+        else if (moonLongitude < 271.26)
+            moon.Tag = ZodiacSign.SCORPIO;
+        else if (moonLongitude < 302.49)
+            moon.Tag = ZodiacSign.SAGITTARIUS;
+        else if (moonLongitude < 311.72)
+            moon.Tag = ZodiacSign.CAPRICORN;
+        else if (moonLongitude < 348.58)
+            moon.Tag = ZodiacSign.AQUARIUS;
         else
-            newmoon.Tag = ZodiacSign.PISCES;
+            moon.Tag = ZodiacSign.PISCES;
 
-        return newmoon;
+        return moon;
     }
 
     // Returns the local UTC offset in hours for the given date
-    private double GetDateSomething(System.DateTime datetime)
+    private double GetUtcOffsetHours(System.DateTime datetime)
     {
           System.DateTime datetime2 = datetime.Date;
           return TimeZone.CurrentTimeZone.GetUtcOffset(datetime2).TotalHours;
@@ -286,9 +286,9 @@ public sealed class AstronomicalCalculator
     // x        input  interpolation value in the range [0,1]
     private double Interpolate(double p1, double p2, double p3, double x)
     {
-        double AddAr = p2 - p1;
-        double DecAr = p3 - p2 - AddAr;
-        return p1 + x * (2.0 * AddAr + DecAr * (2.0 * x - 1.0));
+        double firstDifference = p2 - p1;
+        double secondDifference = p3 - p2 - firstDifference;
+        return p1 + x * (2.0 * firstDifference + secondDifference * (2.0 * x - 1.0));
     }
 
     // Julian date of the given day at 0h
@@ -298,7 +298,7 @@ public sealed class AstronomicalCalculator
                 year = datetime.Year,
                 month = datetime.Month;
 
-        bool valid = year >= 1583;
+        bool gregorian = year >= 1583;
 
         if (month == 1 || month == 2)
         {
@@ -310,7 +310,7 @@ public sealed class AstronomicalCalculator
                 century = Math.Floor((double)year / 100),
                 GCorrected;
 
-        if (valid)
+        if (gregorian)
             GCorrected = 2.0 - century + Math.Floor(century / 4);
         else
             GCorrected = 0;
@@ -321,30 +321,30 @@ public sealed class AstronomicalCalculator
     }
 
     // Returns the sidereal time in radians
-    private double GMTSidereal(double timeofday, double julian_day, double calculatedJulian)
+    private double LocalSiderealTime(double longitude, double julian_day, double zoneDays)
     {
         double
-                MaybeNormalizedGMTSideDate =
+                siderealTime =
                         24110.5 +
                         8640184.813 *
                         julian_day /
                         36525.0 +
-                        86636.6 * calculatedJulian +
-                        86400.0 * timeofday;
+                        86636.6 * zoneDays +
+                        86400.0 * longitude;
 
 
-        MaybeNormalizedGMTSideDate = MaybeNormalizedGMTSideDate / 86400.0;
+        siderealTime = siderealTime / 86400.0;
 
-        MaybeNormalizedGMTSideDate =
-                MaybeNormalizedGMTSideDate -
-                Math.Floor(MaybeNormalizedGMTSideDate);
+        siderealTime =
+                siderealTime -
+                Math.Floor(siderealTime);
 
 
-        return MaybeNormalizedGMTSideDate * 360.0 * ToRad;
+        return siderealTime * 360.0 * ToRad;
     }
 
     // Low accuracy moon position: right ascension, declination (radians) and distance (earth radii)
-    private void EclipticPosition(double days, double[] position)
+    private void MoonPosition(double days, double[] position)
     {
         double
                 meanLongitude = 0.606434 + 0.03660110129 * days,
@@ -415,160 +415,160 @@ public sealed class AstronomicalCalculator
     }
 
     // Searches the day at the given location for moon rise and set
-    private void GeoPosition(System.DateTime datetime, double lat, double lon)
+    private void FindRiseAndSet(System.DateTime datetime, double lat, double lon)
     {
-        int mmddStep;
-        double calculatedJulian_WTFDivident;
+        int step;
+        double siderealTime;
 
-        double AMStepAM_PHTimes360 = Math.Floor(-GetDateSomething(datetime) + .5);
-        double TestAM_PHJulian = GetDateUTCJulian(datetime) - 2451545.0;
+        double zone = Math.Floor(-GetUtcOffsetHours(datetime) + .5);
+        double daysSinceJ2000 = GetDateUTCJulian(datetime) - 2451545.0;
 
-        double[][] CoSe = new double[3][];
+        double[][] positions = new double[3][];
 
         // calculate for start, mid & end
-        for (mmddStep = 0; mmddStep < 3; mmddStep++)
+        for (step = 0; step < 3; step++)
         {
-            CoSe[mmddStep] = new double[3];
+            positions[step] = new double[3];
             // initialise
-            for (int stepstep = 0; stepstep < 3; stepstep++)
-                CoSe[mmddStep][stepstep] = 0;
+            for (int coordinate = 0; coordinate < 3; coordinate++)
+                positions[step][coordinate] = 0;
         }
 
         lon = lon / 360;
 
-        double tmpc = AMStepAM_PHTimes360 / 24;
+        double zoneDays = zone / 24;
 
-        calculatedJulian_WTFDivident = GMTSidereal(lon, TestAM_PHJulian, tmpc);
+        siderealTime = LocalSiderealTime(lon, daysSinceJ2000, zoneDays);
 
-        double argSet = TestAM_PHJulian + tmpc;
+        double positionDay = daysSinceJ2000 + zoneDays;
 
-        for (mmddStep = 0; mmddStep < 3; mmddStep++)
+        for (step = 0; step < 3; step++)
         {
-            EclipticPosition(argSet, CoSe[mmddStep]);
-            argSet = argSet + 0.5;
+            MoonPosition(positionDay, positions[step]);
+            positionDay = positionDay + 0.5;
         }
 
         const double Pi = 3.14159265358979323846;
 
-        if (CoSe[1][0] <= CoSe[0][0])
-            CoSe[1][0] = CoSe[1][0] + 2.0 * Pi;
+        if (positions[1][0] <= positions[0][0])
+            positions[1][0] = positions[1][0] + 2.0 * Pi;
 
-        if (CoSe[2][0] <= CoSe[1][0])
-            CoSe[2][0] = CoSe[2][0] + 2.0 * Pi;
+        if (positions[2][0] <= positions[1][0])
+            positions[2][0] = positions[2][0] + 2.0 * Pi;
 
-        piRise[0] = CoSe[0][0];
-        dRise[0] = CoSe[0][1];
+        rightAscension[0] = positions[0][0];
+        declination[0] = positions[0][1];
 
         rising = false;
-        rising_small = false;
+        setting = false;
 
         // eval 24 hours
-        for (mmddStep = 0; mmddStep < 24; mmddStep++)
+        for (step = 0; step < 24; step++)
         {
-            double TESTC = (mmddStep + 1.0) / 24.0;
-            piRise[2] = Interpolate(CoSe[0][0], CoSe[1][0], CoSe[2][0], TESTC);
-            dRise[2] = Interpolate(CoSe[0][1], CoSe[1][1], CoSe[2][1], TESTC);
-            AR[2] = HPoint(mmddStep, AMStepAM_PHTimes360, calculatedJulian_WTFDivident, lat, CoSe[1][2]);
-            piRise[0] = piRise[2];
-            dRise[0] = dRise[2];
+            double fraction = (step + 1.0) / 24.0;
+            rightAscension[2] = Interpolate(positions[0][0], positions[1][0], positions[2][0], fraction);
+            declination[2] = Interpolate(positions[0][1], positions[1][1], positions[2][1], fraction);
+            altitude[2] = TestHour(step, zone, siderealTime, lat, positions[1][2]);
+            rightAscension[0] = rightAscension[2];
+            declination[0] = declination[2];
 
-            AR[0] = AR[2];
+            altitude[0] = altitude[2];
         }
     }
 
     // Returns the sign of a number
-    private int Sign(double getNumAsDouble)
+    private int Sign(double value)
     {
-        if (getNumAsDouble > 0)
+        if (value > 0)
             return 1;
-        else if (getNumAsDouble < 0)
+        else if (value < 0)
             return -1;
 
         return 0;
     }
 
     // Tests one hour for a moon rise or set and returns the altitude at its end
-    private double HPoint(int compInt, double inputdataPart1, double delta, double latitude, double distance)
+    private double TestHour(int hour, double zone, double siderealTime, double latitude, double distance)
     {
-        double[] PU_TP = new double[3];
+        double[] hourAngle = new double[3];
 
-        if (piRise[2] < piRise[0])
-            piRise[2] += 2.0 * 3.14159265358979323846;
+        if (rightAscension[2] < rightAscension[0])
+            rightAscension[2] += 2.0 * 3.14159265358979323846;
 
         // radians
-        PU_TP[0] = delta - piRise[0] + compInt * radians_per_hour;
+        hourAngle[0] = siderealTime - rightAscension[0] + hour * radians_per_hour;
 
-        PU_TP[2] = delta - piRise[2] + compInt * radians_per_hour + radians_per_hour;
-        PU_TP[1] = (PU_TP[2] + PU_TP[0]) / 2;
-        dRise[1] = (dRise[2] + dRise[0]) / 2;
+        hourAngle[2] = siderealTime - rightAscension[2] + hour * radians_per_hour + radians_per_hour;
+        hourAngle[1] = (hourAngle[2] + hourAngle[0]) / 2;
+        declination[1] = (declination[2] + declination[0]) / 2;
 
         double
-            sinA = Math.Sin(ToRad * latitude),
-            cosA = Math.Cos(ToRad * latitude),
-            dAh = Math.Cos(ToRad * (90.567 - 41.685 / distance));
+            sinLatitude = Math.Sin(ToRad * latitude),
+            cosLatitude = Math.Cos(ToRad * latitude),
+            horizonCorrection = Math.Cos(ToRad * (90.567 - 41.685 / distance));
 
-        if (compInt <= 0)
-            AR[0] = sinA * Math.Sin(dRise[0]) + cosA * Math.Cos(dRise[0]) * Math.Cos(PU_TP[0]) - dAh;
+        if (hour <= 0)
+            altitude[0] = sinLatitude * Math.Sin(declination[0]) + cosLatitude * Math.Cos(declination[0]) * Math.Cos(hourAngle[0]) - horizonCorrection;
 
         {
-            AR[2] = sinA * Math.Sin(dRise[2]) + cosA * Math.Cos(dRise[2]) * Math.Cos(PU_TP[2]) - dAh;
+            altitude[2] = sinLatitude * Math.Sin(declination[2]) + cosLatitude * Math.Cos(declination[2]) * Math.Cos(hourAngle[2]) - horizonCorrection;
 
-            if (Sign(AR[0]) != Sign(AR[2])) // if is near rise/set
+            if (Sign(altitude[0]) != Sign(altitude[2])) // if is near rise/set
             {
-                AR[1] = sinA * Math.Sin(dRise[1]) + cosA * Math.Cos(dRise[1]) * Math.Cos(PU_TP[1]) - dAh;
+                altitude[1] = sinLatitude * Math.Sin(declination[1]) + cosLatitude * Math.Cos(declination[1]) * Math.Cos(hourAngle[1]) - horizonCorrection;
 
                 double
-                    IndoZ = 2.0 * AR[2] - 4.0 * AR[1] + 2.0 * AR[0],
-                    MonkeyDual = 4.0 * AR[1] - 3.0 * AR[0] - AR[2],
-                    RockySandyVarient = MonkeyDual * MonkeyDual - 4.0 * IndoZ * AR[0];
+                    quadraticTerm = 2.0 * altitude[2] - 4.0 * altitude[1] + 2.0 * altitude[0],
+                    linearTerm = 4.0 * altitude[1] - 3.0 * altitude[0] - altitude[2],
+                    discriminant = linearTerm * linearTerm - 4.0 * quadraticTerm * altitude[0];
 
-                if (RockySandyVarient < 0)
-                    return AR[2];
+                if (discriminant < 0)
+                    return altitude[2];
 
-                RockySandyVarient = Math.Sqrt(RockySandyVarient);
+                discriminant = Math.Sqrt(discriminant);
 
-                double TryVar = (-MonkeyDual + RockySandyVarient) / (2 * IndoZ);
+                double root = (-linearTerm + discriminant) / (2 * quadraticTerm);
 
-                if (TryVar > 1 || TryVar < 0)
+                if (root > 1 || root < 0)
                 {
-                    TryVar = (-MonkeyDual - RockySandyVarient) / (2 * IndoZ);
+                    root = (-linearTerm - discriminant) / (2 * quadraticTerm);
                 }
 
                 double
-                    hrdouble = compInt + TryVar + .008333333333333333,
-                    msJunk = Math.Floor(hrdouble),
-                    msFour = Math.Floor((hrdouble - msJunk) * 60);
+                    time = hour + root + .008333333333333333,
+                    eventHour = Math.Floor(time),
+                    eventMinute = Math.Floor((time - eventHour) * 60);
 
                 double
-                    onemafoo = PU_TP[0] + TryVar * (PU_TP[2] - PU_TP[0]),
-                    sinAzo = -Math.Cos(dRise[1]) * Math.Sin(onemafoo),
-                    cosAzo = cosA * Math.Sin(dRise[1]) - sinA * Math.Cos(dRise[1]) * Math.Cos(onemafoo);
+                    eventHourAngle = hourAngle[0] + root * (hourAngle[2] - hourAngle[0]),
+                    sinAzo = -Math.Cos(declination[1]) * Math.Sin(eventHourAngle),
+                    cosAzo = cosLatitude * Math.Sin(declination[1]) - sinLatitude * Math.Cos(declination[1]) * Math.Cos(eventHourAngle);
 
-                double hrsecone = (Math.Atan2(sinAzo, cosAzo) / ToRad);
+                double azimuth = (Math.Atan2(sinAzo, cosAzo) / ToRad);
 
-                if (hrsecone < 0)
-                    hrsecone += 360.0;
+                if (azimuth < 0)
+                    azimuth += 360.0;
 
-                if (AR[0] < 0 && AR[2] > 0)
+                if (altitude[0] < 0 && altitude[2] > 0)
                 {
                     // moon rises
-                    tA[0] = msJunk;
-                    tA[1] = msFour;
-                    riseAzimuth = hrsecone;
+                    riseTime[0] = eventHour;
+                    riseTime[1] = eventMinute;
+                    riseAzimuth = azimuth;
                     rising = true;
                 }
 
-                if (AR[0] > 0 && AR[2] < 0)
+                if (altitude[0] > 0 && altitude[2] < 0)
                 {
                     // moon sets
-                    lastT[0] = msJunk;
-                    lastT[1] = msFour;
-                    setAzimuth = hrsecone;
-                    rising_small = true;
+                    setTime[0] = eventHour;
+                    setTime[1] = eventMinute;
+                    setAzimuth = azimuth;
+                    setting = true;
                 }
             }
         }
 
-        return AR[2];
+        return altitude[2];
     }
 }
