@@ -89,11 +89,11 @@ public sealed class ClockControl : ControlHost
 
         timesPanel.GetItems().Clear();
         timesPanel.AddItem(PanelManager.CreateLabel(0, place));
-        AddTimeRow(DisplayManager.Config.GetAstro().GetDawn(), times.GetCreatedAt());
-        AddTimeRow(DisplayManager.Config.GetAstro().GetSunrise(), times.GetUpdatedAt());
-        AddTimeRow(DisplayManager.Config.GetAstro().GetNoon(), times.GetStartedAt());
-        AddTimeRow(DisplayManager.Config.GetAstro().GetSunset(), times.GetEndedAt());
-        AddTimeRow(DisplayManager.Config.GetAstro().GetMaghrib(), times.GetExpiresAt());
+        AddTimeRow(DisplayManager.Config.GetAstro().GetDawn(), times.GetDawn());
+        AddTimeRow(DisplayManager.Config.GetAstro().GetSunrise(), times.GetSunrise());
+        AddTimeRow(DisplayManager.Config.GetAstro().GetNoon(), times.GetNoon());
+        AddTimeRow(DisplayManager.Config.GetAstro().GetSunset(), times.GetSunset());
+        AddTimeRow(DisplayManager.Config.GetAstro().GetMaghrib(), times.GetMaghrib());
         ShowAllItems();
     }
 

@@ -50,9 +50,9 @@ public sealed class SolarCalculator
     public void SetDaylightSaving(bool value) { m_bUseDST = value; }
     public bool IsDaylightSaving() { return m_bUseDST; }
 
-    short m_nMinutesBetweenUpdate = 1;
-    public void SetRoundingMinutes(short value) { m_nMinutesBetweenUpdate = value; }
-    public short GetRoundingMinutes() { return m_nMinutesBetweenUpdate; }
+    short m_nRoundingMinutes = 1;
+    public void SetRoundingMinutes(short value) { m_nRoundingMinutes = value; }
+    public short GetRoundingMinutes() { return m_nRoundingMinutes; }
 
     /// <summary>
     /// Sets all possible inputs.
@@ -68,31 +68,31 @@ public sealed class SolarCalculator
         m_latitude = latitude;
         m_timezone = timezone;
         m_bUseDST = UseDST;
-        m_nMinutesBetweenUpdate = nMinutesBetweenUpdate;
+        m_nRoundingMinutes = nMinutesBetweenUpdate;
     }
 
     public SolarCalculator() // default
     {
-        Initialize(m_longitude, m_latitude, m_timezone, m_bUseDST, m_nMinutesBetweenUpdate);
+        Initialize(m_longitude, m_latitude, m_timezone, m_bUseDST, m_nRoundingMinutes);
     }
 
     public SolarCalculator(double longitude) // allow for longitude specific calcs
     {
-        Initialize(longitude, m_latitude, m_timezone, m_bUseDST, m_nMinutesBetweenUpdate);
+        Initialize(longitude, m_latitude, m_timezone, m_bUseDST, m_nRoundingMinutes);
     }
     public SolarCalculator(double longitude, double latitude) // allow for lat,lon specific calcs
     {
-        Initialize(longitude, latitude, m_timezone, m_bUseDST, m_nMinutesBetweenUpdate);
+        Initialize(longitude, latitude, m_timezone, m_bUseDST, m_nRoundingMinutes);
     }
 
     public SolarCalculator(double longitude, double latitude, double timezone)// allow lat,lon,timezone features
     {
-        Initialize(longitude, latitude, timezone, m_bUseDST, m_nMinutesBetweenUpdate);
+        Initialize(longitude, latitude, timezone, m_bUseDST, m_nRoundingMinutes);
     }
 
     public SolarCalculator(double longitude, double latitude, double timezone, bool UseDST)// allow lat,lon,timezone features
     {
-        Initialize(longitude, latitude, timezone, UseDST, m_nMinutesBetweenUpdate);
+        Initialize(longitude, latitude, timezone, UseDST, m_nRoundingMinutes);
     }
 
     public SolarCalculator(double longitude, double latitude, double timezone, bool UseDST, short nMinutesBetweenUpdate)// allow lat,lon,timezone features
@@ -100,14 +100,14 @@ public sealed class SolarCalculator
         Initialize(longitude, latitude, timezone, UseDST, nMinutesBetweenUpdate);
     }
 
-    private double CalculateSolarTime(DateTime date, double solarDepression, int direction) /* calculate time of sunrise/sunset */
+    private double CalculateSolarTime(DateTime date, double altitude, int direction) /* calculate time of sunrise/sunset */
     {
-        double day = ToJulianDay(date.Year, date.Month, date.Day);
-        double solarDepressionWhenSunIsUp = 180.0;
-        double equationOfTime = 0.0;
-        double phi = Math.Sin(solarDepression * m_DEG);
-        double delta = SinDeg(m_latitude);
-        double gamma = CosDeg(m_latitude);
+        double julianDay = ToJulianDay(date.Year, date.Month, date.Day);
+        double previousTime = 180.0;
+        double time = 0.0;
+        double sinAltitude = Math.Sin(altitude * m_DEG);
+        double sinLatitude = SinDeg(m_latitude);
+        double cosLatitude = CosDeg(m_latitude);
         double sign;
 
         if (direction == 1) sign = 1.0;
@@ -115,8 +115,8 @@ public sealed class SolarCalculator
 
         do
         {
-            solarDepressionWhenSunIsUp = equationOfTime;
-            double t = (day + solarDepressionWhenSunIsUp / 360.0) / 36525.0;
+            previousTime = time;
+            double t = (julianDay + previousTime / 360.0) / 36525.0;
 
             double L0 = NormalizeDegrees(280.46 + 36000.77 * t);
             double M = 357.528 + 35999.05 * t;
@@ -125,11 +125,11 @@ public sealed class SolarCalculator
             double eqTime = -1.915 * SinDeg(M) - 0.020 * SinDeg(2.0 * M) + 2.466 *
                                     SinDeg(2.0 * lambda) - 0.053 * SinDeg(4.0 * lambda);
             double epsilon = 23.4393 - 0.13 * t;
-            double E = solarDepressionWhenSunIsUp - 180.0 + eqTime;
-            double delta1 = AsinDeg(SinDeg(epsilon) * SinDeg(lambda));
+            double E = previousTime - 180.0 + eqTime;
+            double declination = AsinDeg(SinDeg(epsilon) * SinDeg(lambda));
 
-            double wDenominator = (gamma * CosDeg(delta1));
-            double w = (phi - delta * SinDeg(delta1)) / wDenominator;
+            double wDenominator = (cosLatitude * CosDeg(declination));
+            double w = (sinAltitude - sinLatitude * SinDeg(declination)) / wDenominator;
 
             double wr = AcosDeg(w);
             // clamp when the sun stays above or below the horizon
@@ -138,11 +138,11 @@ public sealed class SolarCalculator
             if (w < -1.0)
                 wr = 180.0;
 
-            equationOfTime = solarDepressionWhenSunIsUp - (E + m_longitude + sign * wr);
+            time = previousTime - (E + m_longitude + sign * wr);
 
-        } while (Math.Abs(solarDepressionWhenSunIsUp - equationOfTime) > 0.01);
+        } while (Math.Abs(previousTime - time) > 0.01);
 
-        return equationOfTime;
+        return time;
     }
 
     /* convert standard calendar date to Julian date */
@@ -184,15 +184,15 @@ public sealed class SolarCalculator
         fuzzy_time = Math.Round(fuzzy_time); // just round off the entire number
         fuzzy_time *= MinutesBetweenRound;  // convert back, to clean times
 
-        int temp1 = trunc(fuzzy_time / 60.0);
-        fuzzy_time -= ((temp1) * 60);
+        int hours = trunc(fuzzy_time / 60.0);
+        fuzzy_time -= ((hours) * 60);
 
-        if (temp1 >= 24)
+        if (hours >= 24)
         {
-            temp1 -= 24;
+            hours -= 24;
         }
 
-        return date.AddHours(temp1).AddMinutes(fuzzy_time);
+        return date.AddHours(hours).AddMinutes(fuzzy_time);
     }
 
     // TRIGonometric functions, on degrees rather than radians
@@ -221,7 +221,7 @@ public sealed class SolarCalculator
 
 
     public DateTime GetSolarEventTime(DateTime a_Date, SolarEvent a_eOption)
-    { return GetSolarEventTimeRounded(a_Date, a_eOption, m_nMinutesBetweenUpdate); }
+    { return GetSolarEventTimeRounded(a_Date, a_eOption, m_nRoundingMinutes); }
 
     public DateTime GetSolarEventTimeRounded(DateTime a_Date, SolarEvent a_eOption, short a_MinutesBetweenRound)
     {
@@ -252,8 +252,8 @@ public sealed class SolarCalculator
                 break; /* sunrise */
         }
 
-        double Numeric = CalculateSolarTime(a_Date.Date, solardegrees, Direction);
-        return ToLocalTime(a_Date.Date, Numeric, a_MinutesBetweenRound);
+        double solarTime = CalculateSolarTime(a_Date.Date, solardegrees, Direction);
+        return ToLocalTime(a_Date.Date, solarTime, a_MinutesBetweenRound);
     }
 
     /// <summary>
@@ -321,29 +321,29 @@ public sealed class SolarCalculator
     /// </summary>
     /// <param name="a_Date"></param>
     /// <returns></returns>
-    private bool IsInDateRange(DateTime a_Date, int a, int b, int c, int d)
+    private bool IsInDateRange(DateTime a_Date, int startMonth, int startDay, int endMonth, int endDay)
     {
         bool bResult = false;
-        if (a < c) // range within one year
+        if (startMonth < endMonth) // range within one year
         {
             bResult =
                 (
-                    a_Date.Month > a
+                    a_Date.Month > startMonth
                     ||
                     (
-                        a_Date.Month == a
+                        a_Date.Month == startMonth
                         &&
-                        a_Date.Day >= b
+                        a_Date.Day >= startDay
                     )
                 )
                 &&
                 (
-                    a_Date.Month < c
+                    a_Date.Month < endMonth
                     ||
                     (
-                        a_Date.Month == c
+                        a_Date.Month == endMonth
                         &&
-                        a_Date.Day <= d
+                        a_Date.Day <= endDay
                     )
                 );
 
@@ -351,20 +351,20 @@ public sealed class SolarCalculator
         else
         {
             bResult =
-                a_Date.Month > a
+                a_Date.Month > startMonth
                 ||
                 (
-                    a_Date.Month == a
+                    a_Date.Month == startMonth
                     &&
-                    a_Date.Day >= b
+                    a_Date.Day >= startDay
                 )
                 ||
-                a_Date.Month < c
+                a_Date.Month < endMonth
                 ||
                 (
-                    a_Date.Month == c
+                    a_Date.Month == endMonth
                     &&
-                    a_Date.Day <= d
+                    a_Date.Day <= endDay
                 );
 
         }
@@ -382,22 +382,22 @@ public sealed class SolarCalculator
         TimeRecord SunMoonData;
         {
             TimeRecord sunMoonData = new TimeRecord();
-            sunMoonData.SetCreatedAt(
+            sunMoonData.SetDawn(
                 GetSolarEventTime(date, SolarEvent.Astronomical_Twilight)
             );
-            sunMoonData.SetUpdatedAt(
+            sunMoonData.SetSunrise(
                 GetSolarEventTime(date, SolarEvent.Civil_Twilight)
             );
-            sunMoonData.SetStartedAt(
+            sunMoonData.SetNoon(
                 GetSolarEventTime(date, SolarEvent.Midnight)
             );
-            sunMoonData.SetEndedAt(
+            sunMoonData.SetSunset(
                 GetSolarEventTime(date, SolarEvent.SunRise)
             );
-            sunMoonData.SetExpiresAt(
+            sunMoonData.SetMaghrib(
                 GetSolarEventTime(date, SolarEvent.NaughticalTwilight)
             );
-            sunMoonData.SetOwner(
+            sunMoonData.SetZodiacSign(
                 GetZodiacSign(date)
             );
 

@@ -7,12 +7,12 @@ using System;
 /// </summary>
 public sealed class TimeRecord
 {
-    private DateTime firstCallDateTime;
-    private DateTime prevCallDateTime;
-    private DateTime currentCallDateTime;
-    private DateTime nextCallDateTime;
-    private DateTime lastCallDateTime;
-    private ZodiacSign currentOwner;
+    private DateTime dawn;
+    private DateTime sunrise;
+    private DateTime noon;
+    private DateTime sunset;
+    private DateTime maghrib;
+    private ZodiacSign zodiacSign;
 
     /// <summary>
     /// Constructor
@@ -21,64 +21,64 @@ public sealed class TimeRecord
     {
     }
 
-    public void SetCreatedAt(DateTime paramDateTime)
+    public void SetDawn(DateTime paramDateTime)
     {
-        firstCallDateTime = paramDateTime;
+        dawn = paramDateTime;
     }
 
-    public DateTime GetCreatedAt()
+    public DateTime GetDawn()
     {
-        return firstCallDateTime;
+        return dawn;
     }
 
-    public void SetUpdatedAt(DateTime paramDateTime)
+    public void SetSunrise(DateTime paramDateTime)
     {
-        prevCallDateTime = paramDateTime;
+        sunrise = paramDateTime;
     }
 
-    public DateTime GetUpdatedAt()
+    public DateTime GetSunrise()
     {
-        return prevCallDateTime;
+        return sunrise;
     }
 
-    public void SetStartedAt(DateTime paramDateTime)
+    public void SetNoon(DateTime paramDateTime)
     {
-        currentCallDateTime = paramDateTime;
+        noon = paramDateTime;
     }
 
-    public DateTime GetStartedAt()
+    public DateTime GetNoon()
     {
-        return currentCallDateTime;
+        return noon;
     }
 
-    public void SetEndedAt(DateTime paramDateTime)
+    public void SetSunset(DateTime paramDateTime)
     {
-        nextCallDateTime = paramDateTime;
+        sunset = paramDateTime;
     }
 
-    public DateTime GetEndedAt()
+    public DateTime GetSunset()
     {
-        return nextCallDateTime;
+        return sunset;
     }
 
-    public void SetExpiresAt(DateTime paramDateTime)
+    public void SetMaghrib(DateTime paramDateTime)
     {
-        lastCallDateTime = paramDateTime;
+        maghrib = paramDateTime;
     }
 
-    public DateTime GetExpiresAt()
+    public DateTime GetMaghrib()
     {
-        return lastCallDateTime;
+        return maghrib;
     }
 
-    public void SetOwner(ZodiacSign paramOwner)
+    public void SetZodiacSign(ZodiacSign sign)
     {
-        currentOwner = paramOwner;
+        zodiacSign = sign;
     }
 
-    public ZodiacSign GetOwner()
+    public ZodiacSign GetZodiacSign()
     {
-        return currentOwner;
+        return zodiacSign;
     }
 }
 #endregion TimeRecord class

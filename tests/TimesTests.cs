@@ -140,6 +140,6 @@ public class TimesTests
         var tehran = new GeoLocation(35.6892, 51.3890);
         TimeRecord atMidnight = new SolarCalculator().GetSolarEventTimes(new DateTime(2024, 6, 21), tehran);
         TimeRecord inTheAfternoon = new SolarCalculator().GetSolarEventTimes(new DateTime(2024, 6, 21, 15, 30, 0), tehran);
-        Assert.Equal(atMidnight.GetUpdatedAt(), inTheAfternoon.GetUpdatedAt());
+        Assert.Equal(atMidnight.GetSunrise(), inTheAfternoon.GetSunrise());
     }
 }
