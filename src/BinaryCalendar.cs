@@ -47,39 +47,39 @@ public sealed partial class LunarCalendar : Calendar
         }
     }
 
-    public override DateTime AddMonths(DateTime date, int i)
+    public override DateTime AddMonths(DateTime date, int months)
     {
-        int j, month, day;
-        kx(date, out j, out month, out day);
+        int year, month, day;
+        ToHijriDate(date, out year, out month, out day);
 
-        if (i > 0)
+        if (months > 0)
         {
-            j += i / 12;
-            month += i % 12;
+            year += months / 12;
+            month += months % 12;
             if (month > 12)
             {
-                j++;
+                year++;
                 month -= 12;
             }
         }
-        else if (i < 0)
+        else if (months < 0)
         {
-            i = -i;
-            j -= i / 12;
-            month -= i % 12;
+            months = -months;
+            year -= months / 12;
+            month -= months % 12;
             if (month < 1)
             {
-                j--;
+                year--;
                 month += 12;
             }
         }
 
-        int daysmonth = GetDaysInMonth(j, month, CurrentEra);
+        int daysmonth = GetDaysInMonth(year, month, CurrentEra);
 
         if (day > daysmonth)
             day = daysmonth;
 
-        return kx(j, month, day, date.Ticks % 864000000000L);
+        return FromHijriDate(year, month, day, date.Ticks % 864000000000L);
     }
 
     public override DateTime AddYears(DateTime date, int years)
@@ -92,7 +92,7 @@ public sealed partial class LunarCalendar : Calendar
         int year;
         int month;
         int day;
-        kx(date, out year, out month, out day);
+        ToHijriDate(date, out year, out month, out day);
         return day;
     }
 
@@ -106,7 +106,7 @@ public sealed partial class LunarCalendar : Calendar
         int year;
         int month;
         int day;
-        kx(date, out year, out month, out day);
+        ToHijriDate(date, out year, out month, out day);
         return daysBeforeMonth[month - 1] + day;
     }
 
@@ -115,7 +115,7 @@ public sealed partial class LunarCalendar : Calendar
         int year;
         int month;
         int day;
-        kx(date, out year, out month, out day);
+        ToHijriDate(date, out year, out month, out day);
         return month;
     }
 
@@ -124,7 +124,7 @@ public sealed partial class LunarCalendar : Calendar
         int year;
         int month;
         int day;
-        kx(date, out year, out month, out day);
+        ToHijriDate(date, out year, out month, out day);
         return year;
     }
 
@@ -207,7 +207,7 @@ public sealed partial class LunarCalendar : Calendar
         if (era != 0 && era != CurrentEra)
             throw new Exception("Invalid calendar era (only 0 and 1 allowed)");
 
-        return kx(year, month, day, new TimeSpan(0, hour, min, sec, ms).Ticks);
+        return FromHijriDate(year, month, day, new TimeSpan(0, hour, min, sec, ms).Ticks);
     }
 
     public override int ToFourDigitYear(int year)
@@ -222,7 +222,7 @@ public sealed partial class LunarCalendar : Calendar
     {
         get
         {
-            return new DateTime(622, 7, 18 - kx());
+            return new DateTime(622, 7, 18 - GetDayAdjustment());
         }
     }
 

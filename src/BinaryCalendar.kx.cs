@@ -5,7 +5,7 @@ public sealed partial class LunarCalendar
     /// <summary>
     /// The Hijri day adjustment: the day offset of the extended (Hijri) calendar settings.
     /// </summary>
-    private int kx()
+    private int GetDayAdjustment()
     {
         return DisplayManager.Settings.GetDates().GetExtended().GetOffset();
     }
@@ -22,9 +22,9 @@ public sealed partial class LunarCalendar
     /// <summary>
     /// Splits a date into its Hijri year, month and day.
     /// </summary>
-    private void kx(DateTime time, out int year, out int month, out int day)
+    private void ToHijriDate(DateTime time, out int year, out int month, out int day)
     {
-        long days = time.Ticks / TimeSpan.TicksPerDay + 1 + kx();
+        long days = time.Ticks / TimeSpan.TicksPerDay + 1 + GetDayAdjustment();
         year = (int)(((days - 227013) * 30) / 10631) + 1;
         long daysToYear = DaysUpToYear(year);
         if (days <= daysToYear)
@@ -41,8 +41,8 @@ public sealed partial class LunarCalendar
     /// <summary>
     /// The date of a Hijri year, month and day at the given time of day.
     /// </summary>
-    private DateTime kx(int year, int month, int day, long timeOfDayTicks)
+    private DateTime FromHijriDate(int year, int month, int day, long timeOfDayTicks)
     {
-        return new DateTime((DaysUpToYear(year) + daysBeforeMonth[month - 1] + day - 1 - kx()) * TimeSpan.TicksPerDay + timeOfDayTicks);
+        return new DateTime((DaysUpToYear(year) + daysBeforeMonth[month - 1] + day - 1 - GetDayAdjustment()) * TimeSpan.TicksPerDay + timeOfDayTicks);
     }
 }

@@ -6,7 +6,7 @@ using System.Globalization;
 /// </summary>
 public sealed class PatternCalendar : Calendar
 {
-    private int m_nuisance = 1409;
+    private int m_twoDigitYearMax = 1409;
     /// <summary>
     /// Indicates the current era.
     /// </summary>
@@ -501,7 +501,7 @@ public sealed class PatternCalendar : Calendar
     /// <returns>The last year of the two-digit year range.</returns>
     public int GetTwoDigitYearMax()
     {
-        return m_nuisance;
+        return m_twoDigitYearMax;
     }
 
     /// <summary>
@@ -515,7 +515,7 @@ public sealed class PatternCalendar : Calendar
             throw new Exception("ToFourDigitYear error");
         }
 
-        m_nuisance = value;
+        m_twoDigitYearMax = value;
     }
 
     /// <summary>
