@@ -79,7 +79,7 @@ public sealed partial class LunarCalendar : Calendar
         if (day > daysmonth)
             day = daysmonth;
 
-        return FromHijriDate(year, month, day, date.Ticks % 864000000000L);
+        return FromHijriDate(year, month, day, date.Ticks % TimeSpan.TicksPerDay);
     }
 
     public override DateTime AddYears(DateTime date, int years)

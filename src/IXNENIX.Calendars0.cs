@@ -148,7 +148,7 @@ public sealed class SolarCalculator
     /* convert standard calendar date to Julian date */
     private double ToJulianDay(int year, int month, int day)
     {
-        return ToJulianDay(year, month, day, 0, 0, 0.0, (short)1);
+        return ToJulianDay(year, month, day, 0, 0, 0.0, 1);
     }
     private double ToJulianDay(int year, int month, int day, int hour, int minute, double second, short iflag)
     {
@@ -166,9 +166,9 @@ public sealed class SolarCalculator
         }
 
         if (iflag == 0)
-            a = -2 + ToInt((double)((year + 4716) / 4)) - 1179; /* Julian calendar */
+            a = -2 + ToInt((year + 4716) / 4) - 1179; /* Julian calendar */
         else
-            a = ToInt((double)(year / 400)) - ToInt((double)(year / 100)) + ToInt((double)(year / 4)); /* Gregorian calendar */
+            a = ToInt(year / 400) - ToInt(year / 100) + ToInt(year / 4); /* Gregorian calendar */
 
         date = 365.0 * year - 730548.5;
 
@@ -379,31 +379,27 @@ public sealed class SolarCalculator
         m_timezone = TimeZone.CurrentTimeZone.GetUtcOffset(date.Date).TotalHours;
         m_bUseDST = false;
 
-        TimeRecord SunMoonData;
-        {
-            TimeRecord sunMoonData = new TimeRecord();
-            sunMoonData.SetDawn(
-                GetSolarEventTime(date, SolarEvent.Astronomical_Twilight)
-            );
-            sunMoonData.SetSunrise(
-                GetSolarEventTime(date, SolarEvent.Civil_Twilight)
-            );
-            sunMoonData.SetNoon(
-                GetSolarEventTime(date, SolarEvent.Midnight)
-            );
-            sunMoonData.SetSunset(
-                GetSolarEventTime(date, SolarEvent.SunRise)
-            );
-            sunMoonData.SetMaghrib(
-                GetSolarEventTime(date, SolarEvent.NaughticalTwilight)
-            );
-            sunMoonData.SetZodiacSign(
-                GetZodiacSign(date)
-            );
+        TimeRecord sunMoonData = new TimeRecord();
+        sunMoonData.SetDawn(
+            GetSolarEventTime(date, SolarEvent.Astronomical_Twilight)
+        );
+        sunMoonData.SetSunrise(
+            GetSolarEventTime(date, SolarEvent.Civil_Twilight)
+        );
+        sunMoonData.SetNoon(
+            GetSolarEventTime(date, SolarEvent.Midnight)
+        );
+        sunMoonData.SetSunset(
+            GetSolarEventTime(date, SolarEvent.SunRise)
+        );
+        sunMoonData.SetMaghrib(
+            GetSolarEventTime(date, SolarEvent.NaughticalTwilight)
+        );
+        sunMoonData.SetZodiacSign(
+            GetZodiacSign(date)
+        );
 
-            SunMoonData = sunMoonData;
-        }
-        return SunMoonData;
+        return sunMoonData;
     }
 } // sun
 

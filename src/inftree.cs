@@ -255,10 +255,7 @@ public sealed class PersianCalendar
             dayofyear -= GetPersianMonthDays()[leapyear, i];
         }
 
-        int month2 = i + 1;
-        int day2 = dayofyear;
-
-        return  new PersianDate(theyear, month2, day2, date.Hour, date.Minute, date.Second);
+        return  new PersianDate(theyear, i + 1, dayofyear, date.Hour, date.Minute, date.Second);
     }
 
     public static System.DateTime ParseToDateTime(string sDate)
@@ -326,13 +323,10 @@ public sealed class PersianCalendar
 
             dayofyear -= GetGregorianMonthDays()[leapyear, i];
         }
-        int month2 = i + 1;
-
-        int day2 = dayofyear;
 
         return  
-            FormatDatePart(month2) + "/" +
-            FormatDatePart(day2) + "/" + theyear +
+            FormatDatePart(i + 1) + "/" +
+            FormatDatePart(dayofyear) + "/" + theyear +
             " " + FormatDatePart(date.GetHour()) + ":" +
             FormatDatePart(date.GetMinute()) + ":" +
             FormatDatePart(date.GetSecond());
@@ -358,8 +352,7 @@ public sealed class PersianCalendar
     {
         if (!date.IsEmpty())
         {
-            DateTime tmpDateTime = ToDateTime(date);
-            return GetLocalizedWeekdayName(tmpDateTime);
+            return GetLocalizedWeekdayName(ToDateTime(date));
         }
         else
             return string.Empty;

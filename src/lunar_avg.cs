@@ -41,7 +41,7 @@ public sealed class HijriConverter
         {
             julian_day = 367.0 * year -
                                     Truncate((7.0 * (year + 5001 + Truncate((double)(month - 9) / 7))) / 4.0) +
-                                    Truncate((double)(275 * month / 9)) + day + 1729777.0;
+                                    Truncate(275 * month / 9) + day + 1729777.0;
         }
 
         double days =
@@ -94,10 +94,10 @@ public sealed class HijriConverter
             julian_day = 0;
 
         julian_day =
-            Truncate((double)((11 * hijri_input.GetYear() + 3) / 30)) +
+            Truncate((11 * hijri_input.GetYear() + 3) / 30) +
             354 * hijri_input.GetYear() +
             30 * hijri_input.GetMonth() -
-                        Truncate((double)((hijri_input.GetMonth() - 1) / 2)) + (double)
+                        Truncate((hijri_input.GetMonth() - 1) / 2) +
             hijri_input.GetDay() + 1948440.0 - 385;
 
         double

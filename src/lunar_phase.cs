@@ -56,8 +56,8 @@ public sealed class AstronomicalCalculator
                     longitude_Degrees >= 0 && longitude_Degrees < 180 &&
                     longitude_Minutes >= 0 && longitude_Minutes < 60)
             {
-                double geo_lat = latitude_Degrees + latitude_Minutes / (double)60;
-                double geo_lon = longitude_Degrees + longitude_Minutes / (double)60;
+                double geo_lat = latitude_Degrees + latitude_Minutes / 60.0;
+                double geo_lon = longitude_Degrees + longitude_Minutes / 60.0;
 
                 if (southern == true)
                     geo_lat = -geo_lat;
@@ -235,9 +235,7 @@ public sealed class AstronomicalCalculator
         if (cycleFraction < 0)
             ++cycleFraction;
 
-        double fractionalYearPlus = cycleFraction;
-
-        double moonLongitude = 360 * fractionalYearPlus +
+        double moonLongitude = 360 * cycleFraction +
                        6.3 * Math.Sin(anomaly) +
                        1.3 * Math.Sin(2 * lastnewmoon - anomaly) +
                        0.7 * Math.Sin(2 * lastnewmoon);
@@ -278,8 +276,7 @@ public sealed class AstronomicalCalculator
     // Returns the local UTC offset in hours for the given date
     private double GetUtcOffsetHours(System.DateTime datetime)
     {
-          System.DateTime datetime2 = datetime.Date;
-          return TimeZone.CurrentTimeZone.GetUtcOffset(datetime2).TotalHours;
+          return TimeZone.CurrentTimeZone.GetUtcOffset(datetime.Date).TotalHours;
     }
 
     // p1,p2,p3 input  3 consecutive values of an arbitrary function  @f(x)
@@ -317,7 +314,7 @@ public sealed class AstronomicalCalculator
 
         return Math.Floor(365.25 * (year + 4716)) +
                Math.Floor(30.6001 * (month + 1)) +
-               (double)datetime.Day + GCorrected - 1524.5;
+               datetime.Day + GCorrected - 1524.5;
     }
 
     // Returns the sidereal time in radians
@@ -493,7 +490,7 @@ public sealed class AstronomicalCalculator
         double[] hourAngle = new double[3];
 
         if (rightAscension[2] < rightAscension[0])
-            rightAscension[2] += 2.0 * 3.14159265358979323846;
+            rightAscension[2] += 2.0 * Math.PI;
 
         // radians
         hourAngle[0] = siderealTime - rightAscension[0] + hour * radians_per_hour;
