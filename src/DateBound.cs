@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// One rise or set: its time (aiv) and azimuth, whether it happens (ait), or else a message (aiu).
+/// One rise or set: its time and azimuth, whether it happens (IsValid), or else a message.
 /// </summary>
 public sealed class DateBound
 {

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// An observer's position: latitude (bce) and longitude (bcf, east positive).
+/// An observer's position: latitude and longitude (east positive).
 /// </summary>
 public sealed class GeoLocation
 {
@@ -16,7 +16,7 @@ public sealed class GeoLocation
 }
 
 /// <summary>
-/// An angle in decimal degrees (bba) and as unsigned degrees, minutes and seconds (baz, bbb, bbc).
+/// An angle in decimal degrees and as unsigned degrees, minutes and seconds.
 /// </summary>
 public class Angle
 {
@@ -45,7 +45,7 @@ public class Angle
 }
 
 /// <summary>
-/// A latitude-like angle; bbe is set when it is south (negative).
+/// A latitude-like angle; IsNegative is set when it is south.
 /// </summary>
 public sealed class Declination : Angle
 {

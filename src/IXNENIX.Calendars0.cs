@@ -244,12 +244,12 @@ public sealed class SolarCalculator
                 break;
             case SolarEvent.SunRise:
                 solardegrees = (-0.833);
-                Direction = 2; /* sunrise */
+                Direction = 2; /* evening */
                 break;
             case SolarEvent.NaughticalTwilight:
                 solardegrees = (-4.75);
                 Direction = 2;
-                break; /* sunrise */
+                break; /* evening */
         }
 
         double solarTime = CalculateSolarTime(a_Date.Date, solardegrees, Direction);

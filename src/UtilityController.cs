@@ -3,7 +3,7 @@ using System;
 #region TimeRecord class
 
 /// <summary>
-/// TimeRecord
+/// The sun times of a day (dawn, sunrise, noon, sunset, maghrib) and its zodiac sign
 /// </summary>
 public sealed class TimeRecord
 {

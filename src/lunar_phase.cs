@@ -317,7 +317,7 @@ public sealed class AstronomicalCalculator
                datetime.Day + GCorrected - 1524.5;
     }
 
-    // Returns the sidereal time in radians
+    // Returns the local sidereal time in radians
     private double LocalSiderealTime(double longitude, double julian_day, double zoneDays)
     {
         double
