@@ -15,18 +15,5 @@ public enum ZodiacSign
     Sagittarius,
     Capricorn,
     Aquarius,
-    Pisces,
-
-    ARIES = Aries,
-    TAURUS = Taurus,
-    GEMINI = Gemini,
-    CANCER = Cancer,
-    LEO = Leo,
-    VIRGO = Virgo,
-    LIBRA = Libra,
-    SCORPIO = Scorpio,
-    SAGITTARIUS = Sagittarius,
-    CAPRICORN = Capricorn,
-    AQUARIUS = Aquarius,
-    PISCES = Pisces
+    Pisces
 }

@@ -244,31 +244,31 @@ public sealed class AstronomicalCalculator
         moon.Marker = new SignedCoordinate(moonLongitude);
 
         if (moonLongitude < 33.18)
-            moon.Tag = ZodiacSign.PISCES;
+            moon.Tag = ZodiacSign.Pisces;
         else if (moonLongitude < 51.16)
-            moon.Tag = ZodiacSign.ARIES;
+            moon.Tag = ZodiacSign.Aries;
         else if (moonLongitude < 93.44)
-            moon.Tag = ZodiacSign.TAURUS;
+            moon.Tag = ZodiacSign.Taurus;
         else if (moonLongitude < 119.48)
-            moon.Tag = ZodiacSign.GEMINI;
+            moon.Tag = ZodiacSign.Gemini;
         else if (moonLongitude < 135.30)
-            moon.Tag = ZodiacSign.CANCER;
+            moon.Tag = ZodiacSign.Cancer;
         else if (moonLongitude < 173.34)
-            moon.Tag = ZodiacSign.LEO;
+            moon.Tag = ZodiacSign.Leo;
         else if (moonLongitude < 224.17)
-            moon.Tag = ZodiacSign.VIRGO;
+            moon.Tag = ZodiacSign.Virgo;
         else if (moonLongitude < 242.57)
-            moon.Tag = ZodiacSign.LIBRA;
+            moon.Tag = ZodiacSign.Libra;
         else if (moonLongitude < 271.26)
-            moon.Tag = ZodiacSign.SCORPIO;
+            moon.Tag = ZodiacSign.Scorpio;
         else if (moonLongitude < 302.49)
-            moon.Tag = ZodiacSign.SAGITTARIUS;
+            moon.Tag = ZodiacSign.Sagittarius;
         else if (moonLongitude < 311.72)
-            moon.Tag = ZodiacSign.CAPRICORN;
+            moon.Tag = ZodiacSign.Capricorn;
         else if (moonLongitude < 348.58)
-            moon.Tag = ZodiacSign.AQUARIUS;
+            moon.Tag = ZodiacSign.Aquarius;
         else
-            moon.Tag = ZodiacSign.PISCES;
+            moon.Tag = ZodiacSign.Pisces;
 
         return moon;
     }
