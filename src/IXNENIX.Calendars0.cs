@@ -499,19 +499,19 @@ public sealed class FadedImageEffect : ImageTransition
 
     protected override void RenderCore(
         Graphics gfx,
-        Bitmap a_Bitmap1,
-        Bitmap a_Bitmap2,
-        Bitmap a_Bitmap3,
+        Bitmap a_Buffer,
+        Bitmap a_OldFrame,
+        Bitmap a_NewFrame,
         Point a_Origin,
         Brush a_Brush,
         float a_Percentage)
     {
         byte targetAlpha = (byte)Math.Min(Math.Max((int)(a_Percentage * 255.0f), 0), 255);
 
-        gfx.DrawImage(a_Bitmap3, 0, 0);
+        gfx.DrawImage(a_NewFrame, 0, 0);
 
         GraphicsExtensions.AlphaBlendBitmap(gfx,
-            a_Bitmap2,
+            a_OldFrame,
             targetAlpha,
             0,
             0);

@@ -96,30 +96,30 @@ public sealed class PatternCalendar : Calendar
     private int GetDayOfMonth(bool fCheckedTime, DateTime dt)
     {
         int x = GetDayOfYear(fCheckedTime, dt);
-        const int mindays = 31;
-        const int numofmonths = 6;
+        const int longmonthdays = 31;
+        const int longmonths = 6;
 
-        for (int i = 0; i < numofmonths; i++)
+        for (int i = 0; i < longmonths; i++)
         {
-            if (x <= mindays)
+            if (x <= longmonthdays)
             {
                 return x;
             }
 
-            x -= mindays;
+            x -= longmonthdays;
         }
 
-        const int maxdays = 30;
-        const int othermonths = 5;
+        const int shortmonthdays = 30;
+        const int shortmonths = 5;
 
-        for (int i = 0; i < othermonths; i++)
+        for (int i = 0; i < shortmonths; i++)
         {
-            if (x <= maxdays)
+            if (x <= shortmonthdays)
             {
                 return x;
             }
 
-            x -= maxdays;
+            x -= shortmonthdays;
         }
 
         return x;
@@ -627,9 +627,9 @@ public sealed class PatternCalendar : Calendar
         var days = (time - new DateTime(196036416000000000L)).Days;
         
         y = 1;
-        for (int denom = 365; days > denom; denom = GetDaysInYear(false, y, 0))
+        for (int daysinyear = 365; days > daysinyear; daysinyear = GetDaysInYear(false, y, 0))
         {
-            days = days - denom;
+            days = days - daysinyear;
             y = y + 1;
         }
 
