@@ -40,7 +40,7 @@ public sealed partial class CalendarView : ControlBase
 
         LayoutGrid();
 
-        GraphicsExtensions.FillGradientWithSettings(graphics, OuterRectangle, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetBackgroundGradient());
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetBackgroundGradient());
 
         foreach (Rectangle current in weekendRectangles)
         {

@@ -16,26 +16,14 @@ public abstract partial class ControlBase
     #region Geometry
 
     public int Left { get { return boundsLeft; } set { boundsLeft = value; } }
-    public int cta() { return Left; }
-    public void lw(int value) { Left = value; }
 
     public int Top { get { return boundsTop; } set { boundsTop = value; } }
-    public int lx() { return Top; }
-    public void lx(int value) { Top = value; }
 
     public int Width { get { return boundsHeight; } set { boundsHeight = value; } }
-    public int lz() { return Width; }
-    public void lz(int value) { Width = value; }
 
     public int Height { get { return boundsWidth; } set { boundsWidth = value; } }
-    public int ly() { return Height; }
-    public void ly(int value) { Height = value; }
-    public void SetHeight(int value) { Height = value; }
 
     public Rectangle GetBounds() { return new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth); }
-    public Rectangle Bounds { get { return GetBounds(); } }
-    public Rectangle OuterRectangle { get { return GetBounds(); } }
-    public Rectangle ctb() { return GetBounds(); }
 
     public Rectangle ParentRect { get { return parent != null ? parent.GetBounds() : GetHost().GetItemView().Bounds; } }
 

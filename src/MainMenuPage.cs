@@ -254,35 +254,35 @@ public sealed class MainMenuPage : ControlHost
     {
         if (bUpdateOnThread)
         {
-            GetLayoutNode().lz(DisplayManager.GetCurrentScreen().deo().btc());
-            GetLayoutNode().ly(DisplayManager.GetCurrentScreen().deo().btd());
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().deo().btc();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().deo().btd();
             contextmenus_calendarsheetselection.lz(false);
             contextmenus_calendarsheetselection.ly(true);
-            contextmenus_calendarsheetselection.lx(DisplayManager.GetCurrentScreen().dep().btp().btw().bwh());
-            contextmenus_calendarsheetselection.lw(DisplayManager.GetCurrentScreen().dep().btp().btw().bwi());
-            contextmenus_calendarsheetselection.lz(DisplayManager.GetCurrentScreen().dep().btp().btw().bwj());
-            contextmenus_calendarsheetselection.ly(DisplayManager.GetCurrentScreen().dep().btp().btw().bwk());
+            contextmenus_calendarsheetselection.Top = DisplayManager.GetCurrentScreen().dep().btp().btw().bwh();
+            contextmenus_calendarsheetselection.Left = DisplayManager.GetCurrentScreen().dep().btp().btw().bwi();
+            contextmenus_calendarsheetselection.Width = DisplayManager.GetCurrentScreen().dep().btp().btw().bwj();
+            contextmenus_calendarsheetselection.Height = DisplayManager.GetCurrentScreen().dep().btp().btw().bwk();
             contextmenus_calendarsheetselection.Layout();
             contextmenus_calendaroptions.lz(false);
             contextmenus_calendaroptions.ly(true);
-            contextmenus_calendaroptions.lx(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc());
-            contextmenus_calendaroptions.lw(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd());
-            contextmenus_calendaroptions.lz(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe());
-            contextmenus_calendaroptions.ly(DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf());
+            contextmenus_calendaroptions.Top = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc();
+            contextmenus_calendaroptions.Left = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd();
+            contextmenus_calendaroptions.Width = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe();
+            contextmenus_calendaroptions.Height = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf();
             contextmenus_calendaroptions.UpdateLayout();
             contextmenus_calendarpagedays.lz(false);
             contextmenus_calendarpagedays.ly(true);
-            contextmenus_calendarpagedays.lx(DisplayManager.GetCurrentScreen().dep().btp().dfq().bza());
-            contextmenus_calendarpagedays.lw(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb());
-            contextmenus_calendarpagedays.lz(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc());
-            contextmenus_calendarpagedays.ly(DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd());
+            contextmenus_calendarpagedays.Top = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
+            contextmenus_calendarpagedays.Left = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
+            contextmenus_calendarpagedays.Width = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+            contextmenus_calendarpagedays.Height = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd();
             contextmenus_calendarpagedays.LayoutGrid();
             contextmenus_calendarpagemodes.lz(false);
             contextmenus_calendarpagemodes.ly(true);
-            contextmenus_calendarpagemodes.lx(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq());
-            contextmenus_calendarpagemodes.lw(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr());
-            contextmenus_calendarpagemodes.lz(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs());
-            contextmenus_calendarpagemodes.ly(DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp());
+            contextmenus_calendarpagemodes.Top = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq();
+            contextmenus_calendarpagemodes.Left = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr();
+            contextmenus_calendarpagemodes.Width = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs();
+            contextmenus_calendarpagemodes.Height = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp();
             contextmenus_calendarpagemodes.aks();
         }
         RefreshControls();

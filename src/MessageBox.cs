@@ -75,7 +75,7 @@ public sealed class OptionBar : ControlBase {
 		var settings = screen.Theme.Layout.OptionBarSettings;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-		GraphicsExtensions.FillGradientWithSettings(tGraphics, Bounds, screen.Colors.BackgroundGradient);
+		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Colors.BackgroundGradient);
 		tGraphics.FillRectangle(screen.Colors.PanelBrush, mCaptionPos);
 		for (int i = 0; i < mVariantsMaxLength - 1; i++) {
 			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.SeparatorGradient);

@@ -84,7 +84,7 @@ public abstract class ImageTransition
         Graphics oldGraphics;
         if (GetToBitmap() == null)
         {
-            oldFrame = new Bitmap(GetToView().lz(), GetToView().ly());
+            oldFrame = new Bitmap(GetToView().Width, GetToView().Height);
             oldGraphics = Graphics.FromImage(oldFrame);
             oldGraphics.Clear(GetBackgroundColor());
             GetToView().lw(oldGraphics);
@@ -99,7 +99,7 @@ public abstract class ImageTransition
         Graphics newGraphics;
         if (GetFromBitmap() == null)
         {
-            newFrame = new Bitmap(GetFromView().lz(), GetFromView().ly());
+            newFrame = new Bitmap(GetFromView().Width, GetFromView().Height);
             newGraphics = Graphics.FromImage(newFrame);
             newGraphics.Clear(GetBackgroundColor());
             GetFromView().lw(newGraphics);
@@ -489,7 +489,7 @@ public sealed class TitleCell : ControlBase
 
     private void LoadSettings ()
     {
-        ly                       (DisplayManager.GetCurrentScreen().dep().btp().dfs().cap());
+        Height = DisplayManager.GetCurrentScreen().dep().btp().dfs().cap();
         SetAccentThickness       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhg());
         SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().dep().btp().dfs().dhc());
         SetPrimaryFont           (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhk());
@@ -606,7 +606,7 @@ public sealed class TextCell : ControlBase
 
     private void LoadSettings ()
     {
-        ly                       (DisplayManager.GetCurrentScreen().dep().btp().dfs().cag());
+        Height = DisplayManager.GetCurrentScreen().dep().btp().dfs().cag();
         SetTextBrush             (!IsHighlighted()
                                   ? DisplayManager.GetCurrentScreen().dep().btp().dfs().dha()
                                   : DisplayManager.GetCurrentScreen().dep().btp().dfs().cah());
@@ -701,12 +701,12 @@ public sealed class DateHeader : ControlBase
 
         if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), ctb());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), GetBounds());
             GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dhx());
         }
         else
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), ctb());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), GetBounds());
             GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dia());
         }
         graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().dij(), rectangle);
@@ -870,7 +870,7 @@ public sealed class TintedBox : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        Rectangle rect = new Rectangle(cta(), lx(), lz(), ly());            
+        Rectangle rect = new Rectangle(Left, Top, Width, Height);            
         if (borderRadius > 0)
         {                
             if (cte() == 255)

@@ -258,7 +258,7 @@ public sealed partial class PanelManager
         item.SetHost(host);
         item.ActionCode = actionCode;
         item.ActionValue = actionValue;
-        item.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonHeight());
+        item.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonHeight();
         item.BarHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize();
         item.BarBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush();
         item.PrimaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont();
@@ -294,7 +294,7 @@ public sealed partial class PanelManager
         cell.SetHost(host);
         cell.SetActionIndex(actionIndex);
         cell.SetActionTag(actionTag);
-        cell.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        cell.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
         cell.SetAccentThickness(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
         cell.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
         cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
@@ -327,7 +327,7 @@ public sealed partial class PanelManager
         toggle.SetHost(host);
         toggle.SetItemIndex(itemIndex);
         toggle.SetTag(tag);
-        toggle.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        toggle.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
         toggle.SetBorderWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
         toggle.SetBackBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
         toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
@@ -361,7 +361,7 @@ public sealed partial class PanelManager
         item.SetChecked(isChecked);
         item.SetActionCode(actionCode);
         item.SetTag(tag);
-        item.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight());
+        item.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
         item.SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
         item.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
         item.SetFont(showState
@@ -390,7 +390,7 @@ public sealed partial class PanelManager
         TextCell cell = new TextCell();
         cell.SetText(text);
         cell.SetMaxLines(index);
-        cell.SetHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelHeight());
+        cell.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelHeight();
         cell.SetFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelFont());
         cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());
         cell.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());

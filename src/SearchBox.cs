@@ -106,12 +106,12 @@ public sealed partial class SearchBox : ControlBase
             return;
         }
         LayoutBounds();
-        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().dga(), ctb());
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().dga(), GetBounds());
         GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().dep().dfj().buy().din());
         context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), rect_content);
         if (citysearch_progress > 0)
         {
-            int width = (int)(lz() * citysearch_progress / 100d);
+            int width = (int)(Width * citysearch_progress / 100d);
             Rectangle rectangle = new Rectangle(rect_header.Left, rect_header.Top, width, rect_header.Height);
             Rectangle rect = new Rectangle(rect_content.Left, rect_content.Top, width, rect_content.Height);
             GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().dep().dfj().buy().dir());
