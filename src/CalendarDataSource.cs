@@ -354,7 +354,7 @@ public sealed class CalendarPanel : ControlHost
             this.GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Metrics.Height;
 
             //软键栏
-            this.softKeyBar.Cached = false;
+            this.softKeyBar.LayoutValid = false;
             this.softKeyBar.Dirty = true;
             this.softKeyBar.Top = DisplayManager.GetCurrentScreen().Layout.Calendar.SoftKeys.Top;
             this.softKeyBar.Left = DisplayManager.GetCurrentScreen().Layout.Calendar.SoftKeys.Left;
@@ -363,7 +363,7 @@ public sealed class CalendarPanel : ControlHost
             this.softKeyBar.Layout();
 
             //年份选择栏
-            this.yearBar.Cached = false;
+            this.yearBar.LayoutValid = false;
             this.yearBar.Dirty = true;
             this.yearBar.Top = DisplayManager.GetCurrentScreen().Layout.Calendar.YearBar.Top;
             this.yearBar.Left = DisplayManager.GetCurrentScreen().Layout.Calendar.YearBar.Left;
@@ -372,7 +372,7 @@ public sealed class CalendarPanel : ControlHost
             this.yearBar.UpdateLayout();
 
             //月历网格
-            this.monthGrid.Cached = false;
+            this.monthGrid.LayoutValid = false;
             this.monthGrid.Dirty = true;
             this.monthGrid.Top = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Top;
             this.monthGrid.Left = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Left;
@@ -381,7 +381,7 @@ public sealed class CalendarPanel : ControlHost
             this.monthGrid.BuildLayout();
 
             //选择菜单
-            this.choiceMenu.Cached = false;
+            this.choiceMenu.LayoutValid = false;
             this.choiceMenu.Dirty = true;
             this.choiceMenu.Top = DisplayManager.GetCurrentScreen().Layout.Calendar.ChoiceMenu.Top;
             this.choiceMenu.Left = DisplayManager.GetCurrentScreen().Layout.Calendar.ChoiceMenu.Left;

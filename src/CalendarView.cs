@@ -62,7 +62,7 @@ public sealed partial class CalendarView : ControlBase
             DrawSelected(graphics, current4);
         }
 
-        NeedsRepaint = false;
+        Dirty = false;
     }
 
     private void DrawSelected(Graphics graphics, CalendarCell wDay)
@@ -159,7 +159,7 @@ public sealed partial class CalendarView : ControlBase
 
     public void LayoutGrid()
     {
-        if (IsBinded)
+        if (LayoutValid)
             return;
 
         lineHorizontalRectangles.Clear();
@@ -179,7 +179,7 @@ public sealed partial class CalendarView : ControlBase
 
         BuildCells();
 
-        IsBinded = true;
+        LayoutValid = true;
     }
 
     public void BuildCells()
@@ -301,7 +301,7 @@ public sealed partial class CalendarView : ControlBase
 
     private void NotifyDayChosen(int i)
     {
-        Host.SendCommand(55, WonderDays[i]);
+        GetHost().SendCommand(55, WonderDays[i]);
     }
 
     private void MouseMoveCall(int i)
@@ -314,7 +314,7 @@ public sealed partial class CalendarView : ControlBase
         WonderDays[MonthSelectedPosition].IsSelected = false;
         WonderDays[i].IsSelected = true;
 
-        Graphics graphics = Host.Canvas.BufferGraphics;
+        Graphics graphics = GetHost().Canvas.BufferGraphics;
         if (!CalendarState.WeekendDays.Contains(MonthSelectedPosition % m_ColumnCount))
         {
             graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetPalette().GetBackgroundBrush(), WonderDays[MonthSelectedPosition].Bounds);
@@ -326,9 +326,9 @@ public sealed partial class CalendarView : ControlBase
         DrawSelected(graphics, WonderDays[MonthSelectedPosition]);
         DrawSelected(graphics, WonderDays[i]);
 
-        Host.Canvas.PartialRedraw = true;
-        Host.Canvas.Invalidate(Rectangle.Union(WonderDays[i].Bounds, WonderDays[MonthSelectedPosition].Bounds));
-        Host.Canvas.PartialRedraw = false;
+        GetHost().Canvas.PartialRedraw = true;
+        GetHost().Canvas.Invalidate(Rectangle.Union(WonderDays[i].Bounds, WonderDays[MonthSelectedPosition].Bounds));
+        GetHost().Canvas.PartialRedraw = false;
 
         MonthSelectedPosition = i;
     }

@@ -32,31 +32,17 @@ public abstract partial class ControlBase
     #region State
 
     public bool Visible { get { return visible; } set { visible = value; } }
-    public bool IsVisible() { return Visible; }
-    public bool ctl() { return Visible; }
 
     public bool Enabled { get { return enabled; } }
 
     public bool Dirty { get { return dirty; } set { dirty = value; } }
-    public bool NeedsRedraw { set { Dirty = value; } }
-    public bool NeedsRepaint { set { Dirty = value; } }
-    public void SetRefresh(bool value) { Dirty = value; }
-    public void ly(bool value) { Dirty = value; }
 
     public bool LayoutValid { get { return layoutValid; } set { layoutValid = value; } }
-    public bool Cached { set { LayoutValid = value; } }
-    public bool IsBinded { get { return LayoutValid; } set { LayoutValid = value; } }
-    public bool IsLayoutReady() { return LayoutValid; }
-    public void SetLayoutReady(bool value) { LayoutValid = value; }
-    public bool IsLaidOut() { return LayoutValid; }
-    public void SetLaidOut(bool value) { LayoutValid = value; }
-    public bool ctm() { return LayoutValid; }
-    public void lz(bool value) { LayoutValid = value; }
 
     public Color ForeColor { get { return foreColor; } set { foreColor = value; } }
     public Color GetBackColor() { return backColor; }
     public void SetBackColor(Color value) { backColor = value; }
-    public byte cte() { return alpha; }
+    public byte GetAlpha() { return alpha; }
 
     #endregion
 
@@ -67,9 +53,6 @@ public abstract partial class ControlBase
     /// </summary>
     public ControlHost GetHost() { return host != null || parent == null ? host : parent.GetHost(); }
     public void SetHost(ControlHost value) { host = value; }
-    public ControlHost Host { get { return GetHost(); } }
-    public ControlHost Parent { get { return GetHost(); } }
-    public ControlHost cti() { return GetHost(); }
 
     internal void SetParent(ControlBase value) { parent = value; }
 
@@ -82,7 +65,7 @@ public abstract partial class ControlBase
     /// <summary>
     /// Paints the control into the given graphics.
     /// </summary>
-    public void lw(Graphics graphics)
+    public void Paint(Graphics graphics)
     {
         if (visible)
             OnPaint(graphics);
@@ -104,9 +87,6 @@ public abstract partial class ControlBase
             GetHost().GetItemView().Invalidate(GetBounds());
     }
 
-    public void lw() { Redraw(); }
-    public void Invalidate() { Redraw(); }
-    public void repaintThisInstantly() { Redraw(); }
 
     /// <summary>
     /// Scrolls the panel holding this control until the control is shown, then repaints.

@@ -23,7 +23,7 @@ public class GroupElement : ControlBase
     protected override void OnPaint(Graphics graphics)
     {
         foreach (ControlBase item in items)
-            item.lw(graphics);
+            item.Paint(graphics);
     }
 
     public override void HandleMouseDown(MouseEventArgs e)
@@ -353,9 +353,9 @@ public class FormBase : Form
             if (!PartialRedraw && currentPage != null)
             {
                 BufferGraphics.Clear(Color.White);
-                currentPage.GetLayoutNode().lw(BufferGraphics);
+                currentPage.GetLayoutNode().Paint(BufferGraphics);
                 if (overlay != null)
-                    overlay.lw(BufferGraphics);
+                    overlay.Paint(BufferGraphics);
             }
             e.Graphics.DrawImage(BackBuffer, e.ClipRectangle, e.ClipRectangle, GraphicsUnit.Pixel);
         }

@@ -43,9 +43,9 @@ public sealed class VerticalScrollPanel2 : ContentPanel
     {
         if (DisplayManager.NeedsRecreate)
         {
-            (this.Parent as SettingsPage).BuildPageItems((this.Parent as SettingsPage).GetSelectedIndex());
+            (this.GetHost() as SettingsPage).BuildPageItems((this.GetHost() as SettingsPage).GetSelectedIndex());
             this.Dirty = true;
-            this.Cached = false;
+            this.LayoutValid = false;
         }
     }
     #endregion

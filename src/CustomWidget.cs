@@ -145,7 +145,7 @@ public sealed class TextLabel2 : ControlBase
         if (this.text != value)
         {
             this.text = value;
-            Invalidate();
+            Redraw();
         }
     }
 

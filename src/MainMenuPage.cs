@@ -142,7 +142,7 @@ public sealed class MainMenuPage : ControlHost
             else
             {
                 CalendarState.SetDateParts(data.bhj(), data.bhi(), data.dbz());
-                contextmenus_calendarpagedays.ly(true);
+                contextmenus_calendarpagedays.Dirty = true;
             }
         }
         else
@@ -236,8 +236,8 @@ public sealed class MainMenuPage : ControlHost
 
     public void RefreshControls()
     {
-        contextmenus_calendaroptions.ly(true);
-        contextmenus_calendarpagedays.ly(true);
+        contextmenus_calendaroptions.Dirty = true;
+        contextmenus_calendarpagedays.Dirty = true;
         contextmenus_calendarpagedays.BuildCells();
         contextmenus_calendaroptions.Items.Clear();
         contextmenus_calendaroptions.Items.AddRange(CalendarState.WeekdayShortNames);
@@ -256,29 +256,29 @@ public sealed class MainMenuPage : ControlHost
         {
             GetLayoutNode().Width = DisplayManager.GetCurrentScreen().deo().btc();
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().deo().btd();
-            contextmenus_calendarsheetselection.lz(false);
-            contextmenus_calendarsheetselection.ly(true);
+            contextmenus_calendarsheetselection.LayoutValid = false;
+            contextmenus_calendarsheetselection.Dirty = true;
             contextmenus_calendarsheetselection.Top = DisplayManager.GetCurrentScreen().dep().btp().btw().bwh();
             contextmenus_calendarsheetselection.Left = DisplayManager.GetCurrentScreen().dep().btp().btw().bwi();
             contextmenus_calendarsheetselection.Width = DisplayManager.GetCurrentScreen().dep().btp().btw().bwj();
             contextmenus_calendarsheetselection.Height = DisplayManager.GetCurrentScreen().dep().btp().btw().bwk();
             contextmenus_calendarsheetselection.Layout();
-            contextmenus_calendaroptions.lz(false);
-            contextmenus_calendaroptions.ly(true);
+            contextmenus_calendaroptions.LayoutValid = false;
+            contextmenus_calendaroptions.Dirty = true;
             contextmenus_calendaroptions.Top = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc();
             contextmenus_calendaroptions.Left = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd();
             contextmenus_calendaroptions.Width = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe();
             contextmenus_calendaroptions.Height = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf();
             contextmenus_calendaroptions.UpdateLayout();
-            contextmenus_calendarpagedays.lz(false);
-            contextmenus_calendarpagedays.ly(true);
+            contextmenus_calendarpagedays.LayoutValid = false;
+            contextmenus_calendarpagedays.Dirty = true;
             contextmenus_calendarpagedays.Top = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
             contextmenus_calendarpagedays.Left = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
             contextmenus_calendarpagedays.Width = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
             contextmenus_calendarpagedays.Height = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd();
             contextmenus_calendarpagedays.LayoutGrid();
-            contextmenus_calendarpagemodes.lz(false);
-            contextmenus_calendarpagemodes.ly(true);
+            contextmenus_calendarpagemodes.LayoutValid = false;
+            contextmenus_calendarpagemodes.Dirty = true;
             contextmenus_calendarpagemodes.Top = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq();
             contextmenus_calendarpagemodes.Left = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr();
             contextmenus_calendarpagemodes.Width = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs();

@@ -108,7 +108,7 @@ public sealed class OptionBar : ControlBase {
 			tGraphics.DrawString(RightText == StringTable.Get(196017942) ? StringTable.Get(195998435) : RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat0);
 			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat2);
 		}
-		NeedsRedraw = false;
+		Dirty = false;
 	}
 
 	private void variantsSelect(object sender, System.Windows.Forms.MouseEventArgs e) {
@@ -121,8 +121,8 @@ public sealed class OptionBar : ControlBase {
 			selectVariant();
 		}
 
-		NeedsRedraw = true;
-		repaintThisInstantly();
+		Dirty = true;
+		Redraw();
 	}
 
 	private void variantsPress(object sender, System.Windows.Forms.MouseEventArgs e) {
@@ -147,8 +147,8 @@ public sealed class OptionBar : ControlBase {
 			HoverState = 0;
 		}
 
-		NeedsRedraw = true;
-		repaintThisInstantly();
+		Dirty = true;
+		Redraw();
 	}
 
 	private void mouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
@@ -161,30 +161,30 @@ public sealed class OptionBar : ControlBase {
 				if (SelectedIndex == num) {
 					break;
 				}
-				NeedsRedraw = true;
+				Dirty = true;
 				SelectedIndex = num;
 				HoverState = 0;
-				repaintThisInstantly();
+				Redraw();
 				break;
 			}
 		}
 
 		if (mSelBorderPos.Contains(e.X, e.Y) && HoverState != 1) {
 			HoverState = 1;
-			repaintThisInstantly();
+			Redraw();
 			return;
 		}
 		if (mBottomBorderPos.Contains(e.X, e.Y) && HoverState != 2) {
 			HoverState = 2;
-			repaintThisInstantly();
+			Redraw();
 		}
 	}
 
 	private void mouseLeave(object sender, System.Windows.Forms.MouseEventArgs e) {
 		SelectedIndex = mPressFocused;
 		HoverState = 0;
-		NeedsRedraw = true;
-		repaintThisInstantly();
+		Dirty = true;
+		Redraw();
 	}
 
 	public List<string> Items {
@@ -288,14 +288,14 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	private void selectVariant() {
-		Host.OnIndexSelected(3, SelectedIndex);
+		GetHost().OnIndexSelected(3, SelectedIndex);
 	}
 
 	private void bottomBorderPress(bool isOk) {
 		if (isOk) {
-			Host.SelectIndex(5);
+			GetHost().SelectIndex(5);
 		} else {
-			Host.SelectIndex(4);
+			GetHost().SelectIndex(4);
 		}
 
 		HoverState = 0;

@@ -87,7 +87,7 @@ public abstract class ImageTransition
             oldFrame = new Bitmap(GetToView().Width, GetToView().Height);
             oldGraphics = Graphics.FromImage(oldFrame);
             oldGraphics.Clear(GetBackgroundColor());
-            GetToView().lw(oldGraphics);
+            GetToView().Paint(oldGraphics);
         }
         else
         {
@@ -102,7 +102,7 @@ public abstract class ImageTransition
             newFrame = new Bitmap(GetFromView().Width, GetFromView().Height);
             newGraphics = Graphics.FromImage(newFrame);
             newGraphics.Clear(GetBackgroundColor());
-            GetFromView().lw(newGraphics);
+            GetFromView().Paint(newGraphics);
         }
         else
         {
@@ -473,7 +473,7 @@ public sealed class TitleCell : ControlBase
 
     protected override void OnPaint (Graphics graphics)
     {
-        if(        !ctl       () )
+        if(        !Visible )
             return;
 
         LoadSettings                    ();
@@ -484,7 +484,7 @@ public sealed class TitleCell : ControlBase
         graphics.DrawString             ( GetSecondaryText (), GetSecondaryFont (), GetSecondaryTextBrush (), secondaryRect, stringf );
         graphics.FillRectangle          ( GetAccentBrush (), accentRect );
 
-        ly                             ( false );
+        Dirty = false;
     }
 
     private void LoadSettings ()
@@ -509,7 +509,7 @@ public sealed class TitleCell : ControlBase
         
         if (!IsRightAligned())
         {
-            if (!ctm())
+            if (!LayoutValid)
             {
                 stringf = new StringFormat();
                 stringf.Alignment     = StringAlignment.Near;
@@ -526,7 +526,7 @@ public sealed class TitleCell : ControlBase
         }
         else
         {
-            if (!ctm())
+            if (!LayoutValid)
             {
                stringf = new StringFormat();
                stringf.Alignment     = StringAlignment.Far;
@@ -543,13 +543,13 @@ public sealed class TitleCell : ControlBase
             backgroundRect    = new Rectangle(boundsLeft + boundsHeight - iconArea + GetRightMargin(), boundsTop, iconArea - GetRightMargin(), boundsWidth);
         }
         
-        lz             (true);
+        LayoutValid = true;
     }
 
     private void container_DoubleClick(object sender, EventArgs e)
     {
        if (GetActionIndex() != -1)
-           cti().OnIndexSelected(GetActionIndex(), GetActionTag());
+           GetHost().OnIndexSelected(GetActionIndex(), GetActionTag());
     }
 }
 #endregion 
@@ -593,7 +593,7 @@ public sealed class TextCell : ControlBase
 
     protected override void OnPaint (Graphics graphics)
     {
-        if(     !ctl         () )
+        if(     !Visible )
             return;
 
         LoadSettings                                                     ();
@@ -601,7 +601,7 @@ public sealed class TextCell : ControlBase
         graphics.FillRectangle                                           ( GetBackgroundBrush(), rectangle );
         graphics.DrawString                                              ( GetText(), GetFont(), GetTextBrush(), textrect, stringf );
 
-        ly                                                               ( false );
+        Dirty = false;
     }
 
     private void LoadSettings ()
@@ -618,7 +618,7 @@ public sealed class TextCell : ControlBase
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsHeight - GetPadding() * 2, boundsWidth);
         rectangle         = new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth);
 
-        if (!ctm())
+        if (!LayoutValid)
         {
             stringf = new StringFormat();
             stringf.Alignment     = IsLeftAligned() ? StringAlignment.Near : StringAlignment.Far;
@@ -626,7 +626,7 @@ public sealed class TextCell : ControlBase
             stringf.FormatFlags   = StringFormatFlags.NoWrap;
         }
         
-        lz   (true);
+        LayoutValid = true;
     }
 }
 #endregion 
@@ -694,7 +694,7 @@ public sealed class DateHeader : ControlBase
 
     protected override void OnPaint(Graphics graphics)
     {
-        if(!ctl())
+        if(!Visible)
             return;
         
         RefreshLayout();
@@ -716,7 +716,7 @@ public sealed class DateHeader : ControlBase
         graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthr, yearf);
         graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().dif(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dig(), dayr, stringf);
 
-        ly  (false);
+        Dirty = false;
     }
 
     private void Header_Activated(object sender, MouseEventArgs e)
@@ -738,7 +738,7 @@ public sealed class DateHeader : ControlBase
 
     public void RefreshLayout()
     {
-        if (ctm() && validate == DisplayManager.Config.GetInfo().IsRightToLeft())
+        if (LayoutValid && validate == DisplayManager.Config.GetInfo().IsRightToLeft())
             return;
         validate = DisplayManager.Config.GetInfo().IsRightToLeft();
 
@@ -775,12 +775,12 @@ public sealed class DateHeader : ControlBase
             textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsWidth / 2);
         }
 
-        lz                     (true);
+        LayoutValid = true;
     }
 
     private void OpenDayView()
     {
-        cti().OnIndexSelected(8, 1);
+        GetHost().OnIndexSelected(8, 1);
     }
 }
 #endregion 
@@ -873,7 +873,7 @@ public sealed class TintedBox : ControlBase
         Rectangle rect = new Rectangle(Left, Top, Width, Height);            
         if (borderRadius > 0)
         {                
-            if (cte() == 255)
+            if (GetAlpha() == 255)
             {                    
                 if (hgradient == null)
                     GraphicsExtensions.DrawOutline(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius));
@@ -883,14 +883,14 @@ public sealed class TintedBox : ControlBase
             else
             {
                 if (hgradient == null)
-                    GraphicsExtensions.DrawShadowBox(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius), cte());
+                    GraphicsExtensions.DrawShadowBox(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius), GetAlpha());
                 else
-                    GraphicsExtensions.DrawShadowedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius), cte());
+                    GraphicsExtensions.DrawShadowedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius), GetAlpha());
             }
         }
         else
         {
-            if (cte() == 255)
+            if (GetAlpha() == 255)
             {
                 if (hgradient != null)
                 {
@@ -906,7 +906,7 @@ public sealed class TintedBox : ControlBase
             }
             else
             {
-                GraphicsExtensions.DrawFilledBorder(graphics, backgroundColor, foreColor, rect, cte());
+                GraphicsExtensions.DrawFilledBorder(graphics, backgroundColor, foreColor, rect, GetAlpha());
             }
         }
     }
@@ -917,7 +917,7 @@ public sealed class TintedBox : ControlBase
         if (borderRadius != value)
         { 
             borderRadius = value;  
-            lw ();
+            Redraw();
         }
     }
 
@@ -931,7 +931,7 @@ public sealed class TintedBox : ControlBase
         if (!ReferenceEquals(hgradient, value))
         { 
             hgradient = value;
-            lw ();
+            Redraw();
         }
     }
 }

@@ -23,9 +23,9 @@ public sealed class ScrollingPanel : ContentPanel
     {
         if (DisplayManager.NeedsRecreate)
         {
-            (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
-            ly(true);
-            lz(false);
+            (GetHost() as EntryPanel).RefreshEntries((GetHost() as EntryPanel).GetMode());
+            Dirty = true;
+            LayoutValid = false;
         }
     }
 }

@@ -101,7 +101,7 @@ public sealed partial class SearchBox : ControlBase
     {
         SearchBox.GraphicsContext context = new SearchBox.GraphicsContext();
         context.graphics = gfx;
-        if (!ctl())
+        if (!Visible)
         {
             return;
         }
@@ -127,12 +127,12 @@ public sealed partial class SearchBox : ControlBase
             context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
         }
         separators.ForEach(new Action<Rectangle>(context.um));
-        ly(false);
+        Dirty = false;
     }
 
     public void LayoutBounds()
     {
-        if (ctm())
+        if (LayoutValid)
         {
             return;
         }
@@ -148,7 +148,7 @@ public sealed partial class SearchBox : ControlBase
         int separatorHeight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
         separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, separatorHeight));
         separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsHeight, separatorHeight));
-        lz(true);
+        LayoutValid = true;
     }
 
     private void MouseDown(object sender, MouseEventArgs e)
@@ -210,8 +210,8 @@ public sealed partial class SearchBox : ControlBase
             SetSearchText(GetSearchText() + e.KeyChar);
         }
         GetSearchTimer().Enabled = false;
-        ly(true);
-        lw();
+        Dirty = true;
+        Redraw();
         if (GetSearchText().Length == 0)
         {
             citysearch_timer_Tick(this, new EventArgs());
@@ -234,8 +234,8 @@ public sealed partial class SearchBox : ControlBase
     {
         GetSearchTimer().Enabled = false;
         StopSearch();
-        (cti() as EntryPanel).entries.Clear();
-        (cti() as EntryPanel).RefreshEntries(1);
+        (GetHost() as EntryPanel).entries.Clear();
+        (GetHost() as EntryPanel).RefreshEntries(1);
         InvalidateOwner();
         var citysearchthread = new System.Threading.Thread(SearchFile);
         citysearchthread.Priority = System.Threading.ThreadPriority.BelowNormal;
@@ -294,7 +294,7 @@ public sealed partial class SearchBox : ControlBase
                                     if (citysearch_progress != percent)
                                     {
                                         citysearch_progress = percent;
-                                        ly(true);
+                                        Dirty = true;
                                         InvalidateOwner();
                                     }
 
@@ -310,14 +310,14 @@ public sealed partial class SearchBox : ControlBase
                                         record.SetLatitude(ParseDouble(data[3]));
                                         record.SetLongitude(ParseDouble(data[4]));
                                         record.SetUtcOffset(ParseTime(data[5]));
-                                        lock ((cti() as EntryPanel).entries)
+                                        lock ((GetHost() as EntryPanel).entries)
                                         {
-                                            (cti() as EntryPanel).entries.Add(record);
+                                            (GetHost() as EntryPanel).entries.Add(record);
                                         }
-                                        (cti() as EntryPanel).RefreshSelection();
+                                        (GetHost() as EntryPanel).RefreshSelection();
                                         InvalidateOwner();
                                         // stop searching?
-                                        if ((cti() as EntryPanel).entries.Count >= 50)
+                                        if ((GetHost() as EntryPanel).entries.Count >= 50)
                                         {
                                             break;
                                         }
@@ -337,8 +337,8 @@ public sealed partial class SearchBox : ControlBase
         citysearch_progress = 0;
         citysearch_issearching = false;
         citysearch_stop = false;
-        (cti() as EntryPanel).RefreshEntries((cti() as EntryPanel).GetMode());
-        ly(true);
+        (GetHost() as EntryPanel).RefreshEntries((GetHost() as EntryPanel).GetMode());
+        Dirty = true;
         InvalidateOwner();
     }
 
@@ -368,13 +368,13 @@ public sealed partial class SearchBox : ControlBase
 
     private void InvalidateOwner()
     {
-        if ((cti() as EntryPanel).GetItemView().InvokeRequired)
+        if ((GetHost() as EntryPanel).GetItemView().InvokeRequired)
         {
-            (cti() as EntryPanel).GetItemView().BeginInvoke(new Action(RepaintPage));
+            (GetHost() as EntryPanel).GetItemView().BeginInvoke(new Action(RepaintPage));
             return;
         }
 
-        (cti() as EntryPanel).GetItemView().Invalidate();
+        (GetHost() as EntryPanel).GetItemView().Invalidate();
     }
 
     private TimeSpan ParseTime(string value)

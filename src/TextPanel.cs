@@ -148,14 +148,14 @@ public sealed class TextItemPanel : ControlBase {
 		tGraphics.DrawString(PrimaryText, PrimaryFont, PrimaryBrush, mPrimaryTextPos, mTextFormat);
 		tGraphics.DrawString(SecondaryText, SecondaryFont, SecondaryBrush, mSecondaryTextPos, mTextFormat);
 		tGraphics.FillRectangle(BarBrush, mBarPos);
-		NeedsRedraw = false;
+		Dirty = false;
 	}
 
 	private void initImgAndPos() {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.TextItem;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-		NeedsRedraw = settings.RedrawOnLayout;
+		Dirty = settings.RedrawOnLayout;
 		BarHeight = settings.BarHeight;
 		BarBrush = settings.BarBrush;
 		PrimaryFont = settings.PrimaryFont;
@@ -201,7 +201,7 @@ public sealed class TextItemPanel : ControlBase {
 
 	void panelPress(object sender, EventArgs e) {
 		if (ActionCode != -1) {
-			Host.OnIndexSelected(ActionCode, ActionValue);
+			GetHost().OnIndexSelected(ActionCode, ActionValue);
 		}
 	}
 }

@@ -343,7 +343,7 @@ public sealed class CalendarHeader : ControlBase
     {
         #region Initialize
 
-        if (!IsVisible())
+        if (!Visible)
             return;
 
         ApplyAppearance();
@@ -364,7 +364,7 @@ public sealed class CalendarHeader : ControlBase
 
         #endregion Draw header
 
-        SetRefresh(false);
+        Dirty = false;
     }
 
     /// <summary>
@@ -399,7 +399,7 @@ public sealed class CalendarHeader : ControlBase
 
         if (!IsChecked())
         {
-            if (!IsLayoutReady())
+            if (!LayoutValid)
             {
                 primaryStringFormat = new StringFormat();
                 primaryStringFormat.Alignment = StringAlignment.Near;
@@ -425,7 +425,7 @@ public sealed class CalendarHeader : ControlBase
         }
         else
         {
-            if (!IsLayoutReady())
+            if (!LayoutValid)
             {
                 primaryStringFormat = new StringFormat();
                 primaryStringFormat.Alignment = StringAlignment.Far;
@@ -450,7 +450,7 @@ public sealed class CalendarHeader : ControlBase
             gradientRectangle = new Rectangle(boundsLeft, boundsTop, boundsHeight - sideRectangle.Width, boundsWidth);
         }
 
-        SetLayoutReady(true);
+        LayoutValid = true;
     }
 
     private void OnMouseDown(object sender, MouseEventArgs e)
@@ -458,7 +458,7 @@ public sealed class CalendarHeader : ControlBase
         if (GetItemIndex() >= 0)
         {
             SetHovered(true);
-            SetRefresh(true);
+            Dirty = true;
         }
     }
 
@@ -467,14 +467,14 @@ public sealed class CalendarHeader : ControlBase
         if (GetItemIndex() >= 0)
         {
             SetHovered(false);
-            SetRefresh(true);
+            Dirty = true;
         }
     }
 
     private void OnClick(object sender, EventArgs e)
     {
         SetHovered(false);
-        SetRefresh(true);
+        Dirty = true;
 
         if ((GetItemIndex() != -1) && (GetHost() != null))
         {
@@ -560,7 +560,7 @@ public sealed partial class DateRangeBox : ControlBase
         DrawContext values = new DrawContext();
         values.graphics = paramGraphic;
 
-        if (!IsVisible())
+        if (!Visible)
             return;
 
         UpdateLayout();
@@ -623,7 +623,7 @@ public sealed partial class DateRangeBox : ControlBase
 
         gapRects.ForEach(new Action<Rectangle>(values.DrawBorder));
 
-        SetRefresh(false);
+        Dirty = false;
     }
 
     /// <summary>
@@ -631,7 +631,7 @@ public sealed partial class DateRangeBox : ControlBase
     /// </summary>
     public void UpdateLayout()
     {
-        if (IsLayoutReady())
+        if (LayoutValid)
             return;
 
         StringFormat by = new StringFormat();
@@ -692,7 +692,7 @@ public sealed partial class DateRangeBox : ControlBase
             borderWidth,
             leftRect.Height));
 
-        SetLayoutReady(true);
+        LayoutValid = true;
     }
 
     private void OnMouseMove(object sender, MouseEventArgs e)
@@ -705,7 +705,7 @@ public sealed partial class DateRangeBox : ControlBase
             if ((inLeft && !IsSecondActive()) || (inRight && IsSecondActive()))
             {
                 SetSecondActive(inLeft);
-                SetRefresh(true);
+                Dirty = true;
                 BringVisible();
             }
             Diagnostics.ReportHit();
@@ -810,7 +810,7 @@ public sealed partial class DateRangeBox : ControlBase
             this.plusValue = currentSign.ToString() + value;
         }
 
-        SetRefresh(true);
+        Dirty = true;
         (GetHost() as EntryPanel).OnIndexSelected(120, null);
         BringVisible();
     }

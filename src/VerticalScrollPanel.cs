@@ -18,8 +18,8 @@ public sealed class VerticalScrollPanel : ContentPanel {
 
 	private void rebuildIfNeeded() {
 		if (DisplayManager.NeedsRecreate) {
-			(Host as HomeScreen).BuildMenu((Host as HomeScreen).CurrentSelection);
-			NeedsRedraw = true;
+			(GetHost() as HomeScreen).BuildMenu((GetHost() as HomeScreen).CurrentSelection);
+			Dirty = true;
 			LayoutValid = false;
 		}
 	}

@@ -122,7 +122,7 @@ public sealed class SelectionList : OverlayPanel
 
     protected override void Measure()
     {
-        SetLaidOut(false);
+        LayoutValid = false;
         LayoutItems();
     }
 
@@ -134,7 +134,7 @@ public sealed class SelectionList : OverlayPanel
         if (DisplayManager.NeedsRecreate)
         {
             ApplyStyle();
-            SetLaidOut(false);
+            LayoutValid = false;
         }
     }
 
@@ -173,7 +173,7 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     public void LayoutItems()
     {
-        if (IsLaidOut())
+        if (LayoutValid)
         {
             return;
         }
@@ -235,7 +235,7 @@ public sealed class SelectionList : OverlayPanel
             icons.Add(AssetCache.GetImage(GetItems()[i].GetSubtitle()));
             iconBounds.Add(new Rectangle(iconLeft, top, GetItemHeight2(), GetItemHeight2()));
         }
-        SetLaidOut(true);
+        LayoutValid = true;
     }
 
     /// <summary>

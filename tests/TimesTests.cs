@@ -43,7 +43,7 @@ public class TimesTests
         using (var bitmap = new Bitmap(cell.Left + cell.Width, cell.Top + cell.Height))
         {
             using (Graphics graphics = Graphics.FromImage(bitmap))
-                cell.lw(graphics);
+                cell.Paint(graphics);
             Color back = bitmap.GetPixel(cell.Left, cell.Top);
             return Enumerable.Range(0, cell.Width).First(x => Enumerable.Range(cell.Top, cell.Height).Any(y => bitmap.GetPixel(cell.Left + x, y) != back));
         }
