@@ -21,7 +21,7 @@ public sealed class SoftKeyBar : ControlBase
         boundsHeight = header.Width;
         boundsWidth = header.Height;
 
-        AddClick(new MouseEventHandler(OnMouseClick));
+        AddMouseClick(new MouseEventHandler(OnMouseClick));
     }
 
     public void Layout()
@@ -100,8 +100,8 @@ public sealed class ChoiceItem : ControlBase
         boundsWidth = buttonBar.Height;
 
         AddMouseDown(new MouseEventHandler(OnMouseDown));
-        AddClick(new MouseEventHandler(OnMouseClick));
-        MouseLeave(new MouseEventHandler(OnMouseLeave));
+        AddMouseClick(new MouseEventHandler(OnMouseClick));
+        AddMouseLeave(new MouseEventHandler(OnMouseLeave));
     }
 
     public bool Expanded { set { expanded = value; } }
@@ -192,7 +192,7 @@ public sealed class PanelItem : ControlBase
     {
         AddMouseDown(new MouseEventHandler(OnMouseDown));
         AddMouseUp(new MouseEventHandler(OnMouseUp));
-        MouseLeave(new MouseEventHandler(OnMouseUp));
+        AddMouseLeave(new MouseEventHandler(OnMouseUp));
         AddClick(new EventHandler(OnClick));
     }
 
@@ -288,7 +288,7 @@ public sealed class MonthCalendarGrid : ControlBase
         boundsHeight = grid.Width;
         boundsWidth = grid.Height;
 
-        AddClick(new MouseEventHandler(OnMouseClick));
+        AddMouseClick(new MouseEventHandler(OnMouseClick));
     }
 
     public void BuildLayout()

@@ -20,10 +20,10 @@ public sealed partial class CalendarView : ControlBase
 
     public CalendarView()
     {
-        AddClickHandler(MouseClickCall);
-        AddDoubleClickHandler(MouseDoubleClickCall);
-        AddMouseDownHandler(MouseDownCall);
-        AddMouseUpHandler(MouseUpCall);
+        AddMouseClick(MouseClickCall);
+        AddDoubleClick(MouseDoubleClickCall);
+        AddMouseDown(MouseDownCall);
+        AddMouseUp(MouseUpCall);
 
         boundsTop = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetLeft();

@@ -108,34 +108,20 @@ public abstract partial class ControlBase
     #region Events
 
     public void AddClick(EventHandler handler) { clickHandler += handler; }
-    public void Click(EventHandler handler) { AddClick(handler); }
-    public void lw(EventHandler handler) { AddClick(handler); }
 
-    public void AddClick(MouseEventHandler handler) { mouseClickHandler += handler; }
-    public void AddMouseClick(MouseEventHandler handler) { AddClick(handler); }
-    public void AddClickHandler(MouseEventHandler handler) { AddClick(handler); }
-    public void lw(MouseEventHandler handler) { AddClick(handler); }
+    public void AddMouseClick(MouseEventHandler handler) { mouseClickHandler += handler; }
 
     public void AddMouseDown(MouseEventHandler handler) { mouseDownHandler += handler; }
-    public void AddMouseDownHandler(MouseEventHandler handler) { AddMouseDown(handler); }
-    public void MouseDown(MouseEventHandler handler) { AddMouseDown(handler); }
-    public void ly(MouseEventHandler handler) { AddMouseDown(handler); }
 
     public void AddMouseMove(MouseEventHandler handler) { mouseMoveHandler += handler; }
-    public void MouseMove(MouseEventHandler handler) { AddMouseMove(handler); }
-    public void ma(MouseEventHandler handler) { AddMouseMove(handler); }
 
     public void AddMouseUp(MouseEventHandler handler) { mouseUpHandler += handler; }
-    public void AddMouseUpHandler(MouseEventHandler handler) { AddMouseUp(handler); }
-    public void MouseUp(MouseEventHandler handler) { AddMouseUp(handler); }
-    public void mc(MouseEventHandler handler) { AddMouseUp(handler); }
 
-    public void AddDoubleClickHandler(MouseEventHandler handler) { mouseDoubleClickHandler += handler; }
+    public void AddDoubleClick(MouseEventHandler handler) { mouseDoubleClickHandler += handler; }
 
-    public void MouseLeave(MouseEventHandler handler) { mouseLeaveHandler += handler; }
+    public void AddMouseLeave(MouseEventHandler handler) { mouseLeaveHandler += handler; }
 
     public void AddKeyPress(KeyPressEventHandler handler) { keyPressHandler += handler; }
-    public void lw(KeyPressEventHandler handler) { AddKeyPress(handler); }
 
     public void AddChanged(EventHandler handler) { changedHandler += handler; }
 

@@ -33,10 +33,10 @@ public sealed class OptionBar : ControlBase {
 	private List<Rectangle> mSeparatorRects = new List<Rectangle>();
 
 	public OptionBar() {
-		MouseDown(new System.Windows.Forms.MouseEventHandler(variantsPress));
-		MouseUp(new System.Windows.Forms.MouseEventHandler(variantsSelect));
-		MouseMove(new System.Windows.Forms.MouseEventHandler(mouseMove));
-		MouseLeave(new System.Windows.Forms.MouseEventHandler(mouseLeave));
+		AddMouseDown(new System.Windows.Forms.MouseEventHandler(variantsPress));
+		AddMouseUp(new System.Windows.Forms.MouseEventHandler(variantsSelect));
+		AddMouseMove(new System.Windows.Forms.MouseEventHandler(mouseMove));
+		AddMouseLeave(new System.Windows.Forms.MouseEventHandler(mouseLeave));
 
 		mCaptionFormat = new StringFormat();
 		mCaptionFormat.Alignment = StringAlignment.Center;

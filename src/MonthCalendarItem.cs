@@ -429,7 +429,7 @@ public sealed class TitleCell : ControlBase
         SetActionIndex(-1);
         SetActionTag(null);
 
-        lw(new EventHandler(container_DoubleClick));
+        AddClick(new EventHandler(container_DoubleClick));
     }
 
     public void SetRightAligned           (bool align)      { alignright = align;          }
@@ -677,10 +677,10 @@ public sealed class DateHeader : ControlBase
 
     public DateHeader()
     {
-        ly(new MouseEventHandler(Header_MouseDown));
-        ma(new MouseEventHandler(Header_MouseMove));
-        lw(new MouseEventHandler(Header_Activated));
-        mc(new MouseEventHandler(Header_MouseOther));
+        AddMouseDown(new MouseEventHandler(Header_MouseDown));
+        AddMouseMove(new MouseEventHandler(Header_MouseMove));
+        AddMouseClick(new MouseEventHandler(Header_Activated));
+        AddMouseUp(new MouseEventHandler(Header_MouseOther));
 
         boundsTop    = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
         boundsLeft   = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();

@@ -39,11 +39,11 @@ public sealed partial class SearchBox : ControlBase
 
     public SearchBox()
     {
-        ly(MouseMove);
-        ma(MouseDown);
-        lw(MouseUp);
-        mc(MouseDoubleClick);
-        lw(OnKeyPress);
+        AddMouseDown(MouseMove);
+        AddMouseMove(MouseDown);
+        AddMouseClick(MouseUp);
+        AddMouseUp(MouseDoubleClick);
+        AddKeyPress(OnKeyPress);
         int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
         boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
         boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();

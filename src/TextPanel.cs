@@ -34,7 +34,7 @@ public sealed class TextItemPanel : ControlBase {
 	public TextItemPanel() {
 		ActionCode = -1;
 		ActionValue = null;
-		Click(new EventHandler(panelPress));
+		AddClick(new EventHandler(panelPress));
 	}
 
 	public bool AlignRight {

@@ -102,7 +102,7 @@ public sealed class CalendarHeader : ControlBase
         AddClick(new EventHandler(OnClick));
         AddMouseUp(new MouseEventHandler(OnMouseUp));
         AddMouseDown(new MouseEventHandler(OnMouseDown));
-        MouseLeave(new MouseEventHandler(OnMouseUp));
+        AddMouseLeave(new MouseEventHandler(OnMouseUp));
     }
 
     public void SetChecked(bool value)

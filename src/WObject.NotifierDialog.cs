@@ -37,7 +37,7 @@ public sealed class SelectionList : OverlayPanel
 
         AddMouseDown(new MouseEventHandler(OnItemMouseDown));
         AddMouseMove(new MouseEventHandler(OnItemMouseMove));
-        AddClick(new MouseEventHandler(OnItemClick));
+        AddMouseClick(new MouseEventHandler(OnItemClick));
         AddMouseUp(new MouseEventHandler(OnItemMouseUp));
 
         SetItems(list);

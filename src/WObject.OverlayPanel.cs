@@ -39,7 +39,7 @@ public class OverlayPanel : ControlBase
         AddMouseDown(new MouseEventHandler(OnButtonMouseDown));
         AddMouseUp(new MouseEventHandler(OnButtonMouseUp));
         AddMouseMove(new MouseEventHandler(OnButtonMouseMove));
-        AddClick(new MouseEventHandler(OnButtonClick));
+        AddMouseClick(new MouseEventHandler(OnButtonClick));
     }
 
     public void SetOpen(bool value) { open = value; }
