@@ -203,7 +203,7 @@ public class ControlHost
 
     public string GetName() { return name; }
     public FormBase GetItemView() { return view; }
-    public FormBase Canvas { get { return view; } }
+    public FormBase Canvas { get { return GetItemView(); } }
     public GroupElement GetLayoutNode() { return layoutNode; }
 
     public void AddItem(ControlBase item)
