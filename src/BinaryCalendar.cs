@@ -248,8 +248,8 @@ public abstract partial class ControlBase
 
     protected int boundsLeft;
     protected int boundsTop;
-    protected int boundsWidth;
     protected int boundsHeight;
+    protected int boundsWidth;
     private ControlBase parent;
     private string text;
     private byte alpha;

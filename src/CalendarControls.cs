@@ -18,8 +18,8 @@ public sealed class SoftKeyBar : ControlBase
         var header = DisplayManager.GetCurrentScreen().View.Common.Header;
         boundsTop = header.Ypos;
         boundsLeft = header.Xpos;
-        boundsHeight = header.Width;
-        boundsWidth = header.Height;
+        boundsWidth = header.Width;
+        boundsHeight = header.Height;
 
         AddMouseClick(new MouseEventHandler(OnMouseClick));
     }
@@ -34,15 +34,15 @@ public sealed class SoftKeyBar : ControlBase
     /// </summary>
     private int GetSheetAt(int x)
     {
-        int sheet = Math.Min(SheetCount - 1, Math.Max(0, (x - boundsLeft) * SheetCount / boundsHeight));
+        int sheet = Math.Min(SheetCount - 1, Math.Max(0, (x - boundsLeft) * SheetCount / boundsWidth));
         return DisplayManager.Config.GetInfo().IsRightToLeft() ? SheetCount - 1 - sheet : sheet;
     }
 
     private Rectangle GetSheetBounds(int sheet)
     {
         int column = DisplayManager.Config.GetInfo().IsRightToLeft() ? SheetCount - 1 - sheet : sheet;
-        int width = boundsHeight / SheetCount;
-        return new Rectangle(boundsLeft + width * column, boundsTop, width, boundsWidth);
+        int width = boundsWidth / SheetCount;
+        return new Rectangle(boundsLeft + width * column, boundsTop, width, boundsHeight);
     }
 
     protected override void OnPaint(Graphics graphics)
@@ -73,7 +73,7 @@ public sealed class SoftKeyBar : ControlBase
 
     private void OnMouseClick(object sender, MouseEventArgs e)
     {
-        GetHost().OnIndexSelected(8, GetSheetAt(e.X));
+        GetHost().OnCommand(8, GetSheetAt(e.X));
     }
 }
 
@@ -96,8 +96,8 @@ public sealed class ChoiceItem : ControlBase
         var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
         boundsTop = buttonBar.Ypos;
         boundsLeft = buttonBar.Xpos;
-        boundsHeight = buttonBar.Width;
-        boundsWidth = buttonBar.Height;
+        boundsWidth = buttonBar.Width;
+        boundsHeight = buttonBar.Height;
 
         AddMouseDown(new MouseEventHandler(OnMouseDown));
         AddMouseClick(new MouseEventHandler(OnMouseClick));
@@ -114,9 +114,9 @@ public sealed class ChoiceItem : ControlBase
             return;
 
         buttons.Clear();
-        int width = boundsHeight / images.Length;
+        int width = boundsWidth / images.Length;
         for (int i = 0; i < images.Length; i++)
-            buttons.Add(new Rectangle(boundsLeft + width * i, boundsTop, width, boundsWidth));
+            buttons.Add(new Rectangle(boundsLeft + width * i, boundsTop, width, boundsHeight));
         LayoutValid = true;
     }
 
@@ -156,7 +156,7 @@ public sealed class ChoiceItem : ControlBase
         int index = pressedIndex;
         OnMouseLeave(sender, e);
         if (index >= 0 && buttons[index].Contains(e.X, e.Y))
-            GetHost().OnIndexSelected(commands[index], null);
+            GetHost().OnCommand(commands[index], null);
     }
 }
 
@@ -221,11 +221,11 @@ public sealed class PanelItem : ControlBase
     protected override void OnPaint(Graphics graphics)
     {
         int iconArea = iconMargin * 2 + iconWidth;
-        int iconTop = boundsTop + (boundsWidth - accentSize - iconHeight) / 2;
-        Rectangle iconColumn = Mirror(new Rectangle(boundsLeft, boundsTop, iconArea, boundsWidth - accentSize));
+        int iconTop = boundsTop + (boundsHeight - accentSize - iconHeight) / 2;
+        Rectangle iconColumn = Mirror(new Rectangle(boundsLeft, boundsTop, iconArea, boundsHeight - accentSize));
         Rectangle iconRect = Mirror(new Rectangle(boundsLeft + iconMargin, iconTop, iconWidth, iconHeight));
-        Rectangle stateRect = Mirror(new Rectangle(boundsLeft + boundsHeight - iconMargin - iconWidth, iconTop, iconWidth, iconHeight));
-        Rectangle textRect = Mirror(new Rectangle(boundsLeft + iconArea + padding, boundsTop, boundsHeight - iconArea * 2 - padding, boundsWidth - accentSize));
+        Rectangle stateRect = Mirror(new Rectangle(boundsLeft + boundsWidth - iconMargin - iconWidth, iconTop, iconWidth, iconHeight));
+        Rectangle textRect = Mirror(new Rectangle(boundsLeft + iconArea + padding, boundsTop, boundsWidth - iconArea * 2 - padding, boundsHeight - accentSize));
         StringFormat format = new StringFormat();
         format.Alignment = rightToLeft ? StringAlignment.Far : StringAlignment.Near;
         format.LineAlignment = StringAlignment.Center;
@@ -239,14 +239,14 @@ public sealed class PanelItem : ControlBase
         GraphicsExtensions.DrawImageWithColorKey(graphics, icon, iconRect);
         GraphicsExtensions.DrawImageWithColorKey(graphics, isChecked ? checkedIcon : uncheckedIcon, stateRect);
         graphics.DrawString(text, font, textBrush, textRect, format);
-        graphics.FillRectangle(accentBrush, new Rectangle(boundsLeft, boundsTop + boundsWidth - accentSize, boundsHeight, accentSize));
+        graphics.FillRectangle(accentBrush, new Rectangle(boundsLeft, boundsTop + boundsHeight - accentSize, boundsWidth, accentSize));
         Dirty = false;
     }
 
     private Rectangle Mirror(Rectangle rect)
     {
         if (rightToLeft)
-            rect.X = boundsLeft * 2 + boundsHeight - rect.Right;
+            rect.X = boundsLeft * 2 + boundsWidth - rect.Right;
         return rect;
     }
 
@@ -265,7 +265,7 @@ public sealed class PanelItem : ControlBase
     private void OnClick(object sender, EventArgs e)
     {
         if (actionCode != -1)
-            GetHost().OnIndexSelected(actionCode, tag);
+            GetHost().OnCommand(actionCode, tag);
     }
 }
 
@@ -285,8 +285,8 @@ public sealed class MonthCalendarGrid : ControlBase
         var grid = DisplayManager.GetCurrentScreen().View.Common.SelectEvent;
         boundsTop = grid.Ypos;
         boundsLeft = grid.Xpos;
-        boundsHeight = grid.Width;
-        boundsWidth = grid.Height;
+        boundsWidth = grid.Width;
+        boundsHeight = grid.Height;
 
         AddMouseClick(new MouseEventHandler(OnMouseClick));
     }
@@ -297,8 +297,8 @@ public sealed class MonthCalendarGrid : ControlBase
             return;
 
         cells.Clear();
-        int cellWidth = boundsHeight / ColumnCount;
-        int cellHeight = boundsWidth / RowCount;
+        int cellWidth = boundsWidth / ColumnCount;
+        int cellHeight = boundsHeight / RowCount;
         for (int i = 0; i < ColumnCount * RowCount; i++)
         {
             int column = DisplayManager.Settings.NeedsTextReversal() ? ColumnCount - 1 - i % ColumnCount : i % ColumnCount;
@@ -349,7 +349,7 @@ public sealed class MonthCalendarGrid : ControlBase
     {
         int month = cells.FindIndex(cell => cell.Contains(e.X, e.Y)) + 1;
         if (month > 0)
-            GetHost().OnIndexSelected(55, month);
+            GetHost().OnCommand(55, month);
     }
 }
 

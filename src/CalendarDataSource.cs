@@ -72,7 +72,7 @@ public sealed class CalendarPanel : ControlHost
     /// </summary>
     /// <param name="index">命令编号。</param>
     /// <param name="arg">命令参数。</param>
-    public override void OnIndexSelected(int index, object arg)
+    public override void OnCommand(int index, object arg)
     {
         switch (index)
         {

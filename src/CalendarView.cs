@@ -27,8 +27,8 @@ public sealed partial class CalendarView : ControlBase
 
         boundsTop = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetLeft();
-        boundsHeight = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetWidth();
-        boundsWidth = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetHeight();
+        boundsWidth = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetHeight();
 
         m_StrinbFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
     }
@@ -165,16 +165,16 @@ public sealed partial class CalendarView : ControlBase
         lineHorizontalRectangles.Clear();
         lineVerticalRectangles.Clear();
 
-        int tmpBindingHeight = boundsWidth / m_RowCount;
+        int tmpBindingHeight = boundsHeight / m_RowCount;
         for (int i = 1; i < m_RowCount; i++)
         {
-            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (tmpBindingHeight * i), boundsHeight, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth()));
+            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (tmpBindingHeight * i), boundsWidth, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth()));
         }
 
-        int tmpBindingWidth = boundsHeight / m_ColumnCount;
+        int tmpBindingWidth = boundsWidth / m_ColumnCount;
         for (int i = 1; i < m_ColumnCount; i++)
         {
-            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (tmpBindingWidth * i), boundsTop, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth(), boundsWidth));
+            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (tmpBindingWidth * i), boundsTop, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth(), boundsHeight));
         }
 
         BuildCells();
@@ -200,8 +200,8 @@ public sealed partial class CalendarView : ControlBase
                 {
                     topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() : boundsTop);
                     leftStart = ((j != 0) ? lineVerticalRectangles[j - 1].Left + DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() : boundsLeft);
-                    leftWidth = ((j != 6) ? lineVerticalRectangles[j].Left - leftStart : (boundsHeight + boundsLeft) - leftStart);
-                    topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsWidth + boundsTop) - topStart);
+                    leftWidth = ((j != 6) ? lineVerticalRectangles[j].Left - leftStart : (boundsWidth + boundsLeft) - leftStart);
+                    topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
                     WonderDays.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
                 }
@@ -215,8 +215,8 @@ public sealed partial class CalendarView : ControlBase
                 {
                     topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() : boundsTop);
                     leftStart = ((j != 6) ? lineVerticalRectangles[6 - j - 1].Left + DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() : boundsLeft);
-                    leftWidth = ((j != 0) ? lineVerticalRectangles[6 - j].Left : (boundsHeight + boundsLeft)) - leftStart;
-                    topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsWidth + boundsTop) - topStart);
+                    leftWidth = ((j != 0) ? lineVerticalRectangles[6 - j].Left : (boundsWidth + boundsLeft)) - leftStart;
+                    topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
                     WonderDays.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
                 }
@@ -289,19 +289,19 @@ public sealed partial class CalendarView : ControlBase
             WonderDays.ForEach(wDayFix);
         }
 
-        int groupWidth = boundsHeight / m_ColumnCount;
+        int groupWidth = boundsWidth / m_ColumnCount;
 
         weekendRectangles.Clear();
         for (int i = 0; i < CalendarState.WeekendDays.Count; i++)
         {
             int column = DisplayManager.Settings.NeedsTextReversal() ? m_ColumnCount - 1 - CalendarState.WeekendDays[i] : CalendarState.WeekendDays[i];
-            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() * 2 : 0), boundsWidth));
+            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth() * 2 : 0), boundsHeight));
         }
     }
 
     private void NotifyDayChosen(int i)
     {
-        GetHost().SendCommand(55, WonderDays[i]);
+        GetHost().OnCommand(55, WonderDays[i]);
     }
 
     private void MouseMoveCall(int i)
@@ -314,7 +314,7 @@ public sealed partial class CalendarView : ControlBase
         WonderDays[MonthSelectedPosition].IsSelected = false;
         WonderDays[i].IsSelected = true;
 
-        Graphics graphics = GetHost().Canvas.BufferGraphics;
+        Graphics graphics = GetHost().GetItemView().BufferGraphics;
         if (!CalendarState.WeekendDays.Contains(MonthSelectedPosition % m_ColumnCount))
         {
             graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetPalette().GetBackgroundBrush(), WonderDays[MonthSelectedPosition].Bounds);
@@ -326,9 +326,9 @@ public sealed partial class CalendarView : ControlBase
         DrawSelected(graphics, WonderDays[MonthSelectedPosition]);
         DrawSelected(graphics, WonderDays[i]);
 
-        GetHost().Canvas.PartialRedraw = true;
-        GetHost().Canvas.Invalidate(Rectangle.Union(WonderDays[i].Bounds, WonderDays[MonthSelectedPosition].Bounds));
-        GetHost().Canvas.PartialRedraw = false;
+        GetHost().GetItemView().PartialRedraw = true;
+        GetHost().GetItemView().Invalidate(Rectangle.Union(WonderDays[i].Bounds, WonderDays[MonthSelectedPosition].Bounds));
+        GetHost().GetItemView().PartialRedraw = false;
 
         MonthSelectedPosition = i;
     }

@@ -16,7 +16,7 @@ public sealed class ClockControl : ControlHost
         RefreshLayout(true);
     }
 
-    public override void OnIndexSelected(int cmdId, object cmdData)
+    public override void OnCommand(int cmdId, object cmdData)
     {
         switch (cmdId)
         {

@@ -19,11 +19,11 @@ public abstract partial class ControlBase
 
     public int Top { get { return boundsTop; } set { boundsTop = value; } }
 
-    public int Width { get { return boundsHeight; } set { boundsHeight = value; } }
+    public int Width { get { return boundsWidth; } set { boundsWidth = value; } }
 
-    public int Height { get { return boundsWidth; } set { boundsWidth = value; } }
+    public int Height { get { return boundsHeight; } set { boundsHeight = value; } }
 
-    public Rectangle GetBounds() { return new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth); }
+    public Rectangle GetBounds() { return new Rectangle(boundsLeft, boundsTop, boundsWidth, boundsHeight); }
 
     public Rectangle ParentRect { get { return parent != null ? parent.GetBounds() : GetHost().GetItemView().Bounds; } }
 

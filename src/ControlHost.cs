@@ -103,16 +103,16 @@ public class ContentPanel : GroupElement
         int contentHeight = 0;
         foreach (ControlBase item in GetItems())
             contentHeight += item.Height;
-        scrollTop = Math.Max(0, Math.Min(scrollTop, contentHeight - boundsWidth));
+        scrollTop = Math.Max(0, Math.Min(scrollTop, contentHeight - boundsHeight));
 
         int top = boundsTop - scrollTop;
         foreach (ControlBase item in GetItems())
         {
-            if (item.Left != boundsLeft || item.Top != top || item.Width != boundsHeight)
+            if (item.Left != boundsLeft || item.Top != top || item.Width != boundsWidth)
             {
                 item.Left = boundsLeft;
                 item.Top = top;
-                item.Width = boundsHeight;
+                item.Width = boundsWidth;
                 item.LayoutValid = false;
             }
             top += item.Height;
@@ -140,8 +140,8 @@ public class ContentPanel : GroupElement
         }
         if (offset < scrollTop)
             scrollTop = offset;
-        else if (offset + item.Height > scrollTop + boundsWidth)
-            scrollTop = offset + item.Height - boundsWidth;
+        else if (offset + item.Height > scrollTop + boundsHeight)
+            scrollTop = offset + item.Height - boundsHeight;
     }
 
     public override void HandleMouseDown(MouseEventArgs e)
@@ -184,12 +184,12 @@ public class ControlHost
     private readonly FormBase view;
     private readonly GroupElement layoutNode = new GroupElement();
     private readonly string name;
-    public readonly AnimationRunner style;
+    public readonly AnimationRunner Animations;
 
     public ControlHost(Control container)
     {
         view = (FormBase)container;
-        style = new AnimationRunner(view);
+        Animations = new AnimationRunner(view);
         layoutNode.SetHost(this);
         layoutNode.Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
         layoutNode.Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
@@ -203,7 +203,6 @@ public class ControlHost
 
     public string GetName() { return name; }
     public FormBase GetItemView() { return view; }
-    public FormBase Canvas { get { return GetItemView(); } }
     public GroupElement GetLayoutNode() { return layoutNode; }
 
     public void AddItem(ControlBase item)
@@ -224,12 +223,10 @@ public class ControlHost
     /// <summary>
     /// Handles a command sent by an item of the page.
     /// </summary>
-    public virtual void OnIndexSelected(int index, object arg)
+    public virtual void OnCommand(int index, object arg)
     {
     }
 
-    public void SelectIndex(int index) { OnIndexSelected(index, null); }
-    public void SendCommand(int index, object arg) { OnIndexSelected(index, arg); }
 }
 
 /// <summary>
@@ -430,8 +427,8 @@ public sealed class TextPageCommand : ControlBase
         var buttonBar = DisplayManager.GetCurrentScreen().View.Common.ButtonBar;
         StringFormat format = new StringFormat();
         format.Alignment = DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
-        Rectangle closeBar = new Rectangle(boundsLeft, buttonBar.Ypos, boundsHeight, buttonBar.Height);
-        Rectangle textRect = new Rectangle(boundsLeft, boundsTop, boundsHeight, closeBar.Top - boundsTop);
+        Rectangle closeBar = new Rectangle(boundsLeft, buttonBar.Ypos, boundsWidth, buttonBar.Height);
+        Rectangle textRect = new Rectangle(boundsLeft, boundsTop, boundsWidth, closeBar.Top - boundsTop);
         textRect.Inflate(-titleBar.Margin * 2, -titleBar.Margin * 2);
 
         graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.WhiteBrush, GetBounds());

@@ -15,8 +15,8 @@ public sealed class VerticalScrollPanel2 : ContentPanel
         //初始化显示区域
         boundsTop = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Top;
         boundsLeft = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Left;
-        boundsHeight = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Width;
-        boundsWidth = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Height;
+        boundsWidth = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Width;
+        boundsHeight = DisplayManager.GetCurrentScreen().Layout.Calendar.MonthGrid.Height;
 
         //只显示垂直滚动条
         SetScrollBars(ScrollBars.Vertical);

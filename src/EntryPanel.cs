@@ -92,7 +92,7 @@ public sealed class EntryPanel : ControlHost
         RefreshEntries(mode);
     }
 
-    public override void OnIndexSelected(int index, object arg)
+    public override void OnCommand(int index, object arg)
     {
         switch (index)
         {

@@ -19,7 +19,7 @@ public sealed class HomeScreen : ControlHost
         UpdateLayout(true);
     }
 
-    public override void OnIndexSelected(int cmdId, object cmdData)
+    public override void OnCommand(int cmdId, object cmdData)
     {
         switch (cmdId)
         {

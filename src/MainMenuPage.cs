@@ -40,7 +40,7 @@ public sealed class MainMenuPage : ControlHost
         AddItem(contextmenus_calendarpagemodes);
     }
 
-    public override void OnIndexSelected(int cmdId, object cmdData)
+    public override void OnCommand(int cmdId, object cmdData)
     {
         switch (cmdId)
         {

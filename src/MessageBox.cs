@@ -54,8 +54,8 @@ public sealed class OptionBar : ControlBase {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
 		boundsTop = settings.Top;
 		boundsLeft = settings.Left;
-		boundsHeight = settings.Width;
-		boundsWidth = settings.Height;
+		boundsWidth = settings.Width;
+		boundsHeight = settings.Height;
 
 		HasHeader = true;
 		IsActive = true;
@@ -246,10 +246,10 @@ public sealed class OptionBar : ControlBase {
 		mBottomBorder = AssetCache.GetBitmap(StringTable.Get(195998426));
 
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
-		int num = boundsWidth - settings.HeaderHeight;
-		mCaptionPos = new Rectangle(boundsLeft, boundsTop + num, boundsHeight, settings.HeaderHeight);
+		int num = boundsHeight - settings.HeaderHeight;
+		mCaptionPos = new Rectangle(boundsLeft, boundsTop + num, boundsWidth, settings.HeaderHeight);
 		mVariantsMaxLength = Items.Count();
-		int itemWidth = boundsHeight / mVariantsMaxLength;
+		int itemWidth = boundsWidth / mVariantsMaxLength;
 
 		int separatorHeight = (num - mTopBorder.Height) * 4 / 5;
 		mSeparatorRects.Clear();
@@ -269,12 +269,12 @@ public sealed class OptionBar : ControlBase {
 			mSelBorderPos = new Rectangle(boundsLeft, boundsTop, mTopBorder.Width, mTopBorder.Height);
 			mSelCaptionPos = new Rectangle(boundsLeft + margin, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		} else {
-			mSelBorderPos = new Rectangle(boundsLeft + boundsHeight - mTopBorder.Width, boundsTop, mTopBorder.Width, mTopBorder.Height);
-			mSelCaptionPos = new Rectangle(boundsLeft + boundsHeight - mTopBorder.Width + margin * 5, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
+			mSelBorderPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width, boundsTop, mTopBorder.Width, mTopBorder.Height);
+			mSelCaptionPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width + margin * 5, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		}
 
 		if (!HasHeader) {
-			mBottomBorderPos = new Rectangle(boundsLeft + (boundsHeight - mBottomBorder.Width) / 2, boundsTop + margin * 4 / 3, mBottomBorder.Width, mBottomBorder.Height);
+			mBottomBorderPos = new Rectangle(boundsLeft + (boundsWidth - mBottomBorder.Width) / 2, boundsTop + margin * 4 / 3, mBottomBorder.Width, mBottomBorder.Height);
 			mBottomTextPos = new Rectangle(mBottomBorderPos.Left + margin, mBottomBorderPos.Top, mBottomBorderPos.Width - margin * 2, mBottomBorderPos.Height);
 		} else if (!mIsRtlLayout) {
 			mBottomBorderPos = new Rectangle(boundsLeft + mTopBorder.Width - margin, boundsTop + margin, mBottomBorder.Width, mBottomBorder.Height);
@@ -288,14 +288,14 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	private void selectVariant() {
-		GetHost().OnIndexSelected(3, SelectedIndex);
+		GetHost().OnCommand(3, SelectedIndex);
 	}
 
 	private void bottomBorderPress(bool isOk) {
 		if (isOk) {
-			GetHost().SelectIndex(5);
+			GetHost().OnCommand(5, null);
 		} else {
-			GetHost().SelectIndex(4);
+			GetHost().OnCommand(4, null);
 		}
 
 		HoverState = 0;

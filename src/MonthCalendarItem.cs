@@ -505,7 +505,7 @@ public sealed class TitleCell : ControlBase
         SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
-        accentRect = new Rectangle(boundsLeft, boundsTop + boundsWidth - GetAccentThickness(), boundsHeight, GetAccentThickness());
+        accentRect = new Rectangle(boundsLeft, boundsTop + boundsHeight - GetAccentThickness(), boundsWidth, GetAccentThickness());
         
         if (!IsRightAligned())
         {
@@ -517,12 +517,12 @@ public sealed class TitleCell : ControlBase
                 stringf.FormatFlags   = StringFormatFlags.NoWrap;
             }
             iconRect          = new Rectangle(boundsLeft + GetIconLeftMargin(), 
-                                        boundsTop + (boundsWidth - GetIconWidth() - GetAccentThickness()) / 2,
+                                        boundsTop + (boundsHeight - GetIconWidth() - GetAccentThickness()) / 2,
                                         GetIconWidth(), 
                                         GetIconHeight());
-            secondaryRect     = new Rectangle(boundsLeft + iconArea, boundsTop, boundsHeight - iconArea - GetRightMargin(), boundsWidth / 2);
-            primaryRect       = new Rectangle(boundsLeft + iconArea, boundsTop + boundsWidth / 4, boundsHeight - iconArea - GetRightMargin(), boundsWidth - boundsWidth / 4);
-            backgroundRect    = new Rectangle(boundsLeft, boundsTop, iconArea - GetRightMargin(), boundsWidth);
+            secondaryRect     = new Rectangle(boundsLeft + iconArea, boundsTop, boundsWidth - iconArea - GetRightMargin(), boundsHeight / 2);
+            primaryRect       = new Rectangle(boundsLeft + iconArea, boundsTop + boundsHeight / 4, boundsWidth - iconArea - GetRightMargin(), boundsHeight - boundsHeight / 4);
+            backgroundRect    = new Rectangle(boundsLeft, boundsTop, iconArea - GetRightMargin(), boundsHeight);
         }
         else
         {
@@ -534,13 +534,13 @@ public sealed class TitleCell : ControlBase
                stringf.FormatFlags   = StringFormatFlags.NoWrap;
             }
             
-            iconRect          = new Rectangle(boundsLeft + boundsHeight - GetIconLeftMargin() - GetIconHeight(),
-                                        boundsTop + (boundsWidth - GetIconWidth() - GetAccentThickness()) / 2,
+            iconRect          = new Rectangle(boundsLeft + boundsWidth - GetIconLeftMargin() - GetIconHeight(),
+                                        boundsTop + (boundsHeight - GetIconWidth() - GetAccentThickness()) / 2,
                                         GetIconWidth(), 
                                         GetIconHeight());
-            secondaryRect     = new Rectangle(boundsLeft + GetRightMargin(), boundsTop, boundsHeight - iconArea - GetRightMargin(), boundsWidth / 2);
-            primaryRect       = new Rectangle(boundsLeft + GetRightMargin(), boundsTop + boundsWidth / 4, boundsHeight - iconArea - GetRightMargin(), boundsWidth - boundsWidth / 4);
-            backgroundRect    = new Rectangle(boundsLeft + boundsHeight - iconArea + GetRightMargin(), boundsTop, iconArea - GetRightMargin(), boundsWidth);
+            secondaryRect     = new Rectangle(boundsLeft + GetRightMargin(), boundsTop, boundsWidth - iconArea - GetRightMargin(), boundsHeight / 2);
+            primaryRect       = new Rectangle(boundsLeft + GetRightMargin(), boundsTop + boundsHeight / 4, boundsWidth - iconArea - GetRightMargin(), boundsHeight - boundsHeight / 4);
+            backgroundRect    = new Rectangle(boundsLeft + boundsWidth - iconArea + GetRightMargin(), boundsTop, iconArea - GetRightMargin(), boundsHeight);
         }
         
         LayoutValid = true;
@@ -549,7 +549,7 @@ public sealed class TitleCell : ControlBase
     private void container_DoubleClick(object sender, EventArgs e)
     {
        if (GetActionIndex() != -1)
-           GetHost().OnIndexSelected(GetActionIndex(), GetActionTag());
+           GetHost().OnCommand(GetActionIndex(), GetActionTag());
     }
 }
 #endregion 
@@ -615,8 +615,8 @@ public sealed class TextCell : ControlBase
         SetBackgroundBrush       (DisplayManager.GetCurrentScreen().dep().btp().dfs().dhf());
         SetLeftAligned           (!DisplayManager.Config.GetInfo().IsRightToLeft());
 
-        textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsHeight - GetPadding() * 2, boundsWidth);
-        rectangle         = new Rectangle(boundsLeft, boundsTop, boundsHeight, boundsWidth);
+        textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsWidth - GetPadding() * 2, boundsHeight);
+        rectangle         = new Rectangle(boundsLeft, boundsTop, boundsWidth, boundsHeight);
 
         if (!LayoutValid)
         {
@@ -684,8 +684,8 @@ public sealed class DateHeader : ControlBase
 
         boundsTop    = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
         boundsLeft   = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
-        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-        boundsWidth  = DisplayManager.GetCurrentScreen().dep().dfk().buv().ccd();
+        boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsHeight  = DisplayManager.GetCurrentScreen().dep().dfk().buv().ccd();
     }
 
     public DateHeader(ControlHost host) : base(host)
@@ -742,8 +742,8 @@ public sealed class DateHeader : ControlBase
             return;
         validate = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-        int offset = boundsWidth - DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz();
-        rectangle = new Rectangle(boundsLeft, boundsTop + offset, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
+        int offset = boundsHeight - DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz();
+        rectangle = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
 
         stringf                     = new StringFormat();
         stringf.Alignment            = StringAlignment.Center;
@@ -760,19 +760,19 @@ public sealed class DateHeader : ControlBase
         monthf.FormatFlags          = StringFormatFlags.NoClip;
         monthf.LineAlignment         = StringAlignment.Center;
 
-        int monthTop = boundsTop + boundsWidth / 4;
+        int monthTop = boundsTop + boundsHeight / 4;
         if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
-            dayr    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsWidth);
-            monthr  = new Rectangle(boundsLeft + dayr.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsHeight - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsWidth * 3 / 4);
-            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsWidth / 2);
+            dayr    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsHeight);
+            monthr  = new Rectangle(boundsLeft + dayr.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsHeight / 2);
         }
         else
         {
             int dayWidth = DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2;
-            dayr    = new Rectangle(boundsLeft + boundsHeight - dayWidth, boundsTop, dayWidth, boundsWidth);
-            monthr  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsHeight - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsWidth * 3 / 4);
-            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsWidth / 2);
+            dayr    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
+            monthr  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsHeight / 2);
         }
 
         LayoutValid = true;
@@ -780,7 +780,7 @@ public sealed class DateHeader : ControlBase
 
     private void OpenDayView()
     {
-        GetHost().OnIndexSelected(8, 1);
+        GetHost().OnCommand(8, 1);
     }
 }
 #endregion 

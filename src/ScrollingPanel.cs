@@ -8,8 +8,8 @@ public sealed class ScrollingPanel : ContentPanel
         int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
         boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza() + citysearch_titleheight;
         boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
-        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-        boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd() - citysearch_titleheight;
+        boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd() - citysearch_titleheight;
         SetScrollBars(ScrollBars.Vertical);
     }
 

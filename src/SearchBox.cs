@@ -47,8 +47,8 @@ public sealed partial class SearchBox : ControlBase
         int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
         boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
         boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
-        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-        boundsWidth = citysearch_titleheight;
+        boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+        boundsHeight = citysearch_titleheight;
         citysearch_text = string.Empty;
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 1000;
@@ -141,13 +141,13 @@ public sealed partial class SearchBox : ControlBase
         stringFormat.FormatFlags = StringFormatFlags.NoWrap;
         stringFormat.LineAlignment = StringAlignment.Center;
         stringformat_draw_city = stringFormat;
-        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp());
-        rect_header = new Rectangle(boundsLeft, boundsTop, boundsHeight, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
-        rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsHeight, rect_highlight.Height - rect_header.Height);
+        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp());
+        rect_header = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo());
+        rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsWidth, rect_highlight.Height - rect_header.Height);
         separators.Clear();
         int separatorHeight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvq();
-        separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsHeight, separatorHeight));
-        separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsHeight, separatorHeight));
+        separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsWidth, separatorHeight));
+        separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsWidth, separatorHeight));
         LayoutValid = true;
     }
 

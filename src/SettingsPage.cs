@@ -40,7 +40,7 @@ public sealed class SettingsPage : ControlHost
         RefreshLayout(true);
     }
 
-    public override void OnIndexSelected(int index, object arg)
+    public override void OnCommand(int index, object arg)
     {
         SettingsBundle.DateSettings dates = DisplayManager.Settings.GetActiveDates();
         switch (index)

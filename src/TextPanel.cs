@@ -172,7 +172,7 @@ public sealed class TextItemPanel : ControlBase {
 		AlignRight = isRtl;
 
 		int iconArea = IconPadding * 2 + IconHeight + RightPadding;
-		mBarPos = new Rectangle(boundsLeft, boundsTop + boundsWidth - BarHeight, boundsHeight, BarHeight);
+		mBarPos = new Rectangle(boundsLeft, boundsTop + boundsHeight - BarHeight, boundsWidth, BarHeight);
 		if (!AlignRight) {
 			if (!LayoutValid) {
 				mTextFormat = new StringFormat();
@@ -180,10 +180,10 @@ public sealed class TextItemPanel : ControlBase {
 				mTextFormat.LineAlignment = StringAlignment.Near;
 				mTextFormat.FormatFlags = StringFormatFlags.NoWrap;
 			}
-			mIconPos = new Rectangle(boundsLeft + IconPadding, boundsTop + (boundsWidth - IconWidth - BarHeight) / 2, IconWidth, IconHeight);
-			mSecondaryTextPos = new Rectangle(boundsLeft + iconArea, boundsTop + PrimaryTextOffset, boundsHeight - iconArea - RightPadding, boundsWidth - PrimaryTextOffset);
-			mPrimaryTextPos = new Rectangle(boundsLeft + iconArea, boundsTop + SecondaryTextOffset, boundsHeight - iconArea - RightPadding, boundsWidth - SecondaryTextOffset);
-			mBackgroundPos = new Rectangle(boundsLeft, boundsTop, iconArea - RightPadding, boundsWidth);
+			mIconPos = new Rectangle(boundsLeft + IconPadding, boundsTop + (boundsHeight - IconWidth - BarHeight) / 2, IconWidth, IconHeight);
+			mSecondaryTextPos = new Rectangle(boundsLeft + iconArea, boundsTop + PrimaryTextOffset, boundsWidth - iconArea - RightPadding, boundsHeight - PrimaryTextOffset);
+			mPrimaryTextPos = new Rectangle(boundsLeft + iconArea, boundsTop + SecondaryTextOffset, boundsWidth - iconArea - RightPadding, boundsHeight - SecondaryTextOffset);
+			mBackgroundPos = new Rectangle(boundsLeft, boundsTop, iconArea - RightPadding, boundsHeight);
 		} else {
 			if (!LayoutValid) {
 				mTextFormat = new StringFormat();
@@ -191,17 +191,17 @@ public sealed class TextItemPanel : ControlBase {
 				mTextFormat.LineAlignment = StringAlignment.Near;
 				mTextFormat.FormatFlags = StringFormatFlags.NoWrap;
 			}
-			mIconPos = new Rectangle(boundsLeft + boundsHeight - IconPadding - IconHeight, boundsTop + (boundsWidth - IconWidth - BarHeight) / 2, IconWidth, IconHeight);
-			mSecondaryTextPos = new Rectangle(boundsLeft + RightPadding, boundsTop + PrimaryTextOffset, boundsHeight - iconArea - RightPadding, boundsWidth - PrimaryTextOffset);
-			mPrimaryTextPos = new Rectangle(boundsLeft + RightPadding, boundsTop + SecondaryTextOffset, boundsHeight - iconArea - RightPadding, boundsWidth - SecondaryTextOffset);
-			mBackgroundPos = new Rectangle(boundsLeft + boundsHeight - iconArea + RightPadding, boundsTop, iconArea - RightPadding, boundsWidth);
+			mIconPos = new Rectangle(boundsLeft + boundsWidth - IconPadding - IconHeight, boundsTop + (boundsHeight - IconWidth - BarHeight) / 2, IconWidth, IconHeight);
+			mSecondaryTextPos = new Rectangle(boundsLeft + RightPadding, boundsTop + PrimaryTextOffset, boundsWidth - iconArea - RightPadding, boundsHeight - PrimaryTextOffset);
+			mPrimaryTextPos = new Rectangle(boundsLeft + RightPadding, boundsTop + SecondaryTextOffset, boundsWidth - iconArea - RightPadding, boundsHeight - SecondaryTextOffset);
+			mBackgroundPos = new Rectangle(boundsLeft + boundsWidth - iconArea + RightPadding, boundsTop, iconArea - RightPadding, boundsHeight);
 		}
 		LayoutValid = true;
 	}
 
 	void panelPress(object sender, EventArgs e) {
 		if (ActionCode != -1) {
-			GetHost().OnIndexSelected(ActionCode, ActionValue);
+			GetHost().OnCommand(ActionCode, ActionValue);
 		}
 	}
 }

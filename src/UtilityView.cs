@@ -393,8 +393,8 @@ public sealed class CalendarHeader : ControlBase
 
         accentRectangle = new Rectangle(
             boundsLeft,
-            boundsTop + boundsWidth - GetBorderWidth(),
-            boundsHeight,
+            boundsTop + boundsHeight - GetBorderWidth(),
+            boundsWidth,
             GetBorderWidth());
 
         if (!IsChecked())
@@ -414,14 +414,14 @@ public sealed class CalendarHeader : ControlBase
 
             iconRectangle = new Rectangle(
                 boundsLeft + GetIconHeight(),
-                boundsTop + (boundsWidth - GetIconWidth() - GetBorderWidth()) / 2,
+                boundsTop + (boundsHeight - GetIconWidth() - GetBorderWidth()) / 2,
                 GetIconWidth(),
                 GetIconPadding());
 
-            primaryTextRectangle = new Rectangle(boundsLeft + textOffset, boundsTop, boundsHeight - textOffset - GetInnerPadding(), boundsWidth);
+            primaryTextRectangle = new Rectangle(boundsLeft + textOffset, boundsTop, boundsWidth - textOffset - GetInnerPadding(), boundsHeight);
             secondaryTextRectangle = primaryTextRectangle;
-            sideRectangle = new Rectangle(boundsLeft, boundsTop, textOffset - GetInnerPadding(), boundsWidth);
-            gradientRectangle = new Rectangle(boundsLeft + sideRectangle.Width, boundsTop, boundsHeight - sideRectangle.Width, boundsWidth);
+            sideRectangle = new Rectangle(boundsLeft, boundsTop, textOffset - GetInnerPadding(), boundsHeight);
+            gradientRectangle = new Rectangle(boundsLeft + sideRectangle.Width, boundsTop, boundsWidth - sideRectangle.Width, boundsHeight);
         }
         else
         {
@@ -439,15 +439,15 @@ public sealed class CalendarHeader : ControlBase
             }
 
             iconRectangle = new Rectangle(
-                boundsLeft + boundsHeight - GetIconHeight() - GetIconPadding(),
-                boundsTop + (boundsWidth - GetIconWidth() - GetBorderWidth()) / 2,
+                boundsLeft + boundsWidth - GetIconHeight() - GetIconPadding(),
+                boundsTop + (boundsHeight - GetIconWidth() - GetBorderWidth()) / 2,
                 GetIconWidth(),
                 GetIconPadding());
 
-            primaryTextRectangle = new Rectangle(boundsLeft + GetInnerPadding(), boundsTop, boundsHeight - textOffset - GetInnerPadding(), boundsWidth);
+            primaryTextRectangle = new Rectangle(boundsLeft + GetInnerPadding(), boundsTop, boundsWidth - textOffset - GetInnerPadding(), boundsHeight);
             secondaryTextRectangle = primaryTextRectangle;
-            sideRectangle = new Rectangle(boundsLeft + boundsHeight - textOffset + GetInnerPadding(), boundsTop, textOffset - GetInnerPadding(), boundsWidth);
-            gradientRectangle = new Rectangle(boundsLeft, boundsTop, boundsHeight - sideRectangle.Width, boundsWidth);
+            sideRectangle = new Rectangle(boundsLeft + boundsWidth - textOffset + GetInnerPadding(), boundsTop, textOffset - GetInnerPadding(), boundsHeight);
+            gradientRectangle = new Rectangle(boundsLeft, boundsTop, boundsWidth - sideRectangle.Width, boundsHeight);
         }
 
         LayoutValid = true;
@@ -478,7 +478,7 @@ public sealed class CalendarHeader : ControlBase
 
         if ((GetItemIndex() != -1) && (GetHost() != null))
         {
-            GetHost().OnIndexSelected(GetItemIndex(), GetTag());
+            GetHost().OnCommand(GetItemIndex(), GetTag());
         }
     }
 }
@@ -516,8 +516,8 @@ public sealed partial class DateRangeBox : ControlBase
 
         boundsTop = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
-        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
-        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
+        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
         SetSecondActive(true);
     }
 
@@ -643,7 +643,7 @@ public sealed partial class DateRangeBox : ControlBase
         leftRect = new Rectangle(
             boundsLeft,
             boundsTop,
-            boundsHeight / 2,
+            boundsWidth / 2,
             DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
             + DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
         leftHeaderRect = new Rectangle(
@@ -659,7 +659,7 @@ public sealed partial class DateRangeBox : ControlBase
         rightRect = new Rectangle(
             leftRect.Left + leftRect.Width,
             boundsTop,
-            boundsHeight / 2,
+            boundsWidth / 2,
             leftRect.Height);
         rightHeaderRect = new Rectangle(
             rightRect.Left,
@@ -679,12 +679,12 @@ public sealed partial class DateRangeBox : ControlBase
         gapRects.Add(new Rectangle(
             leftHeaderRect.Left,
             leftHeaderRect.Top + leftHeaderRect.Height,
-            boundsHeight,
+            boundsWidth,
             borderWidth));
         gapRects.Add(new Rectangle(
             leftRect.Left,
             leftRect.Top + leftRect.Height - borderWidth,
-            boundsHeight,
+            boundsWidth,
             borderWidth));
         gapRects.Add(new Rectangle(
             leftRect.Left + leftRect.Width,
@@ -811,7 +811,7 @@ public sealed partial class DateRangeBox : ControlBase
         }
 
         Dirty = true;
-        (GetHost() as EntryPanel).OnIndexSelected(120, null);
+        (GetHost() as EntryPanel).OnCommand(120, null);
         BringVisible();
     }
 

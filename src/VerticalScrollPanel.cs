@@ -6,8 +6,8 @@ public sealed class VerticalScrollPanel : ContentPanel {
 		var screen = DisplayManager.GetCurrentScreen();
 		boundsTop = screen.Theme.Layout.ScrollPanel.Top + screen.Theme.TopBar.Metrics.Height;
 		boundsLeft = screen.Theme.Layout.ScrollPanel.Left;
-		boundsHeight = screen.Theme.Layout.ScrollPanel.Width;
-		boundsWidth = screen.Theme.Layout.ScrollPanel.Height - screen.Theme.TopBar.Metrics.Height;
+		boundsWidth = screen.Theme.Layout.ScrollPanel.Width;
+		boundsHeight = screen.Theme.Layout.ScrollPanel.Height - screen.Theme.TopBar.Metrics.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 

@@ -178,13 +178,13 @@ public sealed class SelectionList : OverlayPanel
             return;
         }
 
-        boundsWidth = GetContentHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
+        boundsHeight = GetContentHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
         if (GetItems() != null)
         {
-            boundsWidth += GetItems().Count *
+            boundsHeight += GetItems().Count *
                 (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing());
         }
-        boundsTop = GetHost().GetItemView().Height - boundsWidth;
+        boundsTop = GetHost().GetItemView().Height - boundsHeight;
         laidOutTop = boundsTop;
 
         ControlBounds = GetBounds();
@@ -208,7 +208,7 @@ public sealed class SelectionList : OverlayPanel
         int left = boundsLeft + GetPadding();
         int textLeft = left + GetItemHeight2() + GetPadding() * 2;
         int iconLeft = left + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
-        int itemWidth = boundsHeight - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
+        int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
         int textWidth = itemWidth - (GetItemHeight2() + GetPadding() * 2);
 
         if (DisplayManager.Config.GetInfo().IsRightToLeft())
@@ -248,7 +248,7 @@ public sealed class SelectionList : OverlayPanel
             return;
         }
 
-        GetHost().OnIndexSelected(GetActiveIndex(), GetSelectedIndex2());
+        GetHost().OnCommand(GetActiveIndex(), GetSelectedIndex2());
         Dismiss();
     }
 }

@@ -99,14 +99,14 @@ public class OverlayPanel : ControlBase
         Rectangle frame;
         if (IsDarkened() || IsModal())
         {
-            frame = new Rectangle(boundsLeft, boundsTop, boundsHeight, GetHost().GetItemView().Height);
+            frame = new Rectangle(boundsLeft, boundsTop, boundsWidth, GetHost().GetItemView().Height);
             g.DrawImage(snapshot, 0, 0);
             GraphicsExtensions.DrawFilledBorder(g, Color.Black, Color.Black, GetHost().GetItemView().Bounds, (byte)DarkTransparency);
             GraphicsExtensions.DrawOutlineWithWidth(g, GetBarBrush().Color, GetBackColor(), frame, cornerSize, GetBarHeight());
         }
         int half = GetBarHeight() / 2;
-        Rectangle bar = new Rectangle(boundsLeft, boundsTop + boundsWidth - GetContentHeight(), boundsHeight, GetBarHeight());
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        Rectangle bar = new Rectangle(boundsLeft, boundsTop + boundsHeight - GetContentHeight(), boundsWidth, GetBarHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
         g.FillRectangle(GetBarBrush(), bar);
         if (buttonPressed)
         {
@@ -147,26 +147,26 @@ public class OverlayPanel : ControlBase
         SetHost(host);
         snapshot = (Bitmap)host.GetItemView().BackBuffer.Clone();
         boundsLeft = GetPadding();
-        boundsHeight = host.GetItemView().Width - GetPadding() * 2;
+        boundsWidth = host.GetItemView().Width - GetPadding() * 2;
         Measure();
         ControlBounds = host.GetItemView().Bounds;
         if (IsOpen())
         {
             SetDarkened(true);
             boundsTop = host.GetItemView().Height;
-            GetHost().style.StopAnimations();
+            GetHost().Animations.StopAnimations();
             PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 1, 500));
-            slide.SetStartValue(new Point(boundsLeft, boundsTop - boundsWidth));
+            slide.SetStartValue(new Point(boundsLeft, boundsTop - boundsHeight));
             slide.SetEasing(new ElasticEase());
             FloatTween fade = new FloatTween(this, StringTable.Get(196017607), new TimeSpan(0, 0, 0, 1, 500));
             fade.SetStartValue(100f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnShowCompleted);
-            GetHost().style.Animate(slide, false);
-            GetHost().style.Animate(fade, true);
+            GetHost().Animations.Animate(slide, false);
+            GetHost().Animations.Animate(fade, true);
             return;
         }
-        boundsTop = host.GetItemView().Height - boundsWidth;
+        boundsTop = host.GetItemView().Height - boundsHeight;
         SetDarkened(true);
         DarkTransparency = 100f;
         GetHost().GetItemView().Invalidate();
@@ -193,7 +193,7 @@ public class OverlayPanel : ControlBase
         if (IsOpen())
         {
             SetAnimating(true);
-            GetHost().style.StopAnimations();
+            GetHost().Animations.StopAnimations();
             ControlBounds = GetHost().GetItemView().Bounds;
             PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 0, 400));
             slide.SetStartValue(new Point(boundsLeft, GetHost().GetItemView().Height + GetPadding()));
@@ -202,8 +202,8 @@ public class OverlayPanel : ControlBase
             fade.SetStartValue(0f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnDismissCompleted);
-            GetHost().style.Animate(slide, false);
-            GetHost().style.Animate(fade, true);
+            GetHost().Animations.Animate(slide, false);
+            GetHost().Animations.Animate(fade, true);
             return;
         }
         if (snapshot != null)
@@ -214,7 +214,7 @@ public class OverlayPanel : ControlBase
         GetHost().ShowAllItems();
         GetHost().GetItemView().SetOverlay(null);
         SetAnimating(false);
-        GetHost().OnIndexSelected(GetItemHeight(), null);
+        GetHost().OnCommand(GetItemHeight(), null);
         GetHost().GetItemView().Invalidate();
         base.SetHost(null);
     }
@@ -231,7 +231,7 @@ public class OverlayPanel : ControlBase
     private void OnButtonMouseDown(object sender, MouseEventArgs e)
     {
         int half = GetBarHeight() / 2;
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
         if (button.Contains(e.X, e.Y))
         {
             buttonPressed = true;
@@ -250,7 +250,7 @@ public class OverlayPanel : ControlBase
     private void OnButtonMouseMove(object sender, MouseEventArgs e)
     {
         int half = GetBarHeight() / 2;
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsWidth - GetContentHeight() + GetBarHeight(), boundsHeight - half, GetContentHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
         if (!button.Contains(e.X, e.Y) && buttonPressed)
         {
             buttonPressed = false;
@@ -265,7 +265,7 @@ public class OverlayPanel : ControlBase
 
     private void Confirm()
     {
-        GetHost().SelectIndex(GetSelectedIndex());
+        GetHost().OnCommand(GetSelectedIndex(), null);
         Dismiss();
     }
 
@@ -285,7 +285,7 @@ public class OverlayPanel : ControlBase
         GetHost().ShowAllItems();
         GetHost().GetItemView().SetOverlay(null);
         SetAnimating(false);
-        GetHost().OnIndexSelected(GetItemHeight(), null);
+        GetHost().OnCommand(GetItemHeight(), null);
         GetHost().GetItemView().Invalidate();
         base.SetHost(null);
     }

@@ -117,7 +117,7 @@ public class CalendarsTests
             Assert.Equal("\u202D\uFEAA\uFECC\uFE91 \uFEAF\uFEED\uFEAD \u06F3", CalendarState.GetRelativeDayText()); // "in 3 days", right to left
             CalendarState.SetDate(new DateTime(2024, 2, 20));
 
-            page.OnIndexSelected(50, null);
+            page.OnCommand(50, null);
             Assert.Equal(new[] { 1403, 1 }, new[] { CalendarState.SelectedYear, CalendarState.SelectedMonth });
         }
         finally

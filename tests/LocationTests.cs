@@ -107,7 +107,7 @@ public class LocationTests
         {
             Search("paris");
             TitleCell row = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems().Single();
-            Page.OnIndexSelected(row.GetActionIndex(), row.GetActionTag());
+            Page.OnCommand(row.GetActionIndex(), row.GetActionTag());
 
             SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
             Assert.Equal(new object[] { "France", "Ile-de-France", "Paris", 48.8566, 2.3522 },
@@ -176,13 +176,13 @@ public class LocationTests
             {
                 SettingsBundle.LocationSettings location = DisplayManager.Settings.GetLocation();
                 Environment.SetEnvironmentVariable("GPS_FIX", null);
-                Page.OnIndexSelected(122, null);
+                Page.OnCommand(122, null);
                 TitleCell gpsRow = (TitleCell)TheProgram.Field<ScrollingPanel>(Page, "resultPanel").GetItems()[1];
                 Assert.Equal(DisplayManager.Config.GetPages().GetLocation().GetNoGps(), gpsRow.GetSecondaryText());
                 Assert.Equal(new[] { 1.0, 2.0 }, new[] { location.GetLatitude(), location.GetLongitude() });
 
                 Environment.SetEnvironmentVariable("GPS_FIX", "-33.8688,151.2093");
-                Page.OnIndexSelected(gpsRow.GetActionIndex(), null);
+                Page.OnCommand(gpsRow.GetActionIndex(), null);
                 Assert.Equal(new[] { -33.8688, 151.2093 }, new[] { location.GetLatitude(), location.GetLongitude() });
             }
             finally

@@ -53,7 +53,7 @@ public class MenuTests
             CalendarState.SetDate(new DateTime(2024, 3, 20));
             page.RefreshControls();
 
-            page.OnIndexSelected(52, null);
+            page.OnCommand(52, null);
             SelectionList menu = (SelectionList)TheProgram.Form.GetActiveDialog();
             Assert.Equal(new[] { "Today", "Settings", "Times", "Register", "Exit" }, menu.GetItems().Select(item => item.GetTitle()));
             Assert.Equal(TheProgram.Form.Height, menu.Top);
@@ -76,7 +76,7 @@ public class MenuTests
     [Fact]
     public void HelpShowsTheHelpTextAndATapClosesIt()
     {
-        TheProgram.MonthPage.OnIndexSelected(53, null);
+        TheProgram.MonthPage.OnCommand(53, null);
         TextPageCommand help = Assert.IsType<TextPageCommand>(TheProgram.Form.GetActiveDialog());
         Assert.Equal(DisplayManager.Config.GetPages().GetHelp().GetText(), TheProgram.Field<string>(help, "text"));
 
@@ -103,10 +103,10 @@ public class MenuTests
             Tap(month.GetLayoutNode(), new Point(sheets.Left + 5, sheets.Top + 5));
             CalendarPanel year = Assert.IsType<CalendarPanel>(TheProgram.Form.GetPages()[0]);
 
-            year.OnIndexSelected(51, null);
+            year.OnCommand(51, null);
             Assert.Equal(1404, CalendarState.SelectedYear);
-            year.OnIndexSelected(50, null);
-            year.OnIndexSelected(3, 0);
+            year.OnCommand(50, null);
+            year.OnCommand(3, 0);
             Assert.Equal(new[] { 1401, 5, 10 }, new[] { CalendarState.SelectedYear, CalendarState.SelectedMonth, CalendarState.SelectedDay });
 
             MonthCalendarGrid grid = TheProgram.Field<MonthCalendarGrid>(year, "monthGrid");
@@ -141,16 +141,16 @@ public class MenuTests
             location.SetLatitude(35.6892);
             location.SetLongitude(51.3890);
             CalendarState.SetDate(new DateTime(2024, 3, 20)); // 1 Farvardin 1403, 11 Ramadan 1445 in LunarCalendar, ten days after the new moon
-            TheProgram.MonthPage.OnIndexSelected(54, null);
+            TheProgram.MonthPage.OnCommand(54, null);
             HomeScreen day = Assert.IsType<HomeScreen>(TheProgram.Form.GetPages()[0]);
             Assert.Equal(new[] { "20 March|Gregorian 2024", "11 Ramadan|Hijri 1445", "Waxing gibbous|Moon phase" }, Rows(day).Take(3));
 
-            day.OnIndexSelected(51, null);
+            day.OnCommand(51, null);
             Assert.Equal("21 March|Gregorian 2024", Rows(day)[0]);
 
             DisplayManager.Settings.GetGeneral().SetViewMode(SettingsBundle.ViewMode.Convenient);
             CalendarState.ApplyCalendarType();
-            day.OnIndexSelected(10, null);
+            day.OnCommand(10, null);
             Assert.Equal(new[] { "2 Farvardin|Persian 1403", "12 Ramadan|Hijri 1445" }, Rows(day).Take(2));
 
             Tap(day.GetLayoutNode(), Centre(day.GetLayoutNode().GetItems().OfType<DateHeader>().Single().GetBounds()));

@@ -28,7 +28,7 @@ public class RegistrationTests
 
         Codec.Reload();
         Assert.False(DisplayManager.UseDefaults);
-        TheProgram.MonthPage.OnIndexSelected(52, null);
+        TheProgram.MonthPage.OnCommand(52, null);
         SelectionList menu = (SelectionList)TheProgram.Form.GetActiveDialog();
         Assert.Equal(DisplayManager.Config.GetPages().GetRegister().GetTitle(), menu.GetItems()[3].GetTitle());
         TheProgram.Form.CloseActiveDialog();

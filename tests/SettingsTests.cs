@@ -23,7 +23,7 @@ public class SettingsTests : IDisposable
 
     public void Dispose()
     {
-        page.OnIndexSelected(61, SettingsBundle.Language.English);
+        page.OnCommand(61, SettingsBundle.Language.English);
         File.Delete(settingsFile);
         DisplayManager.Settings = settings;
         CalendarState.ApplyCalendarType();
@@ -45,7 +45,7 @@ public class SettingsTests : IDisposable
     [Fact]
     public void ChoosingPersianSwitchesTheTextsOfTheMonthViewAndThePage()
     {
-        page.OnIndexSelected(61, SettingsBundle.Language.Persian);
+        page.OnCommand(61, SettingsBundle.Language.Persian);
 
         OptionBar bar = TheProgram.Field<OptionBar>(TheProgram.MonthPage, "contextmenus_calendaroptions");
         Assert.True(DisplayManager.Config.GetInfo().IsRightToLeft());
@@ -60,7 +60,7 @@ public class SettingsTests : IDisposable
     public void TappingAFirstDayMovesTheGridsFirstColumn()
     {
         CalendarState.SetDate(new DateTime(2024, 3, 24)); // 1 Farvardin 1403 is a Wednesday
-        page.OnIndexSelected(60, 2);                       // opens "first day of week"
+        page.OnCommand(60, 2);                       // opens "first day of week"
         PanelManager.ShowRecordPage();
         TheProgram.Form.Refresh();
 
@@ -80,11 +80,11 @@ public class SettingsTests : IDisposable
     public void ChoosingHijriAndAnOffsetShiftTheShownDay()
     {
         CalendarState.SetDate(new DateTime(2024, 3, 24));
-        page.OnIndexSelected(62, SettingsBundle.ViewMode.Strict);
+        page.OnCommand(62, SettingsBundle.ViewMode.Strict);
         Assert.Equal(DisplayManager.Config.GetDates().GetHijri(), CalendarState.CalendarName);
         int day = CalendarState.SelectedDay;
 
-        page.OnIndexSelected(67, 1);
+        page.OnCommand(67, 1);
         Assert.Equal(day + 1, CalendarState.SelectedDay);
     }
 

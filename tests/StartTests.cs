@@ -79,16 +79,16 @@ public class StartTests
         MainMenuPage page = TheProgram.MonthPage;
         CalendarState.SetDateParts(1403, 6, 31);
 
-        page.OnIndexSelected(51, null);
+        page.OnCommand(51, null);
         Assert.Equal(new[] { 1403, 7, 30 }, new[] { CalendarState.SelectedYear, CalendarState.SelectedMonth, CalendarState.SelectedDay });
         Assert.Equal(new DateTime(2024, 10, 21), CalendarState.CurrentDate);
 
-        page.OnIndexSelected(50, null);
-        page.OnIndexSelected(50, null);
+        page.OnCommand(50, null);
+        page.OnCommand(50, null);
         Assert.Equal(new[] { 1403, 5, 30 }, new[] { CalendarState.SelectedYear, CalendarState.SelectedMonth, CalendarState.SelectedDay });
 
         CalendarState.SetDateParts(1403, 12, 30);
-        page.OnIndexSelected(51, null);
+        page.OnCommand(51, null);
         Assert.Equal(new[] { 1404, 1, 30 }, new[] { CalendarState.SelectedYear, CalendarState.SelectedMonth, CalendarState.SelectedDay });
     }
 

@@ -80,7 +80,7 @@ public class TimesTests
     {
         AtPlace(35.6892, 51.3890, new DateTime(2024, 6, 21), () => // Tehran
         {
-            TheProgram.MonthPage.OnIndexSelected(9, 2); // menu item 2
+            TheProgram.MonthPage.OnCommand(9, 2); // menu item 2
 
             TextCell place = TheProgram.Field<ContentPanel>(TimesPage, "timesPanel").GetItems().OfType<TextCell>().Single();
             Assert.True(TextStart(place) < place.Width / 4, "the place is written from the left in English");
@@ -106,11 +106,11 @@ public class TimesTests
             PanelManager.RefreshReportPage();
             string sunset = Rows()[3].GetPrimaryText();
 
-            TimesPage.OnIndexSelected(51, null);
+            TimesPage.OnCommand(51, null);
             Assert.Equal(new DateTime(2024, 3, 21), CalendarState.CurrentDate);
             Assert.NotEqual(sunset, Rows()[3].GetPrimaryText());
 
-            TimesPage.OnIndexSelected(50, null);
+            TimesPage.OnCommand(50, null);
             Assert.Equal(sunset, Rows()[3].GetPrimaryText());
         });
     }
