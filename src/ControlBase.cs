@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Members of the windowless control. boundsHeight holds the horizontal size,
-/// boundsWidth the vertical one.
+/// Members of the windowless control. boundsWidth holds the horizontal size,
+/// boundsHeight the vertical one.
 /// </summary>
 public abstract partial class ControlBase
 {
