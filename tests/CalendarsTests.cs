@@ -102,7 +102,7 @@ public class CalendarsTests
         {
             ChangeLanguage(SettingsBundle.Language.Persian);
             List<CalendarView.CalendarCell> cells = ShowMonth(SettingsBundle.ViewMode.None, new DateTime(2024, 2, 20));
-            OptionBar bar = TheProgram.Field<OptionBar>(page, "contextmenus_calendaroptions");
+            OptionBar bar = TheProgram.FieldOfType<OptionBar>(page);
             TheProgram.Form.Refresh();
             Assert.True(TheProgram.Field<bool>(bar, "mIsRtlLayout"));
 
@@ -111,7 +111,7 @@ public class CalendarsTests
             Assert.Equal("\u06F1\u06F4\u06F0\u06F2", bar.RightText);
             Assert.Equal("\u06F1", cells[2].Text);
             Assert.True(cells[0].Bounds.Left > cells[6].Bounds.Left);
-            List<Rectangle> weekend = TheProgram.Field<List<Rectangle>>(TheProgram.Field<CalendarView>(page, "contextmenus_calendarpagedays"), "weekendRectangles");
+            List<Rectangle> weekend = TheProgram.Field<List<Rectangle>>(TheProgram.FieldOfType<CalendarView>(page), "weekendRectangles");
             Assert.Equal(cells[6].Bounds.Left, weekend[0].Left); // Saturday, the last column, is drawn leftmost
             CalendarState.SetDate(DateTime.Today.AddDays(3));
             Assert.Equal("\u202D\uFEAA\uFECC\uFE91 \uFEAF\uFEED\uFEAD \u06F3", CalendarState.GetRelativeDayText()); // "in 3 days", right to left

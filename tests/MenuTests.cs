@@ -84,7 +84,7 @@ public class MenuTests
         Assert.Null(TheProgram.Form.GetActiveDialog());
 
         MainMenuPage month = TheProgram.MonthPage;
-        OptionBar bar = TheProgram.Field<OptionBar>(month, "contextmenus_calendaroptions");
+        OptionBar bar = TheProgram.FieldOfType<OptionBar>(month);
         Point centre = Centre(bar.GetBounds());
         month.GetLayoutNode().HandleMouseDown(new MouseEventArgs(MouseButtons.Left, 1, centre.X, centre.Y, 0));
         month.GetLayoutNode().HandleMouseMove(new MouseEventArgs(MouseButtons.Left, 0, centre.X, bar.Top + bar.Height + 20, 0));
@@ -99,7 +99,7 @@ public class MenuTests
         {
             CalendarState.SetDateParts(1403, 5, 10);
             MainMenuPage month = TheProgram.MonthPage;
-            SoftKeyBar sheets = TheProgram.Field<SoftKeyBar>(month, "contextmenus_calendarsheetselection");
+            SoftKeyBar sheets = TheProgram.FieldOfType<SoftKeyBar>(month);
             Tap(month.GetLayoutNode(), new Point(sheets.Left + 5, sheets.Top + 5));
             CalendarPanel year = Assert.IsType<CalendarPanel>(TheProgram.Form.GetPages()[0]);
 

@@ -47,7 +47,7 @@ public class SettingsTests : IDisposable
     {
         page.OnCommand(61, SettingsBundle.Language.Persian);
 
-        OptionBar bar = TheProgram.Field<OptionBar>(TheProgram.MonthPage, "contextmenus_calendaroptions");
+        OptionBar bar = TheProgram.FieldOfType<OptionBar>(TheProgram.MonthPage);
         Assert.True(DisplayManager.Config.GetInfo().IsRightToLeft());
         Assert.Equal(DisplayManager.Config.GetDates().GetPersian(), bar.HeaderText);
         Assert.NotEqual(new ConfigData().GetDates().GetPersian(), bar.HeaderText);

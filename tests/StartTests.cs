@@ -39,9 +39,17 @@ public static class TheProgram
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
+    /// <summary>
+    /// The one private field of the given type.
+    /// </summary>
+    public static T FieldOfType<T>(object owner)
+    {
+        return (T)owner.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Single(field => field.FieldType == typeof(T)).GetValue(owner);
+    }
+
     public static List<CalendarView.CalendarCell> MonthCells()
     {
-        return Field<List<CalendarView.CalendarCell>>(Field<CalendarView>(MonthPage, "contextmenus_calendarpagedays"), "WonderDays");
+        return FieldOfType<List<CalendarView.CalendarCell>>(FieldOfType<CalendarView>(MonthPage));
     }
 }
 
@@ -52,7 +60,7 @@ public class StartTests
     {
         Assert.IsType<MainMenuPage>(TheProgram.Form.GetPages()[0]);
         Assert.NotNull(TheProgram.Form.BackBuffer);
-        Assert.Contains(TheProgram.Field<CalendarView>(TheProgram.MonthPage, "contextmenus_calendarpagedays"), TheProgram.MonthPage.GetLayoutNode().GetItems());
+        Assert.Contains(TheProgram.FieldOfType<CalendarView>(TheProgram.MonthPage), TheProgram.MonthPage.GetLayoutNode().GetItems());
     }
 
     [Fact]
