@@ -105,8 +105,6 @@ public sealed class ChoiceItem : ControlBase
     }
 
     public bool Expanded { set { expanded = value; } }
-    public void aks(bool value) { Expanded = value; }
-    public void aks() { UpdateLayout(); }
 
     public void UpdateLayout()
     {

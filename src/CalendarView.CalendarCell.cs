@@ -30,9 +30,6 @@ public sealed partial class CalendarView
         public int Month { get { return m_month; } set { m_month = value; } }
         public int Year { get { return m_year; } set { m_year = value; } }
 
-        public int dbz() { return Day; }
-        public int bhi() { return Month; }
-        public int bhj() { return Year; }
 
         /// <summary>
         /// Marks the cell as the chosen day, keeping the today mark.

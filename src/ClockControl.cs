@@ -73,7 +73,7 @@ public sealed class ClockControl : ControlHost
             timesPanel.Width = content.Width;
             timesPanel.Height = content.Bottom - timesPanel.Top;
             ChoiceItem buttons = new ChoiceItem(new string[] { StringTable.Get(196014599), StringTable.Get(196014642), StringTable.Get(196014774), StringTable.Get(196014614), StringTable.Get(196015088) }, new int[5] { 50, 52, 54, 53, 51 });
-            buttons.aks(false);
+            buttons.Expanded = false;
 
             AddItem(new SoftKeyBar());
             AddItem(header);

@@ -126,7 +126,7 @@ public sealed class HomeScreen : ControlHost
             rows.Width = content.Width;
             rows.Height = content.Bottom - rows.Top;
             ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
-            buttons.aks(false);
+            buttons.Expanded = false;
 
             AddItem(new SoftKeyBar());
             AddItem(header);

@@ -5,23 +5,23 @@ using System.Windows.Forms;
 
 public sealed class MainMenuPage : ControlHost
 {
-    private SoftKeyBar contextmenus_calendarsheetselection;
+    private SoftKeyBar softKeyBar;
 
-    private OptionBar contextmenus_calendaroptions;
+    private OptionBar monthBar;
 
-    private CalendarView contextmenus_calendarpagedays;
+    private CalendarView dayGrid;
 
-    private ChoiceItem contextmenus_calendarpagemodes;
+    private ChoiceItem choiceMenu;
 
-    public MainMenuPage(Control ctr)
-        : base(ctr)
+    public MainMenuPage(Control container)
+        : base(container)
     {
     }
 
-    public MainMenuPage(Control ctr, string id)
-        : base(ctr, id)
+    public MainMenuPage(Control container, string name)
+        : base(container, name)
     {
-        contextmenus_calendarsheetselection = new SoftKeyBar();
+        softKeyBar = new SoftKeyBar();
         MainMenuPage mainMenuPage = this;
         OptionBar optionBar = new OptionBar();
         optionBar.HeaderText = CalendarState.CalendarName;
@@ -30,14 +30,14 @@ public sealed class MainMenuPage : ControlHost
         optionBar.Items = (from item in CalendarState.WeekdayShortNames
                 select item).ToList<string>();
         optionBar.HighlightSelection = false;
-        mainMenuPage.contextmenus_calendaroptions = optionBar;
-        contextmenus_calendarpagedays = new CalendarView();
-        contextmenus_calendarpagemodes = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
-        contextmenus_calendarpagemodes.aks(false);
-        AddItem(contextmenus_calendarsheetselection);
-        AddItem(contextmenus_calendaroptions);
-        AddItem(contextmenus_calendarpagedays);
-        AddItem(contextmenus_calendarpagemodes);
+        mainMenuPage.monthBar = optionBar;
+        dayGrid = new CalendarView();
+        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+        choiceMenu.Expanded = false;
+        AddItem(softKeyBar);
+        AddItem(monthBar);
+        AddItem(dayGrid);
+        AddItem(choiceMenu);
     }
 
     public override void OnCommand(int cmdId, object cmdData)
@@ -131,23 +131,23 @@ public sealed class MainMenuPage : ControlHost
         GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
     }
 
-    private void SelectDay(CalendarView.CalendarCell data)
+    private void SelectDay(CalendarView.CalendarCell cell)
     {
-        if (data.bhi() == CalendarState.SelectedMonth)
+        if (cell.Month == CalendarState.SelectedMonth)
         {
-            if (data.dbz() == CalendarState.SelectedDay)
+            if (cell.Day == CalendarState.SelectedDay)
             {
                 ShowDayDetails();
             }
             else
             {
-                CalendarState.SetDateParts(data.bhj(), data.bhi(), data.dbz());
-                contextmenus_calendarpagedays.Dirty = true;
+                CalendarState.SetDateParts(cell.Year, cell.Month, cell.Day);
+                dayGrid.Dirty = true;
             }
         }
         else
         {
-            CalendarState.SetDateParts(data.bhj(), data.bhi(), data.dbz());
+            CalendarState.SetDateParts(cell.Year, cell.Month, cell.Day);
             RefreshControls();
         }
         GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
@@ -236,54 +236,54 @@ public sealed class MainMenuPage : ControlHost
 
     public void RefreshControls()
     {
-        contextmenus_calendaroptions.Dirty = true;
-        contextmenus_calendarpagedays.Dirty = true;
-        contextmenus_calendarpagedays.BuildCells();
-        contextmenus_calendaroptions.Items.Clear();
-        contextmenus_calendaroptions.Items.AddRange(CalendarState.WeekdayShortNames);
+        monthBar.Dirty = true;
+        dayGrid.Dirty = true;
+        dayGrid.BuildCells();
+        monthBar.Items.Clear();
+        monthBar.Items.AddRange(CalendarState.WeekdayShortNames);
         if (DisplayManager.Config.GetInfo().IsRightToLeft() != DisplayManager.Settings.NeedsTextReversal())
         {
-            contextmenus_calendaroptions.Items.Reverse();
+            monthBar.Items.Reverse();
         }
-        contextmenus_calendaroptions.HeaderText = CalendarState.CalendarName;
-        contextmenus_calendaroptions.LeftText = CalendarState.MonthNameText;
-        contextmenus_calendaroptions.RightText = CalendarState.YearText;
+        monthBar.HeaderText = CalendarState.CalendarName;
+        monthBar.LeftText = CalendarState.MonthNameText;
+        monthBar.RightText = CalendarState.YearText;
     }
 
-    public void RefreshLayout(bool bUpdateOnThread)
+    public void RefreshLayout(bool relayout)
     {
-        if (bUpdateOnThread)
+        if (relayout)
         {
             GetLayoutNode().Width = DisplayManager.GetCurrentScreen().deo().btc();
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().deo().btd();
-            contextmenus_calendarsheetselection.LayoutValid = false;
-            contextmenus_calendarsheetselection.Dirty = true;
-            contextmenus_calendarsheetselection.Top = DisplayManager.GetCurrentScreen().dep().btp().btw().bwh();
-            contextmenus_calendarsheetselection.Left = DisplayManager.GetCurrentScreen().dep().btp().btw().bwi();
-            contextmenus_calendarsheetselection.Width = DisplayManager.GetCurrentScreen().dep().btp().btw().bwj();
-            contextmenus_calendarsheetselection.Height = DisplayManager.GetCurrentScreen().dep().btp().btw().bwk();
-            contextmenus_calendarsheetselection.Layout();
-            contextmenus_calendaroptions.LayoutValid = false;
-            contextmenus_calendaroptions.Dirty = true;
-            contextmenus_calendaroptions.Top = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc();
-            contextmenus_calendaroptions.Left = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd();
-            contextmenus_calendaroptions.Width = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe();
-            contextmenus_calendaroptions.Height = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf();
-            contextmenus_calendaroptions.UpdateLayout();
-            contextmenus_calendarpagedays.LayoutValid = false;
-            contextmenus_calendarpagedays.Dirty = true;
-            contextmenus_calendarpagedays.Top = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
-            contextmenus_calendarpagedays.Left = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
-            contextmenus_calendarpagedays.Width = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-            contextmenus_calendarpagedays.Height = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd();
-            contextmenus_calendarpagedays.LayoutGrid();
-            contextmenus_calendarpagemodes.LayoutValid = false;
-            contextmenus_calendarpagemodes.Dirty = true;
-            contextmenus_calendarpagemodes.Top = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq();
-            contextmenus_calendarpagemodes.Left = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr();
-            contextmenus_calendarpagemodes.Width = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs();
-            contextmenus_calendarpagemodes.Height = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp();
-            contextmenus_calendarpagemodes.aks();
+            softKeyBar.LayoutValid = false;
+            softKeyBar.Dirty = true;
+            softKeyBar.Top = DisplayManager.GetCurrentScreen().dep().btp().btw().bwh();
+            softKeyBar.Left = DisplayManager.GetCurrentScreen().dep().btp().btw().bwi();
+            softKeyBar.Width = DisplayManager.GetCurrentScreen().dep().btp().btw().bwj();
+            softKeyBar.Height = DisplayManager.GetCurrentScreen().dep().btp().btw().bwk();
+            softKeyBar.Layout();
+            monthBar.LayoutValid = false;
+            monthBar.Dirty = true;
+            monthBar.Top = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc();
+            monthBar.Left = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd();
+            monthBar.Width = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe();
+            monthBar.Height = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf();
+            monthBar.UpdateLayout();
+            dayGrid.LayoutValid = false;
+            dayGrid.Dirty = true;
+            dayGrid.Top = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
+            dayGrid.Left = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
+            dayGrid.Width = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
+            dayGrid.Height = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd();
+            dayGrid.LayoutGrid();
+            choiceMenu.LayoutValid = false;
+            choiceMenu.Dirty = true;
+            choiceMenu.Top = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq();
+            choiceMenu.Left = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr();
+            choiceMenu.Width = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs();
+            choiceMenu.Height = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp();
+            choiceMenu.UpdateLayout();
         }
         RefreshControls();
     }
