@@ -22,15 +22,12 @@ public sealed class MainMenuPage : ControlHost
         : base(container, name)
     {
         softKeyBar = new SoftKeyBar();
-        MainMenuPage mainMenuPage = this;
-        OptionBar optionBar = new OptionBar();
-        optionBar.HeaderText = CalendarState.CalendarName;
-        optionBar.LeftText = CalendarState.MonthNameText;
-        optionBar.RightText = CalendarState.YearText;
-        optionBar.Items = (from item in CalendarState.WeekdayShortNames
-                select item).ToList<string>();
-        optionBar.HighlightSelection = false;
-        mainMenuPage.monthBar = optionBar;
+        monthBar = new OptionBar();
+        monthBar.HeaderText = CalendarState.CalendarName;
+        monthBar.LeftText = CalendarState.MonthNameText;
+        monthBar.RightText = CalendarState.YearText;
+        monthBar.Items = CalendarState.WeekdayShortNames.ToList();
+        monthBar.HighlightSelection = false;
         dayGrid = new CalendarView();
         choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
         choiceMenu.Expanded = false;
