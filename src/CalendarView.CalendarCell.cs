@@ -4,12 +4,12 @@ public sealed partial class CalendarView
 {
     public sealed class CalendarCell
     {
-        private Rectangle m_rectangle;
+        private Rectangle m_bounds;
         private int m_day;
         private int m_month;
         private int m_year;
-        private string m_dayString;
-        private DayState m_wonderCategory;
+        private string m_text;
+        private DayState m_state;
 
         public enum DayState
         {
@@ -23,9 +23,9 @@ public sealed partial class CalendarView
             ThisMonthSelectedCurrent
         }
 
-        public Rectangle Bounds { get { return m_rectangle; } set { m_rectangle = value; } }
-        public string Text { get { return m_dayString; } set { m_dayString = value; } }
-        public DayState State { get { return m_wonderCategory; } set { m_wonderCategory = value; } }
+        public Rectangle Bounds { get { return m_bounds; } set { m_bounds = value; } }
+        public string Text { get { return m_text; } set { m_text = value; } }
+        public DayState State { get { return m_state; } set { m_state = value; } }
         public int Day { get { return m_day; } set { m_day = value; } }
         public int Month { get { return m_month; } set { m_month = value; } }
         public int Year { get { return m_year; } set { m_year = value; } }

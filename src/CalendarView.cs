@@ -5,32 +5,32 @@ using System.Collections.Generic;
 
 public sealed partial class CalendarView : ControlBase
 {
-    private StringFormat m_StrinbFormat;
+    private StringFormat m_StringFormat;
 
     private int m_ColumnCount = 7;
     private int m_RowCount = 6;
-    private int m_WonderPadding = 12;
+    private int m_CellPadding = 12;
     private List<Rectangle> groupRectangles = new List<Rectangle>();
     private List<Rectangle> lineHorizontalRectangles = new List<Rectangle>();
     private List<Rectangle> lineVerticalRectangles = new List<Rectangle>();
     private List<Rectangle> weekendRectangles = new List<Rectangle>();
-    private List<CalendarCell> WonderDays = new List<CalendarCell>();
-    private int MonthCurrentPosition = -1;
-    private int MonthSelectedPosition = -1;
+    private List<CalendarCell> dayCells = new List<CalendarCell>();
+    private int todayPosition = -1;
+    private int selectedPosition = -1;
 
     public CalendarView()
     {
-        AddMouseClick(MouseClickCall);
-        AddDoubleClick(MouseDoubleClickCall);
-        AddMouseDown(MouseDownCall);
-        AddMouseUp(MouseUpCall);
+        AddMouseClick(OnMouseClick);
+        AddDoubleClick(OnMouseDoubleClick);
+        AddMouseDown(OnMouseDown);
+        AddMouseUp(OnMouseUp);
 
         boundsTop = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetTop();
         boundsLeft = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetLeft();
         boundsWidth = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetWidth();
         boundsHeight = DisplayManager.GetCurrentScreen().GetSkin().GetLayout().GetCalendarLayout().GetHeight();
 
-        m_StrinbFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
+        m_StringFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
     }
 
     protected override void OnPaint(Graphics graphics)
@@ -42,36 +42,36 @@ public sealed partial class CalendarView : ControlBase
 
         GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetBackgroundGradient());
 
-        foreach (Rectangle current in weekendRectangles)
+        foreach (Rectangle weekend in weekendRectangles)
         {
-            GraphicsExtensions.FillGradientWithSettings(graphics, current, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetWeekendGradient());
+            GraphicsExtensions.FillGradientWithSettings(graphics, weekend, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetWeekendGradient());
         }
 
-        foreach (Rectangle current2 in lineVerticalRectangles)
+        foreach (Rectangle line in lineVerticalRectangles)
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetVerticalLineBrush(), current2);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetVerticalLineBrush(), line);
         }
 
-        foreach (Rectangle current3 in lineHorizontalRectangles)
+        foreach (Rectangle line in lineHorizontalRectangles)
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetHorizontalLineBrush(), current3);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetHorizontalLineBrush(), line);
         }
 
-        foreach (CalendarCell current4 in WonderDays)
+        foreach (CalendarCell cell in dayCells)
         {
-            DrawSelected(graphics, current4);
+            DrawCell(graphics, cell);
         }
 
         Dirty = false;
     }
 
-    private void DrawSelected(Graphics graphics, CalendarCell wDay)
+    private void DrawCell(Graphics graphics, CalendarCell cell)
     {
         Font font = null;
         Brush brush = null;
         ColorGradient gradient = null;
 
-        switch (wDay.State)
+        switch (cell.State)
         {
             case CalendarCell.DayState.ThisMonthWeek:
                 font = DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetDayFont();
@@ -117,17 +117,17 @@ public sealed partial class CalendarView : ControlBase
 
         if (gradient != null)
         {
-            GraphicsExtensions.FillGradientWithSettings(graphics, wDay.Bounds, gradient);
+            GraphicsExtensions.FillGradientWithSettings(graphics, cell.Bounds, gradient);
         }
 
-        graphics.DrawString(wDay.Text, font, brush, wDay.Bounds, m_StrinbFormat);
+        graphics.DrawString(cell.Text, font, brush, cell.Bounds, m_StringFormat);
     }
 
-    private void MouseDoubleClickCall(object sender, MouseEventArgs e)
+    private void OnMouseDoubleClick(object sender, MouseEventArgs e)
     {
-        for (int i = 0; i < WonderDays.Count; i++)
+        for (int i = 0; i < dayCells.Count; i++)
         {
-            if (WonderDays[i].Bounds.Contains(e.X, e.Y))
+            if (dayCells[i].Bounds.Contains(e.X, e.Y))
             {
                 NotifyDayChosen(i);
                 return;
@@ -135,26 +135,26 @@ public sealed partial class CalendarView : ControlBase
         }
     }
 
-    private void MouseClickCall(object sender, MouseEventArgs e)
+    private void OnMouseClick(object sender, MouseEventArgs e)
     {
-        MouseDownCall(sender, e);
+        OnMouseDown(sender, e);
     }
 
-    private void MouseDownCall(object sender, MouseEventArgs e)
+    private void OnMouseDown(object sender, MouseEventArgs e)
     {
-        for (int i = 0; i < WonderDays.Count; i++)
+        for (int i = 0; i < dayCells.Count; i++)
         {
-            if (WonderDays[i].Bounds.Contains(e.X, e.Y))
+            if (dayCells[i].Bounds.Contains(e.X, e.Y))
             {
-                MouseMoveCall(i);
+                SelectCell(i);
                 return;
             }
         }
     }
 
-    private void MouseUpCall(object sender, MouseEventArgs e)
+    private void OnMouseUp(object sender, MouseEventArgs e)
     {
-        NotifyDayChosen(MonthSelectedPosition);
+        NotifyDayChosen(selectedPosition);
     }
 
     public void LayoutGrid()
@@ -165,16 +165,16 @@ public sealed partial class CalendarView : ControlBase
         lineHorizontalRectangles.Clear();
         lineVerticalRectangles.Clear();
 
-        int tmpBindingHeight = boundsHeight / m_RowCount;
+        int rowHeight = boundsHeight / m_RowCount;
         for (int i = 1; i < m_RowCount; i++)
         {
-            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (tmpBindingHeight * i), boundsWidth, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth()));
+            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (rowHeight * i), boundsWidth, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth()));
         }
 
-        int tmpBindingWidth = boundsWidth / m_ColumnCount;
+        int columnWidth = boundsWidth / m_ColumnCount;
         for (int i = 1; i < m_ColumnCount; i++)
         {
-            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (tmpBindingWidth * i), boundsTop, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth(), boundsHeight));
+            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (columnWidth * i), boundsTop, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetLineWidth(), boundsHeight));
         }
 
         BuildCells();
@@ -187,7 +187,7 @@ public sealed partial class CalendarView : ControlBase
         if (lineHorizontalRectangles.Count == 0)
             return;
 
-        WonderDays.Clear();
+        dayCells.Clear();
 
         int topStart, topHeight;
         int leftStart, leftWidth;
@@ -203,7 +203,7 @@ public sealed partial class CalendarView : ControlBase
                     leftWidth = ((j != 6) ? lineVerticalRectangles[j].Left - leftStart : (boundsWidth + boundsLeft) - leftStart);
                     topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
-                    WonderDays.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
+                    dayCells.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
                 }
             }
         }
@@ -218,75 +218,75 @@ public sealed partial class CalendarView : ControlBase
                     leftWidth = ((j != 0) ? lineVerticalRectangles[6 - j].Left : (boundsWidth + boundsLeft)) - leftStart;
                     topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
-                    WonderDays.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
+                    dayCells.Add(new CalendarCell { Bounds = new Rectangle(leftStart, topStart, leftWidth, topHeight) });
                 }
             }
         }
 
-        int fixday = CalendarState.FirstWeekdayOffset - (int)DisplayManager.Settings.GetActiveDates().GetFirstDay();
+        int leadingDays = CalendarState.FirstWeekdayOffset - (int)DisplayManager.Settings.GetActiveDates().GetFirstDay();
 
-        if (fixday <= 0)
-            fixday += 7;
+        if (leadingDays <= 0)
+            leadingDays += 7;
 
         int pos = 0;
-        MonthSelectedPosition = 0;
-        MonthCurrentPosition = -1;
-        for (int i = fixday - 1; i >= 0; i--)
+        selectedPosition = 0;
+        todayPosition = -1;
+        for (int i = leadingDays - 1; i >= 0; i--)
         {
-            WonderDays[pos].Text = (CalendarState.PreviousMonthDays - i).ToString();
-            WonderDays[pos].State = CalendarCell.DayState.AnotherMonthWeek;
-            WonderDays[pos].Day = CalendarState.PreviousMonthDays - i;
-            WonderDays[pos].Month = CalendarState.PreviousMonth;
-            WonderDays[pos].Year = CalendarState.PreviousYear;
+            dayCells[pos].Text = (CalendarState.PreviousMonthDays - i).ToString();
+            dayCells[pos].State = CalendarCell.DayState.AnotherMonthWeek;
+            dayCells[pos].Day = CalendarState.PreviousMonthDays - i;
+            dayCells[pos].Month = CalendarState.PreviousMonth;
+            dayCells[pos].Year = CalendarState.PreviousYear;
             pos++;
         }
 
         for (int i = 1; i <= CalendarState.DaysInMonth; i++)
         {
-            WonderDays[pos].Text = i.ToString();
-            WonderDays[pos].State = CalendarCell.DayState.ThisMonthWeek;
-            WonderDays[pos].Day = i;
-            WonderDays[pos].Month = CalendarState.SelectedMonth;
-            WonderDays[pos].Year = CalendarState.SelectedYear;
+            dayCells[pos].Text = i.ToString();
+            dayCells[pos].State = CalendarCell.DayState.ThisMonthWeek;
+            dayCells[pos].Day = i;
+            dayCells[pos].Month = CalendarState.SelectedMonth;
+            dayCells[pos].Year = CalendarState.SelectedYear;
             pos++;
         }
 
         int dayCount = 1;
         while (true)
         {
-            WonderDays[pos].Text = dayCount.ToString();
-            WonderDays[pos].State = CalendarCell.DayState.AnotherMonthWeek;
-            WonderDays[pos].Day = dayCount;
-            WonderDays[pos].Month = CalendarState.NextMonth;
-            WonderDays[pos].Year = CalendarState.NextYear;
+            dayCells[pos].Text = dayCount.ToString();
+            dayCells[pos].State = CalendarCell.DayState.AnotherMonthWeek;
+            dayCells[pos].Day = dayCount;
+            dayCells[pos].Month = CalendarState.NextMonth;
+            dayCells[pos].Year = CalendarState.NextYear;
             pos++;
             if (pos >= 42)
                 break;
             dayCount++;
         }
 
-        for (int i = 0; i < WonderDays.Count; i++)
+        for (int i = 0; i < dayCells.Count; i++)
         {
-            if (CalendarState.SelectedDay == WonderDays[i].Day && CalendarState.SelectedMonth == WonderDays[i].Month && CalendarState.SelectedYear == WonderDays[i].Year)
+            if (CalendarState.SelectedDay == dayCells[i].Day && CalendarState.SelectedMonth == dayCells[i].Month && CalendarState.SelectedYear == dayCells[i].Year)
             {
-                MonthSelectedPosition = i;
-                WonderDays[i].State = CalendarCell.DayState.ThisMonthSelected;
+                selectedPosition = i;
+                dayCells[i].State = CalendarCell.DayState.ThisMonthSelected;
             }
-            if (CalendarState.TodayDay == WonderDays[i].Day && CalendarState.TodayMonth == WonderDays[i].Month && CalendarState.TodayYear == WonderDays[i].Year)
+            if (CalendarState.TodayDay == dayCells[i].Day && CalendarState.TodayMonth == dayCells[i].Month && CalendarState.TodayYear == dayCells[i].Year)
             {
-                MonthCurrentPosition = i;
-                WonderDays[i].State = CalendarCell.DayState.ThisMonthToday;
+                todayPosition = i;
+                dayCells[i].State = CalendarCell.DayState.ThisMonthToday;
             }
         }
 
-        if (MonthSelectedPosition == MonthCurrentPosition)
+        if (selectedPosition == todayPosition)
         {
-            WonderDays[MonthCurrentPosition].State = CalendarCell.DayState.ThisMonthSelectedCurrent;
+            dayCells[todayPosition].State = CalendarCell.DayState.ThisMonthSelectedCurrent;
         }
 
         if (DisplayManager.Settings.NeedsDigitConversion())
         {
-            WonderDays.ForEach(wDayFix);
+            dayCells.ForEach(ConvertDigits);
         }
 
         int groupWidth = boundsWidth / m_ColumnCount;
@@ -301,40 +301,40 @@ public sealed partial class CalendarView : ControlBase
 
     private void NotifyDayChosen(int i)
     {
-        GetHost().OnCommand(55, WonderDays[i]);
+        GetHost().OnCommand(55, dayCells[i]);
     }
 
-    private void MouseMoveCall(int i)
+    private void SelectCell(int i)
     {
-        if (i == MonthSelectedPosition)
+        if (i == selectedPosition)
         {
             return;
         }
 
-        WonderDays[MonthSelectedPosition].IsSelected = false;
-        WonderDays[i].IsSelected = true;
+        dayCells[selectedPosition].IsSelected = false;
+        dayCells[i].IsSelected = true;
 
         Graphics graphics = GetHost().GetItemView().BufferGraphics;
-        if (!CalendarState.WeekendDays.Contains(MonthSelectedPosition % m_ColumnCount))
+        if (!CalendarState.WeekendDays.Contains(selectedPosition % m_ColumnCount))
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetPalette().GetBackgroundBrush(), WonderDays[MonthSelectedPosition].Bounds);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().GetPalette().GetBackgroundBrush(), dayCells[selectedPosition].Bounds);
         }
         else
         {
-            GraphicsExtensions.FillGradientWithSettings(graphics, WonderDays[MonthSelectedPosition].Bounds, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetWeekendGradient());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayCells[selectedPosition].Bounds, DisplayManager.GetCurrentScreen().GetSkin().GetStyles().GetCalendarStyle().GetWeekendGradient());
         }
-        DrawSelected(graphics, WonderDays[MonthSelectedPosition]);
-        DrawSelected(graphics, WonderDays[i]);
+        DrawCell(graphics, dayCells[selectedPosition]);
+        DrawCell(graphics, dayCells[i]);
 
         GetHost().GetItemView().PartialRedraw = true;
-        GetHost().GetItemView().Invalidate(Rectangle.Union(WonderDays[i].Bounds, WonderDays[MonthSelectedPosition].Bounds));
+        GetHost().GetItemView().Invalidate(Rectangle.Union(dayCells[i].Bounds, dayCells[selectedPosition].Bounds));
         GetHost().GetItemView().PartialRedraw = false;
 
-        MonthSelectedPosition = i;
+        selectedPosition = i;
     }
 
-    private static void wDayFix(CalendarCell wDay)
+    private static void ConvertDigits(CalendarCell cell)
     {
-        wDay.Text = DateFormatter.ToLocalDigits(wDay.Text);
+        cell.Text = DateFormatter.ToLocalDigits(cell.Text);
     }
 }
