@@ -277,7 +277,7 @@ public class FormBase : Form
     /// </summary>
     public void Navigate(OverlayPanel panel)
     {
-        panel.SetOpen(true);
+        panel.SetAnimated(true);
         panel.Show(currentPage);
     }
 
@@ -309,7 +309,7 @@ public class FormBase : Form
         OverlayPanel panel = overlay as OverlayPanel;
         if (panel != null)
         {
-            panel.SetOpen(false);
+            panel.SetAnimated(false);
             panel.Dismiss();
             return;
         }

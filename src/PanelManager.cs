@@ -124,11 +124,11 @@ public sealed partial class PanelManager
         MainForm.Navigate(new TextPageCommand(text));
     }
 
-    public static void ShowList(string title, List<TextSettings> items, int selectedIndex, int mode)
+    public static void ShowList(string title, List<TextSettings> items, int selectedIndex, int command)
     {
         FormBase form = MainForm;
-        SelectionList list = new SelectionList(title, items, mode);
-        list.SetSelectedIndex2(selectedIndex);
+        SelectionList list = new SelectionList(title, items, command);
+        list.SetSelectedIndex(selectedIndex);
         form.Navigate(list);
     }
 

@@ -12,8 +12,8 @@ public sealed class SelectionList : OverlayPanel
     StringFormat itemFormat; // text format of the items
     List<TextSettings> items;            // items of the list
     int selectedIndex;                  // selected item
-    int itemHeight2;               // size of the icons
-    int activeIndex; // index reported to the host
+    int iconSize;               // size of the icons
+    int acceptCommand; // index reported to the host
     int laidOutTop; // top of the panel the item rectangles were computed for
 
     List<Rectangle> itemBounds = new List<Rectangle>(); // rectangle list of the items
@@ -26,14 +26,14 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     /// <param name="caption">caption</param>
     /// <param name="list">items of the list</param>
-    /// <param name="index">index reported to the host</param>
-    public SelectionList(string caption, List<TextSettings> list, int index)
+    /// <param name="acceptCommand">index reported to the host</param>
+    public SelectionList(string caption, List<TextSettings> list, int acceptCommand)
     {
         ApplyStyle();
         SetBackColor(Color.White);
         SetCaption(caption);
-        SetSelectedIndex(6);
-        SetItemHeight(10);
+        SetConfirmCommand(6);
+        SetDismissCommand(10);
 
         AddMouseDown(new MouseEventHandler(OnItemMouseDown));
         AddMouseMove(new MouseEventHandler(OnItemMouseMove));
@@ -41,7 +41,7 @@ public sealed class SelectionList : OverlayPanel
         AddMouseUp(new MouseEventHandler(OnItemMouseUp));
 
         SetItems(list);
-        SetActiveIndex(index);
+        SetAcceptCommand(acceptCommand);
     }
 
     /// <summary>
@@ -50,13 +50,13 @@ public sealed class SelectionList : OverlayPanel
     private void ApplyStyle()
     {
         SetPadding(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPadding());
-        SetItemHeight2(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetIconSize());
+        SetIconSize(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetIconSize());
         SetBarHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarHeight());
         SetBarBrush(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarBrush());
         SetCornerRadius(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetCornerRadius());
-        SetTopGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetButtonGradient());
-        SetBottomGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPressedGradient());
-        SetContentHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetButtonBar().GetHeight());
+        SetButtonGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetButtonGradient());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPressedGradient());
+        SetButtonHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetButtonBar().GetHeight());
         SetCaptionFont(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionFont());
         SetCaptionBrush(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionBrush());
     }
@@ -74,14 +74,14 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     /// <returns>The index of the selected.</returns>
     /// <param name="value">index</param>
-    public void SetSelectedIndex2(int value) { selectedIndex = value; }
-    public int GetSelectedIndex2() { return selectedIndex; }
+    public void SetSelectedIndex(int value) { selectedIndex = value; }
+    public int GetSelectedIndex() { return selectedIndex; }
 
-    public void SetItemHeight2(int value) { itemHeight2 = value; }
-    public int GetItemHeight2() { return itemHeight2; }
+    public void SetIconSize(int value) { iconSize = value; }
+    public int GetIconSize() { return iconSize; }
 
-    public void SetActiveIndex(int value) { activeIndex = value; }
-    public int GetActiveIndex() { return activeIndex; }
+    public void SetAcceptCommand(int value) { acceptCommand = value; }
+    public int GetAcceptCommand() { return acceptCommand; }
 
     /// <summary>
     /// Method that show the Items
@@ -97,7 +97,7 @@ public sealed class SelectionList : OverlayPanel
         int slide = boundsTop - laidOutTop;
         for (int i = 0; i < itemBounds.Count; i++)
         {
-            if (i == GetSelectedIndex2())
+            if (i == GetSelectedIndex())
             {
                 g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
             }
@@ -155,9 +155,9 @@ public sealed class SelectionList : OverlayPanel
     {
         for (int i = 0; i < itemBounds.Count; i++)
         {
-            if (itemBounds[i].Contains(e.X, e.Y) && i != GetSelectedIndex2())
+            if (itemBounds[i].Contains(e.X, e.Y) && i != GetSelectedIndex())
             {
-                SetSelectedIndex2(i);
+                SetSelectedIndex(i);
                 Redraw();
             }
         }
@@ -178,7 +178,7 @@ public sealed class SelectionList : OverlayPanel
             return;
         }
 
-        boundsHeight = GetContentHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
+        boundsHeight = GetButtonHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
         if (GetItems() != null)
         {
             boundsHeight += GetItems().Count *
@@ -206,10 +206,10 @@ public sealed class SelectionList : OverlayPanel
         icons.Clear();
 
         int left = boundsLeft + GetPadding();
-        int textLeft = left + GetItemHeight2() + GetPadding() * 2;
+        int textLeft = left + GetIconSize() + GetPadding() * 2;
         int iconLeft = left + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
         int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
-        int textWidth = itemWidth - (GetItemHeight2() + GetPadding() * 2);
+        int textWidth = itemWidth - (GetIconSize() + GetPadding() * 2);
 
         if (DisplayManager.Config.GetInfo().IsRightToLeft())
         {
@@ -231,9 +231,9 @@ public sealed class SelectionList : OverlayPanel
             textBounds.Add(new Rectangle(textLeft, top, textWidth,
                 DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight()));
 
-            top = itemBounds[i].Top + (itemBounds[i].Height - GetItemHeight2()) / 2;
+            top = itemBounds[i].Top + (itemBounds[i].Height - GetIconSize()) / 2;
             icons.Add(AssetCache.GetImage(GetItems()[i].GetSubtitle()));
-            iconBounds.Add(new Rectangle(iconLeft, top, GetItemHeight2(), GetItemHeight2()));
+            iconBounds.Add(new Rectangle(iconLeft, top, GetIconSize(), GetIconSize()));
         }
         LayoutValid = true;
     }
@@ -243,12 +243,12 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     private void Accept()
     {
-        if (GetHost() == null || IsAnimating())
+        if (GetHost() == null || IsDismissing())
         {
             return;
         }
 
-        GetHost().OnCommand(GetActiveIndex(), GetSelectedIndex2());
+        GetHost().OnCommand(GetAcceptCommand(), GetSelectedIndex());
         Dismiss();
     }
 }

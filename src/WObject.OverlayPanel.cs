@@ -11,17 +11,17 @@ public class OverlayPanel : ControlBase
     bool buttonPressed;
     Size cornerSize;
     public Rectangle ControlBounds;
-    bool open;
-    bool animating;
+    bool animated;
+    bool dismissing;
     bool darkened;
-    int selectedIndex;
-    int itemHeight;
+    int confirmCommand;
+    int dismissCommand;
     int padding;
     int barHeight;
     SolidBrush barBrush;
-    int contentHeight;
-    ColorGradient topGradient;
-    ColorGradient bottomGradient;
+    int buttonHeight;
+    ColorGradient buttonGradient;
+    ColorGradient pressedGradient;
     string caption;
     Font captionFont;
     SolidBrush captionBrush;
@@ -42,20 +42,20 @@ public class OverlayPanel : ControlBase
         AddMouseClick(new MouseEventHandler(OnButtonClick));
     }
 
-    public void SetOpen(bool value) { open = value; }
-    public bool IsOpen() { return open; }
+    public void SetAnimated(bool value) { animated = value; }
+    public bool IsAnimated() { return animated; }
 
-    public void SetAnimating(bool value) { animating = value; }
-    public bool IsAnimating() { return animating; }
+    public void SetDismissing(bool value) { dismissing = value; }
+    public bool IsDismissing() { return dismissing; }
 
     public void SetDarkened(bool value) { darkened = value; }
     public bool IsDarkened() { return darkened; }
 
-    public void SetSelectedIndex(int value) { selectedIndex = value; }
-    public int GetSelectedIndex() { return selectedIndex; }
+    public void SetConfirmCommand(int value) { confirmCommand = value; }
+    public int GetConfirmCommand() { return confirmCommand; }
 
-    public void SetItemHeight(int value) { itemHeight = value; }
-    public int GetItemHeight() { return itemHeight; }
+    public void SetDismissCommand(int value) { dismissCommand = value; }
+    public int GetDismissCommand() { return dismissCommand; }
 
     public void SetPadding(int value) { padding = value; }
     public int GetPadding() { return padding; }
@@ -66,14 +66,14 @@ public class OverlayPanel : ControlBase
     public void SetBarBrush(SolidBrush value) { barBrush = value; }
     public SolidBrush GetBarBrush() { return barBrush; }
 
-    public void SetContentHeight(int value) { contentHeight = value; }
-    public int GetContentHeight() { return contentHeight; }
+    public void SetButtonHeight(int value) { buttonHeight = value; }
+    public int GetButtonHeight() { return buttonHeight; }
 
-    public void SetTopGradient(ColorGradient value) { topGradient = value; }
-    public ColorGradient GetTopGradient() { return topGradient; }
+    public void SetButtonGradient(ColorGradient value) { buttonGradient = value; }
+    public ColorGradient GetButtonGradient() { return buttonGradient; }
 
-    public void SetBottomGradient(ColorGradient value) { bottomGradient = value; }
-    public ColorGradient GetBottomGradient() { return bottomGradient; }
+    public void SetPressedGradient(ColorGradient value) { pressedGradient = value; }
+    public ColorGradient GetPressedGradient() { return pressedGradient; }
 
     public void SetCornerRadius(int value) { cornerSize = new Size(value, value); }
     public int GetCornerRadius() { return cornerSize.Width; }
@@ -105,16 +105,16 @@ public class OverlayPanel : ControlBase
             GraphicsExtensions.DrawOutlineWithWidth(g, GetBarBrush().Color, GetBackColor(), frame, cornerSize, GetBarHeight());
         }
         int half = GetBarHeight() / 2;
-        Rectangle bar = new Rectangle(boundsLeft, boundsTop + boundsHeight - GetContentHeight(), boundsWidth, GetBarHeight());
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
+        Rectangle bar = new Rectangle(boundsLeft, boundsTop + boundsHeight - GetButtonHeight(), boundsWidth, GetBarHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetButtonHeight() + GetBarHeight(), boundsWidth - half, GetButtonHeight());
         g.FillRectangle(GetBarBrush(), bar);
         if (buttonPressed)
         {
-            GraphicsExtensions.FillGradientWithSettings(g, button, GetBottomGradient());
+            GraphicsExtensions.FillGradientWithSettings(g, button, GetPressedGradient());
         }
         else
         {
-            GraphicsExtensions.FillGradientWithSettings(g, button, GetTopGradient());
+            GraphicsExtensions.FillGradientWithSettings(g, button, GetButtonGradient());
         }
         g.DrawString(GetCaption(), GetCaptionFont(), GetCaptionBrush(), button, GetCaptionFormat());
     }
@@ -150,7 +150,7 @@ public class OverlayPanel : ControlBase
         boundsWidth = host.GetItemView().Width - GetPadding() * 2;
         Measure();
         ControlBounds = host.GetItemView().Bounds;
-        if (IsOpen())
+        if (IsAnimated())
         {
             SetDarkened(true);
             boundsTop = host.GetItemView().Height;
@@ -186,13 +186,13 @@ public class OverlayPanel : ControlBase
     /// </summary>
     public void Dismiss()
     {
-        if (IsAnimating())
+        if (IsDismissing())
         {
             return;
         }
-        if (IsOpen())
+        if (IsAnimated())
         {
-            SetAnimating(true);
+            SetDismissing(true);
             GetHost().Animations.StopAnimations();
             ControlBounds = GetHost().GetItemView().Bounds;
             PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 0, 400));
@@ -213,8 +213,8 @@ public class OverlayPanel : ControlBase
         snapshot = null;
         GetHost().ShowAllItems();
         GetHost().GetItemView().SetOverlay(null);
-        SetAnimating(false);
-        GetHost().OnCommand(GetItemHeight(), null);
+        SetDismissing(false);
+        GetHost().OnCommand(GetDismissCommand(), null);
         GetHost().GetItemView().Invalidate();
         base.SetHost(null);
     }
@@ -231,7 +231,7 @@ public class OverlayPanel : ControlBase
     private void OnButtonMouseDown(object sender, MouseEventArgs e)
     {
         int half = GetBarHeight() / 2;
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetButtonHeight() + GetBarHeight(), boundsWidth - half, GetButtonHeight());
         if (button.Contains(e.X, e.Y))
         {
             buttonPressed = true;
@@ -250,7 +250,7 @@ public class OverlayPanel : ControlBase
     private void OnButtonMouseMove(object sender, MouseEventArgs e)
     {
         int half = GetBarHeight() / 2;
-        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetContentHeight() + GetBarHeight(), boundsWidth - half, GetContentHeight());
+        Rectangle button = new Rectangle(boundsLeft + half, boundsTop + boundsHeight - GetButtonHeight() + GetBarHeight(), boundsWidth - half, GetButtonHeight());
         if (!button.Contains(e.X, e.Y) && buttonPressed)
         {
             buttonPressed = false;
@@ -265,7 +265,7 @@ public class OverlayPanel : ControlBase
 
     private void Confirm()
     {
-        GetHost().OnCommand(GetSelectedIndex(), null);
+        GetHost().OnCommand(GetConfirmCommand(), null);
         Dismiss();
     }
 
@@ -284,8 +284,8 @@ public class OverlayPanel : ControlBase
         snapshot = null;
         GetHost().ShowAllItems();
         GetHost().GetItemView().SetOverlay(null);
-        SetAnimating(false);
-        GetHost().OnCommand(GetItemHeight(), null);
+        SetDismissing(false);
+        GetHost().OnCommand(GetDismissCommand(), null);
         GetHost().GetItemView().Invalidate();
         base.SetHost(null);
     }
