@@ -13,7 +13,7 @@ public sealed class SelectionList : OverlayPanel
     List<TextSettings> items;            // items of the list
     int selectedIndex;                  // selected item
     int iconSize;               // size of the icons
-    int acceptCommand; // index reported to the host
+    int acceptCommand; // command reported to the host with the chosen item
     int laidOutTop; // top of the panel the item rectangles were computed for
 
     List<Rectangle> itemBounds = new List<Rectangle>(); // rectangle list of the items
@@ -26,7 +26,7 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     /// <param name="caption">caption</param>
     /// <param name="list">items of the list</param>
-    /// <param name="acceptCommand">index reported to the host</param>
+    /// <param name="acceptCommand">command reported to the host with the chosen item</param>
     public SelectionList(string caption, List<TextSettings> list, int acceptCommand)
     {
         ApplyStyle();
