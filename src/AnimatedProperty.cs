@@ -147,16 +147,16 @@ public abstract class AnimatedProperty
 
     public void Update()
     {
-        Nullable<long> that = GetStartTicks();
-        if (that == null)
+        Nullable<long> started = GetStartTicks();
+        if (started == null)
         {
             throw new System.InvalidOperationException(StringTable.Get(196017202));
         }
 
-        long num = Environment.TickCount;
-        long num2 = num - (GetStartTicks().Value);
+        long now = Environment.TickCount;
+        long elapsed = now - (GetStartTicks().Value);
 
-        SetProgress(num2 / (float)GetDuration().TotalMilliseconds);
+        SetProgress(elapsed / (float)GetDuration().TotalMilliseconds);
 
         if (GetProgress() >= 1f)
         {
@@ -175,8 +175,8 @@ public abstract class AnimatedProperty
 
     public bool IsFinished()
     {
-        Nullable<long> that = GetStartTicks();
-        if (that != null)
+        Nullable<long> started = GetStartTicks();
+        if (started != null)
         {
             return GetEndTicks().HasValue;
         }

@@ -844,9 +844,9 @@ public sealed class ColorInterpolator : Tween<Color>
 
     public override Color ComputeValue()
     {
-        return Color.FromArgb(Math.Min(255, Math.Max(0, GetCurrentValue().R + (int)((GetStartValue().R - GetCurrentValue().R) * GetLastProgress()))),
-                              Math.Min(255, Math.Max(0, GetCurrentValue().G + (int)((GetStartValue().G - GetCurrentValue().G) * GetLastProgress()))),
-                              Math.Min(255, Math.Max(0, GetCurrentValue().B + (int)((GetStartValue().B - GetCurrentValue().B) * GetLastProgress()))));
+        return Color.FromArgb(Math.Min(255, Math.Max(0, GetStartValue().R + (int)((GetTargetValue().R - GetStartValue().R) * GetLastProgress()))),
+                              Math.Min(255, Math.Max(0, GetStartValue().G + (int)((GetTargetValue().G - GetStartValue().G) * GetLastProgress()))),
+                              Math.Min(255, Math.Max(0, GetStartValue().B + (int)((GetTargetValue().B - GetStartValue().B) * GetLastProgress()))));
     }
 }
 #endregion 

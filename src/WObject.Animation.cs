@@ -66,8 +66,8 @@ public sealed class PointTween : Tween<Point>
 
 	public override Point ComputeValue()
 	{
-		return new Point(GetCurrentValue().X + (int)((GetStartValue().X - GetCurrentValue().X) * GetLastProgress()),
-		                 GetCurrentValue().Y + (int)((GetStartValue().Y - GetCurrentValue().Y) * GetLastProgress()));
+		return new Point(GetStartValue().X + (int)((GetTargetValue().X - GetStartValue().X) * GetLastProgress()),
+		                 GetStartValue().Y + (int)((GetTargetValue().Y - GetStartValue().Y) * GetLastProgress()));
 	}
 }
 
@@ -82,7 +82,7 @@ public sealed class FloatTween : Tween<float>
 
 	public override float ComputeValue()
 	{
-		return GetCurrentValue() + (GetStartValue() - GetCurrentValue()) * GetLastProgress();
+		return GetStartValue() + (GetTargetValue() - GetStartValue()) * GetLastProgress();
 	}
 }
 

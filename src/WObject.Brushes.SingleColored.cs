@@ -35,8 +35,8 @@ public sealed class BrushTween : Tween<SolidBrush>
 			brush.Dispose();
 		}
 
-		Color from = GetCurrentValue().Color;
-		Color to = GetStartValue().Color;
+		Color from = GetStartValue().Color;
+		Color to = GetTargetValue().Color;
 
 		Color color = Color.FromArgb(
 			Math.Min(255, Math.Max(0, from.R + (int)((to.R -

@@ -156,10 +156,10 @@ public class OverlayPanel : ControlBase
             boundsTop = host.GetItemView().Height;
             GetHost().Animations.StopAnimations();
             PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 1, 500));
-            slide.SetStartValue(new Point(boundsLeft, boundsTop - boundsHeight));
+            slide.SetTargetValue(new Point(boundsLeft, boundsTop - boundsHeight));
             slide.SetEasing(new ElasticEase());
             FloatTween fade = new FloatTween(this, StringTable.Get(196017607), new TimeSpan(0, 0, 0, 1, 500));
-            fade.SetStartValue(100f);
+            fade.SetTargetValue(100f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnShowCompleted);
             GetHost().Animations.Animate(slide, false);
@@ -196,10 +196,10 @@ public class OverlayPanel : ControlBase
             GetHost().Animations.StopAnimations();
             ControlBounds = GetHost().GetItemView().Bounds;
             PointTween slide = new PointTween(this, StringTable.Get(196017654), new TimeSpan(0, 0, 0, 0, 400));
-            slide.SetStartValue(new Point(boundsLeft, GetHost().GetItemView().Height + GetPadding()));
+            slide.SetTargetValue(new Point(boundsLeft, GetHost().GetItemView().Height + GetPadding()));
             slide.SetEasing(new CosineEasing());
             FloatTween fade = new FloatTween(this, StringTable.Get(196017607), new TimeSpan(0, 0, 0, 0, 700));
-            fade.SetStartValue(0f);
+            fade.SetTargetValue(0f);
             fade.SetEasing(new LinearEasing());
             fade.SetCompleted(OnDismissCompleted);
             GetHost().Animations.Animate(slide, false);

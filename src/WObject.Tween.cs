@@ -7,15 +7,15 @@ public abstract class Tween<T> : AnimatedProperty
 	/// <summary>
 	/// The start value.
 	/// </summary>
-	T startValue;
+	T targetValue;
 	/// <summary>
 	/// The current value.
 	/// </summary>
-	T currentValue;
+	T startValue;
 	/// <summary>
 	/// The easing function.
 	/// </summary>
-	System.Func<object, T, T> easing;
+	System.Func<object, T, T> valueEasing;
 
 	/// <summary>
 	/// Computes the value for the current progress.
@@ -42,30 +42,30 @@ public abstract class Tween<T> : AnimatedProperty
 	/// <param name="target">Target.</param>
 	/// <param name="property">Name of the animated property.</param>
 	/// <param name="duration">Duration.</param>
-	/// <param name="start">Start value.</param>
-	public Tween(object target, string property, System.TimeSpan duration, T start)
+	/// <param name="targetValue">Start value.</param>
+	public Tween(object target, string property, System.TimeSpan duration, T targetValue)
 		: this(target, property, duration)
 	{
-		SetStartValue(start);
+		SetTargetValue(targetValue);
 	}
 
 	/// <summary>
 	/// Gets or sets the start value.
 	/// </summary>
-	public T GetStartValue() { return startValue; }
-	public void SetStartValue(T value) { startValue = value; }
+	public T GetTargetValue() { return targetValue; }
+	public void SetTargetValue(T value) { targetValue = value; }
 
 	/// <summary>
 	/// Gets or sets the current value.
 	/// </summary>
-	protected T GetCurrentValue() { return currentValue; }
-	protected void SetCurrentValue(T value) { currentValue = value; }
+	protected T GetStartValue() { return startValue; }
+	protected void SetStartValue(T value) { startValue = value; }
 
 	/// <summary>
 	/// Gets or sets the easing function.
 	/// </summary>
-	public System.Func<object, T, T> GetEasing2() { return easing; }
-	public void SetEasing(System.Func<object, T, T> value) { easing = value; }
+	public System.Func<object, T, T> GetValueEasing() { return valueEasing; }
+	public void SetValueEasing(System.Func<object, T, T> value) { valueEasing = value; }
 
 	/// <summary>
 	/// Writes the computed value to the target property.
@@ -73,9 +73,9 @@ public abstract class Tween<T> : AnimatedProperty
 	protected override void OnUpdated()
 	{
 		T val = ComputeValue();
-		if (GetEasing2() != null)
+		if (GetValueEasing() != null)
 		{
-			val = GetEasing2()(GetTarget(), ComputeValue());
+			val = GetValueEasing()(GetTarget(), ComputeValue());
 		}
 		else
 		{
@@ -90,6 +90,6 @@ public abstract class Tween<T> : AnimatedProperty
 	/// </summary>
 	protected override void OnStarted()
 	{
-		SetCurrentValue((T)GetProperty().GetValue(GetTarget()));
+		SetStartValue((T)GetProperty().GetValue(GetTarget()));
 	}
 }

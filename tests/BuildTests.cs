@@ -90,7 +90,7 @@ public class PlatformTests
     {
         var holder = new BrushHolder { Brush = new SolidBrush(Color.Black) };
         var tween = new BrushTween(holder, "Brush", TimeSpan.FromSeconds(10));
-        tween.SetStartValue(new SolidBrush(Color.White));
+        tween.SetTargetValue(new SolidBrush(Color.White));
         tween.Start();
         System.Threading.Thread.Sleep(300);
         tween.Update();
