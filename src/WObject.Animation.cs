@@ -56,7 +56,7 @@ public sealed class AnimationRunner
 }
 
 /// <summary>
-/// Moves a point property towards the start value.
+/// Moves a point property towards the target value.
 /// </summary>
 public sealed class PointTween : Tween<Point>
 {
@@ -72,7 +72,7 @@ public sealed class PointTween : Tween<Point>
 }
 
 /// <summary>
-/// Moves a float property towards the start value.
+/// Moves a float property towards the target value.
 /// </summary>
 public sealed class FloatTween : Tween<float>
 {

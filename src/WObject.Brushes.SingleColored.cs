@@ -24,10 +24,9 @@ public sealed class BrushTween : Tween<SolidBrush>
 
 	/// <summary>
 	/// Computes the transition towards the color of the 
-	/// start brush.
+	/// target brush.
 	/// </summary>
 	/// <returns>The brush.</returns>
-	[System.Runtime.CompilerServices.SpecialName]
 	public override SolidBrush ComputeValue()
 	{
 		if (brush != null)

@@ -5,15 +5,15 @@
 public abstract class Tween<T> : AnimatedProperty
 {
 	/// <summary>
-	/// The start value.
+	/// The value moved to.
 	/// </summary>
 	T targetValue;
 	/// <summary>
-	/// The current value.
+	/// The value read when the animation starts.
 	/// </summary>
 	T startValue;
 	/// <summary>
-	/// The easing function.
+	/// The easing function applied to the computed value.
 	/// </summary>
 	System.Func<object, T, T> valueEasing;
 
@@ -42,7 +42,7 @@ public abstract class Tween<T> : AnimatedProperty
 	/// <param name="target">Target.</param>
 	/// <param name="property">Name of the animated property.</param>
 	/// <param name="duration">Duration.</param>
-	/// <param name="targetValue">Start value.</param>
+	/// <param name="targetValue">Target value.</param>
 	public Tween(object target, string property, System.TimeSpan duration, T targetValue)
 		: this(target, property, duration)
 	{
@@ -50,19 +50,19 @@ public abstract class Tween<T> : AnimatedProperty
 	}
 
 	/// <summary>
-	/// Gets or sets the start value.
+	/// Gets or sets the target value.
 	/// </summary>
 	public T GetTargetValue() { return targetValue; }
 	public void SetTargetValue(T value) { targetValue = value; }
 
 	/// <summary>
-	/// Gets or sets the current value.
+	/// Gets or sets the start value.
 	/// </summary>
 	protected T GetStartValue() { return startValue; }
 	protected void SetStartValue(T value) { startValue = value; }
 
 	/// <summary>
-	/// Gets or sets the easing function.
+	/// Gets or sets the value easing function.
 	/// </summary>
 	public System.Func<object, T, T> GetValueEasing() { return valueEasing; }
 	public void SetValueEasing(System.Func<object, T, T> value) { valueEasing = value; }
