@@ -316,31 +316,31 @@ public sealed partial class PanelManager
         return CreateToggleWithState(index, primaryText, secondaryText, iconName, null, -1, null, false);
     }
 
-    public static CalendarHeader CreateToggleWithState(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int itemIndex, object tag, bool pressed)
+    public static CalendarHeader CreateToggleWithState(int index, string primaryText, string secondaryText, string iconName, ControlHost host, int actionIndex, object tag, bool isOn)
     {
         CalendarHeader toggle = new CalendarHeader();
         toggle.SetPrimaryText(primaryText);
         toggle.SetSecondaryText(secondaryText);
-        toggle.SetCornerRadius(index);
+        toggle.SetItemIndex(index);
         toggle.SetIconBitmap(AssetCache.GetBitmap(iconName));
-        toggle.SetPressed(pressed);
+        toggle.SetOn(isOn);
         toggle.SetHost(host);
-        toggle.SetItemIndex(itemIndex);
+        toggle.SetActionIndex(actionIndex);
         toggle.SetTag(tag);
         toggle.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        toggle.SetBorderWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        toggle.SetBackBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
         toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
         toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
         toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        toggle.SetHoverFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        toggle.SetPressedFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        toggle.SetOffFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        toggle.SetOnFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
         toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
         toggle.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        toggle.SetIconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        toggle.SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        toggle.SetChecked(DisplayManager.Config.GetInfo().IsRightToLeft());
+        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        toggle.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         return toggle;
     }
 

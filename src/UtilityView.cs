@@ -59,12 +59,12 @@ public sealed class CalendarHeader : ControlBase
     private StringFormat primaryStringFormat;
     private StringFormat secondaryStringFormat;
 
-    private bool isChecked;
-    private int cornerRadius;
-    private int borderWidth;
+    private bool rightToLeft;
+    private int itemIndex;
+    private int accentSize;
 
-    private Brush backBrush;
-    private Brush hoverBrush;
+    private Brush accentBrush;
+    private Brush backgroundBrush;
     private Brush pressedBrush;
 
     private string primaryText;
@@ -74,30 +74,30 @@ public sealed class CalendarHeader : ControlBase
     private Brush secondaryTextBrush;
 
     private Font primaryFont;
-    private Font hoverFont;
-    private Font pressedFont;
+    private Font offFont;
+    private Font onFont;
 
     private Bitmap iconBitmap;
 
-    private int iconPadding;
-    private int iconWidth;
     private int iconHeight;
+    private int iconWidth;
+    private int iconMargin;
     private int innerPadding;
-    private int itemIndex;
+    private int actionIndex;
 
     private object tag;
-    private bool isHovered;
-    private ColorGradient gradient;
     private bool isPressed;
+    private ColorGradient pressedGradient;
+    private bool isOn;
 
     /// <summary>
     /// Constructor
     /// </summary>
     public CalendarHeader()
     {
-        SetItemIndex(-1);
+        SetActionIndex(-1);
         SetTag(null);
-        SetPressed(false);
+        SetOn(false);
 
         AddClick(new EventHandler(OnClick));
         AddMouseUp(new MouseEventHandler(OnMouseUp));
@@ -105,54 +105,54 @@ public sealed class CalendarHeader : ControlBase
         AddMouseLeave(new MouseEventHandler(OnMouseUp));
     }
 
-    public void SetChecked(bool value)
+    public void SetRightToLeft(bool value)
     {
-        isChecked = value;
+        rightToLeft = value;
     }
 
-    public bool IsChecked()
+    public bool IsRightToLeft()
     {
-        return isChecked;
+        return rightToLeft;
     }
 
-    public void SetCornerRadius(int value)
+    public void SetItemIndex(int value)
     {
-        cornerRadius = value;
+        itemIndex = value;
     }
 
-    public int GetCornerRadius()
+    public int GetItemIndex()
     {
-        return cornerRadius;
+        return itemIndex;
     }
 
-    public void SetBorderWidth(int value)
+    public void SetAccentSize(int value)
     {
-        borderWidth = value;
+        accentSize = value;
     }
 
-    public int GetBorderWidth()
+    public int GetAccentSize()
     {
-        return borderWidth;
+        return accentSize;
     }
 
-    public void SetBackBrush(Brush value)
+    public void SetAccentBrush(Brush value)
     {
-        backBrush = value;
+        accentBrush = value;
     }
 
-    public Brush GetBackBrush()
+    public Brush GetAccentBrush()
     {
-        return backBrush;
+        return accentBrush;
     }
 
-    public void SetHoverBrush(Brush value)
+    public void SetBackgroundBrush(Brush value)
     {
-        hoverBrush = value;
+        backgroundBrush = value;
     }
 
-    public Brush GetHoverBrush()
+    public Brush GetBackgroundBrush()
     {
-        return hoverBrush;
+        return backgroundBrush;
     }
 
     public void SetPressedBrush(Brush value)
@@ -215,24 +215,24 @@ public sealed class CalendarHeader : ControlBase
         return primaryFont;
     }
 
-    public void SetHoverFont(Font value)
+    public void SetOffFont(Font value)
     {
-        hoverFont = value;
+        offFont = value;
     }
 
-    public Font GetHoverFont()
+    public Font GetOffFont()
     {
-        return hoverFont;
+        return offFont;
     }
 
-    public void SetPressedFont(Font value)
+    public void SetOnFont(Font value)
     {
-        pressedFont = value;
+        onFont = value;
     }
 
-    public Font GetPressedFont()
+    public Font GetOnFont()
     {
-        return pressedFont;
+        return onFont;
     }
 
     public void SetIconBitmap(Bitmap value)
@@ -245,14 +245,14 @@ public sealed class CalendarHeader : ControlBase
         return iconBitmap;
     }
 
-    public void SetIconPadding(int value)
+    public void SetIconHeight(int value)
     {
-        iconPadding = value;
+        iconHeight = value;
     }
 
-    public int GetIconPadding()
+    public int GetIconHeight()
     {
-        return iconPadding;
+        return iconHeight;
     }
 
     public void SetIconWidth(int value)
@@ -265,14 +265,14 @@ public sealed class CalendarHeader : ControlBase
         return iconWidth;
     }
 
-    public void SetIconHeight(int value)
+    public void SetIconMargin(int value)
     {
-        iconHeight = value;
+        iconMargin = value;
     }
 
-    public int GetIconHeight()
+    public int GetIconMargin()
     {
-        return iconHeight;
+        return iconMargin;
     }
 
     public void SetInnerPadding(int value)
@@ -285,14 +285,14 @@ public sealed class CalendarHeader : ControlBase
         return innerPadding;
     }
 
-    public void SetItemIndex(int value)
+    public void SetActionIndex(int value)
     {
-        itemIndex = value;
+        actionIndex = value;
     }
 
-    public int GetItemIndex()
+    public int GetActionIndex()
     {
-        return itemIndex;
+        return actionIndex;
     }
 
     public void SetTag(object value)
@@ -305,26 +305,6 @@ public sealed class CalendarHeader : ControlBase
         return tag;
     }
 
-    public void SetHovered(bool value)
-    {
-        isHovered = value;
-    }
-
-    public bool IsHovered()
-    {
-        return isHovered;
-    }
-
-    public void SetGradient(ColorGradient value)
-    {
-        gradient = value;
-    }
-
-    public ColorGradient GetGradient()
-    {
-        return gradient;
-    }
-
     public void SetPressed(bool value)
     {
         isPressed = value;
@@ -335,11 +315,31 @@ public sealed class CalendarHeader : ControlBase
         return isPressed;
     }
 
+    public void SetPressedGradient(ColorGradient value)
+    {
+        pressedGradient = value;
+    }
+
+    public ColorGradient GetPressedGradient()
+    {
+        return pressedGradient;
+    }
+
+    public void SetOn(bool value)
+    {
+        isOn = value;
+    }
+
+    public bool IsOn()
+    {
+        return isOn;
+    }
+
     /// <summary>
     /// Draw
     /// </summary>
-    /// <param name="paramGraphic">Graphic</param>
-    protected override void OnPaint(Graphics paramGraphic)
+    /// <param name="graphics">Graphic</param>
+    protected override void OnPaint(Graphics graphics)
     {
         #region Initialize
 
@@ -351,16 +351,16 @@ public sealed class CalendarHeader : ControlBase
 
         #region Draw header
 
-        if (IsHovered())
-            GraphicsExtensions.FillGradientWithSettings(paramGraphic, gradientRectangle, GetGradient());
+        if (IsPressed())
+            GraphicsExtensions.FillGradientWithSettings(graphics, gradientRectangle, GetPressedGradient());
 
-        paramGraphic.FillRectangle(IsHovered() ? GetPressedBrush() : GetHoverBrush(), sideRectangle);
-        GraphicsExtensions.DrawImageWithColorKey(paramGraphic, GetIconBitmap(), iconRectangle);
+        graphics.FillRectangle(IsPressed() ? GetPressedBrush() : GetBackgroundBrush(), sideRectangle);
+        GraphicsExtensions.DrawImageWithColorKey(graphics, GetIconBitmap(), iconRectangle);
 
-        paramGraphic.DrawString(GetPrimaryText(), GetPrimaryFont(), GetPrimaryTextBrush(), primaryTextRectangle, primaryStringFormat);
-        paramGraphic.DrawString(GetSecondaryText(), IsPressed() ? GetPressedFont() : GetHoverFont(), GetSecondaryTextBrush(), secondaryTextRectangle, secondaryStringFormat);
+        graphics.DrawString(GetPrimaryText(), GetPrimaryFont(), GetPrimaryTextBrush(), primaryTextRectangle, primaryStringFormat);
+        graphics.DrawString(GetSecondaryText(), IsOn() ? GetOnFont() : GetOffFont(), GetSecondaryTextBrush(), secondaryTextRectangle, secondaryStringFormat);
 
-        paramGraphic.FillRectangle(GetBackBrush(), accentRectangle);
+        graphics.FillRectangle(GetAccentBrush(), accentRectangle);
 
         #endregion Draw header
 
@@ -373,31 +373,31 @@ public sealed class CalendarHeader : ControlBase
     private void ApplyAppearance()
     {
         Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        SetBorderWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        SetBackBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
+        SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
         SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
         SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
         SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        SetHoverFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        SetPressedFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        SetOffFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        SetOnFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
         SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
+        SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
         SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        SetIconPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        SetHoverBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
+        SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
         SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
-        SetGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
-        SetChecked(DisplayManager.Config.GetInfo().IsRightToLeft());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
+        SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
 
-        int textOffset = GetIconHeight() * 2 + GetIconPadding() + GetInnerPadding();
+        int textOffset = GetIconMargin() * 2 + GetIconHeight() + GetInnerPadding();
 
         accentRectangle = new Rectangle(
             boundsLeft,
-            boundsTop + boundsHeight - GetBorderWidth(),
+            boundsTop + boundsHeight - GetAccentSize(),
             boundsWidth,
-            GetBorderWidth());
+            GetAccentSize());
 
-        if (!IsChecked())
+        if (!IsRightToLeft())
         {
             if (!LayoutValid)
             {
@@ -413,10 +413,10 @@ public sealed class CalendarHeader : ControlBase
             }
 
             iconRectangle = new Rectangle(
-                boundsLeft + GetIconHeight(),
-                boundsTop + (boundsHeight - GetIconWidth() - GetBorderWidth()) / 2,
+                boundsLeft + GetIconMargin(),
+                boundsTop + (boundsHeight - GetIconWidth() - GetAccentSize()) / 2,
                 GetIconWidth(),
-                GetIconPadding());
+                GetIconHeight());
 
             primaryTextRectangle = new Rectangle(boundsLeft + textOffset, boundsTop, boundsWidth - textOffset - GetInnerPadding(), boundsHeight);
             secondaryTextRectangle = primaryTextRectangle;
@@ -439,10 +439,10 @@ public sealed class CalendarHeader : ControlBase
             }
 
             iconRectangle = new Rectangle(
-                boundsLeft + boundsWidth - GetIconHeight() - GetIconPadding(),
-                boundsTop + (boundsHeight - GetIconWidth() - GetBorderWidth()) / 2,
+                boundsLeft + boundsWidth - GetIconMargin() - GetIconHeight(),
+                boundsTop + (boundsHeight - GetIconWidth() - GetAccentSize()) / 2,
                 GetIconWidth(),
-                GetIconPadding());
+                GetIconHeight());
 
             primaryTextRectangle = new Rectangle(boundsLeft + GetInnerPadding(), boundsTop, boundsWidth - textOffset - GetInnerPadding(), boundsHeight);
             secondaryTextRectangle = primaryTextRectangle;
@@ -455,30 +455,30 @@ public sealed class CalendarHeader : ControlBase
 
     private void OnMouseDown(object sender, MouseEventArgs e)
     {
-        if (GetItemIndex() >= 0)
+        if (GetActionIndex() >= 0)
         {
-            SetHovered(true);
+            SetPressed(true);
             Dirty = true;
         }
     }
 
     private void OnMouseUp(object sender, MouseEventArgs e)
     {
-        if (GetItemIndex() >= 0)
+        if (GetActionIndex() >= 0)
         {
-            SetHovered(false);
+            SetPressed(false);
             Dirty = true;
         }
     }
 
     private void OnClick(object sender, EventArgs e)
     {
-        SetHovered(false);
+        SetPressed(false);
         Dirty = true;
 
-        if ((GetItemIndex() != -1) && (GetHost() != null))
+        if ((GetActionIndex() != -1) && (GetHost() != null))
         {
-            GetHost().OnCommand(GetItemIndex(), GetTag());
+            GetHost().OnCommand(GetActionIndex(), GetTag());
         }
     }
 }
