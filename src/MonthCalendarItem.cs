@@ -162,9 +162,9 @@ public sealed class ZoomTransition : ImageTransition
     protected override void RenderCore(Graphics graphics, Bitmap possibleBuffer, Bitmap oldFrame, Bitmap newFrame, Point adjustDestination, Brush backgroundBrush, float easing)
     {
 
-        float ieasing = 1 - easing;
+        float scale = 1 - easing;
         graphics.DrawImage(oldFrame, 0, 0);       
-        graphics.DrawImage(newFrame, new Rectangle((int)(((float)newFrame.Width * (1 - ieasing) / 2)), (int)(((float)newFrame.Height * (1 - ieasing) / 2)), (int)((float)newFrame.Width * ieasing), (int)((float)newFrame.Height * ieasing)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
+        graphics.DrawImage(newFrame, new Rectangle((int)(((float)newFrame.Width * (1 - scale) / 2)), (int)(((float)newFrame.Height * (1 - scale) / 2)), (int)((float)newFrame.Width * scale), (int)((float)newFrame.Height * scale)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
     }
 }
 #endregion 
@@ -405,7 +405,7 @@ public sealed class TitleCell : ControlBase
     private Rectangle backgroundRect;
     private StringFormat stringf;
     private bool alignright;
-    private int minimumwidth;
+    private int itemindex;
     private int accentthickness;
     private Brush accentbrush;
     private Brush backgroundbrush;
@@ -429,13 +429,13 @@ public sealed class TitleCell : ControlBase
         SetActionIndex(-1);
         SetActionTag(null);
 
-        AddClick(new EventHandler(container_DoubleClick));
+        AddClick(new EventHandler(OnClick));
     }
 
     public void SetRightAligned           (bool align)      { alignright = align;          }
     public bool IsRightAligned            ()                { return alignright;           }
-    public void SetMinimumWidth           (int width)       { minimumwidth = width;        }
-    public int GetMinimumWidth            ()                { return minimumwidth;         }
+    public void SetItemIndex           (int index)       { itemindex = index;        }
+    public int GetItemIndex            ()                { return itemindex;         }
     public void SetAccentThickness        (int thickness)   { accentthickness = thickness; }
     public int GetAccentThickness         ()                { return accentthickness;      }
     public void SetAccentBrush            (Brush brush)     { accentbrush = brush;         }
@@ -546,7 +546,7 @@ public sealed class TitleCell : ControlBase
         LayoutValid = true;
     }
 
-    private void container_DoubleClick(object sender, EventArgs e)
+    private void OnClick(object sender, EventArgs e)
     {
        if (GetActionIndex() != -1)
            GetHost().OnCommand(GetActionIndex(), GetActionTag());
@@ -561,7 +561,7 @@ public sealed class TextCell : ControlBase
     private Rectangle rectangle;
     private StringFormat stringf;
     private bool alignleft;
-    private int maxlines;
+    private int itemindex;
     private string text;
     private Font font;
     private Brush textbrush;
@@ -576,8 +576,8 @@ public sealed class TextCell : ControlBase
 
     public void SetLeftAligned            (bool align)       { alignleft = align;         }
     public bool IsLeftAligned             ()                 { return alignleft;          }
-    public void SetMaxLines               (int lines)        { maxlines = lines;          }
-    public int GetMaxLines                ()                 { return maxlines;           }
+    public void SetItemIndex               (int index)        { itemindex = index;          }
+    public int GetItemIndex                ()                 { return itemindex;           }
     public void SetText                   (string value)     { text = value;              }
     public string GetText                 ()                 { return text;               }
     public void SetFont                   (Font value)       { font = value;              }
@@ -666,21 +666,21 @@ public sealed class NativeBlender
 #region DateHeader
 public sealed class DateHeader : ControlBase
 {
-    private Rectangle rectangle;
-    private Rectangle textr;
-    private Rectangle monthr;
-    private Rectangle dayr;
-    private StringFormat monthf;
-    private StringFormat yearf;
-    private StringFormat stringf;
-    private bool validate;
+    private Rectangle bottomRect;
+    private Rectangle textRect;
+    private Rectangle monthRect;
+    private Rectangle dayRect;
+    private StringFormat monthFormat;
+    private StringFormat yearFormat;
+    private StringFormat dayFormat;
+    private bool layoutRightToLeft;
 
     public DateHeader()
     {
         AddMouseDown(new MouseEventHandler(Header_MouseDown));
         AddMouseMove(new MouseEventHandler(Header_MouseMove));
-        AddMouseClick(new MouseEventHandler(Header_Activated));
-        AddMouseUp(new MouseEventHandler(Header_MouseOther));
+        AddMouseClick(new MouseEventHandler(Header_MouseClick));
+        AddMouseUp(new MouseEventHandler(Header_MouseUp));
 
         boundsTop    = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
         boundsLeft   = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
@@ -702,24 +702,24 @@ public sealed class DateHeader : ControlBase
         if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
         {
             graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().ceg(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dhx());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().dep().dfi().bur().dhx());
         }
         else
         {
             graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().cec(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayr, DisplayManager.GetCurrentScreen().dep().dfi().bur().dia());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().dep().dfi().bur().dia());
         }
-        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().dij(), rectangle);
-        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textr, monthf);
-        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textr, yearf);
-        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthr, monthf);
-        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthr, yearf);
-        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().dif(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dig(), dayr, stringf);
+        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().dep().dfj().buy().dij(), bottomRect);
+        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textRect, monthFormat);
+        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccf(), DisplayManager.GetCurrentScreen().dep().dfk().buv().ccg(), textRect, yearFormat);
+        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthRect, monthFormat);
+        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().dep().dfk().buv().cce(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dii(), monthRect, yearFormat);
+        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().dep().dfk().buv().dif(), DisplayManager.GetCurrentScreen().dep().dfk().buv().dig(), dayRect, dayFormat);
 
         Dirty = false;
     }
 
-    private void Header_Activated(object sender, MouseEventArgs e)
+    private void Header_MouseClick(object sender, MouseEventArgs e)
     {
         OpenDayView();
     }
@@ -732,47 +732,47 @@ public sealed class DateHeader : ControlBase
     {
     }
 
-    private void Header_MouseOther(object sender, MouseEventArgs e)
+    private void Header_MouseUp(object sender, MouseEventArgs e)
     {
     }
 
     public void RefreshLayout()
     {
-        if (LayoutValid && validate == DisplayManager.Config.GetInfo().IsRightToLeft())
+        if (LayoutValid && layoutRightToLeft == DisplayManager.Config.GetInfo().IsRightToLeft())
             return;
-        validate = DisplayManager.Config.GetInfo().IsRightToLeft();
+        layoutRightToLeft = DisplayManager.Config.GetInfo().IsRightToLeft();
 
         int offset = boundsHeight - DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz();
-        rectangle = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
+        bottomRect = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().dep().dfj().buy().cdz());
 
-        stringf                     = new StringFormat();
-        stringf.Alignment            = StringAlignment.Center;
-        stringf.FormatFlags         = StringFormatFlags.NoWrap;
-        stringf.LineAlignment        = StringAlignment.Center;
+        dayFormat                     = new StringFormat();
+        dayFormat.Alignment            = StringAlignment.Center;
+        dayFormat.FormatFlags         = StringFormatFlags.NoWrap;
+        dayFormat.LineAlignment        = StringAlignment.Center;
 
-        yearf                       = new StringFormat();
-        yearf.Alignment              = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
-        yearf.FormatFlags           = StringFormatFlags.NoClip;
-        yearf.LineAlignment          = StringAlignment.Center;
+        yearFormat                       = new StringFormat();
+        yearFormat.Alignment              = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Far : StringAlignment.Near;
+        yearFormat.FormatFlags           = StringFormatFlags.NoClip;
+        yearFormat.LineAlignment          = StringAlignment.Center;
 
-        monthf                      = new StringFormat();
-        monthf.Alignment             = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Near : StringAlignment.Far;
-        monthf.FormatFlags          = StringFormatFlags.NoClip;
-        monthf.LineAlignment         = StringAlignment.Center;
+        monthFormat                      = new StringFormat();
+        monthFormat.Alignment             = !DisplayManager.Config.GetInfo().IsRightToLeft() ? StringAlignment.Near : StringAlignment.Far;
+        monthFormat.FormatFlags          = StringFormatFlags.NoClip;
+        monthFormat.LineAlignment         = StringAlignment.Center;
 
         int monthTop = boundsTop + boundsHeight / 4;
         if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
-            dayr    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsHeight);
-            monthr  = new Rectangle(boundsLeft + dayr.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
-            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsHeight / 2);
+            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2, boundsHeight);
+            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
         else
         {
             int dayWidth = DisplayManager.GetCurrentScreen().dep().btp().dfs().dhj() + DisplayManager.GetCurrentScreen().dep().btp().dfs().cak() * 2;
-            dayr    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
-            monthr  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayr.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
-            textr   = new Rectangle(monthr.Left, boundsTop, monthr.Width, boundsHeight / 2);
+            dayRect    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
+            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().dep().btp().dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().dep().btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
 
         LayoutValid = true;
@@ -856,45 +856,45 @@ public sealed class TintedBox : ControlBase
 {
     private Color backgroundColor;
     private Color foreColor;
-    private int borderRadius;
+    private int cornerRadius;
     private int borderWidth;
-    private ColorGradient hgradient;
+    private ColorGradient gradient;
 
     public TintedBox() 
     {
         foreColor   = Color.Transparent;
         backgroundColor = Color.Transparent;
         borderWidth     = 1;
-        hgradient       = null;
+        gradient       = null;
     }
 
     protected override void OnPaint(Graphics graphics)
     {
         Rectangle rect = new Rectangle(Left, Top, Width, Height);            
-        if (borderRadius > 0)
+        if (cornerRadius > 0)
         {                
             if (GetAlpha() == 255)
             {                    
-                if (hgradient == null)
-                    GraphicsExtensions.DrawOutline(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius));
+                if (gradient == null)
+                    GraphicsExtensions.DrawOutline(graphics, backgroundColor, foreColor, rect, new Size(cornerRadius, cornerRadius));
                 else
-                    GraphicsExtensions.DrawBorderedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius));
+                    GraphicsExtensions.DrawBorderedRectangle(graphics, rect, gradient.GetColors()[0], gradient.GetColors()[1], backgroundColor, new Size(cornerRadius, cornerRadius));
             }
             else
             {
-                if (hgradient == null)
-                    GraphicsExtensions.DrawShadowBox(graphics, backgroundColor, foreColor, rect, new Size(borderRadius, borderRadius), GetAlpha());
+                if (gradient == null)
+                    GraphicsExtensions.DrawShadowBox(graphics, backgroundColor, foreColor, rect, new Size(cornerRadius, cornerRadius), GetAlpha());
                 else
-                    GraphicsExtensions.DrawShadowedRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], backgroundColor, new Size(borderRadius, borderRadius), GetAlpha());
+                    GraphicsExtensions.DrawShadowedRectangle(graphics, rect, gradient.GetColors()[0], gradient.GetColors()[1], backgroundColor, new Size(cornerRadius, cornerRadius), GetAlpha());
             }
         }
         else
         {
             if (GetAlpha() == 255)
             {
-                if (hgradient != null)
+                if (gradient != null)
                 {
-                    GraphicsExtensions.FillGradientRectangle(graphics, rect, hgradient.GetColors()[0], hgradient.GetColors()[1], (DrawOptions)hgradient.GetMode());
+                    GraphicsExtensions.FillGradientRectangle(graphics, rect, gradient.GetColors()[0], gradient.GetColors()[1], (DrawOptions)gradient.GetMode());
                 }
                 else
                 {
@@ -911,12 +911,12 @@ public sealed class TintedBox : ControlBase
         }
     }
 
-    public int GetCornerRadius()                { return borderRadius;  }
+    public int GetCornerRadius()                { return cornerRadius;  }
     public void SetCornerRadius(int value) 
     { 
-        if (borderRadius != value)
+        if (cornerRadius != value)
         { 
-            borderRadius = value;  
+            cornerRadius = value;  
             Redraw();
         }
     }
@@ -924,13 +924,13 @@ public sealed class TintedBox : ControlBase
     public int GetBorderWidth()                 { return borderWidth;   }
     public void SetBorderWidth(int value)       { borderWidth = value;  }
 
-    public ColorGradient GetBackgroundImage()   { return hgradient;     }
+    public ColorGradient GetGradient()   { return gradient;     }
 
-    public void SetBackgroundImage(ColorGradient value)
+    public void SetGradient(ColorGradient value)
     { 
-        if (!ReferenceEquals(hgradient, value))
+        if (!ReferenceEquals(gradient, value))
         { 
-            hgradient = value;
+            gradient = value;
             Redraw();
         }
     }

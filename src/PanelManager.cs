@@ -289,7 +289,7 @@ public sealed partial class PanelManager
         TitleCell cell = new TitleCell();
         cell.SetPrimaryText(primaryText);
         cell.SetSecondaryText(secondaryText);
-        cell.SetMinimumWidth(index);
+        cell.SetItemIndex(index);
         cell.SetIcon(AssetCache.GetBitmap(iconName));
         cell.SetHost(host);
         cell.SetActionIndex(actionIndex);
@@ -389,7 +389,7 @@ public sealed partial class PanelManager
     {
         TextCell cell = new TextCell();
         cell.SetText(text);
-        cell.SetMaxLines(index);
+        cell.SetItemIndex(index);
         cell.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelHeight();
         cell.SetFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelFont());
         cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());

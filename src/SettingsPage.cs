@@ -109,7 +109,7 @@ public sealed class SettingsPage : ControlHost
             buttons.Height = common.ButtonBar.Height;
             buttons.LayoutValid = false;
         }
-        header.SetBackgroundImage(DisplayManager.GetCurrentScreen().Palette.ShadowGradient);
+        header.SetGradient(DisplayManager.GetCurrentScreen().Palette.ShadowGradient);
         title.SetFontFamily(LayoutBase.GetFontName());
         title.SetFontSize(common.TitleBar.TitleFont.SizeInPoints);
         title.Top = common.TitleBar.Ypos + common.TitleBar.Height / 4;

@@ -21,7 +21,7 @@ public sealed class Element : GroupElement
     public Element()
     {
         colorBar = new TintedBox();
-        colorBar.SetBackgroundImage(new ColorGradient(Color.LightSeaGreen, Color.GreenYellow));
+        colorBar.SetGradient(new ColorGradient(Color.LightSeaGreen, Color.GreenYellow));
         colorBar.SetCornerRadius(4);
     }
 
@@ -498,9 +498,9 @@ public sealed partial class DateRangeBox : ControlBase
     private Rectangle rightRect;
     private Rectangle rightHeaderRect;
     private Rectangle rightValueRect;
-    private bool isValueMode;
-    private string plusValue = "+0";
-    private string minusValue = "+0";
+    private bool secondActive;
+    private string firstValue = "+0";
+    private string secondValue = "+0";
     private List<Rectangle> gapRects = new List<Rectangle>();
 
     /// <summary>
@@ -523,69 +523,69 @@ public sealed partial class DateRangeBox : ControlBase
 
     public void SetSecondActive(bool isSecond)
     {
-        this.isValueMode = isSecond;
+        this.secondActive = isSecond;
     }
 
     public bool IsSecondActive()
     {
-        return this.isValueMode;
+        return this.secondActive;
     }
 
     public void SetFirstValue(double paramValue)
     {
-        this.plusValue = ChangedValue(paramValue);
+        this.firstValue = FormatValue(paramValue);
     }
 
     public double GetFirstValue()
     {
-        return ValueConvert(this.plusValue);
+        return ParseValue(this.firstValue);
     }
 
     public void SetSecondValue(double paramValue)
     {
-        this.minusValue = ChangedValue(paramValue);
+        this.secondValue = FormatValue(paramValue);
     }
 
     public double GetSecondValue()
     {
-        return ValueConvert(this.minusValue);
+        return ParseValue(this.secondValue);
     }
 
     /// <summary>
     /// Draw
     /// </summary>
-    /// <param name="paramGraphic">Graphic</param>
-    protected override void OnPaint(Graphics paramGraphic)
+    /// <param name="graphics">Graphic</param>
+    protected override void OnPaint(Graphics graphics)
     {
-        DrawContext values = new DrawContext();
-        values.graphics = paramGraphic;
+        DrawContext context = new DrawContext();
+        context.graphics = graphics;
 
         if (!Visible)
             return;
 
         UpdateLayout();
 
-        values.graphics.FillRectangle(
+        context.graphics.FillRectangle(
             DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
             GetBounds());
 
-        GraphicsExtensions.FillGradientWithSettings(values.graphics, leftHeaderRect,
+        GraphicsExtensions.FillGradientWithSettings(context.graphics, leftHeaderRect,
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
-        values.graphics.FillRectangle(
+        context.graphics.FillRectangle(
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             leftValueRect);
-        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
+        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             leftHeaderRect,
             sf);
-        values.graphics.DrawString(DisplayManager.LocalizeText(this.minusValue),
+        context.graphics.DrawString(DisplayManager.LocalizeText(this.secondValue),
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
@@ -595,23 +595,23 @@ public sealed partial class DateRangeBox : ControlBase
             leftValueRect,
             sf);
 
-        GraphicsExtensions.FillGradientWithSettings(values.graphics, rightHeaderRect,
+        GraphicsExtensions.FillGradientWithSettings(context.graphics, rightHeaderRect,
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
-        values.graphics.FillRectangle(
+        context.graphics.FillRectangle(
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             rightValueRect);
-        values.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
+        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
             DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             rightHeaderRect,
             sf);
-        values.graphics.DrawString(DisplayManager.LocalizeText(this.plusValue),
+        context.graphics.DrawString(DisplayManager.LocalizeText(this.firstValue),
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
@@ -621,7 +621,7 @@ public sealed partial class DateRangeBox : ControlBase
             rightValueRect,
             sf);
 
-        gapRects.ForEach(new Action<Rectangle>(values.DrawBorder));
+        gapRects.ForEach(new Action<Rectangle>(context.DrawBorder));
 
         Dirty = false;
     }
@@ -634,11 +634,11 @@ public sealed partial class DateRangeBox : ControlBase
         if (LayoutValid)
             return;
 
-        StringFormat by = new StringFormat();
-        by.Alignment = StringAlignment.Center;
-        by.FormatFlags = StringFormatFlags.NoWrap;
-        by.LineAlignment = StringAlignment.Center;
-        sf = by;
+        StringFormat format = new StringFormat();
+        format.Alignment = StringAlignment.Center;
+        format.FormatFlags = StringFormatFlags.NoWrap;
+        format.LineAlignment = StringAlignment.Center;
+        sf = format;
 
         leftRect = new Rectangle(
             boundsLeft,
@@ -733,7 +733,7 @@ public sealed partial class DateRangeBox : ControlBase
         string value;
         char currentSign;
 
-        value = IsSecondActive() ? this.minusValue : this.plusValue;
+        value = IsSecondActive() ? this.secondValue : this.firstValue;
 
         currentSign = value[0];
         value = value.Substring(1);
@@ -803,11 +803,11 @@ public sealed partial class DateRangeBox : ControlBase
 
         if (IsSecondActive())
         {
-            this.minusValue = currentSign.ToString() + value;
+            this.secondValue = currentSign.ToString() + value;
         }
         else
         {
-            this.plusValue = currentSign.ToString() + value;
+            this.firstValue = currentSign.ToString() + value;
         }
 
         Dirty = true;
@@ -815,7 +815,7 @@ public sealed partial class DateRangeBox : ControlBase
         BringVisible();
     }
 
-    private string ChangedValue(double value)
+    private string FormatValue(double value)
     {
         string returnValue = string.Empty;
         if (value >= 0)
@@ -828,7 +828,7 @@ public sealed partial class DateRangeBox : ControlBase
         return returnValue;
     }
 
-    private double ValueConvert(string value)
+    private double ParseValue(string value)
     {
         double returnValue = 0;
 
