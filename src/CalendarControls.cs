@@ -358,7 +358,7 @@ public sealed partial class SearchBox
         /// <summary>
         /// Fills a separator line.
         /// </summary>
-        public void um(Rectangle rect)
+        public void DrawBorder(Rectangle rect)
         {
             graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.BackgroundBrush, rect);
         }

@@ -12,8 +12,8 @@ public sealed class MainForm : FormBase
     public MainForm()
     {
         InitializeComponent();
-        OnResizeCall();
-        base.Resize += OnResizeCall;
+        InitializeScreens();
+        base.Resize += MainForm_Resize;
         MobileDevice.Hibernate += MobileDevice_Hibernate;
     }
 
@@ -46,7 +46,7 @@ public sealed class MainForm : FormBase
         DisplayManager.ReleaseScreen();
     }
 
-    private void OnResizeCall()
+    private void InitializeScreens()
     {
         DisplayManager.LoadSettings();
         DisplayManager.ReloadConfig();
@@ -56,7 +56,7 @@ public sealed class MainForm : FormBase
         PanelManager.Initialize(this);
     }
 
-    private void OnResizeCall(object sender, EventArgs e)
+    private void MainForm_Resize(object sender, EventArgs e)
     {
         if (m_firstResize)
         {

@@ -8,33 +8,33 @@ public sealed class OptionBar : ControlBase {
 	private Bitmap mBottomBorder = null;
 
 	private Rectangle mCaptionPos;
-	private Rectangle mSelBorderPos;
-	private Rectangle mSelCaptionPos;
+	private Rectangle mTopBorderPos;
+	private Rectangle mHeaderTextPos;
 	private Rectangle mBottomBorderPos;
 	private Rectangle mBottomTextPos;
 
 	private StringFormat mCaptionFormat;
-	private StringFormat mLineFormat0;
-	private StringFormat mLineFormat2;
+	private StringFormat mNearFormat;
+	private StringFormat mFarFormat;
 
 	private bool mIsRtlLayout = false;
-	private List<string> mVariantsLines;
-	private int mVariantsFocused = 0;
-	private int mPressFocused = 0;
-	private int mBottomBorderFocused = 0;
-	private bool mIsCaption = false;
+	private List<string> mItems;
+	private int mSelectedIndex = 0;
+	private int mPressedIndex = 0;
+	private int mHoverState = 0;
+	private bool mHasHeader = false;
 	private bool mIsActive = false;
 	private bool mHighlightSelection = false;
-	private string mCaptionText;
-	private string mBottomText;
-	private string mBottomSmallText;
-	private int mVariantsMaxLength = 3;
-	private List<Rectangle> mVariantsRects = new List<Rectangle>();
+	private string mHeaderText;
+	private string mLeftText;
+	private string mRightText;
+	private int mItemCount = 3;
+	private List<Rectangle> mItemRects = new List<Rectangle>();
 	private List<Rectangle> mSeparatorRects = new List<Rectangle>();
 
 	public OptionBar() {
-		AddMouseDown(new System.Windows.Forms.MouseEventHandler(variantsPress));
-		AddMouseUp(new System.Windows.Forms.MouseEventHandler(variantsSelect));
+		AddMouseDown(new System.Windows.Forms.MouseEventHandler(mouseDown));
+		AddMouseUp(new System.Windows.Forms.MouseEventHandler(mouseUp));
 		AddMouseMove(new System.Windows.Forms.MouseEventHandler(mouseMove));
 		AddMouseLeave(new System.Windows.Forms.MouseEventHandler(mouseLeave));
 
@@ -42,14 +42,14 @@ public sealed class OptionBar : ControlBase {
 		mCaptionFormat.Alignment = StringAlignment.Center;
 		mCaptionFormat.FormatFlags = StringFormatFlags.NoWrap;
 		mCaptionFormat.LineAlignment = StringAlignment.Center;
-		mLineFormat0 = new StringFormat();
-		mLineFormat0.Alignment = StringAlignment.Near;
-		mLineFormat0.FormatFlags = StringFormatFlags.NoWrap;
-		mLineFormat0.LineAlignment = StringAlignment.Center;
-		mLineFormat2 = new StringFormat();
-		mLineFormat2.Alignment = StringAlignment.Far;
-		mLineFormat2.FormatFlags = StringFormatFlags.NoWrap;
-		mLineFormat2.LineAlignment = StringAlignment.Center;
+		mNearFormat = new StringFormat();
+		mNearFormat.Alignment = StringAlignment.Near;
+		mNearFormat.FormatFlags = StringFormatFlags.NoWrap;
+		mNearFormat.LineAlignment = StringAlignment.Center;
+		mFarFormat = new StringFormat();
+		mFarFormat.Alignment = StringAlignment.Far;
+		mFarFormat.FormatFlags = StringFormatFlags.NoWrap;
+		mFarFormat.LineAlignment = StringAlignment.Center;
 
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
 		boundsTop = settings.Top;
@@ -77,22 +77,22 @@ public sealed class OptionBar : ControlBase {
 
 		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Colors.BackgroundGradient);
 		tGraphics.FillRectangle(screen.Colors.PanelBrush, mCaptionPos);
-		for (int i = 0; i < mVariantsMaxLength - 1; i++) {
+		for (int i = 0; i < mItemCount - 1; i++) {
 			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.SeparatorGradient);
 		}
 
-		for (int i = 0; i < mVariantsMaxLength; i++) {
-			int num = isRtl ? Items.Count - i - 1 : i;
+		for (int i = 0; i < mItemCount; i++) {
+			int column = isRtl ? Items.Count - i - 1 : i;
 			if (i == SelectedIndex && HighlightSelection) {
-				tGraphics.DrawString(Items[i], settings.ItemFont, settings.SelectedItemBrush, mVariantsRects[num], mCaptionFormat);
+				tGraphics.DrawString(Items[i], settings.ItemFont, settings.SelectedItemBrush, mItemRects[column], mCaptionFormat);
 			}else {
-				tGraphics.DrawString(Items[i], settings.ItemFont, settings.ItemBrush, mVariantsRects[num], mCaptionFormat);
+				tGraphics.DrawString(Items[i], settings.ItemFont, settings.ItemBrush, mItemRects[column], mCaptionFormat);
 			}
 		}
 
 		if (HasHeader) {
-			GraphicsExtensions.DrawImageWithColorKey(tGraphics, mTopBorder, mSelBorderPos);
-			tGraphics.DrawString(HeaderText, settings.HeaderFont, settings.HeaderBrush, mSelCaptionPos, mCaptionFormat);
+			GraphicsExtensions.DrawImageWithColorKey(tGraphics, mTopBorder, mTopBorderPos);
+			tGraphics.DrawString(HeaderText, settings.HeaderFont, settings.HeaderBrush, mHeaderTextPos, mCaptionFormat);
 		}
 
 		GraphicsExtensions.DrawImageWithColorKey(tGraphics, mBottomBorder, mBottomBorderPos);
@@ -102,44 +102,44 @@ public sealed class OptionBar : ControlBase {
 		if (!HasHeader) {
 			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mCaptionFormat);
 		}else if (!isRtl) {
-			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat0);
-			tGraphics.DrawString(RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat2);
+			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mNearFormat);
+			tGraphics.DrawString(RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mFarFormat);
 		}else {
-			tGraphics.DrawString(RightText == StringTable.Get(196017942) ? StringTable.Get(195998435) : RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat0);
-			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mLineFormat2);
+			tGraphics.DrawString(RightText == StringTable.Get(196017942) ? StringTable.Get(195998435) : RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mNearFormat);
+			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mFarFormat);
 		}
 		Dirty = false;
 	}
 
-	private void variantsSelect(object sender, System.Windows.Forms.MouseEventArgs e) {
+	private void mouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
 		if (!IsActive) {
 			return;
 		}
 		if (HoverState > 0) {
-			bottomBorderPress(HoverState == 2);
+			borderPress(HoverState == 2);
 		}else {
-			selectVariant();
+			selectItem();
 		}
 
 		Dirty = true;
 		Redraw();
 	}
 
-	private void variantsPress(object sender, System.Windows.Forms.MouseEventArgs e) {
+	private void mouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
 		if (!IsActive) {
 			return;
 		}
-		mPressFocused = SelectedIndex;
+		mPressedIndex = SelectedIndex;
 
-		for (int i = 0; i < mVariantsMaxLength; i++) {
-			if (mVariantsRects[i].Contains(e.X, e.Y)) {
-				int num = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
-				SelectedIndex = num;
+		for (int i = 0; i < mItemCount; i++) {
+			if (mItemRects[i].Contains(e.X, e.Y)) {
+				int index = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
+				SelectedIndex = index;
 				HoverState = 0;
 				break;
 			}
 		}
-		if (mSelBorderPos.Contains(e.X, e.Y)) {
+		if (mTopBorderPos.Contains(e.X, e.Y)) {
 			HoverState = 1;
 		} else if (mBottomBorderPos.Contains(e.X, e.Y)) {
 			HoverState = 2;
@@ -155,21 +155,21 @@ public sealed class OptionBar : ControlBase {
 		if (!IsActive) {
 			return;
 		}
-		for (int i = 0; i < mVariantsMaxLength; i++) {
-			if (mVariantsRects[i].Contains(e.X, e.Y)) {
-				int num = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
-				if (SelectedIndex == num) {
+		for (int i = 0; i < mItemCount; i++) {
+			if (mItemRects[i].Contains(e.X, e.Y)) {
+				int index = DisplayManager.Config.GetInfo().IsRightToLeft() ? Items.Count - i - 1 : i;
+				if (SelectedIndex == index) {
 					break;
 				}
 				Dirty = true;
-				SelectedIndex = num;
+				SelectedIndex = index;
 				HoverState = 0;
 				Redraw();
 				break;
 			}
 		}
 
-		if (mSelBorderPos.Contains(e.X, e.Y) && HoverState != 1) {
+		if (mTopBorderPos.Contains(e.X, e.Y) && HoverState != 1) {
 			HoverState = 1;
 			Redraw();
 			return;
@@ -181,30 +181,30 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	private void mouseLeave(object sender, System.Windows.Forms.MouseEventArgs e) {
-		SelectedIndex = mPressFocused;
+		SelectedIndex = mPressedIndex;
 		HoverState = 0;
 		Dirty = true;
 		Redraw();
 	}
 
 	public List<string> Items {
-		get { return mVariantsLines; }
-		set { mVariantsLines = value; }
+		get { return mItems; }
+		set { mItems = value; }
 	}
 
 	public int SelectedIndex {
-		get { return mVariantsFocused; }
-		set { mVariantsFocused = value; }
+		get { return mSelectedIndex; }
+		set { mSelectedIndex = value; }
 	}
 
 	public int HoverState {
-		get { return mBottomBorderFocused; }
-		set { mBottomBorderFocused = value; }
+		get { return mHoverState; }
+		set { mHoverState = value; }
 	}
 
 	public bool HasHeader {
-		get { return mIsCaption; }
-		set { mIsCaption = value; }
+		get { return mHasHeader; }
+		set { mHasHeader = value; }
 	}
 
 	public bool IsActive {
@@ -218,18 +218,18 @@ public sealed class OptionBar : ControlBase {
 	}
 
 	public string HeaderText {
-		get { return mCaptionText; }
-		set { mCaptionText = value; }
+		get { return mHeaderText; }
+		set { mHeaderText = value; }
 	}
 
 	public string LeftText {
-		get { return mBottomText; }
-		set { mBottomText = value; }
+		get { return mLeftText; }
+		set { mLeftText = value; }
 	}
 
 	public string RightText {
-		get { return mBottomSmallText; }
-		set { mBottomSmallText = value; }
+		get { return mRightText; }
+		set { mRightText = value; }
 	}
 
 	public void UpdateLayout() {
@@ -246,31 +246,31 @@ public sealed class OptionBar : ControlBase {
 		mBottomBorder = AssetCache.GetBitmap(StringTable.Get(195998426));
 
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
-		int num = boundsHeight - settings.HeaderHeight;
-		mCaptionPos = new Rectangle(boundsLeft, boundsTop + num, boundsWidth, settings.HeaderHeight);
-		mVariantsMaxLength = Items.Count();
-		int itemWidth = boundsWidth / mVariantsMaxLength;
+		int upperHeight = boundsHeight - settings.HeaderHeight;
+		mCaptionPos = new Rectangle(boundsLeft, boundsTop + upperHeight, boundsWidth, settings.HeaderHeight);
+		mItemCount = Items.Count();
+		int itemWidth = boundsWidth / mItemCount;
 
-		int separatorHeight = (num - mTopBorder.Height) * 4 / 5;
+		int separatorHeight = (upperHeight - mTopBorder.Height) * 4 / 5;
 		mSeparatorRects.Clear();
-		for (int i = 1; i < mVariantsMaxLength; i++) {
-			mSeparatorRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + num - separatorHeight, settings.SeparatorWidth, separatorHeight));
+		for (int i = 1; i < mItemCount; i++) {
+			mSeparatorRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + upperHeight - separatorHeight, settings.SeparatorWidth, separatorHeight));
 		}
 
 		int rtlOffset = mIsRtlLayout ? settings.HeaderHeight : 0;
-		int itemHeight = (num - mTopBorder.Height) * 4 / 5;
-		mVariantsRects.Clear();
-		for (int i = 0; i < mVariantsMaxLength; i++) {
-			mVariantsRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + num - itemHeight - rtlOffset, itemWidth, itemHeight));
+		int itemHeight = (upperHeight - mTopBorder.Height) * 4 / 5;
+		mItemRects.Clear();
+		for (int i = 0; i < mItemCount; i++) {
+			mItemRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + upperHeight - itemHeight - rtlOffset, itemWidth, itemHeight));
 		}
 
 		int margin = (mTopBorder.Height - mBottomBorder.Height) / 2;
 		if (!mIsRtlLayout) {
-			mSelBorderPos = new Rectangle(boundsLeft, boundsTop, mTopBorder.Width, mTopBorder.Height);
-			mSelCaptionPos = new Rectangle(boundsLeft + margin, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
+			mTopBorderPos = new Rectangle(boundsLeft, boundsTop, mTopBorder.Width, mTopBorder.Height);
+			mHeaderTextPos = new Rectangle(boundsLeft + margin, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		} else {
-			mSelBorderPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width, boundsTop, mTopBorder.Width, mTopBorder.Height);
-			mSelCaptionPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width + margin * 5, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
+			mTopBorderPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width, boundsTop, mTopBorder.Width, mTopBorder.Height);
+			mHeaderTextPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width + margin * 5, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		}
 
 		if (!HasHeader) {
@@ -287,12 +287,12 @@ public sealed class OptionBar : ControlBase {
 		LayoutValid = true;
 	}
 
-	private void selectVariant() {
+	private void selectItem() {
 		GetHost().OnCommand(3, SelectedIndex);
 	}
 
-	private void bottomBorderPress(bool isOk) {
-		if (isOk) {
+	private void borderPress(bool bottom) {
+		if (bottom) {
 			GetHost().OnCommand(5, null);
 		} else {
 			GetHost().OnCommand(4, null);

@@ -5,11 +5,11 @@ public sealed class ScrollingPanel : ContentPanel
 {
     public ScrollingPanel()
     {
-        int citysearch_titleheight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
-        boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza() + citysearch_titleheight;
+        int titleHeight = DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().dep().dfn().bvg().bvj().bvp();
+        boundsTop = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza() + titleHeight;
         boundsLeft = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
         boundsWidth = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd() - citysearch_titleheight;
+        boundsHeight = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd() - titleHeight;
         SetScrollBars(ScrollBars.Vertical);
     }
 

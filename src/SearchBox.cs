@@ -126,7 +126,7 @@ public sealed partial class SearchBox : ControlBase
         {
             context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().dep().dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().dep().dfj().buy().cei(), rect_content, stringformat_draw_city);
         }
-        separators.ForEach(new Action<Rectangle>(context.um));
+        separators.ForEach(new Action<Rectangle>(context.DrawBorder));
         Dirty = false;
     }
 
