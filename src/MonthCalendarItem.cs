@@ -164,7 +164,7 @@ public sealed class ZoomTransition : ImageTransition
 
         float scale = 1 - easing;
         graphics.DrawImage(oldFrame, 0, 0);       
-        graphics.DrawImage(newFrame, new Rectangle((int)(((float)newFrame.Width * (1 - scale) / 2)), (int)(((float)newFrame.Height * (1 - scale) / 2)), (int)((float)newFrame.Width * scale), (int)((float)newFrame.Height * scale)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
+        graphics.DrawImage(newFrame, new Rectangle((int)(newFrame.Width * (1 - scale) / 2), (int)(newFrame.Height * (1 - scale) / 2), (int)(newFrame.Width * scale), (int)(newFrame.Height * scale)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
     }
 }
 #endregion 
@@ -246,10 +246,7 @@ public sealed class GeoPoint
         }
 
         // Return true if the fields match:
-        GeoPoint p = obj;
-
-        double a = GetLatitude();
-        if (!a.Equals(p.GetLatitude()))
+        if (!GetLatitude().Equals(obj.GetLatitude()))
             return false;
         return GetLongitude().Equals(obj.GetLongitude());
     }
@@ -261,8 +258,7 @@ public sealed class GeoPoint
 
     public override int GetHashCode()
     {
-        double a = GetLatitude();
-        return a.GetHashCode() ^ GetLongitude().GetHashCode();
+        return GetLatitude().GetHashCode() ^ GetLongitude().GetHashCode();
     }
 
     public static bool operator ==(GeoPoint a, GeoPoint b)
@@ -293,12 +289,10 @@ public sealed class GeoPoint
 
     public static GeoPoint CreateZero()
     {
-        GeoPoint x;
         GeoPoint geoPoint = new GeoPoint();
         geoPoint.SetLatitude(0);
         geoPoint.SetLongitude(0);
-        x = geoPoint;
-        return x;
+        return geoPoint;
     }
 
     public double GetLatitude()              { return latitude;  }

@@ -106,7 +106,7 @@ public sealed partial class PanelManager
         transition.SetDuration(new TimeSpan(0, 0, 0, 0, 350));
         transition.SetEasing(new CosineEasing());
         transition.SetFromBitmap((Bitmap)MainForm.BackBuffer.Clone());
-        transition.SetToView((ControlBase)page.GetLayoutNode());
+        transition.SetToView(page.GetLayoutNode());
 
         lock (MainForm)
         {
@@ -126,10 +126,9 @@ public sealed partial class PanelManager
 
     public static void ShowList(string title, List<TextSettings> items, int selectedIndex, int command)
     {
-        FormBase form = MainForm;
         SelectionList list = new SelectionList(title, items, command);
         list.SetSelectedIndex(selectedIndex);
-        form.Navigate(list);
+        MainForm.Navigate(list);
     }
 
     public static void ShowMode(int mode)

@@ -216,7 +216,7 @@ public class OverlayPanel : ControlBase
         SetDismissing(false);
         GetHost().OnCommand(GetDismissCommand(), null);
         GetHost().GetItemView().Invalidate();
-        base.SetHost(null);
+        SetHost(null);
     }
 
     private void OnChanged(object sender, EventArgs e)
@@ -287,6 +287,6 @@ public class OverlayPanel : ControlBase
         SetDismissing(false);
         GetHost().OnCommand(GetDismissCommand(), null);
         GetHost().GetItemView().Invalidate();
-        base.SetHost(null);
+        SetHost(null);
     }
 }
