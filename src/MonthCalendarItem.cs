@@ -21,7 +21,7 @@ public abstract class ImageTransition
     private bool cancelled;
     private string transitionName = string.Empty;
 
-    protected abstract void RenderCore(Graphics graphics, Bitmap possibleBuffer, Bitmap oldFrame, Bitmap newFrame, Point adjustDestination, Brush backgroundBrush, float easing);
+    protected abstract void RenderCore(Graphics graphics, Bitmap buffer, Bitmap toFrame, Bitmap fromFrame, Point destination, Brush backgroundBrush, float easing);
 
     public ImageTransition()
     {
@@ -80,37 +80,37 @@ public abstract class ImageTransition
     {
         SetRunning(true);
 
-        Bitmap oldFrame;
-        Graphics oldGraphics;
+        Bitmap toFrame;
+        Graphics toGraphics;
         if (GetToBitmap() == null)
         {
-            oldFrame = new Bitmap(GetToView().Width, GetToView().Height);
-            oldGraphics = Graphics.FromImage(oldFrame);
-            oldGraphics.Clear(GetBackgroundColor());
-            GetToView().Paint(oldGraphics);
+            toFrame = new Bitmap(GetToView().Width, GetToView().Height);
+            toGraphics = Graphics.FromImage(toFrame);
+            toGraphics.Clear(GetBackgroundColor());
+            GetToView().Paint(toGraphics);
         }
         else
         {
-            oldFrame = GetToBitmap();
-            oldGraphics = Graphics.FromImage(oldFrame);
+            toFrame = GetToBitmap();
+            toGraphics = Graphics.FromImage(toFrame);
         }
 
-        Bitmap newFrame;
-        Graphics newGraphics;
+        Bitmap fromFrame;
+        Graphics fromGraphics;
         if (GetFromBitmap() == null)
         {
-            newFrame = new Bitmap(GetFromView().Width, GetFromView().Height);
-            newGraphics = Graphics.FromImage(newFrame);
-            newGraphics.Clear(GetBackgroundColor());
-            GetFromView().Paint(newGraphics);
+            fromFrame = new Bitmap(GetFromView().Width, GetFromView().Height);
+            fromGraphics = Graphics.FromImage(fromFrame);
+            fromGraphics.Clear(GetBackgroundColor());
+            GetFromView().Paint(fromGraphics);
         }
         else
         {
-            newFrame = GetFromBitmap();
-            newGraphics = Graphics.FromImage(newFrame);
+            fromFrame = GetFromBitmap();
+            fromGraphics = Graphics.FromImage(fromFrame);
         }
 
-        Bitmap buffer = new Bitmap(newFrame.Width, newFrame.Height);
+        Bitmap buffer = new Bitmap(fromFrame.Width, fromFrame.Height);
         using (Graphics bufferGraphics = Graphics.FromImage(buffer))
         {
             bool finished = false;
@@ -131,17 +131,17 @@ public abstract class ImageTransition
                 else
                     eased = GetEasing().Transform(progress);
 
-                RenderCore(bufferGraphics, buffer, oldFrame, newFrame, destination, backgroundBrush, eased);
+                RenderCore(bufferGraphics, buffer, toFrame, fromFrame, destination, backgroundBrush, eased);
                 graphics.DrawImage(buffer, 0, 0);
             }
 
             backgroundBrush.Dispose();
         }
 
-        newGraphics.Dispose();
-        newFrame.Dispose();
-        oldGraphics.Dispose();
-        oldFrame.Dispose();
+        fromGraphics.Dispose();
+        fromFrame.Dispose();
+        toGraphics.Dispose();
+        toFrame.Dispose();
         buffer.Dispose();
         SetRunning(false);
         SetCancelled(false);
@@ -159,12 +159,12 @@ public sealed class ZoomTransition : ImageTransition
 {
     public ZoomTransition() { }
 
-    protected override void RenderCore(Graphics graphics, Bitmap possibleBuffer, Bitmap oldFrame, Bitmap newFrame, Point adjustDestination, Brush backgroundBrush, float easing)
+    protected override void RenderCore(Graphics graphics, Bitmap buffer, Bitmap toFrame, Bitmap fromFrame, Point destination, Brush backgroundBrush, float easing)
     {
 
         float scale = 1 - easing;
-        graphics.DrawImage(oldFrame, 0, 0);       
-        graphics.DrawImage(newFrame, new Rectangle((int)(newFrame.Width * (1 - scale) / 2), (int)(newFrame.Height * (1 - scale) / 2), (int)(newFrame.Width * scale), (int)(newFrame.Height * scale)),new Rectangle(0, 0, newFrame.Width, newFrame.Height), GraphicsUnit.Pixel);
+        graphics.DrawImage(toFrame, 0, 0);       
+        graphics.DrawImage(fromFrame, new Rectangle((int)(fromFrame.Width * (1 - scale) / 2), (int)(fromFrame.Height * (1 - scale) / 2), (int)(fromFrame.Width * scale), (int)(fromFrame.Height * scale)),new Rectangle(0, 0, fromFrame.Width, fromFrame.Height), GraphicsUnit.Pixel);
     }
 }
 #endregion 

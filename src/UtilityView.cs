@@ -491,7 +491,7 @@ public sealed class CalendarHeader : ControlBase
 /// </summary>
 public sealed partial class DateRangeBox : ControlBase
 {
-    private StringFormat sf;
+    private StringFormat textFormat;
     private Rectangle leftRect;
     private Rectangle leftHeaderRect;
     private Rectangle leftValueRect;
@@ -584,7 +584,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             leftHeaderRect,
-            sf);
+            textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.secondValue),
             IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
@@ -593,7 +593,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
             leftValueRect,
-            sf);
+            textFormat);
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, rightHeaderRect,
             !IsSecondActive()
@@ -610,7 +610,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             rightHeaderRect,
-            sf);
+            textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.firstValue),
             !IsSecondActive()
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
@@ -619,7 +619,7 @@ public sealed partial class DateRangeBox : ControlBase
                 ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
                 : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
             rightValueRect,
-            sf);
+            textFormat);
 
         gapRects.ForEach(new Action<Rectangle>(context.DrawBorder));
 
@@ -638,7 +638,7 @@ public sealed partial class DateRangeBox : ControlBase
         format.Alignment = StringAlignment.Center;
         format.FormatFlags = StringFormatFlags.NoWrap;
         format.LineAlignment = StringAlignment.Center;
-        sf = format;
+        textFormat = format;
 
         leftRect = new Rectangle(
             boundsLeft,
