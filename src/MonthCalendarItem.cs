@@ -428,8 +428,8 @@ public sealed class TitleCell : ControlBase
 
     public void SetRightAligned           (bool align)      { alignright = align;          }
     public bool IsRightAligned            ()                { return alignright;           }
-    public void SetItemIndex           (int index)       { itemindex = index;        }
-    public int GetItemIndex            ()                { return itemindex;         }
+    public void SetItemIndex              (int index)       { itemindex = index;           }
+    public int GetItemIndex               ()                { return itemindex;            }
     public void SetAccentThickness        (int thickness)   { accentthickness = thickness; }
     public int GetAccentThickness         ()                { return accentthickness;      }
     public void SetAccentBrush            (Brush brush)     { accentbrush = brush;         }
@@ -570,8 +570,8 @@ public sealed class TextCell : ControlBase
 
     public void SetLeftAligned            (bool align)       { alignleft = align;         }
     public bool IsLeftAligned             ()                 { return alignleft;          }
-    public void SetItemIndex               (int index)        { itemindex = index;          }
-    public int GetItemIndex                ()                 { return itemindex;           }
+    public void SetItemIndex              (int index)        { itemindex = index;         }
+    public int GetItemIndex               ()                 { return itemindex;          }
     public void SetText                   (string value)     { text = value;              }
     public string GetText                 ()                 { return text;               }
     public void SetFont                   (Font value)       { font = value;              }
