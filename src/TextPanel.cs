@@ -34,7 +34,7 @@ public sealed class TextItemPanel : ControlBase {
 	public TextItemPanel() {
 		ActionCode = -1;
 		ActionValue = null;
-		AddClick(new EventHandler(panelPress));
+		AddClick(new EventHandler(panelClick));
 	}
 
 	public bool AlignRight {
@@ -141,7 +141,7 @@ public sealed class TextItemPanel : ControlBase {
 		if (!Visible) {
 			return;
 		}
-		initImgAndPos();
+		updateLayout();
 
 		tGraphics.FillRectangle(BackgroundBrush, mBackgroundPos);
 		tGraphics.DrawImage(Icon, mIconPos.Left, mIconPos.Top);
@@ -151,7 +151,7 @@ public sealed class TextItemPanel : ControlBase {
 		Dirty = false;
 	}
 
-	private void initImgAndPos() {
+	private void updateLayout() {
 		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.TextItem;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
@@ -199,7 +199,7 @@ public sealed class TextItemPanel : ControlBase {
 		LayoutValid = true;
 	}
 
-	void panelPress(object sender, EventArgs e) {
+	void panelClick(object sender, EventArgs e) {
 		if (ActionCode != -1) {
 			GetHost().OnCommand(ActionCode, ActionValue);
 		}

@@ -24,7 +24,7 @@ public sealed class VerticalScrollPanel : ContentPanel {
 		}
 	}
 
-	public void UpdateIfVisible() {
+	public void UpdateLayout() {
 		if (LayoutValid) {
 			return;
 		}
