@@ -265,7 +265,7 @@ public sealed class CalendarPanel : ControlHost
         {
             if (item == 3)
             {
-                PanelManager.ShowSettingsDialog();
+                PanelManager.ShowRegistrationDialog();
                 return;
             }
             if (item == 4)
@@ -281,11 +281,11 @@ public sealed class CalendarPanel : ControlHost
                 break;
 
             case 1:
-                PanelManager.ShowRecordPage();
+                PanelManager.ShowSettingsPage();
                 break;
 
             case 2:
-                PanelManager.ShowReportPage();
+                PanelManager.ShowTimesPage();
                 break;
 
             case 3:

@@ -33,11 +33,11 @@ public sealed class ClockControl : ControlHost
                 ShowDay();
                 break;
             case 52:
-                PanelManager.RefreshToolPage();
-                PanelManager.ShowToolPage();
+                PanelManager.RefreshCalendarPage();
+                PanelManager.ShowCalendarPage();
                 break;
             case 8:
-                PanelManager.RefreshToolPage();
+                PanelManager.RefreshCalendarPage();
                 PanelManager.ShowMode((int)cmdData);
                 break;
             case 53:

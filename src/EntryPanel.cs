@@ -137,7 +137,7 @@ public sealed class EntryPanel : ControlHost
     {
         DisplayManager.SaveSettings();
         PanelManager.RefreshAll();
-        PanelManager.ShowRecordPage();
+        PanelManager.ShowSettingsPage();
     }
 
     /// <summary>

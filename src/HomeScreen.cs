@@ -83,7 +83,7 @@ public sealed class HomeScreen : ControlHost
         {
             if (result == 3)
             {
-                PanelManager.ShowSettingsDialog();
+                PanelManager.ShowRegistrationDialog();
                 return;
             }
             if (result == 4)
@@ -95,10 +95,10 @@ public sealed class HomeScreen : ControlHost
                 ShowDay(DateTime.Now);
                 break;
             case 1:
-                PanelManager.ShowRecordPage();
+                PanelManager.ShowSettingsPage();
                 break;
             case 2:
-                PanelManager.ShowReportPage();
+                PanelManager.ShowTimesPage();
                 break;
             case 3:
                 Application.Exit();

@@ -201,7 +201,7 @@ public sealed class MainMenuPage : ControlHost
         {
             if (result == 3)
             {
-                PanelManager.ShowSettingsDialog();
+                PanelManager.ShowRegistrationDialog();
                 return;
             }
             if (result == 4)
@@ -215,10 +215,10 @@ public sealed class MainMenuPage : ControlHost
                 GoToToday();
                 break;
             case 1:
-                PanelManager.ShowRecordPage();
+                PanelManager.ShowSettingsPage();
                 break;
             case 2:
-                PanelManager.ShowReportPage();
+                PanelManager.ShowTimesPage();
                 break;
             case 3:
                 Application.Exit();

@@ -11,10 +11,10 @@ using System.Windows.Forms;
 public sealed partial class PanelManager
 {
     public static FormBase MainForm;
-    private static ControlHost toolPage;
-    private static ControlHost recordPage;
-    private static ControlHost reportPage;
+    private static ControlHost calendarPage;
     private static ControlHost settingsPage;
+    private static ControlHost timesPage;
+    private static ControlHost locationPage;
 
     private static NavigationTarget currentTarget = NavigationTarget.Menu;
 
@@ -42,35 +42,35 @@ public sealed partial class PanelManager
         MainForm = form;
         currentTarget = NavigationTarget.Menu;
 
-        toolPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
-        recordPage = new SettingsPage(MainForm, StringTable.Get(196012103));
-        reportPage = new ClockControl(MainForm, StringTable.Get(196012116));
-        settingsPage = new EntryPanel(MainForm, StringTable.Get(196013842));
+        calendarPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
+        settingsPage = new SettingsPage(MainForm, StringTable.Get(196012103));
+        timesPage = new ClockControl(MainForm, StringTable.Get(196012116));
+        locationPage = new EntryPanel(MainForm, StringTable.Get(196013842));
 
-        MainForm.GetPages().Add(toolPage);
-        MainForm.GetPages().Add(recordPage);
-        MainForm.GetPages().Add(reportPage);
+        MainForm.GetPages().Add(calendarPage);
         MainForm.GetPages().Add(settingsPage);
+        MainForm.GetPages().Add(timesPage);
+        MainForm.GetPages().Add(locationPage);
         MainForm.SelectPage(0);
     }
 
-    public static void ShowToolPage()
+    public static void ShowCalendarPage()
     {
-        PlayTransition(toolPage, 196012150);
+        PlayTransition(calendarPage, 196012150);
     }
 
-    public static void ShowRecordPage()
+    public static void ShowSettingsPage()
     {
-        PlayTransition(recordPage, 196012103);
+        PlayTransition(settingsPage, 196012103);
     }
 
-    public static void ShowReportPage()
+    public static void ShowTimesPage()
     {
-        RefreshReportPage();
-        PlayTransition(reportPage, 196012116);
+        RefreshTimesPage();
+        PlayTransition(timesPage, 196012116);
     }
 
-    public static void ShowSettingsDialog()
+    public static void ShowRegistrationDialog()
     {
         Cursor.Current = Cursors.WaitCursor;
         bool accepted = false;
@@ -90,9 +90,9 @@ public sealed partial class PanelManager
         }
     }
 
-    public static void ShowSettingsPage()
+    public static void ShowLocationPage()
     {
-        PlayTransition(settingsPage, 196013842);
+        PlayTransition(locationPage, 196013842);
     }
 
     /// <summary>
@@ -155,22 +155,22 @@ public sealed partial class PanelManager
     {
         currentTarget = target;
 
-        if (currentTarget == NavigationTarget.Menu && !(toolPage is MainMenuPage))
+        if (currentTarget == NavigationTarget.Menu && !(calendarPage is MainMenuPage))
         {
-            toolPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
+            calendarPage = new MainMenuPage(MainForm, StringTable.Get(196012150));
         }
-        else if (currentTarget == NavigationTarget.Calendar && !(toolPage is CalendarPanel))
+        else if (currentTarget == NavigationTarget.Calendar && !(calendarPage is CalendarPanel))
         {
-            toolPage = new CalendarPanel(MainForm, StringTable.Get(196012150));
+            calendarPage = new CalendarPanel(MainForm, StringTable.Get(196012150));
         }
-        else if (currentTarget == NavigationTarget.Home && !(toolPage is HomeScreen))
+        else if (currentTarget == NavigationTarget.Home && !(calendarPage is HomeScreen))
         {
-            toolPage = new HomeScreen(MainForm, StringTable.Get(196012150));
+            calendarPage = new HomeScreen(MainForm, StringTable.Get(196012150));
         }
 
         MainForm.GetPages().RemoveAt(0);
-        MainForm.GetPages().Insert(0, toolPage);
-        ShowToolPage();
+        MainForm.GetPages().Insert(0, calendarPage);
+        ShowCalendarPage();
         GC.Collect();
     }
 
@@ -181,55 +181,35 @@ public sealed partial class PanelManager
 
     public static void RefreshPages(bool force)
     {
-        RefreshToolPageState(force);
-        RefreshRecordPageState(force);
-        RefreshReportPageState(force);
+        RefreshCalendarPageState(force);
         RefreshSettingsPageState(force);
+        RefreshTimesPageState(force);
+        RefreshLocationPageState(force);
     }
 
-    public static void RefreshToolPage()
+    public static void RefreshCalendarPage()
     {
-        RefreshToolPageState(false);
+        RefreshCalendarPageState(false);
     }
 
-    public static void RefreshToolPageState(bool force)
+    public static void RefreshCalendarPageState(bool force)
     {
-        if (toolPage is MainMenuPage)
+        if (calendarPage is MainMenuPage)
         {
-            (toolPage as MainMenuPage).RefreshLayout(force);
+            (calendarPage as MainMenuPage).RefreshLayout(force);
             return;
         }
 
-        if (toolPage is CalendarPanel)
+        if (calendarPage is CalendarPanel)
         {
-            (toolPage as CalendarPanel).ApplySettings(force);
+            (calendarPage as CalendarPanel).ApplySettings(force);
             return;
         }
 
-        if (toolPage is HomeScreen)
+        if (calendarPage is HomeScreen)
         {
-            (toolPage as HomeScreen).UpdateLayout(force);
+            (calendarPage as HomeScreen).UpdateLayout(force);
         }
-    }
-
-    public static void RefreshRecordPage()
-    {
-        RefreshRecordPageState(false);
-    }
-
-    public static void RefreshRecordPageState(bool force)
-    {
-        (recordPage as SettingsPage).RefreshLayout(force);
-    }
-
-    public static void RefreshReportPage()
-    {
-        RefreshReportPageState(false);
-    }
-
-    public static void RefreshReportPageState(bool force)
-    {
-        (reportPage as ClockControl).RefreshLayout(force);
     }
 
     public static void RefreshSettingsPage()
@@ -239,7 +219,27 @@ public sealed partial class PanelManager
 
     public static void RefreshSettingsPageState(bool force)
     {
-        (settingsPage as EntryPanel).ApplyLayout(force);
+        (settingsPage as SettingsPage).RefreshLayout(force);
+    }
+
+    public static void RefreshTimesPage()
+    {
+        RefreshTimesPageState(false);
+    }
+
+    public static void RefreshTimesPageState(bool force)
+    {
+        (timesPage as ClockControl).RefreshLayout(force);
+    }
+
+    public static void RefreshLocationPage()
+    {
+        RefreshLocationPageState(false);
+    }
+
+    public static void RefreshLocationPageState(bool force)
+    {
+        (locationPage as EntryPanel).ApplyLayout(force);
     }
 
     public static TextItemPanel CreateButton(int index, string primaryText, string secondaryText, string iconName)

@@ -49,10 +49,10 @@ public sealed class SettingsPage : ControlHost
                 BuildPageItems((int)arg == selectedIndex ? -1 : (int)arg);
                 return;
             case LocationCommand:
-                PanelManager.ShowSettingsPage();
+                PanelManager.ShowLocationPage();
                 return;
             case BackCommand:
-                PanelManager.ShowToolPage();
+                PanelManager.ShowCalendarPage();
                 return;
             case LanguageCommand:
                 DisplayManager.ChangeLanguage((SettingsBundle.Language)arg);

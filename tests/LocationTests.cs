@@ -127,7 +127,7 @@ public class LocationTests
 
     private static void TypeCoordinates()
     {
-        PanelManager.ShowSettingsPage();
+        PanelManager.ShowLocationPage();
         TheProgram.Form.Refresh();
         DateRangeBox box = TheProgram.Field<DateRangeBox>(Page, "coordinates");
         GroupElement root = Page.GetLayoutNode();
@@ -152,7 +152,7 @@ public class LocationTests
     {
         WithLocation(0, 0, () =>
         {
-            PanelManager.ShowSettingsPage();
+            PanelManager.ShowLocationPage();
             TheProgram.Form.Refresh();
             SearchBox searchBox = TheProgram.Field<SearchBox>(Page, "searchBox");
             GroupElement root = Page.GetLayoutNode();

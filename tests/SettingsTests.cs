@@ -61,7 +61,7 @@ public class SettingsTests : IDisposable
     {
         CalendarState.SetDate(new DateTime(2024, 3, 24)); // 1 Farvardin 1403 is a Wednesday
         page.OnCommand(60, 2);                       // opens "first day of week"
-        PanelManager.ShowRecordPage();
+        PanelManager.ShowSettingsPage();
         TheProgram.Form.Refresh();
 
         PanelItem monday = TheProgram.Field<VerticalScrollPanel2>(page, "panel").GetItems().OfType<PanelItem>().ElementAt(1);

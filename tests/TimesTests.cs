@@ -69,8 +69,8 @@ public class TimesTests
             DisplayManager.ReloadConfig();
             DisplayManager.Settings.SetLocation(savedLocation);
             CalendarState.SetDate(savedDate);
-            PanelManager.RefreshToolPage();
-            PanelManager.RefreshReportPage();
+            PanelManager.RefreshCalendarPage();
+            PanelManager.RefreshTimesPage();
             TheProgram.Form.SelectPage(0);
         }
     }
@@ -92,7 +92,7 @@ public class TimesTests
             AssertTime(15, 54, rows[3]);
 
             DisplayManager.Settings.SetLocation(Place(-33.8688, 151.2093)); // Sydney
-            PanelManager.RefreshReportPage();
+            PanelManager.RefreshTimesPage();
             AssertTime(21, 0, Rows()[1]); // 07:00 AEST
             AssertTime(6, 54, Rows()[3]); // 16:54 AEST
         });
@@ -103,7 +103,7 @@ public class TimesTests
     {
         AtPlace(-33.8688, 151.2093, new DateTime(2024, 3, 20), () =>
         {
-            PanelManager.RefreshReportPage();
+            PanelManager.RefreshTimesPage();
             string sunset = Rows()[3].GetPrimaryText();
 
             TimesPage.OnCommand(51, null);
@@ -120,12 +120,12 @@ public class TimesTests
     {
         AtPlace(35.6892, 51.3890, new DateTime(2024, 6, 21), () =>
         {
-            PanelManager.RefreshReportPage();
+            PanelManager.RefreshTimesPage();
             string[] english = Rows().Select(row => row.GetPrimaryText()).ToArray();
 
             DisplayManager.Settings.GetGeneral().SetLanguage(SettingsBundle.Language.Persian);
             DisplayManager.ReloadConfig();
-            PanelManager.RefreshReportPage();
+            PanelManager.RefreshTimesPage();
 
             string[] expected = english.Select(text =>
                 (text.EndsWith("AM") ? DisplayManager.Config.GetDates().GetAM() : DisplayManager.Config.GetDates().GetPM()) + " "
