@@ -19,7 +19,7 @@ public sealed partial class PanelManager
     private static NavigationTarget currentTarget = NavigationTarget.Menu;
 
     /// <summary>
-    /// The tool page shown: year view (Calendar), month view (Menu) or day view (Home).
+    /// The calendar page shown: year view (Calendar), month view (Menu) or day view (Home).
     /// </summary>
     public enum NavigationTarget
     {
