@@ -120,7 +120,7 @@ public sealed class DisplayManager
 
         if (kind != DisplayManager.CurrentLayout)
         {
-            LayoutBase.bpp = DisplayManager.Config.GetInfo().IsRightToLeft();
+            LayoutBase.RightToLeft = DisplayManager.Config.GetInfo().IsRightToLeft();
             AssetCache.useHighDensity = DisplayManager.IsWideLayout();
             DisplayManager.SetCurrentScreen(DisplayManager.CreateScreen(kind));
             DisplayManager.CurrentLayout = kind;

@@ -6,7 +6,7 @@ using IXNENIX.Calendars.Properties;
 
 public class LayoutBase : IDisposable {
 
-  public static bool Einstein = false;
+  public static bool RightToLeft = false;
 
   public LayoutBase() {
     this.Palette = new SkinsPalette();
@@ -19,7 +19,6 @@ public class LayoutBase : IDisposable {
 
   public SkinsView View { get; set; }
 
-  public static bool bpp { get { return Einstein; } set { Einstein = value; } }
 
   public SkinsPalette GetPalette() { return this.Palette; }
   public SkinsPalette deo() { return this.Palette; }
@@ -64,12 +63,12 @@ public class LayoutBase : IDisposable {
   #region Visual Helpers
 
   public static int GetFontSize(int size) {
-    return LayoutBase.GetFontSize(size, Einstein);
+    return LayoutBase.GetFontSize(size, RightToLeft);
   }
 
-  public static int GetFontSize(int size, bool isEinstein) {
+  public static int GetFontSize(int size, bool rightToLeft) {
     if (!AssetCache.useHighDensity) size /= 2;
-    if (!isEinstein)
+    if (!rightToLeft)
       return size;
 
     return (int)(size * 1.7);
@@ -80,7 +79,7 @@ public class LayoutBase : IDisposable {
   }
 
   public static string GetFontName(bool hasBold) {
-    if (!LayoutBase.Einstein || hasBold) {
+    if (!LayoutBase.RightToLeft || hasBold) {
       return Resources.ArialBold;
     }
 
