@@ -59,11 +59,11 @@ public sealed class ClockControl : ControlHost
     {
         if (force)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
             GetLayoutNode().GetItems().Clear();
 
-            Rectangle content = DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz();
+            Rectangle content = DisplayManager.GetCurrentScreen().View.btp().dfq().dgz();
             DateHeader header = new DateHeader();
             header.Top = content.Top;
             timesPanel = new ContentPanel();

@@ -191,8 +191,8 @@ public class ControlHost
         view = (FormBase)container;
         Animations = new AnimationRunner(view);
         layoutNode.SetHost(this);
-        layoutNode.Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
-        layoutNode.Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+        layoutNode.Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
+        layoutNode.Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
     }
 
     public ControlHost(Control container, string name)

@@ -46,10 +46,10 @@ public sealed class EntryPanel : ControlHost
             {
                 searchBox.StopSearch();
             }
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
             GetLayoutNode().GetItems().Clear();
-            var content = DisplayManager.GetCurrentScreen().dep().btp().dfq();
+            var content = DisplayManager.GetCurrentScreen().View.btp().dfq();
             locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));
             locationCell.Left = content.bzb();
             locationCell.Top = content.bza() - locationCell.Height;

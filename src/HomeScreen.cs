@@ -60,12 +60,12 @@ public sealed class HomeScreen : ControlHost
     private void ShowMainMenu()
     {
         List<TextSettings> items = new List<TextSettings>();
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().dep().dfh().buk());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().dep().dfh().bul());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().View.dfh().buk());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().View.dfh().bul());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().View.dfh().bun());
         if (!DisplayManager.UseDefaults)
-            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().dep().dfh().bum());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().dep().dfh().buo());
+            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().View.dfh().bum());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().View.dfh().buo());
         PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), items, 0, 9);
     }
 
@@ -113,11 +113,11 @@ public sealed class HomeScreen : ControlHost
     {
         if (force || rows == null)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().GetPalette().GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().GetPalette().GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
             GetLayoutNode().GetItems().Clear();
 
-            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz();
+            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.btp().dfq().dgz();
             DateHeader header = new DateHeader();
             header.Top = content.Top;
             rows = new VerticalScrollPanel();
@@ -125,7 +125,7 @@ public sealed class HomeScreen : ControlHost
             rows.Top = header.Top + header.Height;
             rows.Width = content.Width;
             rows.Height = content.Bottom - rows.Top;
-            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().View.dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
             buttons.Expanded = false;
 
             AddItem(new SoftKeyBar());

@@ -20,18 +20,6 @@ public class LayoutBase : IDisposable {
   public SkinsView View { get; set; }
 
 
-  public SkinsPalette GetPalette() { return this.Palette; }
-  public SkinsPalette deo() { return this.Palette; }
-  public SkinsPalette Metrics { get { return this.Palette; } }
-  public SkinsPalette Colors { get { return this.Palette; } }
-  public SkinsView GetScreens() { return this.View; }
-  public SkinsView dep() { return this.View; }
-  public SkinsView GetStyles() { return this.View; }
-  public SkinsView GetSkin() { return this.View; }
-  public SkinsView GetTheme() { return this.View; }
-  public SkinsView Layout { get { return this.View; } }
-  public SkinsView Theme { get { return this.View; } }
-  public SkinsFonts GetFonts() { return this.View.GetFonts(); }
 
   // Sets the screen size and the bar heights the way the small screens do (CompactLayout).
   protected void Fit(int width, int height, int headerHeight, int toolbarHeight, int footerHeight, int buttonSize, int titleSize) {

@@ -29,7 +29,7 @@ public sealed class MainMenuPage : ControlHost
         monthBar.Items = CalendarState.WeekdayShortNames.ToList();
         monthBar.HighlightSelection = false;
         dayGrid = new CalendarView();
-        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().dep().dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
         choiceMenu.Expanded = false;
         AddItem(softKeyBar);
         AddItem(monthBar);
@@ -110,7 +110,7 @@ public sealed class MainMenuPage : ControlHost
         {
             CalendarState.SetDate(DateTime.Now);
             RefreshControls();
-            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
         }
     }
 
@@ -118,14 +118,14 @@ public sealed class MainMenuPage : ControlHost
     {
         CalendarState.MoveToNextMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
     }
 
     private void ShowPreviousMonth()
     {
         CalendarState.MoveToPreviousMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
     }
 
     private void SelectDay(CalendarView.CalendarCell cell)
@@ -147,7 +147,7 @@ public sealed class MainMenuPage : ControlHost
             CalendarState.SetDateParts(cell.Year, cell.Month, cell.Day);
             RefreshControls();
         }
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().dep().btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
     }
 
     private void ShowDayDetails()
@@ -166,29 +166,29 @@ public sealed class MainMenuPage : ControlHost
 
         TextSettings item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buk());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().buk());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bul());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bul());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bun());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bun());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().buo());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().buo());
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
             settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().dep().dfh().bum());
+            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bum());
             cmdItems.Insert(3, settingsItem);
         }
 
@@ -251,35 +251,35 @@ public sealed class MainMenuPage : ControlHost
     {
         if (relayout)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().deo().btc();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().deo().btd();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.btc();
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.btd();
             softKeyBar.LayoutValid = false;
             softKeyBar.Dirty = true;
-            softKeyBar.Top = DisplayManager.GetCurrentScreen().dep().btp().btw().bwh();
-            softKeyBar.Left = DisplayManager.GetCurrentScreen().dep().btp().btw().bwi();
-            softKeyBar.Width = DisplayManager.GetCurrentScreen().dep().btp().btw().bwj();
-            softKeyBar.Height = DisplayManager.GetCurrentScreen().dep().btp().btw().bwk();
+            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.btp().btw().bwh();
+            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.btp().btw().bwi();
+            softKeyBar.Width = DisplayManager.GetCurrentScreen().View.btp().btw().bwj();
+            softKeyBar.Height = DisplayManager.GetCurrentScreen().View.btp().btw().bwk();
             softKeyBar.Layout();
             monthBar.LayoutValid = false;
             monthBar.Dirty = true;
-            monthBar.Top = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxc();
-            monthBar.Left = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxd();
-            monthBar.Width = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxe();
-            monthBar.Height = DisplayManager.GetCurrentScreen().dep().btp().dfo().bxf();
+            monthBar.Top = DisplayManager.GetCurrentScreen().View.btp().dfo().bxc();
+            monthBar.Left = DisplayManager.GetCurrentScreen().View.btp().dfo().bxd();
+            monthBar.Width = DisplayManager.GetCurrentScreen().View.btp().dfo().bxe();
+            monthBar.Height = DisplayManager.GetCurrentScreen().View.btp().dfo().bxf();
             monthBar.UpdateLayout();
             dayGrid.LayoutValid = false;
             dayGrid.Dirty = true;
-            dayGrid.Top = DisplayManager.GetCurrentScreen().dep().btp().dfq().bza();
-            dayGrid.Left = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzb();
-            dayGrid.Width = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzc();
-            dayGrid.Height = DisplayManager.GetCurrentScreen().dep().btp().dfq().bzd();
+            dayGrid.Top = DisplayManager.GetCurrentScreen().View.btp().dfq().bza();
+            dayGrid.Left = DisplayManager.GetCurrentScreen().View.btp().dfq().bzb();
+            dayGrid.Width = DisplayManager.GetCurrentScreen().View.btp().dfq().bzc();
+            dayGrid.Height = DisplayManager.GetCurrentScreen().View.btp().dfq().bzd();
             dayGrid.LayoutGrid();
             choiceMenu.LayoutValid = false;
             choiceMenu.Dirty = true;
-            choiceMenu.Top = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxq();
-            choiceMenu.Left = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxr();
-            choiceMenu.Width = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxs();
-            choiceMenu.Height = DisplayManager.GetCurrentScreen().dep().btp().dfp().bxp();
+            choiceMenu.Top = DisplayManager.GetCurrentScreen().View.btp().dfp().bxq();
+            choiceMenu.Left = DisplayManager.GetCurrentScreen().View.btp().dfp().bxr();
+            choiceMenu.Width = DisplayManager.GetCurrentScreen().View.btp().dfp().bxs();
+            choiceMenu.Height = DisplayManager.GetCurrentScreen().View.btp().dfp().bxp();
             choiceMenu.UpdateLayout();
         }
         RefreshControls();

@@ -51,7 +51,7 @@ public sealed class OptionBar : ControlBase {
 		mFarFormat.FormatFlags = StringFormatFlags.NoWrap;
 		mFarFormat.LineAlignment = StringAlignment.Center;
 
-		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
+		var settings = DisplayManager.GetCurrentScreen().View.Layout.OptionBarSettings;
 		boundsTop = settings.Top;
 		boundsLeft = settings.Left;
 		boundsWidth = settings.Width;
@@ -72,11 +72,11 @@ public sealed class OptionBar : ControlBase {
 		UpdateLayout();
 
 		var screen = DisplayManager.GetCurrentScreen();
-		var settings = screen.Theme.Layout.OptionBarSettings;
+		var settings = screen.View.Layout.OptionBarSettings;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Colors.BackgroundGradient);
-		tGraphics.FillRectangle(screen.Colors.PanelBrush, mCaptionPos);
+		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Palette.BackgroundGradient);
+		tGraphics.FillRectangle(screen.Palette.PanelBrush, mCaptionPos);
 		for (int i = 0; i < mItemCount - 1; i++) {
 			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.SeparatorGradient);
 		}
@@ -245,7 +245,7 @@ public sealed class OptionBar : ControlBase {
 		}
 		mBottomBorder = AssetCache.GetBitmap(StringTable.Get(195998426));
 
-		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.OptionBarSettings;
+		var settings = DisplayManager.GetCurrentScreen().View.Layout.OptionBarSettings;
 		int upperHeight = boundsHeight - settings.HeaderHeight;
 		mCaptionPos = new Rectangle(boundsLeft, boundsTop + upperHeight, boundsWidth, settings.HeaderHeight);
 		mItemCount = Items.Count();

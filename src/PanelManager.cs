@@ -257,23 +257,23 @@ public sealed partial class PanelManager
         item.SetHost(host);
         item.ActionCode = actionCode;
         item.ActionValue = actionValue;
-        item.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonHeight();
-        item.BarHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize();
-        item.BarBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush();
-        item.PrimaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont();
-        item.PrimaryBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush();
-        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing();
-        item.RightPadding = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding();
-        item.SecondaryFont = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont();
-        item.SecondaryBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush();
-        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTextOffset()
+        item.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonHeight();
+        item.BarHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize();
+        item.BarBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush();
+        item.PrimaryFont = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonFont();
+        item.PrimaryBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush();
+        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetRowSpacing();
+        item.RightPadding = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding();
+        item.SecondaryFont = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleFont();
+        item.SecondaryBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleBrush();
+        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTextOffset()
             - (DisplayManager.Config.GetInfo().IsRightToLeft()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize() * 3
+                ? DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize() * 3
                 : 0);
-        item.IconPadding = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin();
-        item.IconWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth();
-        item.IconHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight();
-        item.BackgroundBrush = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush();
+        item.IconPadding = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin();
+        item.IconWidth = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth();
+        item.IconHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight();
+        item.BackgroundBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush();
         item.AlignRight = DisplayManager.Config.GetInfo().IsRightToLeft();
         return item;
     }
@@ -293,19 +293,19 @@ public sealed partial class PanelManager
         cell.SetHost(host);
         cell.SetActionIndex(actionIndex);
         cell.SetActionTag(actionTag);
-        cell.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
-        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
-        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
-        cell.SetRowPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetRowSpacing());
-        cell.SetRightMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleFont());
-        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetSubtitleBrush());
-        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
-        cell.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        cell.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
+        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
+        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
+        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
+        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
+        cell.SetRowPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetRowSpacing());
+        cell.SetRightMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
+        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleFont());
+        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleBrush());
+        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
+        cell.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
+        cell.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
         cell.SetRightAligned(DisplayManager.Config.GetInfo().IsRightToLeft());
         return cell;
     }
@@ -326,19 +326,19 @@ public sealed partial class PanelManager
         toggle.SetHost(host);
         toggle.SetActionIndex(actionIndex);
         toggle.SetTag(tag);
-        toggle.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
-        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
-        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
-        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        toggle.SetOffFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        toggle.SetOnFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
-        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
-        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        toggle.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
+        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
+        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
+        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
+        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
+        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
+        toggle.SetOffFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        toggle.SetOnFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleTextBrush());
+        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
+        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
+        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
+        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
         toggle.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         return toggle;
     }
@@ -355,25 +355,25 @@ public sealed partial class PanelManager
         item.SetText(text);
         item.SetIndex(index);
         item.SetIcon(AssetCache.GetBitmap(iconName));
-        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetCheckedIconName()));
-        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetUncheckedIconName()));
+        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetCheckedIconName()));
+        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetUncheckedIconName()));
         item.SetChecked(isChecked);
         item.SetActionCode(actionCode);
         item.SetTag(tag);
-        item.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        item.SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        item.SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
+        item.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
+        item.SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
+        item.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
         item.SetFont(showState
-            ? DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont()
-            : DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetButtonFont());
-        item.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
-        item.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        item.SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
-        item.SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        item.SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        item.SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
-        item.SetPressedGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
+            ? DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont()
+            : DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonFont());
+        item.SetTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
+        item.SetPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
+        item.SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
+        item.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
+        item.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
+        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        item.SetPressedBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedBrush());
+        item.SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedGradient());
         item.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         item.SetShowState(showState);
         return item;
@@ -389,11 +389,11 @@ public sealed partial class PanelManager
         TextCell cell = new TextCell();
         cell.SetText(text);
         cell.SetItemIndex(index);
-        cell.Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelHeight();
-        cell.SetFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelFont());
-        cell.SetTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBrush());
-        cell.SetPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetLabelBackBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelHeight();
+        cell.SetFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelFont());
+        cell.SetTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelBrush());
+        cell.SetPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelBackBrush());
         cell.SetLeftAligned(!DisplayManager.Config.GetInfo().IsRightToLeft());
         cell.SetHighlighted(highlighted);
         return cell;

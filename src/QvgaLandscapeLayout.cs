@@ -3,26 +3,26 @@ public sealed class SmallLayout : SmallScreenLayout
     public SmallLayout()
     {
 
-        GetPalette().va(320);
-        GetPalette().vb(240);
+        Palette.va(320);
+        Palette.vb(240);
 
-        GetScreens().vl().vs().xi(GetPalette().va());
-        GetScreens().vl().vs().xj(41);
+        View.vl().vs().xi(Palette.va());
+        View.vl().vs().xj(41);
 
-        GetScreens().vl().cvw().yd(GetPalette().va());
-        GetScreens().vl().cvw().yb(GetScreens().vl().vs().xj());
-        GetScreens().vl().cvw().ye(44);
-        GetScreens().vl().cwa().abj(32);
+        View.vl().cvw().yd(Palette.va());
+        View.vl().cvw().yb(View.vl().vs().xj());
+        View.vl().cvw().ye(44);
+        View.vl().cwa().abj(32);
 
-        GetScreens().vl().cvx().yr(GetPalette().va());
-        GetScreens().vl().cvx().yo(27);
-        GetScreens().vl().cvx().yp(GetPalette().vb() - GetScreens().vl().cvx().yo());
+        View.vl().cvx().yr(Palette.va());
+        View.vl().cvx().yo(27);
+        View.vl().cvx().yp(Palette.vb() - View.vl().cvx().yo());
 
-        GetScreens().vl().cvy().aab(GetPalette().va());
-        GetScreens().vl().cvy().zz(GetScreens().vl().vs().xg() + GetScreens().vl().vs().xj() + GetScreens().vl().cvw().ye());
-        GetScreens().vl().cvy().aac(GetPalette().vb() - GetScreens().vl().vs().xj() - GetScreens().vl().cvw().ye() - GetScreens().vl().cvx().yo());
-        GetScreens().vl().cvy().zz(new System.Drawing.Rectangle(0, GetScreens().vl().cvy().zz() - GetScreens().vl().cvw().ye(), GetPalette().va(), GetPalette().vb() + GetScreens().vl().cvw().ye()));
+        View.vl().cvy().aab(Palette.va());
+        View.vl().cvy().zz(View.vl().vs().xg() + View.vl().vs().xj() + View.vl().cvw().ye());
+        View.vl().cvy().aac(Palette.vb() - View.vl().vs().xj() - View.vl().cvw().ye() - View.vl().cvx().yo());
+        View.vl().cvy().zz(new System.Drawing.Rectangle(0, View.vl().cvy().zz() - View.vl().cvw().ye(), Palette.va(), Palette.vb() + View.vl().cvw().ye()));
 
-        GetScreens().cvt().wr().aef(17);
+        View.cvt().wr().aef(17);
     }
 }

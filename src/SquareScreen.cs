@@ -7,16 +7,16 @@ public sealed class SquareLayout2 : SmallScreenLayout
     /// </summary>
     public SquareLayout2()
     {
-        GetPalette().SetWidth(320);
-        GetPalette().SetHeight(320);
-        GetScreens().GetLayout().GetHeader().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetToolbar().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetFooter().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetContent().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetContent().SetBackgroundArea(
+        Palette.SetWidth(320);
+        Palette.SetHeight(320);
+        View.GetLayout().GetHeader().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetToolbar().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetFooter().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetContent().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetContent().SetBackgroundArea(
             new Rectangle(
-                0, GetScreens().GetLayout().GetContent().GetTop() - GetScreens().GetLayout().GetToolbar().GetHeight(),
-                GetPalette().GetWidth(),
-                GetPalette().GetHeight() + GetScreens().GetLayout().GetToolbar().GetHeight()));
+                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                Palette.GetWidth(),
+                Palette.GetHeight() + View.GetLayout().GetToolbar().GetHeight()));
     }
 }

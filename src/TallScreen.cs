@@ -7,21 +7,21 @@ public sealed class TallLayout2 : SmallScreenLayout
     /// </summary>
     public TallLayout2()
     {
-        GetPalette().SetWidth(240);
-        GetPalette().SetHeight(400);
-        GetScreens().GetLayout().GetFooter().SetTop(GetPalette().GetHeight() - GetScreens().GetLayout().GetFooter().GetHeight());
-        GetScreens().GetLayout().GetContent().SetHeight(
-            GetPalette().GetHeight() -
-            GetScreens().GetLayout().GetHeader().GetHeight() -
-            GetScreens().GetLayout().GetToolbar().GetHeight() -
-            GetScreens().GetLayout().GetFooter().GetHeight());
-        GetScreens().GetLayout().GetContent().SetBackgroundArea(
+        Palette.SetWidth(240);
+        Palette.SetHeight(400);
+        View.GetLayout().GetFooter().SetTop(Palette.GetHeight() - View.GetLayout().GetFooter().GetHeight());
+        View.GetLayout().GetContent().SetHeight(
+            Palette.GetHeight() -
+            View.GetLayout().GetHeader().GetHeight() -
+            View.GetLayout().GetToolbar().GetHeight() -
+            View.GetLayout().GetFooter().GetHeight());
+        View.GetLayout().GetContent().SetBackgroundArea(
             new Rectangle(
-                0, GetScreens().GetLayout().GetContent().GetTop() - GetScreens().GetLayout().GetToolbar().GetHeight(),
-                GetPalette().GetWidth(),
-                GetPalette().GetHeight() + GetScreens().GetLayout().GetToolbar().GetHeight()));
-        GetScreens().GetLayout().GetButtons().SetSize(37);
+                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                Palette.GetWidth(),
+                Palette.GetHeight() + View.GetLayout().GetToolbar().GetHeight()));
+        View.GetLayout().GetButtons().SetSize(37);
 
-        GetScreens().GetFonts().GetTitle().SetSize(22);
+        View.GetFonts().GetTitle().SetSize(22);
     }
 }

@@ -152,7 +152,7 @@ public sealed class TextItemPanel : ControlBase {
 	}
 
 	private void updateLayout() {
-		var settings = DisplayManager.GetCurrentScreen().Theme.Layout.TextItem;
+		var settings = DisplayManager.GetCurrentScreen().View.Layout.TextItem;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		Dirty = settings.RedrawOnLayout;

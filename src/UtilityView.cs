@@ -372,21 +372,21 @@ public sealed class CalendarHeader : ControlBase
     /// </summary>
     private void ApplyAppearance()
     {
-        Height = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetItemHeight();
-        SetAccentSize(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentSize());
-        SetAccentBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetAccentBrush());
-        SetPrimaryFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleFont());
-        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetTitleBrush());
-        SetInnerPadding(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPadding());
-        SetOffFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        SetOnFont(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleOnFont());
-        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        SetIconMargin(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconMargin());
-        SetIconWidth(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconWidth());
-        SetIconHeight(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetIconHeight());
-        SetBackgroundBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        SetPressedBrush(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedBrush());
-        SetPressedGradient(DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetItemStyle().GetPressedGradient());
+        Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
+        SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
+        SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
+        SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
+        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
+        SetInnerPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
+        SetOffFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOffFont());
+        SetOnFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOnFont());
+        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleTextBrush());
+        SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
+        SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
+        SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
+        SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        SetPressedBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedBrush());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedGradient());
         SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
 
         int textOffset = GetIconMargin() * 2 + GetIconHeight() + GetInnerPadding();
@@ -514,10 +514,10 @@ public sealed partial class DateRangeBox : ControlBase
         AddMouseUp(new MouseEventHandler(OnMouseUp));
         AddKeyPress(new KeyPressEventHandler(OnKeyPress));
 
-        boundsTop = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetTop();
-        boundsLeft = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
-        boundsWidth = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
-        boundsHeight = DisplayManager.GetCurrentScreen().GetStyles().GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
+        boundsTop = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetTop();
+        boundsLeft = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
+        boundsWidth = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
         SetSecondActive(true);
     }
 
@@ -566,58 +566,58 @@ public sealed partial class DateRangeBox : ControlBase
         UpdateLayout();
 
         context.graphics.FillRectangle(
-            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
+            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
             GetBounds());
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, leftHeaderRect,
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
         context.graphics.FillRectangle(
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             leftValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
-            DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             leftHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.secondValue),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
             leftValueRect,
             textFormat);
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, rightHeaderRect,
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
         context.graphics.FillRectangle(
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
             rightValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
-            DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetHeaderFont(),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
             rightHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.firstValue),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().GetStyles().GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
             rightValueRect,
             textFormat);
 
@@ -644,13 +644,13 @@ public sealed partial class DateRangeBox : ControlBase
             boundsLeft,
             boundsTop,
             boundsWidth / 2,
-            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
-            + DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
+            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
+            + DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
         leftHeaderRect = new Rectangle(
             leftRect.Left,
             leftRect.Top,
             leftRect.Width,
-            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
         leftValueRect = new Rectangle(
             leftRect.Left,
             leftRect.Top + leftHeaderRect.Height,
@@ -665,7 +665,7 @@ public sealed partial class DateRangeBox : ControlBase
             rightRect.Left,
             rightRect.Top,
             rightRect.Width,
-            DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
         rightValueRect = new Rectangle(
             rightRect.Left,
             rightRect.Top + rightHeaderRect.Height,
@@ -674,7 +674,7 @@ public sealed partial class DateRangeBox : ControlBase
 
         gapRects.Clear();
 
-        int borderWidth = DisplayManager.GetCurrentScreen().GetStyles().GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
+        int borderWidth = DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
 
         gapRects.Add(new Rectangle(
             leftHeaderRect.Left,

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 public sealed class VerticalScrollPanel : ContentPanel {
 	public VerticalScrollPanel() {
 		var screen = DisplayManager.GetCurrentScreen();
-		boundsTop = screen.Theme.Layout.ScrollPanel.Top + screen.Theme.TopBar.Metrics.Height;
-		boundsLeft = screen.Theme.Layout.ScrollPanel.Left;
-		boundsWidth = screen.Theme.Layout.ScrollPanel.Width;
-		boundsHeight = screen.Theme.Layout.ScrollPanel.Height - screen.Theme.TopBar.Metrics.Height;
+		boundsTop = screen.View.Layout.ScrollPanel.Top + screen.View.TopBar.Metrics.Height;
+		boundsLeft = screen.View.Layout.ScrollPanel.Left;
+		boundsWidth = screen.View.Layout.ScrollPanel.Width;
+		boundsHeight = screen.View.Layout.ScrollPanel.Height - screen.View.TopBar.Metrics.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 

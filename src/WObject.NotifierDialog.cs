@@ -49,16 +49,16 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     private void ApplyStyle()
     {
-        SetPadding(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPadding());
-        SetIconSize(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetIconSize());
-        SetBarHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarHeight());
-        SetBarBrush(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetBarBrush());
-        SetCornerRadius(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetCornerRadius());
-        SetButtonGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetButtonGradient());
-        SetPressedGradient(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetPressedGradient());
-        SetButtonHeight(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetButtonBar().GetHeight());
-        SetCaptionFont(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionFont());
-        SetCaptionBrush(DisplayManager.GetCurrentScreen().GetFonts().GetCaptionBrush());
+        SetPadding(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetPadding());
+        SetIconSize(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetIconSize());
+        SetBarHeight(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetBarHeight());
+        SetBarBrush(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetBarBrush());
+        SetCornerRadius(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetCornerRadius());
+        SetButtonGradient(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetButtonGradient());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetPressedGradient());
+        SetButtonHeight(DisplayManager.GetCurrentScreen().View.GetStyles().GetButtonBar().GetHeight());
+        SetCaptionFont(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionFont());
+        SetCaptionBrush(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionBrush());
     }
 
     /// <summary>
@@ -99,16 +99,16 @@ public sealed class SelectionList : OverlayPanel
         {
             if (i == GetSelectedIndex())
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
+                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
             }
             else
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemBrush(), Slide(itemBounds[i], slide));
+                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemBrush(), Slide(itemBounds[i], slide));
             }
 
             g.DrawString(GetItems()[i].GetTitle(),
-                         DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemFont(),
-                         DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemTextBrush(),
+                         DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemFont(),
+                         DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemTextBrush(),
                          Slide(textBounds[i], slide), itemFormat);
             GraphicsExtensions.DrawImageInRect(g, icons[i], Slide(iconBounds[i], slide));
         }
@@ -178,11 +178,11 @@ public sealed class SelectionList : OverlayPanel
             return;
         }
 
-        boundsHeight = GetButtonHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
+        boundsHeight = GetButtonHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing();
         if (GetItems() != null)
         {
             boundsHeight += GetItems().Count *
-                (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing());
+                (DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing());
         }
         boundsTop = GetHost().GetItemView().Height - boundsHeight;
         laidOutTop = boundsTop;
@@ -207,8 +207,8 @@ public sealed class SelectionList : OverlayPanel
 
         int left = boundsLeft + GetPadding();
         int textLeft = left + GetIconSize() + GetPadding() * 2;
-        int iconLeft = left + DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing();
-        int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() * 2;
+        int iconLeft = left + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing();
+        int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing() * 2;
         int textWidth = itemWidth - (GetIconSize() + GetPadding() * 2);
 
         if (DisplayManager.Config.GetInfo().IsRightToLeft())
@@ -220,16 +220,16 @@ public sealed class SelectionList : OverlayPanel
         for (int i = 0; GetItems() != null && i < GetItems().Count; i++)
         {
             int top = boundsTop +
-                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing() +
+                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing() +
                 GetBarHeight() +
-                (DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight() +
-                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetSpacing()) * i;
+                (DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight() +
+                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing()) * i;
 
             itemBounds.Add(new Rectangle(left, top, itemWidth,
-                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight()));
+                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight()));
 
             textBounds.Add(new Rectangle(textLeft, top, textWidth,
-                DisplayManager.GetCurrentScreen().GetTheme().GetStyles().GetListDialog().GetItemHeight()));
+                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight()));
 
             top = itemBounds[i].Top + (itemBounds[i].Height - GetIconSize()) / 2;
             icons.Add(AssetCache.GetImage(GetItems()[i].GetSubtitle()));

@@ -8,32 +8,32 @@ public sealed class LandscapeLayout : SmallScreenLayout
     /// </summary>
     public LandscapeLayout()
     {
-        GetPalette().SetWidth(400);
-        GetPalette().SetHeight(240);
-        GetScreens().GetLayout().GetHeader().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetHeader().SetHeight(41);
-        GetScreens().GetLayout().GetToolbar().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetToolbar().SetTop(GetScreens().GetLayout().GetHeader().GetHeight());
-        GetScreens().GetLayout().GetToolbar().SetHeight(44);
-        GetScreens().GetLayout().GetButtons().SetSize(32);
-        GetScreens().GetLayout().GetFooter().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetFooter().SetHeight(27);
-        GetScreens().GetLayout().GetFooter().SetTop(GetPalette().GetHeight() - GetScreens().GetLayout().GetFooter().GetHeight());
-        GetScreens().GetLayout().GetContent().SetWidth(GetPalette().GetWidth());
-        GetScreens().GetLayout().GetContent().SetTop(
-            GetScreens().GetLayout().GetHeader().GetTop() +
-            GetScreens().GetLayout().GetHeader().GetHeight() +
-            GetScreens().GetLayout().GetToolbar().GetHeight());
-        GetScreens().GetLayout().GetContent().SetHeight(
-            GetPalette().GetHeight() -
-            GetScreens().GetLayout().GetHeader().GetHeight() -
-            GetScreens().GetLayout().GetToolbar().GetHeight() -
-            GetScreens().GetLayout().GetFooter().GetHeight());
-        GetScreens().GetLayout().GetContent().SetBackgroundArea(
+        Palette.SetWidth(400);
+        Palette.SetHeight(240);
+        View.GetLayout().GetHeader().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetHeader().SetHeight(41);
+        View.GetLayout().GetToolbar().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetToolbar().SetTop(View.GetLayout().GetHeader().GetHeight());
+        View.GetLayout().GetToolbar().SetHeight(44);
+        View.GetLayout().GetButtons().SetSize(32);
+        View.GetLayout().GetFooter().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetFooter().SetHeight(27);
+        View.GetLayout().GetFooter().SetTop(Palette.GetHeight() - View.GetLayout().GetFooter().GetHeight());
+        View.GetLayout().GetContent().SetWidth(Palette.GetWidth());
+        View.GetLayout().GetContent().SetTop(
+            View.GetLayout().GetHeader().GetTop() +
+            View.GetLayout().GetHeader().GetHeight() +
+            View.GetLayout().GetToolbar().GetHeight());
+        View.GetLayout().GetContent().SetHeight(
+            Palette.GetHeight() -
+            View.GetLayout().GetHeader().GetHeight() -
+            View.GetLayout().GetToolbar().GetHeight() -
+            View.GetLayout().GetFooter().GetHeight());
+        View.GetLayout().GetContent().SetBackgroundArea(
             new Rectangle(
-                0, GetScreens().GetLayout().GetContent().GetTop() - GetScreens().GetLayout().GetToolbar().GetHeight(),
-                GetPalette().GetWidth(),
-                GetPalette().GetHeight() + GetScreens().GetLayout().GetToolbar().GetHeight()));
-        GetScreens().GetFonts().GetTitle().SetSize(17);
+                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                Palette.GetWidth(),
+                Palette.GetHeight() + View.GetLayout().GetToolbar().GetHeight()));
+        View.GetFonts().GetTitle().SetSize(17);
     }
 }
