@@ -350,8 +350,8 @@ public sealed class CalendarPanel : ControlHost
     {
         if (relayout)
         {
-            this.GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.Width;
-            this.GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.Height;
+            this.GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            this.GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
 
             //软键栏
             this.softKeyBar.LayoutValid = false;

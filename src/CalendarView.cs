@@ -317,7 +317,7 @@ public sealed partial class CalendarView : ControlBase
         Graphics graphics = GetHost().GetItemView().BufferGraphics;
         if (!CalendarState.WeekendDays.Contains(selectedPosition % m_ColumnCount))
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.GetBackgroundBrush(), dayCells[selectedPosition].Bounds);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().Palette.WhiteBrush, dayCells[selectedPosition].Bounds);
         }
         else
         {

@@ -59,8 +59,8 @@ public sealed class ClockControl : ControlHost
     {
         if (force)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
 
             Rectangle content = DisplayManager.GetCurrentScreen().View.btp().dfq().dgz();

@@ -191,8 +191,8 @@ public class ControlHost
         view = (FormBase)container;
         Animations = new AnimationRunner(view);
         layoutNode.SetHost(this);
-        layoutNode.Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
-        layoutNode.Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
+        layoutNode.Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+        layoutNode.Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
     }
 
     public ControlHost(Control container, string name)

@@ -46,8 +46,8 @@ public sealed class EntryPanel : ControlHost
             {
                 searchBox.StopSearch();
             }
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
             var content = DisplayManager.GetCurrentScreen().View.btp().dfq();
             locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));

@@ -113,8 +113,8 @@ public sealed class HomeScreen : ControlHost
     {
         if (force || rows == null)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.GetWidth();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.GetHeight();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
 
             System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.btp().dfq().dgz();

@@ -110,22 +110,7 @@ public class LayoutBase : IDisposable {
     public ColorGradient PanelGradient { get; set; }
     public ColorGradient SelectedPanelGradient { get; set; }
 
-    public int Width { get { return this.ScreenWidth; } }
-    public int Height { get { return this.ScreenHeight; } }
-    public ColorGradient BackgroundGradient { get { return this.PanelGradient; } }
-    public SolidBrush PanelBrush { get { return this.BackgroundBrush; } }
 
-    public int GetWidth() { return this.ScreenWidth; }
-    public void SetWidth(int value) { this.ScreenWidth = value; }
-    public int GetHeight() { return this.ScreenHeight; }
-    public void SetHeight(int value) { this.ScreenHeight = value; }
-    public int va() { return this.ScreenWidth; }
-    public void va(int value) { this.ScreenWidth = value; }
-    public int vb() { return this.ScreenHeight; }
-    public void vb(int value) { this.ScreenHeight = value; }
-    public int btc() { return this.ScreenWidth; }
-    public int btd() { return this.ScreenHeight; }
-    public SolidBrush GetBackgroundBrush() { return this.WhiteBrush; }
 
     public void Dispose() {
       this.BackgroundBrush.Dispose();

@@ -251,8 +251,8 @@ public sealed class MainMenuPage : ControlHost
     {
         if (relayout)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.btc();
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.btd();
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             softKeyBar.LayoutValid = false;
             softKeyBar.Dirty = true;
             softKeyBar.Top = DisplayManager.GetCurrentScreen().View.btp().btw().bwh();

@@ -75,8 +75,8 @@ public sealed class OptionBar : ControlBase {
 		var settings = screen.View.Layout.OptionBarSettings;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Palette.BackgroundGradient);
-		tGraphics.FillRectangle(screen.Palette.PanelBrush, mCaptionPos);
+		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Palette.PanelGradient);
+		tGraphics.FillRectangle(screen.Palette.BackgroundBrush, mCaptionPos);
 		for (int i = 0; i < mItemCount - 1; i++) {
 			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.SeparatorGradient);
 		}

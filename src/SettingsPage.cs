@@ -91,8 +91,8 @@ public sealed class SettingsPage : ControlHost
         var common = DisplayManager.GetCurrentScreen().View.Common;
         if (force)
         {
-            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.Width;
-            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.Height;
+            GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
+            GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             header.Left = common.Header.Xpos;
             header.Top = common.Header.Ypos;
             header.Width = common.Header.Width;

@@ -7,16 +7,16 @@ public sealed class SquareLayout2 : SmallScreenLayout
     /// </summary>
     public SquareLayout2()
     {
-        Palette.SetWidth(320);
-        Palette.SetHeight(320);
-        View.GetLayout().GetHeader().SetWidth(Palette.GetWidth());
-        View.GetLayout().GetToolbar().SetWidth(Palette.GetWidth());
-        View.GetLayout().GetFooter().SetWidth(Palette.GetWidth());
-        View.GetLayout().GetContent().SetWidth(Palette.GetWidth());
+        Palette.ScreenWidth = 320;
+        Palette.ScreenHeight = 320;
+        View.GetLayout().GetHeader().SetWidth(Palette.ScreenWidth);
+        View.GetLayout().GetToolbar().SetWidth(Palette.ScreenWidth);
+        View.GetLayout().GetFooter().SetWidth(Palette.ScreenWidth);
+        View.GetLayout().GetContent().SetWidth(Palette.ScreenWidth);
         View.GetLayout().GetContent().SetBackgroundArea(
             new Rectangle(
                 0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
-                Palette.GetWidth(),
-                Palette.GetHeight() + View.GetLayout().GetToolbar().GetHeight()));
+                Palette.ScreenWidth,
+                Palette.ScreenHeight + View.GetLayout().GetToolbar().GetHeight()));
     }
 }

@@ -7,19 +7,19 @@ public sealed class TallLayout2 : SmallScreenLayout
     /// </summary>
     public TallLayout2()
     {
-        Palette.SetWidth(240);
-        Palette.SetHeight(400);
-        View.GetLayout().GetFooter().SetTop(Palette.GetHeight() - View.GetLayout().GetFooter().GetHeight());
+        Palette.ScreenWidth = 240;
+        Palette.ScreenHeight = 400;
+        View.GetLayout().GetFooter().SetTop(Palette.ScreenHeight - View.GetLayout().GetFooter().GetHeight());
         View.GetLayout().GetContent().SetHeight(
-            Palette.GetHeight() -
+            Palette.ScreenHeight -
             View.GetLayout().GetHeader().GetHeight() -
             View.GetLayout().GetToolbar().GetHeight() -
             View.GetLayout().GetFooter().GetHeight());
         View.GetLayout().GetContent().SetBackgroundArea(
             new Rectangle(
                 0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
-                Palette.GetWidth(),
-                Palette.GetHeight() + View.GetLayout().GetToolbar().GetHeight()));
+                Palette.ScreenWidth,
+                Palette.ScreenHeight + View.GetLayout().GetToolbar().GetHeight()));
         View.GetLayout().GetButtons().SetSize(37);
 
         View.GetFonts().GetTitle().SetSize(22);

@@ -140,8 +140,8 @@ public class CalendarsTests
             {
                 bounds.SetValue(Screen.PrimaryScreen, new Rectangle(Point.Empty, size));
                 form.Size = size;
-                Assert.Equal(size.Width, DisplayManager.GetCurrentScreen().Palette.btc());
-                Assert.Equal(size.Height, DisplayManager.GetCurrentScreen().Palette.btd());
+                Assert.Equal(size.Width, DisplayManager.GetCurrentScreen().Palette.ScreenWidth);
+                Assert.Equal(size.Height, DisplayManager.GetCurrentScreen().Palette.ScreenHeight);
                 Rectangle last = TheProgram.MonthCells()[41].Bounds;
                 Assert.InRange(size.Width - last.Right, 0, 7);
                 Assert.InRange(last.Bottom, size.Height * 3 / 4, size.Height);
