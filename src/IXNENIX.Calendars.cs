@@ -162,7 +162,7 @@ public class LayoutBase : IDisposable {
     public SkinsCommon GetLayout() { return this.Common; }
     public SkinsCommon vl() { return this.Common; }
     public SkinsFonts GetFonts() { return this.fonts; }
-    public SkinsFonts cvt() { return this.fonts; }
+    public SkinsFonts cvt() { return this.GetFonts(); }
     public SkinsView GetStyles() { return this; }
     public SkinsView GetMenuStyles() { return this; }
     public SkinsCommon.SkinsEditEvent GetItemStyle() { return this.Common.EditEvent; }

@@ -57,7 +57,7 @@ public sealed class SkinsFonts {
   public SkinsFonts GetTitle() { return this; }
   public SkinsFonts wr() { return this; }
   public void SetSize(int value) { this.titleSize = value; }
-  public void aef(int value) { this.titleSize = value; }
+  public void aef(int value) { this.SetSize(value); }
   public Font GetCaptionFont() { return AssetCache.GetLogFont(LayoutBase.GetFontName(true), this.titleSize, LogFontQuality.AntiAliased, LogFontWeight.SemiBold); }
   public SolidBrush GetCaptionBrush() { return this.captionBrush; }
 }
