@@ -314,14 +314,14 @@ public sealed class MonthCalendarGrid : ControlBase
     {
         BuildLayout();
 
-        var style = DisplayManager.GetCurrentScreen().View.GetStyles().GetCalendarStyle();
+        var style = DisplayManager.GetCurrentScreen().View.Menu.Style;
         GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), style.GetBackgroundGradient());
         for (int i = 0; i < cells.Count; i++)
         {
             bool selected = i + 1 == CalendarState.SelectedMonth;
             if (selected)
                 GraphicsExtensions.FillGradientWithSettings(graphics, cells[i], style.GetSelectedGradient());
-            graphics.DrawString(GetMonthNames().GetName(i + 1), DisplayManager.GetCurrentScreen().View.dfk().buv().ccf(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
+            graphics.DrawString(GetMonthNames().GetName(i + 1), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
         }
         Dirty = false;
     }

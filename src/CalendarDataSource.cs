@@ -56,7 +56,7 @@ public sealed class CalendarPanel : ControlHost
         this.monthGrid = new MonthCalendarGrid();
 
         //初始化选择菜单
-        this.choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menus.Calendar.Items, new int[] { 50, 52, 54, 53, 51 });
+        this.choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.Calendar.Items, new int[] { 50, 52, 54, 53, 51 });
         this.choiceMenu.Expanded = false;
 
         this.AddItem(this.softKeyBar);
@@ -147,7 +147,7 @@ public sealed class CalendarPanel : ControlHost
         if (month != CalendarState.SelectedMonth)
         {
             CalendarState.SetDateParts(CalendarState.SelectedYear, month, CalendarState.SelectedDay);
-            this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Bounds);
+            this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
             return;
         }
         this.ShowMode(1);
@@ -165,7 +165,7 @@ public sealed class CalendarPanel : ControlHost
         }
         CalendarState.SetDate(DateTime.Now);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(1, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(-1, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
     }
 
     /// <summary>
@@ -196,7 +196,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(years, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
     }
 
     /// <summary>
@@ -225,22 +225,22 @@ public sealed class CalendarPanel : ControlHost
 
         TextSettings today = new TextSettings();
         today.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.MenuHints.Today);
+        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Today);
         items.Add(today);
 
         TextSettings records = new TextSettings();
         records.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.MenuHints.Records);
+        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Records);
         items.Add(records);
 
         TextSettings reports = new TextSettings();
         reports.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.MenuHints.Reports);
+        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Reports);
         items.Add(reports);
 
         TextSettings exit = new TextSettings();
         exit.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.MenuHints.Exit);
+        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Exit);
         items.Add(exit);
 
         //非缺省设置时显示设置项
@@ -248,7 +248,7 @@ public sealed class CalendarPanel : ControlHost
         {
             TextSettings settings = new TextSettings();
             settings.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.MenuHints.Settings);
+            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Settings);
             items.Insert(3, settings);
         }
 
@@ -356,37 +356,37 @@ public sealed class CalendarPanel : ControlHost
             //软键栏
             this.softKeyBar.LayoutValid = false;
             this.softKeyBar.Dirty = true;
-            this.softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Calendar.SoftKeys.Top;
-            this.softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Calendar.SoftKeys.Left;
-            this.softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Calendar.SoftKeys.Width;
-            this.softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Calendar.SoftKeys.Height;
+            this.softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Top;
+            this.softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Left;
+            this.softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Width;
+            this.softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Height;
             this.softKeyBar.Layout();
 
             //年份选择栏
             this.yearBar.LayoutValid = false;
             this.yearBar.Dirty = true;
-            this.yearBar.Top = DisplayManager.GetCurrentScreen().View.Calendar.YearBar.Top;
-            this.yearBar.Left = DisplayManager.GetCurrentScreen().View.Calendar.YearBar.Left;
-            this.yearBar.Width = DisplayManager.GetCurrentScreen().View.Calendar.YearBar.Width;
-            this.yearBar.Height = DisplayManager.GetCurrentScreen().View.Calendar.YearBar.Height;
+            this.yearBar.Top = DisplayManager.GetCurrentScreen().View.Common.YearBar.Top;
+            this.yearBar.Left = DisplayManager.GetCurrentScreen().View.Common.YearBar.Left;
+            this.yearBar.Width = DisplayManager.GetCurrentScreen().View.Common.YearBar.Width;
+            this.yearBar.Height = DisplayManager.GetCurrentScreen().View.Common.YearBar.Height;
             this.yearBar.UpdateLayout();
 
             //月历网格
             this.monthGrid.LayoutValid = false;
             this.monthGrid.Dirty = true;
-            this.monthGrid.Top = DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Top;
-            this.monthGrid.Left = DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Left;
-            this.monthGrid.Width = DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Width;
-            this.monthGrid.Height = DisplayManager.GetCurrentScreen().View.Calendar.MonthGrid.Height;
+            this.monthGrid.Top = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Top;
+            this.monthGrid.Left = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Left;
+            this.monthGrid.Width = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Width;
+            this.monthGrid.Height = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Height;
             this.monthGrid.BuildLayout();
 
             //选择菜单
             this.choiceMenu.LayoutValid = false;
             this.choiceMenu.Dirty = true;
-            this.choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Calendar.ChoiceMenu.Top;
-            this.choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Calendar.ChoiceMenu.Left;
-            this.choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Calendar.ChoiceMenu.Width;
-            this.choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Calendar.ChoiceMenu.Height;
+            this.choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Top;
+            this.choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Left;
+            this.choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Width;
+            this.choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Height;
             this.choiceMenu.UpdateLayout();
         }
         this.RefreshLayout();

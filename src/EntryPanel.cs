@@ -49,7 +49,7 @@ public sealed class EntryPanel : ControlHost
             GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
-            var content = DisplayManager.GetCurrentScreen().View.btp().dfq();
+            var content = DisplayManager.GetCurrentScreen().View.Common.dfq();
             locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));
             locationCell.Left = content.bzb();
             locationCell.Top = content.bza() - locationCell.Height;

@@ -60,12 +60,12 @@ public sealed class HomeScreen : ControlHost
     private void ShowMainMenu()
     {
         List<TextSettings> items = new List<TextSettings>();
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().View.dfh().buk());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().View.dfh().bul());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().View.dfh().bun());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().View.Texts.buk());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().View.Texts.bul());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().View.Texts.bun());
         if (!DisplayManager.UseDefaults)
-            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().View.dfh().bum());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().View.dfh().buo());
+            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().View.Texts.bum());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().View.Texts.buo());
         PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), items, 0, 9);
     }
 
@@ -117,7 +117,7 @@ public sealed class HomeScreen : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
 
-            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.btp().dfq().dgz();
+            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.Common.dfq().dgz();
             DateHeader header = new DateHeader();
             header.Top = content.Top;
             rows = new VerticalScrollPanel();
@@ -125,7 +125,7 @@ public sealed class HomeScreen : ControlHost
             rows.Top = header.Top + header.Height;
             rows.Width = content.Width;
             rows.Height = content.Bottom - rows.Top;
-            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().View.dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
             buttons.Expanded = false;
 
             AddItem(new SoftKeyBar());

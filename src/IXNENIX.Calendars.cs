@@ -34,7 +34,7 @@ public class LayoutBase : IDisposable {
     common.SelectEvent.Height = height - headerHeight - toolbarHeight - footerHeight;
     common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(0, headerHeight, width, height - headerHeight - footerHeight);
     common.EditEvent.CancelSaveRowHeight = buttonSize;
-    this.View.GetFonts().GetTitle().SetSize(titleSize);
+    this.View.GetFonts().SetCaptionSize(titleSize);
   }
 
 
@@ -147,31 +147,10 @@ public class LayoutBase : IDisposable {
 
     private SkinsFonts fonts = new SkinsFonts();
 
-    public SkinsCommon Calendar { get { return this.Common; } }
-    public SkinsCommon Layout { get { return this.Common; } }
-    public SkinsMenu Menus { get { return this.Menu; } }
-    public SkinsTexts MenuHints { get { return this.Texts; } }
-    public SkinsPopup.SkinsMessage.SkinsMessageFrame TopBar { get { return this.Popup.Message.Frame; } }
 
-    public SkinsCommon btp() { return this.Common; }
-    public SkinsTexts dfh() { return this.Texts; }
-    public SkinsMenu dfi() { return this.Menu; }
-    public SkinsEventList dfj() { return this.EventList; }
-    public SkinsAgenda dfk() { return this.Agenda; }
-    public SkinsPopup dfn() { return this.Popup; }
-    public SkinsCommon GetLayout() { return this.Common; }
-    public SkinsCommon vl() { return this.Common; }
     public SkinsFonts GetFonts() { return this.fonts; }
-    public SkinsFonts cvt() { return this.GetFonts(); }
-    public SkinsView GetStyles() { return this; }
-    public SkinsView GetMenuStyles() { return this; }
-    public SkinsCommon.SkinsEditEvent GetItemStyle() { return this.Common.EditEvent; }
     public SkinsBox GetDateRangeBoxLayout() { return new SkinsBox(this.Common.SelectEvent.Ypos, this.Common.SelectEvent.Xpos, this.Common.SelectEvent.Width, this.Popup.Message.Frame.Height); }
-    public SkinsEventList GetControlStyles() { return this.EventList; }
-    public SkinsPopup GetPageStyles() { return this.Popup; }
-    public SkinsMenu.SkinsMenuStyle GetCalendarStyle() { return this.Menu.Style; }
     public SkinsListDialog GetListDialog() { return new SkinsListDialog(this); }
-    public SkinsCommon.SkinsButtonBar GetButtonBar() { return this.Common.ButtonBar; }
 
     public void Dispose() {
       this.Common.Dispose();

@@ -29,7 +29,7 @@ public sealed class MainMenuPage : ControlHost
         monthBar.Items = CalendarState.WeekdayShortNames.ToList();
         monthBar.HighlightSelection = false;
         dayGrid = new CalendarView();
-        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.dfi().dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
         choiceMenu.Expanded = false;
         AddItem(softKeyBar);
         AddItem(monthBar);
@@ -110,7 +110,7 @@ public sealed class MainMenuPage : ControlHost
         {
             CalendarState.SetDate(DateTime.Now);
             RefreshControls();
-            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
+            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
         }
     }
 
@@ -118,14 +118,14 @@ public sealed class MainMenuPage : ControlHost
     {
         CalendarState.MoveToNextMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
     }
 
     private void ShowPreviousMonth()
     {
         CalendarState.MoveToPreviousMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
     }
 
     private void SelectDay(CalendarView.CalendarCell cell)
@@ -147,7 +147,7 @@ public sealed class MainMenuPage : ControlHost
             CalendarState.SetDateParts(cell.Year, cell.Month, cell.Day);
             RefreshControls();
         }
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.btp().dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
     }
 
     private void ShowDayDetails()
@@ -166,29 +166,29 @@ public sealed class MainMenuPage : ControlHost
 
         TextSettings item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().buk());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.buk());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bul());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bul());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bun());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bun());
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().buo());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.buo());
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
             settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.dfh().bum());
+            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bum());
             cmdItems.Insert(3, settingsItem);
         }
 
@@ -255,31 +255,31 @@ public sealed class MainMenuPage : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             softKeyBar.LayoutValid = false;
             softKeyBar.Dirty = true;
-            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.btp().btw().bwh();
-            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.btp().btw().bwi();
-            softKeyBar.Width = DisplayManager.GetCurrentScreen().View.btp().btw().bwj();
-            softKeyBar.Height = DisplayManager.GetCurrentScreen().View.btp().btw().bwk();
+            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.btw().bwh();
+            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.btw().bwi();
+            softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.btw().bwj();
+            softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.btw().bwk();
             softKeyBar.Layout();
             monthBar.LayoutValid = false;
             monthBar.Dirty = true;
-            monthBar.Top = DisplayManager.GetCurrentScreen().View.btp().dfo().bxc();
-            monthBar.Left = DisplayManager.GetCurrentScreen().View.btp().dfo().bxd();
-            monthBar.Width = DisplayManager.GetCurrentScreen().View.btp().dfo().bxe();
-            monthBar.Height = DisplayManager.GetCurrentScreen().View.btp().dfo().bxf();
+            monthBar.Top = DisplayManager.GetCurrentScreen().View.Common.dfo().bxc();
+            monthBar.Left = DisplayManager.GetCurrentScreen().View.Common.dfo().bxd();
+            monthBar.Width = DisplayManager.GetCurrentScreen().View.Common.dfo().bxe();
+            monthBar.Height = DisplayManager.GetCurrentScreen().View.Common.dfo().bxf();
             monthBar.UpdateLayout();
             dayGrid.LayoutValid = false;
             dayGrid.Dirty = true;
-            dayGrid.Top = DisplayManager.GetCurrentScreen().View.btp().dfq().bza();
-            dayGrid.Left = DisplayManager.GetCurrentScreen().View.btp().dfq().bzb();
-            dayGrid.Width = DisplayManager.GetCurrentScreen().View.btp().dfq().bzc();
-            dayGrid.Height = DisplayManager.GetCurrentScreen().View.btp().dfq().bzd();
+            dayGrid.Top = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
+            dayGrid.Left = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
+            dayGrid.Width = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
+            dayGrid.Height = DisplayManager.GetCurrentScreen().View.Common.dfq().bzd();
             dayGrid.LayoutGrid();
             choiceMenu.LayoutValid = false;
             choiceMenu.Dirty = true;
-            choiceMenu.Top = DisplayManager.GetCurrentScreen().View.btp().dfp().bxq();
-            choiceMenu.Left = DisplayManager.GetCurrentScreen().View.btp().dfp().bxr();
-            choiceMenu.Width = DisplayManager.GetCurrentScreen().View.btp().dfp().bxs();
-            choiceMenu.Height = DisplayManager.GetCurrentScreen().View.btp().dfp().bxp();
+            choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.dfp().bxq();
+            choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.dfp().bxr();
+            choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.dfp().bxs();
+            choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.dfp().bxp();
             choiceMenu.UpdateLayout();
         }
         RefreshControls();

@@ -51,7 +51,7 @@ public sealed class OptionBar : ControlBase {
 		mFarFormat.FormatFlags = StringFormatFlags.NoWrap;
 		mFarFormat.LineAlignment = StringAlignment.Center;
 
-		var settings = DisplayManager.GetCurrentScreen().View.Layout.OptionBarSettings;
+		var settings = DisplayManager.GetCurrentScreen().View.Common.OptionBarSettings;
 		boundsTop = settings.Top;
 		boundsLeft = settings.Left;
 		boundsWidth = settings.Width;
@@ -72,7 +72,7 @@ public sealed class OptionBar : ControlBase {
 		UpdateLayout();
 
 		var screen = DisplayManager.GetCurrentScreen();
-		var settings = screen.View.Layout.OptionBarSettings;
+		var settings = screen.View.Common.OptionBarSettings;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Palette.PanelGradient);
@@ -245,7 +245,7 @@ public sealed class OptionBar : ControlBase {
 		}
 		mBottomBorder = AssetCache.GetBitmap(StringTable.Get(195998426));
 
-		var settings = DisplayManager.GetCurrentScreen().View.Layout.OptionBarSettings;
+		var settings = DisplayManager.GetCurrentScreen().View.Common.OptionBarSettings;
 		int upperHeight = boundsHeight - settings.HeaderHeight;
 		mCaptionPos = new Rectangle(boundsLeft, boundsTop + upperHeight, boundsWidth, settings.HeaderHeight);
 		mItemCount = Items.Count();

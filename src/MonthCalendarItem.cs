@@ -483,19 +483,19 @@ public sealed class TitleCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.btp().dfs().cap();
-        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.btp().dfs().dhg());
-        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.btp().dfs().dhc());
-        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.btp().dfs().dhk());
-        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.btp().dfs().dhl());
-        SetRowPadding            (DisplayManager.GetCurrentScreen().View.btp().dfs().can());
-        SetRightMargin           (DisplayManager.GetCurrentScreen().View.btp().dfs().cal());
-        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.btp().dfs().dhr());
-        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.btp().dfs().dhp());
-        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.btp().dfs().cak());
-        SetIconWidth             (DisplayManager.GetCurrentScreen().View.btp().dfs().caj());
-        SetIconHeight            (DisplayManager.GetCurrentScreen().View.btp().dfs().dhj());
-        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.btp().dfs().dhh());
+        Height = DisplayManager.GetCurrentScreen().View.Common.dfs().cap();
+        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.dfs().dhg());
+        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.dfs().dhc());
+        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.dfs().dhk());
+        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.dfs().dhl());
+        SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.dfs().can());
+        SetRightMargin           (DisplayManager.GetCurrentScreen().View.Common.dfs().cal());
+        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.Common.dfs().dhr());
+        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.Common.dfs().dhp());
+        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.dfs().cak());
+        SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.dfs().caj());
+        SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.dfs().dhj());
+        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.dfs().dhh());
         SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
@@ -600,13 +600,13 @@ public sealed class TextCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.btp().dfs().cag();
+        Height = DisplayManager.GetCurrentScreen().View.Common.dfs().cag();
         SetTextBrush             (!IsHighlighted()
-                                  ? DisplayManager.GetCurrentScreen().View.btp().dfs().dha()
-                                  : DisplayManager.GetCurrentScreen().View.btp().dfs().cah());
-        SetFont                  (DisplayManager.GetCurrentScreen().View.btp().dfs().dhb());
-        SetPadding               (DisplayManager.GetCurrentScreen().View.btp().dfs().cal());
-        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.btp().dfs().dhf());
+                                  ? DisplayManager.GetCurrentScreen().View.Common.dfs().dha()
+                                  : DisplayManager.GetCurrentScreen().View.Common.dfs().cah());
+        SetFont                  (DisplayManager.GetCurrentScreen().View.Common.dfs().dhb());
+        SetPadding               (DisplayManager.GetCurrentScreen().View.Common.dfs().cal());
+        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.dfs().dhf());
         SetLeftAligned           (!DisplayManager.Config.GetInfo().IsRightToLeft());
 
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsWidth - GetPadding() * 2, boundsHeight);
@@ -676,10 +676,10 @@ public sealed class DateHeader : ControlBase
         AddMouseClick(new MouseEventHandler(Header_MouseClick));
         AddMouseUp(new MouseEventHandler(Header_MouseUp));
 
-        boundsTop    = DisplayManager.GetCurrentScreen().View.btp().dfq().bza();
-        boundsLeft   = DisplayManager.GetCurrentScreen().View.btp().dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.btp().dfq().bzc();
-        boundsHeight  = DisplayManager.GetCurrentScreen().View.dfk().buv().ccd();
+        boundsTop    = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
+        boundsLeft   = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
+        boundsHeight  = DisplayManager.GetCurrentScreen().View.Agenda.buv().ccd();
     }
 
     public DateHeader(ControlHost host) : base(host)
@@ -695,20 +695,20 @@ public sealed class DateHeader : ControlBase
 
         if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.dfj().buy().ceg(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.dfi().bur().dhx());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().ceg(), GetBounds());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.bur().dhx());
         }
         else
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.dfj().buy().cec(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.dfi().bur().dia());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().cec(), GetBounds());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.bur().dia());
         }
-        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.dfj().buy().dij(), bottomRect);
-        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().View.dfk().buv().ccf(), DisplayManager.GetCurrentScreen().View.dfk().buv().ccg(), textRect, monthFormat);
-        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().View.dfk().buv().ccf(), DisplayManager.GetCurrentScreen().View.dfk().buv().ccg(), textRect, yearFormat);
-        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().View.dfk().buv().cce(), DisplayManager.GetCurrentScreen().View.dfk().buv().dii(), monthRect, monthFormat);
-        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().View.dfk().buv().cce(), DisplayManager.GetCurrentScreen().View.dfk().buv().dii(), monthRect, yearFormat);
-        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().View.dfk().buv().dif(), DisplayManager.GetCurrentScreen().View.dfk().buv().dig(), dayRect, dayFormat);
+        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().dij(), bottomRect);
+        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccg(), textRect, monthFormat);
+        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccg(), textRect, yearFormat);
+        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().View.Agenda.buv().cce(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dii(), monthRect, monthFormat);
+        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().View.Agenda.buv().cce(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dii(), monthRect, yearFormat);
+        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().View.Agenda.buv().dif(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dig(), dayRect, dayFormat);
 
         Dirty = false;
     }
@@ -736,8 +736,8 @@ public sealed class DateHeader : ControlBase
             return;
         layoutRightToLeft = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-        int offset = boundsHeight - DisplayManager.GetCurrentScreen().View.dfj().buy().cdz();
-        bottomRect = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().View.dfj().buy().cdz());
+        int offset = boundsHeight - DisplayManager.GetCurrentScreen().View.EventList.buy().cdz();
+        bottomRect = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().View.EventList.buy().cdz());
 
         dayFormat                     = new StringFormat();
         dayFormat.Alignment            = StringAlignment.Center;
@@ -757,15 +757,15 @@ public sealed class DateHeader : ControlBase
         int monthTop = boundsTop + boundsHeight / 4;
         if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
-            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.btp().dfs().dhj() + DisplayManager.GetCurrentScreen().View.btp().dfs().cak() * 2, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.btp().dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.Common.dfs().dhj() + DisplayManager.GetCurrentScreen().View.Common.dfs().cak() * 2, boundsHeight);
+            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.Common.dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.dfs().cal() * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
         else
         {
-            int dayWidth = DisplayManager.GetCurrentScreen().View.btp().dfs().dhj() + DisplayManager.GetCurrentScreen().View.btp().dfs().cak() * 2;
+            int dayWidth = DisplayManager.GetCurrentScreen().View.Common.dfs().dhj() + DisplayManager.GetCurrentScreen().View.Common.dfs().cak() * 2;
             dayRect    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.btp().dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.btp().dfs().cal() * 2, boundsHeight * 3 / 4);
+            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.Common.dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.dfs().cal() * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
 

@@ -257,23 +257,23 @@ public sealed partial class PanelManager
         item.SetHost(host);
         item.ActionCode = actionCode;
         item.ActionValue = actionValue;
-        item.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonHeight();
-        item.BarHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize();
-        item.BarBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush();
-        item.PrimaryFont = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonFont();
-        item.PrimaryBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush();
-        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetRowSpacing();
-        item.RightPadding = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding();
-        item.SecondaryFont = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleFont();
-        item.SecondaryBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleBrush();
-        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTextOffset()
+        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonHeight();
+        item.BarHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize();
+        item.BarBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush();
+        item.PrimaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonFont();
+        item.PrimaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush();
+        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetRowSpacing();
+        item.RightPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding();
+        item.SecondaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleFont();
+        item.SecondaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleBrush();
+        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTextOffset()
             - (DisplayManager.Config.GetInfo().IsRightToLeft()
-                ? DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize() * 3
+                ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize() * 3
                 : 0);
-        item.IconPadding = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin();
-        item.IconWidth = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth();
-        item.IconHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight();
-        item.BackgroundBrush = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush();
+        item.IconPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin();
+        item.IconWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth();
+        item.IconHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight();
+        item.BackgroundBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush();
         item.AlignRight = DisplayManager.Config.GetInfo().IsRightToLeft();
         return item;
     }
@@ -293,19 +293,19 @@ public sealed partial class PanelManager
         cell.SetHost(host);
         cell.SetActionIndex(actionIndex);
         cell.SetActionTag(actionTag);
-        cell.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
-        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
-        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
-        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
-        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
-        cell.SetRowPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetRowSpacing());
-        cell.SetRightMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
-        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleFont());
-        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetSubtitleBrush());
-        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
-        cell.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
-        cell.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
+        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
+        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
+        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
+        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
+        cell.SetRowPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetRowSpacing());
+        cell.SetRightMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
+        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleFont());
+        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleBrush());
+        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
+        cell.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
+        cell.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
         cell.SetRightAligned(DisplayManager.Config.GetInfo().IsRightToLeft());
         return cell;
     }
@@ -326,19 +326,19 @@ public sealed partial class PanelManager
         toggle.SetHost(host);
         toggle.SetActionIndex(actionIndex);
         toggle.SetTag(tag);
-        toggle.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
-        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
-        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
-        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
-        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
-        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
-        toggle.SetOffFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        toggle.SetOnFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOnFont());
-        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
-        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
-        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
-        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
+        toggle.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
+        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
+        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
+        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
+        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
+        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
+        toggle.SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOffFont());
+        toggle.SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOnFont());
+        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleTextBrush());
+        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
+        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
+        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
+        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
         toggle.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         return toggle;
     }
@@ -355,25 +355,25 @@ public sealed partial class PanelManager
         item.SetText(text);
         item.SetIndex(index);
         item.SetIcon(AssetCache.GetBitmap(iconName));
-        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetCheckedIconName()));
-        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetUncheckedIconName()));
+        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetCheckedIconName()));
+        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetUncheckedIconName()));
         item.SetChecked(isChecked);
         item.SetActionCode(actionCode);
         item.SetTag(tag);
-        item.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
-        item.SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
-        item.SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
+        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
+        item.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
+        item.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
         item.SetFont(showState
-            ? DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont()
-            : DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetButtonFont());
-        item.SetTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
-        item.SetPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
-        item.SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
-        item.SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
-        item.SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
-        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        item.SetPressedBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedBrush());
-        item.SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedGradient());
+            ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont()
+            : DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonFont());
+        item.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
+        item.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
+        item.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
+        item.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
+        item.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
+        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
+        item.SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedBrush());
+        item.SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedGradient());
         item.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         item.SetShowState(showState);
         return item;
@@ -389,11 +389,11 @@ public sealed partial class PanelManager
         TextCell cell = new TextCell();
         cell.SetText(text);
         cell.SetItemIndex(index);
-        cell.Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelHeight();
-        cell.SetFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelFont());
-        cell.SetTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelBrush());
-        cell.SetPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetLabelBackBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelHeight();
+        cell.SetFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelFont());
+        cell.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelBrush());
+        cell.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelBackBrush());
         cell.SetLeftAligned(!DisplayManager.Config.GetInfo().IsRightToLeft());
         cell.SetHighlighted(highlighted);
         return cell;

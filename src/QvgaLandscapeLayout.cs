@@ -6,23 +6,23 @@ public sealed class SmallLayout : SmallScreenLayout
         Palette.ScreenWidth = 320;
         Palette.ScreenHeight = 240;
 
-        View.vl().vs().xi(Palette.ScreenWidth);
-        View.vl().vs().xj(41);
+        View.Common.vs().xi(Palette.ScreenWidth);
+        View.Common.vs().xj(41);
 
-        View.vl().cvw().yd(Palette.ScreenWidth);
-        View.vl().cvw().yb(View.vl().vs().xj());
-        View.vl().cvw().ye(44);
-        View.vl().cwa().abj(32);
+        View.Common.cvw().yd(Palette.ScreenWidth);
+        View.Common.cvw().yb(View.Common.vs().xj());
+        View.Common.cvw().ye(44);
+        View.Common.cwa().abj(32);
 
-        View.vl().cvx().yr(Palette.ScreenWidth);
-        View.vl().cvx().yo(27);
-        View.vl().cvx().yp(Palette.ScreenHeight - View.vl().cvx().yo());
+        View.Common.cvx().yr(Palette.ScreenWidth);
+        View.Common.cvx().yo(27);
+        View.Common.cvx().yp(Palette.ScreenHeight - View.Common.cvx().yo());
 
-        View.vl().cvy().aab(Palette.ScreenWidth);
-        View.vl().cvy().zz(View.vl().vs().xg() + View.vl().vs().xj() + View.vl().cvw().ye());
-        View.vl().cvy().aac(Palette.ScreenHeight - View.vl().vs().xj() - View.vl().cvw().ye() - View.vl().cvx().yo());
-        View.vl().cvy().zz(new System.Drawing.Rectangle(0, View.vl().cvy().zz() - View.vl().cvw().ye(), Palette.ScreenWidth, Palette.ScreenHeight + View.vl().cvw().ye()));
+        View.Common.cvy().aab(Palette.ScreenWidth);
+        View.Common.cvy().zz(View.Common.vs().xg() + View.Common.vs().xj() + View.Common.cvw().ye());
+        View.Common.cvy().aac(Palette.ScreenHeight - View.Common.vs().xj() - View.Common.cvw().ye() - View.Common.cvx().yo());
+        View.Common.cvy().zz(new System.Drawing.Rectangle(0, View.Common.cvy().zz() - View.Common.cvw().ye(), Palette.ScreenWidth, Palette.ScreenHeight + View.Common.cvw().ye()));
 
-        View.cvt().wr().aef(17);
+        View.GetFonts().SetCaptionSize(17);
     }
 }

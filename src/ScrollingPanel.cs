@@ -5,11 +5,11 @@ public sealed class ScrollingPanel : ContentPanel
 {
     public ScrollingPanel()
     {
-        int titleHeight = DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvp();
-        boundsTop = DisplayManager.GetCurrentScreen().View.btp().dfq().bza() + titleHeight;
-        boundsLeft = DisplayManager.GetCurrentScreen().View.btp().dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.btp().dfq().bzc();
-        boundsHeight = DisplayManager.GetCurrentScreen().View.btp().dfq().bzd() - titleHeight;
+        int titleHeight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.dfq().bza() + titleHeight;
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
+        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.dfq().bzd() - titleHeight;
         SetScrollBars(ScrollBars.Vertical);
     }
 

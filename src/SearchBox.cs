@@ -44,10 +44,10 @@ public sealed partial class SearchBox : ControlBase
         AddMouseClick(MouseUp);
         AddMouseUp(MouseDoubleClick);
         AddKeyPress(OnKeyPress);
-        int citysearch_titleheight = DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvp();
-        boundsTop = DisplayManager.GetCurrentScreen().View.btp().dfq().bza();
-        boundsLeft = DisplayManager.GetCurrentScreen().View.btp().dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.btp().dfq().bzc();
+        int citysearch_titleheight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
         boundsHeight = citysearch_titleheight;
         citysearch_text = string.Empty;
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -106,25 +106,25 @@ public sealed partial class SearchBox : ControlBase
             return;
         }
         LayoutBounds();
-        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().dga(), GetBounds());
-        GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().View.dfj().buy().din());
-        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.dfj().buy().cec(), rect_content);
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().dga(), GetBounds());
+        GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().View.EventList.buy().din());
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.buy().cec(), rect_content);
         if (citysearch_progress > 0)
         {
             int width = (int)(Width * citysearch_progress / 100d);
             Rectangle rectangle = new Rectangle(rect_header.Left, rect_header.Top, width, rect_header.Height);
             Rectangle rect = new Rectangle(rect_content.Left, rect_content.Top, width, rect_content.Height);
-            GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().View.dfj().buy().dir());
-            context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.dfj().buy().ceg(), rect);
+            GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().View.EventList.buy().dir());
+            context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.buy().ceg(), rect);
         }
-        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHeader(), DisplayManager.GetCurrentScreen().View.dfj().buy().dik(), DisplayManager.GetCurrentScreen().View.dfj().buy().ced(), rect_header, stringformat_draw_city);
+        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHeader(), DisplayManager.GetCurrentScreen().View.EventList.buy().dik(), DisplayManager.GetCurrentScreen().View.EventList.buy().ced(), rect_header, stringformat_draw_city);
         if (GetSearchText() != string.Empty)
         {
-            context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().View.dfn().bvg().dfz().bvv(), DisplayManager.GetCurrentScreen().View.dfj().buy().cej(), rect_content, stringformat_draw_city);
+            context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().View.Popup.bvg().dfz().bvv(), DisplayManager.GetCurrentScreen().View.EventList.buy().cej(), rect_content, stringformat_draw_city);
         }
         else
         {
-            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().View.dfn().bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().View.dfj().buy().cei(), rect_content, stringformat_draw_city);
+            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().View.Popup.bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().View.EventList.buy().cei(), rect_content, stringformat_draw_city);
         }
         separators.ForEach(new Action<Rectangle>(context.DrawBorder));
         Dirty = false;
@@ -141,11 +141,11 @@ public sealed partial class SearchBox : ControlBase
         stringFormat.FormatFlags = StringFormatFlags.NoWrap;
         stringFormat.LineAlignment = StringAlignment.Center;
         stringformat_draw_city = stringFormat;
-        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvp());
-        rect_header = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvo());
+        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp());
+        rect_header = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo());
         rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsWidth, rect_highlight.Height - rect_header.Height);
         separators.Clear();
-        int separatorHeight = DisplayManager.GetCurrentScreen().View.dfn().bvg().bvj().bvq();
+        int separatorHeight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvq();
         separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsWidth, separatorHeight));
         separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsWidth, separatorHeight));
         LayoutValid = true;

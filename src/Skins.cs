@@ -51,14 +51,11 @@ public class TallLayout : LayoutBase {
 
 public sealed class SkinsFonts {
 
-  private int titleSize = LayoutBase.GetFontSize(36, false);
+  private int captionSize = LayoutBase.GetFontSize(36, false);
   private SolidBrush captionBrush = new SolidBrush(Color.White);
 
-  public SkinsFonts GetTitle() { return this; }
-  public SkinsFonts wr() { return this; }
-  public void SetSize(int value) { this.titleSize = value; }
-  public void aef(int value) { this.SetSize(value); }
-  public Font GetCaptionFont() { return AssetCache.GetLogFont(LayoutBase.GetFontName(true), this.titleSize, LogFontQuality.AntiAliased, LogFontWeight.SemiBold); }
+  public void SetCaptionSize(int value) { this.captionSize = value; }
+  public Font GetCaptionFont() { return AssetCache.GetLogFont(LayoutBase.GetFontName(true), this.captionSize, LogFontQuality.AntiAliased, LogFontWeight.SemiBold); }
   public SolidBrush GetCaptionBrush() { return this.captionBrush; }
 }
 

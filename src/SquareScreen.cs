@@ -9,14 +9,14 @@ public sealed class SquareLayout2 : SmallScreenLayout
     {
         Palette.ScreenWidth = 320;
         Palette.ScreenHeight = 320;
-        View.GetLayout().GetHeader().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetToolbar().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetFooter().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetContent().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetContent().SetBackgroundArea(
+        View.Common.GetHeader().SetWidth(Palette.ScreenWidth);
+        View.Common.GetToolbar().SetWidth(Palette.ScreenWidth);
+        View.Common.GetFooter().SetWidth(Palette.ScreenWidth);
+        View.Common.GetContent().SetWidth(Palette.ScreenWidth);
+        View.Common.GetContent().SetBackgroundArea(
             new Rectangle(
-                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.GetLayout().GetToolbar().GetHeight()));
+                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
     }
 }

@@ -9,19 +9,19 @@ public sealed class TallLayout2 : SmallScreenLayout
     {
         Palette.ScreenWidth = 240;
         Palette.ScreenHeight = 400;
-        View.GetLayout().GetFooter().SetTop(Palette.ScreenHeight - View.GetLayout().GetFooter().GetHeight());
-        View.GetLayout().GetContent().SetHeight(
+        View.Common.GetFooter().SetTop(Palette.ScreenHeight - View.Common.GetFooter().GetHeight());
+        View.Common.GetContent().SetHeight(
             Palette.ScreenHeight -
-            View.GetLayout().GetHeader().GetHeight() -
-            View.GetLayout().GetToolbar().GetHeight() -
-            View.GetLayout().GetFooter().GetHeight());
-        View.GetLayout().GetContent().SetBackgroundArea(
+            View.Common.GetHeader().GetHeight() -
+            View.Common.GetToolbar().GetHeight() -
+            View.Common.GetFooter().GetHeight());
+        View.Common.GetContent().SetBackgroundArea(
             new Rectangle(
-                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.GetLayout().GetToolbar().GetHeight()));
-        View.GetLayout().GetButtons().SetSize(37);
+                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
+        View.Common.GetButtons().SetSize(37);
 
-        View.GetFonts().GetTitle().SetSize(22);
+        View.GetFonts().SetCaptionSize(22);
     }
 }

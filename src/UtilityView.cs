@@ -372,21 +372,21 @@ public sealed class CalendarHeader : ControlBase
     /// </summary>
     private void ApplyAppearance()
     {
-        Height = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetItemHeight();
-        SetAccentSize(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentSize());
-        SetAccentBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetAccentBrush());
-        SetPrimaryFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleFont());
-        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetTitleBrush());
-        SetInnerPadding(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPadding());
-        SetOffFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOffFont());
-        SetOnFont(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleOnFont());
-        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetToggleTextBrush());
-        SetIconMargin(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconMargin());
-        SetIconWidth(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconWidth());
-        SetIconHeight(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetIconHeight());
-        SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetBackgroundBrush());
-        SetPressedBrush(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedBrush());
-        SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetItemStyle().GetPressedGradient());
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
+        SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
+        SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
+        SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
+        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
+        SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
+        SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOffFont());
+        SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOnFont());
+        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleTextBrush());
+        SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
+        SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
+        SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
+        SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
+        SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedBrush());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedGradient());
         SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
 
         int textOffset = GetIconMargin() * 2 + GetIconHeight() + GetInnerPadding();
@@ -514,10 +514,10 @@ public sealed partial class DateRangeBox : ControlBase
         AddMouseUp(new MouseEventHandler(OnMouseUp));
         AddKeyPress(new KeyPressEventHandler(OnKeyPress));
 
-        boundsTop = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetTop();
-        boundsLeft = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetLeft();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetWidth();
-        boundsHeight = DisplayManager.GetCurrentScreen().View.GetMenuStyles().GetDateRangeBoxLayout().GetHeight();
+        boundsTop = DisplayManager.GetCurrentScreen().View.GetDateRangeBoxLayout().GetTop();
+        boundsLeft = DisplayManager.GetCurrentScreen().View.GetDateRangeBoxLayout().GetLeft();
+        boundsWidth = DisplayManager.GetCurrentScreen().View.GetDateRangeBoxLayout().GetWidth();
+        boundsHeight = DisplayManager.GetCurrentScreen().View.GetDateRangeBoxLayout().GetHeight();
         SetSecondActive(true);
     }
 
@@ -566,58 +566,58 @@ public sealed partial class DateRangeBox : ControlBase
         UpdateLayout();
 
         context.graphics.FillRectangle(
-            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
+            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
             GetBounds());
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, leftHeaderRect,
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderGradient());
         context.graphics.FillRectangle(
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueBrush(),
             leftValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
-            DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetHeaderFont(),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderTextBrush(),
             leftHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.secondValue),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueFont(),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueTextBrush(),
             leftValueRect,
             textFormat);
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, rightHeaderRect,
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderGradient()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderGradient());
         context.graphics.FillRectangle(
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueBrush(),
             rightValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
-            DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetHeaderFont(),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderTextBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderTextBrush(),
             rightHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.firstValue),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueFont()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueFont(),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().View.GetControlStyles().GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueTextBrush()
+                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueTextBrush(),
             rightValueRect,
             textFormat);
 
@@ -644,13 +644,13 @@ public sealed partial class DateRangeBox : ControlBase
             boundsLeft,
             boundsTop,
             boundsWidth / 2,
-            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
-            + DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
+            + DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
         leftHeaderRect = new Rectangle(
             leftRect.Left,
             leftRect.Top,
             leftRect.Width,
-            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
         leftValueRect = new Rectangle(
             leftRect.Left,
             leftRect.Top + leftHeaderRect.Height,
@@ -665,7 +665,7 @@ public sealed partial class DateRangeBox : ControlBase
             rightRect.Left,
             rightRect.Top,
             rightRect.Width,
-            DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
         rightValueRect = new Rectangle(
             rightRect.Left,
             rightRect.Top + rightHeaderRect.Height,
@@ -674,7 +674,7 @@ public sealed partial class DateRangeBox : ControlBase
 
         gapRects.Clear();
 
-        int borderWidth = DisplayManager.GetCurrentScreen().View.GetPageStyles().GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
+        int borderWidth = DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
 
         gapRects.Add(new Rectangle(
             leftHeaderRect.Left,

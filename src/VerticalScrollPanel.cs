@@ -4,10 +4,10 @@ using System.Windows.Forms;
 public sealed class VerticalScrollPanel : ContentPanel {
 	public VerticalScrollPanel() {
 		var screen = DisplayManager.GetCurrentScreen();
-		boundsTop = screen.View.Layout.ScrollPanel.Top + screen.View.TopBar.Metrics.Height;
-		boundsLeft = screen.View.Layout.ScrollPanel.Left;
-		boundsWidth = screen.View.Layout.ScrollPanel.Width;
-		boundsHeight = screen.View.Layout.ScrollPanel.Height - screen.View.TopBar.Metrics.Height;
+		boundsTop = screen.View.Common.ScrollPanel.Top + screen.View.Popup.Message.Frame.Metrics.Height;
+		boundsLeft = screen.View.Common.ScrollPanel.Left;
+		boundsWidth = screen.View.Common.ScrollPanel.Width;
+		boundsHeight = screen.View.Common.ScrollPanel.Height - screen.View.Popup.Message.Frame.Metrics.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 

@@ -49,14 +49,14 @@ public sealed class SelectionList : OverlayPanel
     /// </summary>
     private void ApplyStyle()
     {
-        SetPadding(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetPadding());
-        SetIconSize(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetIconSize());
-        SetBarHeight(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetBarHeight());
-        SetBarBrush(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetBarBrush());
-        SetCornerRadius(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetCornerRadius());
-        SetButtonGradient(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetButtonGradient());
-        SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetPressedGradient());
-        SetButtonHeight(DisplayManager.GetCurrentScreen().View.GetStyles().GetButtonBar().GetHeight());
+        SetPadding(DisplayManager.GetCurrentScreen().View.GetListDialog().GetPadding());
+        SetIconSize(DisplayManager.GetCurrentScreen().View.GetListDialog().GetIconSize());
+        SetBarHeight(DisplayManager.GetCurrentScreen().View.GetListDialog().GetBarHeight());
+        SetBarBrush(DisplayManager.GetCurrentScreen().View.GetListDialog().GetBarBrush());
+        SetCornerRadius(DisplayManager.GetCurrentScreen().View.GetListDialog().GetCornerRadius());
+        SetButtonGradient(DisplayManager.GetCurrentScreen().View.GetListDialog().GetButtonGradient());
+        SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetListDialog().GetPressedGradient());
+        SetButtonHeight(DisplayManager.GetCurrentScreen().View.Common.ButtonBar.GetHeight());
         SetCaptionFont(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionFont());
         SetCaptionBrush(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionBrush());
     }
@@ -99,16 +99,16 @@ public sealed class SelectionList : OverlayPanel
         {
             if (i == GetSelectedIndex())
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
+                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetListDialog().GetSelectedItemBrush(), Slide(itemBounds[i], slide));
             }
             else
             {
-                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemBrush(), Slide(itemBounds[i], slide));
+                g.FillRectangle(DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemBrush(), Slide(itemBounds[i], slide));
             }
 
             g.DrawString(GetItems()[i].GetTitle(),
-                         DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemFont(),
-                         DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemTextBrush(),
+                         DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemFont(),
+                         DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemTextBrush(),
                          Slide(textBounds[i], slide), itemFormat);
             GraphicsExtensions.DrawImageInRect(g, icons[i], Slide(iconBounds[i], slide));
         }
@@ -178,11 +178,11 @@ public sealed class SelectionList : OverlayPanel
             return;
         }
 
-        boundsHeight = GetButtonHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing();
+        boundsHeight = GetButtonHeight() + GetBarHeight() + DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing();
         if (GetItems() != null)
         {
             boundsHeight += GetItems().Count *
-                (DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing());
+                (DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemHeight() + DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing());
         }
         boundsTop = GetHost().GetItemView().Height - boundsHeight;
         laidOutTop = boundsTop;
@@ -207,8 +207,8 @@ public sealed class SelectionList : OverlayPanel
 
         int left = boundsLeft + GetPadding();
         int textLeft = left + GetIconSize() + GetPadding() * 2;
-        int iconLeft = left + DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing();
-        int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing() * 2;
+        int iconLeft = left + DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing();
+        int itemWidth = boundsWidth - DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing() * 2;
         int textWidth = itemWidth - (GetIconSize() + GetPadding() * 2);
 
         if (DisplayManager.Config.GetInfo().IsRightToLeft())
@@ -220,16 +220,16 @@ public sealed class SelectionList : OverlayPanel
         for (int i = 0; GetItems() != null && i < GetItems().Count; i++)
         {
             int top = boundsTop +
-                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing() +
+                DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing() +
                 GetBarHeight() +
-                (DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight() +
-                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetSpacing()) * i;
+                (DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemHeight() +
+                DisplayManager.GetCurrentScreen().View.GetListDialog().GetSpacing()) * i;
 
             itemBounds.Add(new Rectangle(left, top, itemWidth,
-                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight()));
+                DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemHeight()));
 
             textBounds.Add(new Rectangle(textLeft, top, textWidth,
-                DisplayManager.GetCurrentScreen().View.GetStyles().GetListDialog().GetItemHeight()));
+                DisplayManager.GetCurrentScreen().View.GetListDialog().GetItemHeight()));
 
             top = itemBounds[i].Top + (itemBounds[i].Height - GetIconSize()) / 2;
             icons.Add(AssetCache.GetImage(GetItems()[i].GetSubtitle()));

@@ -10,30 +10,30 @@ public sealed class LandscapeLayout : SmallScreenLayout
     {
         Palette.ScreenWidth = 400;
         Palette.ScreenHeight = 240;
-        View.GetLayout().GetHeader().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetHeader().SetHeight(41);
-        View.GetLayout().GetToolbar().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetToolbar().SetTop(View.GetLayout().GetHeader().GetHeight());
-        View.GetLayout().GetToolbar().SetHeight(44);
-        View.GetLayout().GetButtons().SetSize(32);
-        View.GetLayout().GetFooter().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetFooter().SetHeight(27);
-        View.GetLayout().GetFooter().SetTop(Palette.ScreenHeight - View.GetLayout().GetFooter().GetHeight());
-        View.GetLayout().GetContent().SetWidth(Palette.ScreenWidth);
-        View.GetLayout().GetContent().SetTop(
-            View.GetLayout().GetHeader().GetTop() +
-            View.GetLayout().GetHeader().GetHeight() +
-            View.GetLayout().GetToolbar().GetHeight());
-        View.GetLayout().GetContent().SetHeight(
+        View.Common.GetHeader().SetWidth(Palette.ScreenWidth);
+        View.Common.GetHeader().SetHeight(41);
+        View.Common.GetToolbar().SetWidth(Palette.ScreenWidth);
+        View.Common.GetToolbar().SetTop(View.Common.GetHeader().GetHeight());
+        View.Common.GetToolbar().SetHeight(44);
+        View.Common.GetButtons().SetSize(32);
+        View.Common.GetFooter().SetWidth(Palette.ScreenWidth);
+        View.Common.GetFooter().SetHeight(27);
+        View.Common.GetFooter().SetTop(Palette.ScreenHeight - View.Common.GetFooter().GetHeight());
+        View.Common.GetContent().SetWidth(Palette.ScreenWidth);
+        View.Common.GetContent().SetTop(
+            View.Common.GetHeader().GetTop() +
+            View.Common.GetHeader().GetHeight() +
+            View.Common.GetToolbar().GetHeight());
+        View.Common.GetContent().SetHeight(
             Palette.ScreenHeight -
-            View.GetLayout().GetHeader().GetHeight() -
-            View.GetLayout().GetToolbar().GetHeight() -
-            View.GetLayout().GetFooter().GetHeight());
-        View.GetLayout().GetContent().SetBackgroundArea(
+            View.Common.GetHeader().GetHeight() -
+            View.Common.GetToolbar().GetHeight() -
+            View.Common.GetFooter().GetHeight());
+        View.Common.GetContent().SetBackgroundArea(
             new Rectangle(
-                0, View.GetLayout().GetContent().GetTop() - View.GetLayout().GetToolbar().GetHeight(),
+                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.GetLayout().GetToolbar().GetHeight()));
-        View.GetFonts().GetTitle().SetSize(17);
+                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
+        View.GetFonts().SetCaptionSize(17);
     }
 }
