@@ -147,7 +147,7 @@ public sealed class CalendarPanel : ControlHost
         if (month != CalendarState.SelectedMonth)
         {
             CalendarState.SetDateParts(CalendarState.SelectedYear, month, CalendarState.SelectedDay);
-            this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
+            this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
             return;
         }
         this.ShowMode(1);
@@ -165,7 +165,7 @@ public sealed class CalendarPanel : ControlHost
         }
         CalendarState.SetDate(DateTime.Now);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(1, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(-1, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     /// <summary>
@@ -196,7 +196,7 @@ public sealed class CalendarPanel : ControlHost
     {
         CalendarState.MoveByOffset(years, 0, 0);
         this.RefreshLayout();
-        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Bounds);
+        this.GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     /// <summary>
@@ -356,37 +356,37 @@ public sealed class CalendarPanel : ControlHost
             //软键栏
             this.softKeyBar.LayoutValid = false;
             this.softKeyBar.Dirty = true;
-            this.softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Top;
-            this.softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Left;
-            this.softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Width;
-            this.softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.SoftKeys.Height;
+            this.softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.Header.Ypos;
+            this.softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.Header.Xpos;
+            this.softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.Header.Width;
+            this.softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.Header.Height;
             this.softKeyBar.Layout();
 
             //年份选择栏
             this.yearBar.LayoutValid = false;
             this.yearBar.Dirty = true;
-            this.yearBar.Top = DisplayManager.GetCurrentScreen().View.Common.YearBar.Top;
-            this.yearBar.Left = DisplayManager.GetCurrentScreen().View.Common.YearBar.Left;
-            this.yearBar.Width = DisplayManager.GetCurrentScreen().View.Common.YearBar.Width;
-            this.yearBar.Height = DisplayManager.GetCurrentScreen().View.Common.YearBar.Height;
+            this.yearBar.Top = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Ypos;
+            this.yearBar.Left = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Xpos;
+            this.yearBar.Width = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Width;
+            this.yearBar.Height = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Height;
             this.yearBar.UpdateLayout();
 
             //月历网格
             this.monthGrid.LayoutValid = false;
             this.monthGrid.Dirty = true;
-            this.monthGrid.Top = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Top;
-            this.monthGrid.Left = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Left;
-            this.monthGrid.Width = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Width;
-            this.monthGrid.Height = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Height;
+            this.monthGrid.Top = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+            this.monthGrid.Left = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+            this.monthGrid.Width = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
+            this.monthGrid.Height = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Height;
             this.monthGrid.BuildLayout();
 
             //选择菜单
             this.choiceMenu.LayoutValid = false;
             this.choiceMenu.Dirty = true;
-            this.choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Top;
-            this.choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Left;
-            this.choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Width;
-            this.choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.ChoiceMenu.Height;
+            this.choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Ypos;
+            this.choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Xpos;
+            this.choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Width;
+            this.choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Height;
             this.choiceMenu.UpdateLayout();
         }
         this.RefreshLayout();

@@ -25,10 +25,10 @@ public sealed partial class CalendarView : ControlBase
         AddMouseDown(OnMouseDown);
         AddMouseUp(OnMouseUp);
 
-        boundsTop = DisplayManager.GetCurrentScreen().View.Common.GetCalendarLayout().GetTop();
-        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.GetCalendarLayout().GetLeft();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.GetCalendarLayout().GetWidth();
-        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.GetCalendarLayout().GetHeight();
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
+        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Height;
 
         m_StringFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
     }

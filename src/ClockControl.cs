@@ -63,7 +63,7 @@ public sealed class ClockControl : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
 
-            Rectangle content = DisplayManager.GetCurrentScreen().View.Common.dfq().dgz();
+            Rectangle content = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize;
             DateHeader header = new DateHeader();
             header.Top = content.Top;
             timesPanel = new ContentPanel();

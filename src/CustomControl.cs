@@ -13,10 +13,10 @@ public sealed class VerticalScrollPanel2 : ContentPanel
     public VerticalScrollPanel2()
     {
         //初始化显示区域
-        boundsTop = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Top;
-        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Left;
-        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Width;
-        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.MonthGrid.Height;
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
+        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Height;
 
         //只显示垂直滚动条
         SetScrollBars(ScrollBars.Vertical);

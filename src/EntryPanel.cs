@@ -49,11 +49,11 @@ public sealed class EntryPanel : ControlHost
             GetLayoutNode().Width = DisplayManager.GetCurrentScreen().Palette.ScreenWidth;
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
-            var content = DisplayManager.GetCurrentScreen().View.Common.dfq();
+            var content = DisplayManager.GetCurrentScreen().View.Common.SelectEvent;
             locationCell = PanelManager.CreateItem(0, string.Empty, string.Empty, StringTable.Get(196000387));
-            locationCell.Left = content.bzb();
-            locationCell.Top = content.bza() - locationCell.Height;
-            locationCell.Width = content.bzc();
+            locationCell.Left = content.Xpos;
+            locationCell.Top = content.Ypos - locationCell.Height;
+            locationCell.Width = content.Width;
             SoftKeyBar header = new SoftKeyBar();
             header.Height = locationCell.Top;
             searchBox = new SearchBox();

@@ -117,7 +117,7 @@ public sealed class HomeScreen : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             GetLayoutNode().GetItems().Clear();
 
-            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.Common.dfq().dgz();
+            System.Drawing.Rectangle content = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize;
             DateHeader header = new DateHeader();
             header.Top = content.Top;
             rows = new VerticalScrollPanel();

@@ -184,30 +184,7 @@ public class LayoutBase : IDisposable {
       public SkinsDayView DayView { get; set; }
       public SkinsEditEvent EditEvent { get; set; }
 
-      public SkinsHeader SoftKeys { get { return this.Header; } }
-      public SkinsTitleBar YearBar { get { return this.TitleBar; } }
-      public SkinsTitleBar OptionBarSettings { get { return this.TitleBar; } }
-      public SkinsButtonBar ChoiceMenu { get { return this.ButtonBar; } }
-      public SkinsSelectEvent MonthGrid { get { return this.SelectEvent; } }
-      public SkinsSelectEvent ScrollPanel { get { return this.SelectEvent; } }
-      public SkinsEditEvent TextItem { get { return this.EditEvent; } }
 
-      public SkinsHeader btw() { return this.Header; }
-      public SkinsTitleBar dfo() { return this.TitleBar; }
-      public SkinsButtonBar dfp() { return this.ButtonBar; }
-      public SkinsSelectEvent dfq() { return this.SelectEvent; }
-      public SkinsEditEvent dfs() { return this.EditEvent; }
-      public SkinsHeader GetHeader() { return this.Header; }
-      public SkinsHeader vs() { return this.Header; }
-      public SkinsTitleBar GetToolbar() { return this.TitleBar; }
-      public SkinsTitleBar cvw() { return this.TitleBar; }
-      public SkinsButtonBar GetFooter() { return this.ButtonBar; }
-      public SkinsButtonBar cvx() { return this.ButtonBar; }
-      public SkinsSelectEvent GetContent() { return this.SelectEvent; }
-      public SkinsSelectEvent cvy() { return this.SelectEvent; }
-      public SkinsSelectEvent GetCalendarLayout() { return this.SelectEvent; }
-      public SkinsEditEvent GetButtons() { return this.EditEvent; }
-      public SkinsEditEvent cwa() { return this.EditEvent; }
 
       public void Dispose() {
         this.Header.Dispose();
@@ -247,21 +224,7 @@ public class LayoutBase : IDisposable {
         public string Text3 { get; set; }
         public string Text4 { get; set; }
 
-        public int Top { get { return this.Ypos; } }
-        public int Left { get { return this.Xpos; } }
 
-        public int bwh() { return this.Xpos; }
-        public int bwi() { return this.Ypos; }
-        public int bwj() { return this.Width; }
-        public int bwk() { return this.Height; }
-        public int GetTop() { return this.Ypos; }
-        public int GetHeight() { return this.Height; }
-        public void SetWidth(int value) { this.Width = value; }
-        public void SetHeight(int value) { this.Height = value; }
-        public int xg() { return this.Xpos; }
-        public void xi(int value) { this.Width = value; }
-        public int xj() { return this.Height; }
-        public void xj(int value) { this.Height = value; }
 
         public void Dispose() {
         }
@@ -302,31 +265,7 @@ public class LayoutBase : IDisposable {
         public Font SubtitleFont { get; set; }
         public Font InfoFont { get; set; }
 
-        public int Top { get { return this.Ypos; } }
-        public int Left { get { return this.Xpos; } }
-        public int HeaderHeight { get { return this.Margin; } }
-        public int SeparatorWidth { get { return this.LineSize; } }
-        public ColorGradient SeparatorGradient { get { return this.BackgroundGradient; } }
-        public Font HeaderFont { get { return this.TitleFont; } }
-        public SolidBrush HeaderBrush { get { return this.TitleBrush; } }
-        public Font ItemFont { get { return this.SubtitleFont; } }
-        public SolidBrush ItemBrush { get { return this.SubtitleBrush; } }
-        public SolidBrush SelectedItemBrush { get { return this.CounterBrush; } }
-        public Font FooterFont { get { return this.InfoFont; } }
-        public SolidBrush FooterBrush { get { return this.InfoBrush; } }
 
-        public int bxc() { return this.Ypos; }
-        public int bxd() { return this.Xpos; }
-        public int bxe() { return this.Width; }
-        public int bxf() { return this.Height; }
-        public int GetHeight() { return this.Height; }
-        public void SetTop(int value) { this.Ypos = value; }
-        public void SetWidth(int value) { this.Width = value; }
-        public void SetHeight(int value) { this.Height = value; }
-        public void yb(int value) { this.Ypos = value; }
-        public void yd(int value) { this.Width = value; }
-        public int ye() { return this.Height; }
-        public void ye(int value) { this.Height = value; }
 
         public void Dispose() {
           this.TitleBrush.Dispose();
@@ -360,21 +299,7 @@ public class LayoutBase : IDisposable {
         public int IconWidth { get; set; }
         public int IconHeight { get; set; }
 
-        public int Top { get { return this.Ypos; } }
-        public int Left { get { return this.Xpos; } }
 
-        public int bxp() { return this.Height; }
-        public int bxq() { return this.Ypos; }
-        public int bxr() { return this.Xpos; }
-        public int bxs() { return this.Width; }
-        public int GetHeight() { return this.Height; }
-        public void SetTop(int value) { this.Ypos = value; }
-        public void SetWidth(int value) { this.Width = value; }
-        public void SetHeight(int value) { this.Height = value; }
-        public int yo() { return this.Height; }
-        public void yo(int value) { this.Height = value; }
-        public void yp(int value) { this.Ypos = value; }
-        public void yr(int value) { this.Width = value; }
 
         public void Dispose() {
         }
@@ -399,28 +324,7 @@ public class LayoutBase : IDisposable {
         public Font HeaderTitleFont { get; set; }
         public Rectangle BackgroundPanelPanelSize { get; set; }
 
-        public int Top { get { return this.Ypos; } }
-        public int Left { get { return this.Xpos; } }
-        public Rectangle Bounds { get { return this.BackgroundPanelPanelSize; } }
 
-        public int bza() { return this.Ypos; }
-        public int bzb() { return this.Xpos; }
-        public int bzc() { return this.Width; }
-        public int bzd() { return this.Height; }
-        public Rectangle dgz() { return this.BackgroundPanelPanelSize; }
-        public int GetTop() { return this.Ypos; }
-        public int GetLeft() { return this.Xpos; }
-        public int GetWidth() { return this.Width; }
-        public int GetHeight() { return this.Height; }
-        public void SetTop(int value) { this.Ypos = value; }
-        public void SetWidth(int value) { this.Width = value; }
-        public void SetHeight(int value) { this.Height = value; }
-        public void SetBackgroundArea(Rectangle value) { this.BackgroundPanelPanelSize = value; }
-        public int zz() { return this.Ypos; }
-        public void zz(int value) { this.Ypos = value; }
-        public void aab(int value) { this.Width = value; }
-        public void aac(int value) { this.Height = value; }
-        public void zz(Rectangle value) { this.BackgroundPanelPanelSize = value; }
 
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.AntiAliased, LogFontWeight.Normal);

@@ -110,7 +110,7 @@ public sealed class MainMenuPage : ControlHost
         {
             CalendarState.SetDate(DateTime.Now);
             RefreshControls();
-            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
+            GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
         }
     }
 
@@ -118,14 +118,14 @@ public sealed class MainMenuPage : ControlHost
     {
         CalendarState.MoveToNextMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     private void ShowPreviousMonth()
     {
         CalendarState.MoveToPreviousMonth();
         RefreshControls();
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     private void SelectDay(CalendarView.CalendarCell cell)
@@ -147,7 +147,7 @@ public sealed class MainMenuPage : ControlHost
             CalendarState.SetDateParts(cell.Year, cell.Month, cell.Day);
             RefreshControls();
         }
-        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.dfq().dgz());
+        GetItemView().Invalidate(DisplayManager.GetCurrentScreen().View.Common.SelectEvent.BackgroundPanelPanelSize);
     }
 
     private void ShowDayDetails()
@@ -255,31 +255,31 @@ public sealed class MainMenuPage : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             softKeyBar.LayoutValid = false;
             softKeyBar.Dirty = true;
-            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.btw().bwh();
-            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.btw().bwi();
-            softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.btw().bwj();
-            softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.btw().bwk();
+            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.Header.Xpos;
+            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.Header.Ypos;
+            softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.Header.Width;
+            softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.Header.Height;
             softKeyBar.Layout();
             monthBar.LayoutValid = false;
             monthBar.Dirty = true;
-            monthBar.Top = DisplayManager.GetCurrentScreen().View.Common.dfo().bxc();
-            monthBar.Left = DisplayManager.GetCurrentScreen().View.Common.dfo().bxd();
-            monthBar.Width = DisplayManager.GetCurrentScreen().View.Common.dfo().bxe();
-            monthBar.Height = DisplayManager.GetCurrentScreen().View.Common.dfo().bxf();
+            monthBar.Top = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Ypos;
+            monthBar.Left = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Xpos;
+            monthBar.Width = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Width;
+            monthBar.Height = DisplayManager.GetCurrentScreen().View.Common.TitleBar.Height;
             monthBar.UpdateLayout();
             dayGrid.LayoutValid = false;
             dayGrid.Dirty = true;
-            dayGrid.Top = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
-            dayGrid.Left = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
-            dayGrid.Width = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
-            dayGrid.Height = DisplayManager.GetCurrentScreen().View.Common.dfq().bzd();
+            dayGrid.Top = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+            dayGrid.Left = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+            dayGrid.Width = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
+            dayGrid.Height = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Height;
             dayGrid.LayoutGrid();
             choiceMenu.LayoutValid = false;
             choiceMenu.Dirty = true;
-            choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.dfp().bxq();
-            choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.dfp().bxr();
-            choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.dfp().bxs();
-            choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.dfp().bxp();
+            choiceMenu.Top = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Ypos;
+            choiceMenu.Left = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Xpos;
+            choiceMenu.Width = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Width;
+            choiceMenu.Height = DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Height;
             choiceMenu.UpdateLayout();
         }
         RefreshControls();

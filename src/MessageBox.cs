@@ -51,9 +51,9 @@ public sealed class OptionBar : ControlBase {
 		mFarFormat.FormatFlags = StringFormatFlags.NoWrap;
 		mFarFormat.LineAlignment = StringAlignment.Center;
 
-		var settings = DisplayManager.GetCurrentScreen().View.Common.OptionBarSettings;
-		boundsTop = settings.Top;
-		boundsLeft = settings.Left;
+		var settings = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
+		boundsTop = settings.Ypos;
+		boundsLeft = settings.Xpos;
 		boundsWidth = settings.Width;
 		boundsHeight = settings.Height;
 
@@ -72,27 +72,27 @@ public sealed class OptionBar : ControlBase {
 		UpdateLayout();
 
 		var screen = DisplayManager.GetCurrentScreen();
-		var settings = screen.View.Common.OptionBarSettings;
+		var settings = screen.View.Common.TitleBar;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		GraphicsExtensions.FillGradientWithSettings(tGraphics, GetBounds(), screen.Palette.PanelGradient);
 		tGraphics.FillRectangle(screen.Palette.BackgroundBrush, mCaptionPos);
 		for (int i = 0; i < mItemCount - 1; i++) {
-			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.SeparatorGradient);
+			GraphicsExtensions.FillGradientWithSettings(tGraphics, mSeparatorRects[i], settings.BackgroundGradient);
 		}
 
 		for (int i = 0; i < mItemCount; i++) {
 			int column = isRtl ? Items.Count - i - 1 : i;
 			if (i == SelectedIndex && HighlightSelection) {
-				tGraphics.DrawString(Items[i], settings.ItemFont, settings.SelectedItemBrush, mItemRects[column], mCaptionFormat);
+				tGraphics.DrawString(Items[i], settings.SubtitleFont, settings.CounterBrush, mItemRects[column], mCaptionFormat);
 			}else {
-				tGraphics.DrawString(Items[i], settings.ItemFont, settings.ItemBrush, mItemRects[column], mCaptionFormat);
+				tGraphics.DrawString(Items[i], settings.SubtitleFont, settings.SubtitleBrush, mItemRects[column], mCaptionFormat);
 			}
 		}
 
 		if (HasHeader) {
 			GraphicsExtensions.DrawImageWithColorKey(tGraphics, mTopBorder, mTopBorderPos);
-			tGraphics.DrawString(HeaderText, settings.HeaderFont, settings.HeaderBrush, mHeaderTextPos, mCaptionFormat);
+			tGraphics.DrawString(HeaderText, settings.TitleFont, settings.TitleBrush, mHeaderTextPos, mCaptionFormat);
 		}
 
 		GraphicsExtensions.DrawImageWithColorKey(tGraphics, mBottomBorder, mBottomBorderPos);
@@ -100,13 +100,13 @@ public sealed class OptionBar : ControlBase {
 			LeftText = Items[SelectedIndex];
 		}
 		if (!HasHeader) {
-			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mCaptionFormat);
+			tGraphics.DrawString(LeftText, settings.InfoFont, settings.InfoBrush, mBottomTextPos, mCaptionFormat);
 		}else if (!isRtl) {
-			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mNearFormat);
-			tGraphics.DrawString(RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mFarFormat);
+			tGraphics.DrawString(LeftText, settings.InfoFont, settings.InfoBrush, mBottomTextPos, mNearFormat);
+			tGraphics.DrawString(RightText, settings.InfoFont, settings.InfoBrush, mBottomTextPos, mFarFormat);
 		}else {
-			tGraphics.DrawString(RightText == StringTable.Get(196017942) ? StringTable.Get(195998435) : RightText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mNearFormat);
-			tGraphics.DrawString(LeftText, settings.FooterFont, settings.FooterBrush, mBottomTextPos, mFarFormat);
+			tGraphics.DrawString(RightText == StringTable.Get(196017942) ? StringTable.Get(195998435) : RightText, settings.InfoFont, settings.InfoBrush, mBottomTextPos, mNearFormat);
+			tGraphics.DrawString(LeftText, settings.InfoFont, settings.InfoBrush, mBottomTextPos, mFarFormat);
 		}
 		Dirty = false;
 	}
@@ -245,19 +245,19 @@ public sealed class OptionBar : ControlBase {
 		}
 		mBottomBorder = AssetCache.GetBitmap(StringTable.Get(195998426));
 
-		var settings = DisplayManager.GetCurrentScreen().View.Common.OptionBarSettings;
-		int upperHeight = boundsHeight - settings.HeaderHeight;
-		mCaptionPos = new Rectangle(boundsLeft, boundsTop + upperHeight, boundsWidth, settings.HeaderHeight);
+		var settings = DisplayManager.GetCurrentScreen().View.Common.TitleBar;
+		int upperHeight = boundsHeight - settings.Margin;
+		mCaptionPos = new Rectangle(boundsLeft, boundsTop + upperHeight, boundsWidth, settings.Margin);
 		mItemCount = Items.Count();
 		int itemWidth = boundsWidth / mItemCount;
 
 		int separatorHeight = (upperHeight - mTopBorder.Height) * 4 / 5;
 		mSeparatorRects.Clear();
 		for (int i = 1; i < mItemCount; i++) {
-			mSeparatorRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + upperHeight - separatorHeight, settings.SeparatorWidth, separatorHeight));
+			mSeparatorRects.Add(new Rectangle(boundsLeft + itemWidth * i, boundsTop + upperHeight - separatorHeight, settings.LineSize, separatorHeight));
 		}
 
-		int rtlOffset = mIsRtlLayout ? settings.HeaderHeight : 0;
+		int rtlOffset = mIsRtlLayout ? settings.Margin : 0;
 		int itemHeight = (upperHeight - mTopBorder.Height) * 4 / 5;
 		mItemRects.Clear();
 		for (int i = 0; i < mItemCount; i++) {
@@ -267,10 +267,10 @@ public sealed class OptionBar : ControlBase {
 		int margin = (mTopBorder.Height - mBottomBorder.Height) / 2;
 		if (!mIsRtlLayout) {
 			mTopBorderPos = new Rectangle(boundsLeft, boundsTop, mTopBorder.Width, mTopBorder.Height);
-			mHeaderTextPos = new Rectangle(boundsLeft + margin, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
+			mHeaderTextPos = new Rectangle(boundsLeft + margin, boundsTop - settings.Margin, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		} else {
 			mTopBorderPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width, boundsTop, mTopBorder.Width, mTopBorder.Height);
-			mHeaderTextPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width + margin * 5, boundsTop - settings.HeaderHeight, mTopBorder.Width - margin * 6, mTopBorder.Height);
+			mHeaderTextPos = new Rectangle(boundsLeft + boundsWidth - mTopBorder.Width + margin * 5, boundsTop - settings.Margin, mTopBorder.Width - margin * 6, mTopBorder.Height);
 		}
 
 		if (!HasHeader) {

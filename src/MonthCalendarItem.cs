@@ -483,19 +483,19 @@ public sealed class TitleCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.Common.dfs().cap();
-        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.dfs().dhg());
-        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.dfs().dhc());
-        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.dfs().dhk());
-        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.dfs().dhl());
-        SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.dfs().can());
-        SetRightMargin           (DisplayManager.GetCurrentScreen().View.Common.dfs().cal());
-        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.Common.dfs().dhr());
-        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.Common.dfs().dhp());
-        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.dfs().cak());
-        SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.dfs().caj());
-        SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.dfs().dhj());
-        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.dfs().dhh());
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.cap();
+        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhg());
+        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhc());
+        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhk());
+        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhl());
+        SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.can());
+        SetRightMargin           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal());
+        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhr());
+        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhp());
+        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak());
+        SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.EditEvent.caj());
+        SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj());
+        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhh());
         SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
@@ -600,13 +600,13 @@ public sealed class TextCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.Common.dfs().cag();
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.cag();
         SetTextBrush             (!IsHighlighted()
-                                  ? DisplayManager.GetCurrentScreen().View.Common.dfs().dha()
-                                  : DisplayManager.GetCurrentScreen().View.Common.dfs().cah());
-        SetFont                  (DisplayManager.GetCurrentScreen().View.Common.dfs().dhb());
-        SetPadding               (DisplayManager.GetCurrentScreen().View.Common.dfs().cal());
-        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.dfs().dhf());
+                                  ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.dha()
+                                  : DisplayManager.GetCurrentScreen().View.Common.EditEvent.cah());
+        SetFont                  (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhb());
+        SetPadding               (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal());
+        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhf());
         SetLeftAligned           (!DisplayManager.Config.GetInfo().IsRightToLeft());
 
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsWidth - GetPadding() * 2, boundsHeight);
@@ -676,9 +676,9 @@ public sealed class DateHeader : ControlBase
         AddMouseClick(new MouseEventHandler(Header_MouseClick));
         AddMouseUp(new MouseEventHandler(Header_MouseUp));
 
-        boundsTop    = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
-        boundsLeft   = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
+        boundsTop    = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+        boundsLeft   = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
         boundsHeight  = DisplayManager.GetCurrentScreen().View.Agenda.buv().ccd();
     }
 
@@ -757,15 +757,15 @@ public sealed class DateHeader : ControlBase
         int monthTop = boundsTop + boundsHeight / 4;
         if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
-            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.Common.dfs().dhj() + DisplayManager.GetCurrentScreen().View.Common.dfs().cak() * 2, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.Common.dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.dfs().cal() * 2, boundsHeight * 3 / 4);
+            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj() + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak() * 2, boundsHeight);
+            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal() * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
         else
         {
-            int dayWidth = DisplayManager.GetCurrentScreen().View.Common.dfs().dhj() + DisplayManager.GetCurrentScreen().View.Common.dfs().cak() * 2;
+            int dayWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj() + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak() * 2;
             dayRect    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.Common.dfs().cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.dfs().cal() * 2, boundsHeight * 3 / 4);
+            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal() * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
 

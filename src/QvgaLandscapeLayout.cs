@@ -6,22 +6,22 @@ public sealed class SmallLayout : SmallScreenLayout
         Palette.ScreenWidth = 320;
         Palette.ScreenHeight = 240;
 
-        View.Common.vs().xi(Palette.ScreenWidth);
-        View.Common.vs().xj(41);
+        View.Common.Header.Width = Palette.ScreenWidth;
+        View.Common.Header.Height = 41;
 
-        View.Common.cvw().yd(Palette.ScreenWidth);
-        View.Common.cvw().yb(View.Common.vs().xj());
-        View.Common.cvw().ye(44);
-        View.Common.cwa().abj(32);
+        View.Common.TitleBar.Width = Palette.ScreenWidth;
+        View.Common.TitleBar.Ypos = View.Common.Header.Height;
+        View.Common.TitleBar.Height = 44;
+        View.Common.EditEvent.abj(32);
 
-        View.Common.cvx().yr(Palette.ScreenWidth);
-        View.Common.cvx().yo(27);
-        View.Common.cvx().yp(Palette.ScreenHeight - View.Common.cvx().yo());
+        View.Common.ButtonBar.Width = Palette.ScreenWidth;
+        View.Common.ButtonBar.Height = 27;
+        View.Common.ButtonBar.Ypos = Palette.ScreenHeight - View.Common.ButtonBar.Height;
 
-        View.Common.cvy().aab(Palette.ScreenWidth);
-        View.Common.cvy().zz(View.Common.vs().xg() + View.Common.vs().xj() + View.Common.cvw().ye());
-        View.Common.cvy().aac(Palette.ScreenHeight - View.Common.vs().xj() - View.Common.cvw().ye() - View.Common.cvx().yo());
-        View.Common.cvy().zz(new System.Drawing.Rectangle(0, View.Common.cvy().zz() - View.Common.cvw().ye(), Palette.ScreenWidth, Palette.ScreenHeight + View.Common.cvw().ye()));
+        View.Common.SelectEvent.Width = Palette.ScreenWidth;
+        View.Common.SelectEvent.Ypos = View.Common.Header.Xpos + View.Common.Header.Height + View.Common.TitleBar.Height;
+        View.Common.SelectEvent.Height = Palette.ScreenHeight - View.Common.Header.Height - View.Common.TitleBar.Height - View.Common.ButtonBar.Height;
+        View.Common.SelectEvent.BackgroundPanelPanelSize = new System.Drawing.Rectangle(0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height, Palette.ScreenWidth, Palette.ScreenHeight + View.Common.TitleBar.Height);
 
         View.GetFonts().SetCaptionSize(17);
     }

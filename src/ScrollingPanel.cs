@@ -6,10 +6,10 @@ public sealed class ScrollingPanel : ContentPanel
     public ScrollingPanel()
     {
         int titleHeight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
-        boundsTop = DisplayManager.GetCurrentScreen().View.Common.dfq().bza() + titleHeight;
-        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
-        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.dfq().bzd() - titleHeight;
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos + titleHeight;
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
+        boundsHeight = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Height - titleHeight;
         SetScrollBars(ScrollBars.Vertical);
     }
 

@@ -45,9 +45,9 @@ public sealed partial class SearchBox : ControlBase
         AddMouseUp(MouseDoubleClick);
         AddKeyPress(OnKeyPress);
         int citysearch_titleheight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
-        boundsTop = DisplayManager.GetCurrentScreen().View.Common.dfq().bza();
-        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.dfq().bzb();
-        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.dfq().bzc();
+        boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
+        boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
+        boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
         boundsHeight = citysearch_titleheight;
         citysearch_text = string.Empty;
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();

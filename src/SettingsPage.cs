@@ -99,10 +99,10 @@ public sealed class SettingsPage : ControlHost
             header.Height = common.TitleBar.Ypos + common.TitleBar.Height - common.Header.Ypos;
             title.Left = common.TitleBar.Xpos;
             title.Width = common.TitleBar.Width;
-            panel.Left = common.MonthGrid.Xpos;
-            panel.Top = common.MonthGrid.Ypos;
-            panel.Width = common.MonthGrid.Width;
-            panel.Height = common.MonthGrid.Height;
+            panel.Left = common.SelectEvent.Xpos;
+            panel.Top = common.SelectEvent.Ypos;
+            panel.Width = common.SelectEvent.Width;
+            panel.Height = common.SelectEvent.Height;
             buttons.Left = common.ButtonBar.Xpos;
             buttons.Top = common.ButtonBar.Ypos;
             buttons.Width = common.ButtonBar.Width;

@@ -9,14 +9,13 @@ public sealed class SquareLayout2 : SmallScreenLayout
     {
         Palette.ScreenWidth = 320;
         Palette.ScreenHeight = 320;
-        View.Common.GetHeader().SetWidth(Palette.ScreenWidth);
-        View.Common.GetToolbar().SetWidth(Palette.ScreenWidth);
-        View.Common.GetFooter().SetWidth(Palette.ScreenWidth);
-        View.Common.GetContent().SetWidth(Palette.ScreenWidth);
-        View.Common.GetContent().SetBackgroundArea(
-            new Rectangle(
-                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
+        View.Common.Header.Width = Palette.ScreenWidth;
+        View.Common.TitleBar.Width = Palette.ScreenWidth;
+        View.Common.ButtonBar.Width = Palette.ScreenWidth;
+        View.Common.SelectEvent.Width = Palette.ScreenWidth;
+        View.Common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(
+                0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height,
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
+                Palette.ScreenHeight + View.Common.TitleBar.Height);
     }
 }

@@ -9,18 +9,16 @@ public sealed class TallLayout2 : SmallScreenLayout
     {
         Palette.ScreenWidth = 240;
         Palette.ScreenHeight = 400;
-        View.Common.GetFooter().SetTop(Palette.ScreenHeight - View.Common.GetFooter().GetHeight());
-        View.Common.GetContent().SetHeight(
-            Palette.ScreenHeight -
-            View.Common.GetHeader().GetHeight() -
-            View.Common.GetToolbar().GetHeight() -
-            View.Common.GetFooter().GetHeight());
-        View.Common.GetContent().SetBackgroundArea(
-            new Rectangle(
-                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
+        View.Common.ButtonBar.Ypos = Palette.ScreenHeight - View.Common.ButtonBar.Height;
+        View.Common.SelectEvent.Height = Palette.ScreenHeight -
+            View.Common.Header.Height -
+            View.Common.TitleBar.Height -
+            View.Common.ButtonBar.Height;
+        View.Common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(
+                0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height,
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
-        View.Common.GetButtons().SetSize(37);
+                Palette.ScreenHeight + View.Common.TitleBar.Height);
+        View.Common.EditEvent.SetSize(37);
 
         View.GetFonts().SetCaptionSize(22);
     }

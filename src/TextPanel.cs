@@ -152,7 +152,7 @@ public sealed class TextItemPanel : ControlBase {
 	}
 
 	private void updateLayout() {
-		var settings = DisplayManager.GetCurrentScreen().View.Common.TextItem;
+		var settings = DisplayManager.GetCurrentScreen().View.Common.EditEvent;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
 		Dirty = settings.RedrawOnLayout;

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 public sealed class VerticalScrollPanel : ContentPanel {
 	public VerticalScrollPanel() {
 		var screen = DisplayManager.GetCurrentScreen();
-		boundsTop = screen.View.Common.ScrollPanel.Top + screen.View.Popup.Message.Frame.Metrics.Height;
-		boundsLeft = screen.View.Common.ScrollPanel.Left;
-		boundsWidth = screen.View.Common.ScrollPanel.Width;
-		boundsHeight = screen.View.Common.ScrollPanel.Height - screen.View.Popup.Message.Frame.Metrics.Height;
+		boundsTop = screen.View.Common.SelectEvent.Ypos + screen.View.Popup.Message.Frame.Metrics.Height;
+		boundsLeft = screen.View.Common.SelectEvent.Xpos;
+		boundsWidth = screen.View.Common.SelectEvent.Width;
+		boundsHeight = screen.View.Common.SelectEvent.Height - screen.View.Popup.Message.Frame.Metrics.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 

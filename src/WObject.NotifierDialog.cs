@@ -56,7 +56,7 @@ public sealed class SelectionList : OverlayPanel
         SetCornerRadius(DisplayManager.GetCurrentScreen().View.GetListDialog().GetCornerRadius());
         SetButtonGradient(DisplayManager.GetCurrentScreen().View.GetListDialog().GetButtonGradient());
         SetPressedGradient(DisplayManager.GetCurrentScreen().View.GetListDialog().GetPressedGradient());
-        SetButtonHeight(DisplayManager.GetCurrentScreen().View.Common.ButtonBar.GetHeight());
+        SetButtonHeight(DisplayManager.GetCurrentScreen().View.Common.ButtonBar.Height);
         SetCaptionFont(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionFont());
         SetCaptionBrush(DisplayManager.GetCurrentScreen().View.GetFonts().GetCaptionBrush());
     }

@@ -10,30 +10,27 @@ public sealed class LandscapeLayout : SmallScreenLayout
     {
         Palette.ScreenWidth = 400;
         Palette.ScreenHeight = 240;
-        View.Common.GetHeader().SetWidth(Palette.ScreenWidth);
-        View.Common.GetHeader().SetHeight(41);
-        View.Common.GetToolbar().SetWidth(Palette.ScreenWidth);
-        View.Common.GetToolbar().SetTop(View.Common.GetHeader().GetHeight());
-        View.Common.GetToolbar().SetHeight(44);
-        View.Common.GetButtons().SetSize(32);
-        View.Common.GetFooter().SetWidth(Palette.ScreenWidth);
-        View.Common.GetFooter().SetHeight(27);
-        View.Common.GetFooter().SetTop(Palette.ScreenHeight - View.Common.GetFooter().GetHeight());
-        View.Common.GetContent().SetWidth(Palette.ScreenWidth);
-        View.Common.GetContent().SetTop(
-            View.Common.GetHeader().GetTop() +
-            View.Common.GetHeader().GetHeight() +
-            View.Common.GetToolbar().GetHeight());
-        View.Common.GetContent().SetHeight(
-            Palette.ScreenHeight -
-            View.Common.GetHeader().GetHeight() -
-            View.Common.GetToolbar().GetHeight() -
-            View.Common.GetFooter().GetHeight());
-        View.Common.GetContent().SetBackgroundArea(
-            new Rectangle(
-                0, View.Common.GetContent().GetTop() - View.Common.GetToolbar().GetHeight(),
+        View.Common.Header.Width = Palette.ScreenWidth;
+        View.Common.Header.Height = 41;
+        View.Common.TitleBar.Width = Palette.ScreenWidth;
+        View.Common.TitleBar.Ypos = View.Common.Header.Height;
+        View.Common.TitleBar.Height = 44;
+        View.Common.EditEvent.SetSize(32);
+        View.Common.ButtonBar.Width = Palette.ScreenWidth;
+        View.Common.ButtonBar.Height = 27;
+        View.Common.ButtonBar.Ypos = Palette.ScreenHeight - View.Common.ButtonBar.Height;
+        View.Common.SelectEvent.Width = Palette.ScreenWidth;
+        View.Common.SelectEvent.Ypos = View.Common.Header.Ypos +
+            View.Common.Header.Height +
+            View.Common.TitleBar.Height;
+        View.Common.SelectEvent.Height = Palette.ScreenHeight -
+            View.Common.Header.Height -
+            View.Common.TitleBar.Height -
+            View.Common.ButtonBar.Height;
+        View.Common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(
+                0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height,
                 Palette.ScreenWidth,
-                Palette.ScreenHeight + View.Common.GetToolbar().GetHeight()));
+                Palette.ScreenHeight + View.Common.TitleBar.Height);
         View.GetFonts().SetCaptionSize(17);
     }
 }
