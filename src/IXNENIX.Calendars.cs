@@ -450,69 +450,8 @@ public class LayoutBase : IDisposable {
         public string CommonError { get; set; }
         public string CommonErrorInfo { get; set; }
 
-        public bool RedrawOnLayout { get { return true; } }
-        public int BarHeight { get { return this.HeaderTitleLineSize; } }
-        public Brush BarBrush { get { return this.HeaderTitleBrushInfo; } }
-        public Font PrimaryFont { get { return this.TimeFont; } }
-        public Brush PrimaryBrush { get { return this.HeaderTextSolidBrush; } }
-        public int SecondaryTextOffset { get { return this.RowSpacing; } }
-        public int RightPadding { get { return this.RepeatTypeColumnWidth; } }
-        public Font SecondaryFont { get { return this.LabelFont; } }
-        public Brush SecondaryBrush { get { return this.HeaderTextSolidBrushError; } }
-        public int PrimaryTextOffset { get { return this.Line1RowHeight; } }
-        public int IconPadding { get { return this.AlarmButtonWidth; } }
-        public int IconWidth { get { return this.DateColumnWidth; } }
-        public int IconHeight { get { return this.TimeColumnWidth; } }
-        public Brush BackgroundBrush { get { return this.BackgroundButtonsPanelColor; } }
 
-        public int GetItemHeight() { return this.CancelSaveRowHeight; }
-        public int GetButtonHeight() { return this.CheckBoxColumnWidth; }
-        public int GetAccentSize() { return this.HeaderTitleLineSize; }
-        public Brush GetAccentBrush() { return this.HeaderTitleBrushInfo; }
-        public Font GetTitleFont() { return this.DateFont; }
-        public Font GetButtonFont() { return this.TimeFont; }
-        public Brush GetTitleBrush() { return this.HeaderTextSolidBrush; }
-        public int GetRowSpacing() { return this.RowSpacing; }
-        public int GetPadding() { return this.RepeatTypeColumnWidth; }
-        public Font GetSubtitleFont() { return this.LabelFont; }
-        public Brush GetSubtitleBrush() { return this.HeaderTextSolidBrushError; }
-        public int GetTextOffset() { return this.Line1RowHeight; }
-        public int GetIconMargin() { return this.AlarmButtonWidth; }
-        public int GetIconWidth() { return this.DateColumnWidth; }
-        public int GetIconHeight() { return this.TimeColumnWidth; }
-        public Brush GetBackgroundBrush() { return this.BackgroundButtonsPanelColor; }
-        public Brush GetPressedBrush() { return this.CancelSaveBackgroundColor; }
-        public ColorGradient GetPressedGradient() { return this.CancelSaveBackgroundGradient; }
-        public Font GetToggleOffFont() { return this.HeaderTitleFontInfo; }
-        public Font GetToggleOnFont() { return this.HeaderTitleFont; }
-        public Brush GetToggleTextBrush() { return this.HeaderTextSolidBrushInfo; }
-        public int GetLabelHeight() { return this.HeaderRowHeight; }
-        public Font GetLabelFont() { return this.HeaderTitleFont; }
-        public Brush GetLabelBrush() { return this.HeaderTitleBrush; }
-        public Brush GetLabelBackBrush() { return this.BackgroundColor; }
-        public string GetCheckedIconName() { return this.CommonError; }
-        public string GetUncheckedIconName() { return this.CommonErrorInfo; }
-        public void SetSize(int value) { this.CancelSaveRowHeight = value; }
-        public void abj(int value) { this.CancelSaveRowHeight = value; }
 
-        public int cap() { return this.CancelSaveRowHeight; }
-        public int dhg() { return this.HeaderTitleLineSize; }
-        public Brush dhc() { return this.HeaderTitleBrushInfo; }
-        public Font dhk() { return this.DateFont; }
-        public Brush dhl() { return this.HeaderTextSolidBrush; }
-        public int can() { return this.RowSpacing; }
-        public int cal() { return this.RepeatTypeColumnWidth; }
-        public Font dhr() { return this.LabelFont; }
-        public Brush dhp() { return this.HeaderTextSolidBrushError; }
-        public int cak() { return this.AlarmButtonWidth; }
-        public int caj() { return this.DateColumnWidth; }
-        public int dhj() { return this.TimeColumnWidth; }
-        public Brush dhh() { return this.BackgroundButtonsPanelColor; }
-        public int cag() { return this.HeaderRowHeight; }
-        public Brush dha() { return this.HeaderTitleBrush; }
-        public Brush cah() { return this.HeaderTitleBrushInfo; }
-        public Font dhb() { return this.HeaderTitleFont; }
-        public Brush dhf() { return this.BackgroundColor; }
 
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.ClearType, LogFontWeight.SemiBold);

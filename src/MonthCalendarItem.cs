@@ -483,19 +483,19 @@ public sealed class TitleCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.cap();
-        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhg());
-        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhc());
-        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhk());
-        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhl());
-        SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.can());
-        SetRightMargin           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal());
-        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhr());
-        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhp());
-        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak());
-        SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.EditEvent.caj());
-        SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj());
-        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhh());
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
+        SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
+        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont);
+        SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
+        SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.RowSpacing);
+        SetRightMargin           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        SetSecondaryFont         (DisplayManager.GetCurrentScreen().View.Common.EditEvent.LabelFont);
+        SetSecondaryTextBrush    (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrushError);
+        SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
+        SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
+        SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
+        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
         SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
@@ -600,13 +600,13 @@ public sealed class TextCell : ControlBase
 
     private void LoadSettings ()
     {
-        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.cag();
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderRowHeight;
         SetTextBrush             (!IsHighlighted()
-                                  ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.dha()
-                                  : DisplayManager.GetCurrentScreen().View.Common.EditEvent.cah());
-        SetFont                  (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhb());
-        SetPadding               (DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal());
-        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhf());
+                                  ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrush
+                                  : DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        SetFont                  (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFont);
+        SetPadding               (DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundColor);
         SetLeftAligned           (!DisplayManager.Config.GetInfo().IsRightToLeft());
 
         textrect          = new Rectangle(boundsLeft + GetPadding(), boundsTop, boundsWidth - GetPadding() * 2, boundsHeight);
@@ -757,15 +757,15 @@ public sealed class DateHeader : ControlBase
         int monthTop = boundsTop + boundsHeight / 4;
         if (!DisplayManager.Config.GetInfo().IsRightToLeft())
         {
-            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj() + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak() * 2, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal() * 2, boundsHeight * 3 / 4);
+            dayRect    = new Rectangle(boundsLeft, boundsTop, DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth + DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth * 2, boundsHeight);
+            monthRect  = new Rectangle(boundsLeft + dayRect.Width + DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth, monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
         else
         {
-            int dayWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.dhj() + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cak() * 2;
+            int dayWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth + DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth * 2;
             dayRect    = new Rectangle(boundsLeft + boundsWidth - dayWidth, boundsTop, dayWidth, boundsHeight);
-            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal(), monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.cal() * 2, boundsHeight * 3 / 4);
+            monthRect  = new Rectangle(boundsLeft + DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth, monthTop, boundsWidth - dayRect.Width - DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth * 2, boundsHeight * 3 / 4);
             textRect   = new Rectangle(monthRect.Left, boundsTop, monthRect.Width, boundsHeight / 2);
         }
 

@@ -257,23 +257,23 @@ public sealed partial class PanelManager
         item.SetHost(host);
         item.ActionCode = actionCode;
         item.ActionValue = actionValue;
-        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonHeight();
-        item.BarHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize();
-        item.BarBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush();
-        item.PrimaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonFont();
-        item.PrimaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush();
-        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetRowSpacing();
-        item.RightPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding();
-        item.SecondaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleFont();
-        item.SecondaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleBrush();
-        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTextOffset()
+        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CheckBoxColumnWidth;
+        item.BarHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize;
+        item.BarBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo;
+        item.PrimaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeFont;
+        item.PrimaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush;
+        item.SecondaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.RowSpacing;
+        item.RightPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth;
+        item.SecondaryFont = DisplayManager.GetCurrentScreen().View.Common.EditEvent.LabelFont;
+        item.SecondaryBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrushError;
+        item.PrimaryTextOffset = DisplayManager.GetCurrentScreen().View.Common.EditEvent.Line1RowHeight
             - (DisplayManager.Config.GetInfo().IsRightToLeft()
-                ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize() * 3
+                ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize * 3
                 : 0);
-        item.IconPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin();
-        item.IconWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth();
-        item.IconHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight();
-        item.BackgroundBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush();
+        item.IconPadding = DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth;
+        item.IconWidth = DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth;
+        item.IconHeight = DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth;
+        item.BackgroundBrush = DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor;
         item.AlignRight = DisplayManager.Config.GetInfo().IsRightToLeft();
         return item;
     }
@@ -293,19 +293,19 @@ public sealed partial class PanelManager
         cell.SetHost(host);
         cell.SetActionIndex(actionIndex);
         cell.SetActionTag(actionTag);
-        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
-        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
-        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
-        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
-        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
-        cell.SetRowPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetRowSpacing());
-        cell.SetRightMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
-        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleFont());
-        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetSubtitleBrush());
-        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
-        cell.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
-        cell.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
+        cell.SetAccentThickness(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
+        cell.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        cell.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont);
+        cell.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
+        cell.SetRowPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RowSpacing);
+        cell.SetRightMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        cell.SetSecondaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.LabelFont);
+        cell.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrushError);
+        cell.SetIconLeftMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
+        cell.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
+        cell.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
         cell.SetRightAligned(DisplayManager.Config.GetInfo().IsRightToLeft());
         return cell;
     }
@@ -326,19 +326,19 @@ public sealed partial class PanelManager
         toggle.SetHost(host);
         toggle.SetActionIndex(actionIndex);
         toggle.SetTag(tag);
-        toggle.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
-        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
-        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
-        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
-        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
-        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
-        toggle.SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOffFont());
-        toggle.SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOnFont());
-        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleTextBrush());
-        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
-        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
-        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
-        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
+        toggle.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
+        toggle.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
+        toggle.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        toggle.SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont);
+        toggle.SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
+        toggle.SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        toggle.SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFontInfo);
+        toggle.SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFont);
+        toggle.SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrushInfo);
+        toggle.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
+        toggle.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
+        toggle.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
+        toggle.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
         toggle.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         return toggle;
     }
@@ -355,25 +355,25 @@ public sealed partial class PanelManager
         item.SetText(text);
         item.SetIndex(index);
         item.SetIcon(AssetCache.GetBitmap(iconName));
-        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetCheckedIconName()));
-        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetUncheckedIconName()));
+        item.SetCheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CommonError));
+        item.SetUncheckedIcon(AssetCache.GetBitmap(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CommonErrorInfo));
         item.SetChecked(isChecked);
         item.SetActionCode(actionCode);
         item.SetTag(tag);
-        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
-        item.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
-        item.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
+        item.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
+        item.SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
+        item.SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
         item.SetFont(showState
-            ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont()
-            : DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetButtonFont());
-        item.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
-        item.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
-        item.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
-        item.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
-        item.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
-        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
-        item.SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedBrush());
-        item.SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedGradient());
+            ? DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont
+            : DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeFont);
+        item.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
+        item.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        item.SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
+        item.SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
+        item.SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
+        item.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
+        item.SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveBackgroundColor);
+        item.SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveBackgroundGradient);
         item.SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
         item.SetShowState(showState);
         return item;
@@ -389,11 +389,11 @@ public sealed partial class PanelManager
         TextCell cell = new TextCell();
         cell.SetText(text);
         cell.SetItemIndex(index);
-        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelHeight();
-        cell.SetFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelFont());
-        cell.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelBrush());
-        cell.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
-        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetLabelBackBrush());
+        cell.Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderRowHeight;
+        cell.SetFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFont);
+        cell.SetTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrush);
+        cell.SetPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        cell.SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundColor);
         cell.SetLeftAligned(!DisplayManager.Config.GetInfo().IsRightToLeft());
         cell.SetHighlighted(highlighted);
         return cell;

@@ -12,7 +12,7 @@ public sealed class SmallLayout : SmallScreenLayout
         View.Common.TitleBar.Width = Palette.ScreenWidth;
         View.Common.TitleBar.Ypos = View.Common.Header.Height;
         View.Common.TitleBar.Height = 44;
-        View.Common.EditEvent.abj(32);
+        View.Common.EditEvent.CancelSaveRowHeight = 32;
 
         View.Common.ButtonBar.Width = Palette.ScreenWidth;
         View.Common.ButtonBar.Height = 27;

@@ -18,7 +18,7 @@ public sealed class TallLayout2 : SmallScreenLayout
                 0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height,
                 Palette.ScreenWidth,
                 Palette.ScreenHeight + View.Common.TitleBar.Height);
-        View.Common.EditEvent.SetSize(37);
+        View.Common.EditEvent.CancelSaveRowHeight = 37;
 
         View.GetFonts().SetCaptionSize(22);
     }

@@ -155,20 +155,20 @@ public sealed class TextItemPanel : ControlBase {
 		var settings = DisplayManager.GetCurrentScreen().View.Common.EditEvent;
 		bool isRtl = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-		Dirty = settings.RedrawOnLayout;
-		BarHeight = settings.BarHeight;
-		BarBrush = settings.BarBrush;
-		PrimaryFont = settings.PrimaryFont;
-		PrimaryBrush = settings.PrimaryBrush;
-		SecondaryTextOffset = settings.SecondaryTextOffset;
-		RightPadding = settings.RightPadding;
-		SecondaryFont = settings.SecondaryFont;
-		SecondaryBrush = settings.SecondaryBrush;
-		PrimaryTextOffset = settings.PrimaryTextOffset - (isRtl ? settings.BarHeight * 3 : 0);
-		IconPadding = settings.IconPadding;
-		IconWidth = settings.IconWidth;
-		IconHeight = settings.IconHeight;
-		BackgroundBrush = settings.BackgroundBrush;
+		Dirty = true;
+		BarHeight = settings.HeaderTitleLineSize;
+		BarBrush = settings.HeaderTitleBrushInfo;
+		PrimaryFont = settings.TimeFont;
+		PrimaryBrush = settings.HeaderTextSolidBrush;
+		SecondaryTextOffset = settings.RowSpacing;
+		RightPadding = settings.RepeatTypeColumnWidth;
+		SecondaryFont = settings.LabelFont;
+		SecondaryBrush = settings.HeaderTextSolidBrushError;
+		PrimaryTextOffset = settings.Line1RowHeight - (isRtl ? settings.HeaderTitleLineSize * 3 : 0);
+		IconPadding = settings.AlarmButtonWidth;
+		IconWidth = settings.DateColumnWidth;
+		IconHeight = settings.TimeColumnWidth;
+		BackgroundBrush = settings.BackgroundButtonsPanelColor;
 		AlignRight = isRtl;
 
 		int iconArea = IconPadding * 2 + IconHeight + RightPadding;

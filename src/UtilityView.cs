@@ -372,21 +372,21 @@ public sealed class CalendarHeader : ControlBase
     /// </summary>
     private void ApplyAppearance()
     {
-        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetItemHeight();
-        SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentSize());
-        SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetAccentBrush());
-        SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleFont());
-        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetTitleBrush());
-        SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPadding());
-        SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOffFont());
-        SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleOnFont());
-        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetToggleTextBrush());
-        SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconMargin());
-        SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconWidth());
-        SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetIconHeight());
-        SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetBackgroundBrush());
-        SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedBrush());
-        SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.GetPressedGradient());
+        Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
+        SetAccentSize(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
+        SetAccentBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        SetPrimaryFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont);
+        SetPrimaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
+        SetInnerPadding(DisplayManager.GetCurrentScreen().View.Common.EditEvent.RepeatTypeColumnWidth);
+        SetOffFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFontInfo);
+        SetOnFont(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleFont);
+        SetSecondaryTextBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrushInfo);
+        SetIconMargin(DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
+        SetIconWidth(DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
+        SetIconHeight(DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
+        SetBackgroundBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
+        SetPressedBrush(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveBackgroundColor);
+        SetPressedGradient(DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveBackgroundGradient);
         SetRightToLeft(DisplayManager.Config.GetInfo().IsRightToLeft());
 
         int textOffset = GetIconMargin() * 2 + GetIconHeight() + GetInnerPadding();

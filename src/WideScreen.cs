@@ -15,7 +15,7 @@ public sealed class LandscapeLayout : SmallScreenLayout
         View.Common.TitleBar.Width = Palette.ScreenWidth;
         View.Common.TitleBar.Ypos = View.Common.Header.Height;
         View.Common.TitleBar.Height = 44;
-        View.Common.EditEvent.SetSize(32);
+        View.Common.EditEvent.CancelSaveRowHeight = 32;
         View.Common.ButtonBar.Width = Palette.ScreenWidth;
         View.Common.ButtonBar.Height = 27;
         View.Common.ButtonBar.Ypos = Palette.ScreenHeight - View.Common.ButtonBar.Height;
