@@ -315,13 +315,13 @@ public sealed class MonthCalendarGrid : ControlBase
         BuildLayout();
 
         var style = DisplayManager.GetCurrentScreen().View.Menu.Style;
-        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), style.GetBackgroundGradient());
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), style.WhiteGradient);
         for (int i = 0; i < cells.Count; i++)
         {
             bool selected = i + 1 == CalendarState.SelectedMonth;
             if (selected)
-                GraphicsExtensions.FillGradientWithSettings(graphics, cells[i], style.GetSelectedGradient());
-            graphics.DrawString(GetMonthNames().GetName(i + 1), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), selected ? style.GetSelectedBrush() : style.GetMonthDayBrush(), cells[i], format);
+                GraphicsExtensions.FillGradientWithSettings(graphics, cells[i], style.OrangeGradient);
+            graphics.DrawString(GetMonthNames().GetName(i + 1), DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallFont, selected ? style.OrangeTextBrush : style.WhiteTextBrush, cells[i], format);
         }
         Dirty = false;
     }

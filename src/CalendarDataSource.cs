@@ -56,7 +56,7 @@ public sealed class CalendarPanel : ControlHost
         this.monthGrid = new MonthCalendarGrid();
 
         //初始化选择菜单
-        this.choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.Calendar.Items, new int[] { 50, 52, 54, 53, 51 });
+        this.choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.Buttons.Labels, new int[] { 50, 52, 54, 53, 51 });
         this.choiceMenu.Expanded = false;
 
         this.AddItem(this.softKeyBar);
@@ -225,22 +225,22 @@ public sealed class CalendarPanel : ControlHost
 
         TextSettings today = new TextSettings();
         today.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Today);
+        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text1);
         items.Add(today);
 
         TextSettings records = new TextSettings();
         records.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Records);
+        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text2);
         items.Add(records);
 
         TextSettings reports = new TextSettings();
         reports.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Reports);
+        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text4);
         items.Add(reports);
 
         TextSettings exit = new TextSettings();
         exit.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Exit);
+        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text5);
         items.Add(exit);
 
         //非缺省设置时显示设置项
@@ -248,7 +248,7 @@ public sealed class CalendarPanel : ControlHost
         {
             TextSettings settings = new TextSettings();
             settings.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Settings);
+            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text3);
             items.Insert(3, settings);
         }
 

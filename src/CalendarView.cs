@@ -40,21 +40,21 @@ public sealed partial class CalendarView : ControlBase
 
         LayoutGrid();
 
-        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().View.Menu.Style.GetBackgroundGradient());
+        GraphicsExtensions.FillGradientWithSettings(graphics, GetBounds(), DisplayManager.GetCurrentScreen().View.Menu.Style.WhiteGradient);
 
         foreach (Rectangle weekend in weekendRectangles)
         {
-            GraphicsExtensions.FillGradientWithSettings(graphics, weekend, DisplayManager.GetCurrentScreen().View.Menu.Style.GetWeekendGradient());
+            GraphicsExtensions.FillGradientWithSettings(graphics, weekend, DisplayManager.GetCurrentScreen().View.Menu.Style.LightGradient);
         }
 
         foreach (Rectangle line in lineVerticalRectangles)
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Menu.Style.GetVerticalLineBrush(), line);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Menu.Style.BorderBrush, line);
         }
 
         foreach (Rectangle line in lineHorizontalRectangles)
         {
-            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Menu.Style.GetHorizontalLineBrush(), line);
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Menu.Style.SelectedBorderBrush, line);
         }
 
         foreach (CalendarCell cell in dayCells)
@@ -74,44 +74,44 @@ public sealed partial class CalendarView : ControlBase
         switch (cell.State)
         {
             case CalendarCell.DayState.ThisMonthWeek:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMonthDayBrush();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.TextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.WhiteTextBrush;
                 gradient = null;
                 break;
             case CalendarCell.DayState.AnotherMonthWeek:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetOtherMonthDayBrush();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.TextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.DisabledTextBrush;
                 gradient = null;
                 break;
             case CalendarCell.DayState.WeekEnd:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetWeekendDayBrush();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.TextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.LightTextBrush;
                 gradient = null;
                 break;
             case CalendarCell.DayState.ThisMonthToday:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetTodayBrush();
-                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GetTodayGradient();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.TextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GreenTextBrush;
+                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GreenGradient;
                 break;
             case CalendarCell.DayState.ThisMonthSelected:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetSelectedBrush();
-                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GetSelectedGradient();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.BoldTextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.OrangeTextBrush;
+                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.OrangeGradient;
                 break;
             case CalendarCell.DayState.ThisMonthDay:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayBrush();
-                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayGradient();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.BoldTextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.BlueTextBrush;
+                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.BlueGradient;
                 break;
             case CalendarCell.DayState.ThisMonthCurrent:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetCurrentDayBrush();
-                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GetCurrentDayGradient();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.BoldTextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GreyTextBrush;
+                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GreyGradient;
                 break;
             case CalendarCell.DayState.ThisMonthSelectedCurrent:
-                font = DisplayManager.GetCurrentScreen().View.Menu.Style.GetMarkedDayFont();
-                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.GetSelectedTodayBrush();
-                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.GetSelectedTodayGradient();
+                font = DisplayManager.GetCurrentScreen().View.Menu.Style.BoldTextFont;
+                brush = DisplayManager.GetCurrentScreen().View.Menu.Style.SilverTextBrush;
+                gradient = DisplayManager.GetCurrentScreen().View.Menu.Style.SilverGradient;
                 break;
         }
 
@@ -168,13 +168,13 @@ public sealed partial class CalendarView : ControlBase
         int rowHeight = boundsHeight / m_RowCount;
         for (int i = 1; i < m_RowCount; i++)
         {
-            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (rowHeight * i), boundsWidth, DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth()));
+            lineHorizontalRectangles.Add(new Rectangle(boundsLeft, (boundsTop) + (rowHeight * i), boundsWidth, DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize));
         }
 
         int columnWidth = boundsWidth / m_ColumnCount;
         for (int i = 1; i < m_ColumnCount; i++)
         {
-            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (columnWidth * i), boundsTop, DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth(), boundsHeight));
+            lineVerticalRectangles.Add(new Rectangle((boundsLeft) + (columnWidth * i), boundsTop, DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize, boundsHeight));
         }
 
         BuildCells();
@@ -198,8 +198,8 @@ public sealed partial class CalendarView : ControlBase
             {
                 for (int j = 0; j < 7; j++)
                 {
-                    topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth() : boundsTop);
-                    leftStart = ((j != 0) ? lineVerticalRectangles[j - 1].Left + DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth() : boundsLeft);
+                    topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize : boundsTop);
+                    leftStart = ((j != 0) ? lineVerticalRectangles[j - 1].Left + DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize : boundsLeft);
                     leftWidth = ((j != 6) ? lineVerticalRectangles[j].Left - leftStart : (boundsWidth + boundsLeft) - leftStart);
                     topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
@@ -213,8 +213,8 @@ public sealed partial class CalendarView : ControlBase
             {
                 for (int j = 0; j < 7; j++)
                 {
-                    topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth() : boundsTop);
-                    leftStart = ((j != 6) ? lineVerticalRectangles[6 - j - 1].Left + DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth() : boundsLeft);
+                    topStart = ((i != 0) ? lineHorizontalRectangles[i - 1].Top + DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize : boundsTop);
+                    leftStart = ((j != 6) ? lineVerticalRectangles[6 - j - 1].Left + DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize : boundsLeft);
                     leftWidth = ((j != 0) ? lineVerticalRectangles[6 - j].Left : (boundsWidth + boundsLeft)) - leftStart;
                     topHeight = ((i != 5) ? lineHorizontalRectangles[i].Top - topStart : (boundsHeight + boundsTop) - topStart);
 
@@ -295,7 +295,7 @@ public sealed partial class CalendarView : ControlBase
         for (int i = 0; i < CalendarState.WeekendDays.Count; i++)
         {
             int column = DisplayManager.Settings.NeedsTextReversal() ? m_ColumnCount - 1 - CalendarState.WeekendDays[i] : CalendarState.WeekendDays[i];
-            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().View.Menu.Style.GetLineWidth() * 2 : 0), boundsHeight));
+            weekendRectangles.Add(new Rectangle(boundsLeft + (groupWidth * column), boundsTop, groupWidth + ((column == m_ColumnCount - 1) ? DisplayManager.GetCurrentScreen().View.Menu.Style.BorderSize * 2 : 0), boundsHeight));
         }
     }
 
@@ -321,7 +321,7 @@ public sealed partial class CalendarView : ControlBase
         }
         else
         {
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayCells[selectedPosition].Bounds, DisplayManager.GetCurrentScreen().View.Menu.Style.GetWeekendGradient());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayCells[selectedPosition].Bounds, DisplayManager.GetCurrentScreen().View.Menu.Style.LightGradient);
         }
         DrawCell(graphics, dayCells[selectedPosition]);
         DrawCell(graphics, dayCells[i]);

@@ -60,12 +60,12 @@ public sealed class HomeScreen : ControlHost
     private void ShowMainMenu()
     {
         List<TextSettings> items = new List<TextSettings>();
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().View.Texts.buk());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().View.Texts.bul());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().View.Texts.bun());
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetToday(), DisplayManager.GetCurrentScreen().View.Texts.Text1);
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetSettings(), DisplayManager.GetCurrentScreen().View.Texts.Text2);
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetTimes(), DisplayManager.GetCurrentScreen().View.Texts.Text4);
         if (!DisplayManager.UseDefaults)
-            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().View.Texts.bum());
-        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().View.Texts.buo());
+            AddMenuItem(items, DisplayManager.Config.GetPages().GetRegister().GetTitle(), DisplayManager.GetCurrentScreen().View.Texts.Text3);
+        AddMenuItem(items, DisplayManager.Config.GetPages().GetMenu().GetExit(), DisplayManager.GetCurrentScreen().View.Texts.Text5);
         PanelManager.ShowList(DisplayManager.Config.GetPages().GetMenu().GetTitle(), items, 0, 9);
     }
 
@@ -125,7 +125,7 @@ public sealed class HomeScreen : ControlHost
             rows.Top = header.Top + header.Height;
             rows.Width = content.Width;
             rows.Height = content.Bottom - rows.Top;
-            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+            ChoiceItem buttons = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.Buttons.Labels, new int[5] { 50, 52, 54, 53, 51 });
             buttons.Expanded = false;
 
             AddItem(new SoftKeyBar());

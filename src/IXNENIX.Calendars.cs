@@ -502,17 +502,7 @@ public class LayoutBase : IDisposable {
       public string Text8 { get; set; }
       public string Text9 { get; set; }
 
-      public string Today { get { return this.Text1; } }
-      public string Records { get { return this.Text2; } }
-      public string Settings { get { return this.Text3; } }
-      public string Reports { get { return this.Text4; } }
-      public string Exit { get { return this.Text5; } }
 
-      public string buk() { return this.Text1; }
-      public string bul() { return this.Text2; }
-      public string bum() { return this.Text3; }
-      public string bun() { return this.Text4; }
-      public string buo() { return this.Text5; }
 
       public void Dispose() {
       }
@@ -533,10 +523,7 @@ public class LayoutBase : IDisposable {
       public SkinsMenuStyle Style { get; set; }
       public SkinsMenuButtons Buttons { get; set; }
 
-      public SkinsMenuButtons Calendar { get { return this.Buttons; } }
 
-      public SkinsMenuStyle bur() { return this.Style; }
-      public SkinsMenuButtons dft() { return this.Buttons; }
 
       public void Dispose() {
         this.Style.Dispose();
@@ -592,29 +579,7 @@ public class LayoutBase : IDisposable {
         public Font TextFont { get; set; }
         public Font BoldTextFont { get; set; }
 
-        public ColorGradient dhx() { return this.GreenGradient; }
-        public ColorGradient dia() { return this.OrangeGradient; }
 
-        public int GetLineWidth() { return this.BorderSize; }
-        public Brush GetVerticalLineBrush() { return this.BorderBrush; }
-        public Brush GetHorizontalLineBrush() { return this.SelectedBorderBrush; }
-        public Font GetDayFont() { return this.TextFont; }
-        public Font GetMarkedDayFont() { return this.BoldTextFont; }
-        public ColorGradient GetBackgroundGradient() { return this.WhiteGradient; }
-        public Brush GetMonthDayBrush() { return this.WhiteTextBrush; }
-        public Brush GetOtherMonthDayBrush() { return this.DisabledTextBrush; }
-        public Brush GetWeekendDayBrush() { return this.LightTextBrush; }
-        public ColorGradient GetWeekendGradient() { return this.LightGradient; }
-        public Brush GetTodayBrush() { return this.GreenTextBrush; }
-        public ColorGradient GetTodayGradient() { return this.GreenGradient; }
-        public Brush GetSelectedBrush() { return this.OrangeTextBrush; }
-        public ColorGradient GetSelectedGradient() { return this.OrangeGradient; }
-        public Brush GetMarkedDayBrush() { return this.BlueTextBrush; }
-        public ColorGradient GetMarkedDayGradient() { return this.BlueGradient; }
-        public Brush GetCurrentDayBrush() { return this.GreyTextBrush; }
-        public ColorGradient GetCurrentDayGradient() { return this.GreyGradient; }
-        public Brush GetSelectedTodayBrush() { return this.SilverTextBrush; }
-        public ColorGradient GetSelectedTodayGradient() { return this.SilverGradient; }
 
         public void Dispose() {
           this.BorderBrush.Dispose();
@@ -647,9 +612,7 @@ public class LayoutBase : IDisposable {
 
         public string[] Labels { get; set; }
 
-        public string[] Items { get { return this.Labels; } }
 
-        public string[] cbu() { return this.Labels; }
 
         public void Dispose() {
         }
@@ -673,7 +636,6 @@ public class LayoutBase : IDisposable {
       public SkinsAgendaTexts Texts { get; set; }
       public SkinsAgendaButtons Buttons { get; set; }
 
-      public SkinsAgendaStyle buv() { return this.Style; }
 
       public void Dispose() {
         this.Style.Dispose();
@@ -704,13 +666,6 @@ public class LayoutBase : IDisposable {
         public Brush SecondaryBrush { get; set; }
         public Brush SmallBrush { get; set; }
 
-        public int ccd() { return this.RowHeight; }
-        public Font ccf() { return this.SmallFont; }
-        public Brush ccg() { return this.SmallBrush; }
-        public Font cce() { return this.SecondaryFont; }
-        public Brush dii() { return this.SecondaryBrush; }
-        public Font dif() { return this.PrimaryFont; }
-        public Brush dig() { return this.SelectedBrush; }
 
         public void Dispose() {
           this.SmallBrush.Dispose();
@@ -790,8 +745,6 @@ public class LayoutBase : IDisposable {
       public SkinsEventListStyle Style { get; set; }
       public SkinsEventListButtons Buttons { get; set; }
 
-      public SkinsEventListStyle buy() { return this.Style; }
-      public SkinsEventListStyle GetSelectorStyle() { return this.Style; }
 
       public void Dispose() {
         this.Style.Dispose();
@@ -845,28 +798,7 @@ public class LayoutBase : IDisposable {
         public SolidBrush LineBrush { get; set; }
         public SolidBrush InfoBrush { get; set; }
 
-        public int cdz() { return this.BorderSize; }
-        public SolidBrush cec() { return this.HeaderTextBrush; }
-        public SolidBrush ceg() { return this.GreenBackgroundBrush; }
-        public SolidBrush dij() { return this.LineBrush; }
-        public SolidBrush ced() { return this.HeaderInfoBrush; }
-        public Font dik() { return this.HeaderFont; }
-        public ColorGradient din() { return this.HeaderGradient; }
-        public ColorGradient dir() { return this.GreenGradient; }
-        public SolidBrush cej() { return this.InfoBrush; }
-        public SolidBrush cei() { return this.HeaderInfoBrush; }
 
-        public ColorGradient GetActiveHeaderGradient() { return this.GreenGradient; }
-        public ColorGradient GetInactiveHeaderGradient() { return this.HeaderGradient; }
-        public SolidBrush GetActiveValueBrush() { return this.GreenBackgroundBrush; }
-        public SolidBrush GetInactiveValueBrush() { return this.HeaderTextBrush; }
-        public Font GetHeaderFont() { return this.HeaderFont; }
-        public SolidBrush GetActiveHeaderTextBrush() { return this.GreenTextBrush; }
-        public SolidBrush GetInactiveHeaderTextBrush() { return this.HeaderInfoBrush; }
-        public Font GetActiveValueFont() { return this.BoldTextFont; }
-        public Font GetInactiveValueFont() { return this.TextFont; }
-        public SolidBrush GetActiveValueTextBrush() { return this.InfoBrush; }
-        public SolidBrush GetInactiveValueTextBrush() { return this.HeaderInfoBrush; }
 
         public void Dispose() {
           this.BorderBrush.Dispose();
@@ -1077,8 +1009,6 @@ public class LayoutBase : IDisposable {
 
       public SkinsMessage Message { get; set; }
 
-      public SkinsMessage bvg() { return this.Message; }
-      public SkinsMessage GetEntryStyles() { return this.Message; }
 
       public void Dispose() {
         this.Message.Dispose();
@@ -1095,9 +1025,6 @@ public class LayoutBase : IDisposable {
         public SkinsMessageFrame Frame { get; set; }
         public SkinsMessageText Text { get; set; }
 
-        public SkinsMessageFrame bvj() { return this.Frame; }
-        public SkinsMessageText dfz() { return this.Text; }
-        public SkinsMessageFrame GetRangeBoxStyle() { return this.Frame; }
 
         public void Dispose() {
           this.Frame.Dispose();
@@ -1119,17 +1046,8 @@ public class LayoutBase : IDisposable {
           public int BorderSize { get; set; }
           public SolidBrush BackgroundBrush { get; set; }
 
-          public SkinsMessageFrame Metrics { get { return this; } }
           public int Height { get { return this.TitleHeight + this.ButtonHeight; } }
 
-          public int bvo() { return this.TitleHeight; }
-          public int bvp() { return this.ButtonHeight; }
-          public int bvq() { return this.BorderSize; }
-          public SolidBrush dga() { return this.BackgroundBrush; }
-          public int GetHeaderHeight() { return this.TitleHeight; }
-          public int GetValueHeight() { return this.ButtonHeight; }
-          public int GetBorderSize() { return this.BorderSize; }
-          public SolidBrush GetBackBrush() { return this.BackgroundBrush; }
 
           public void Dispose() {
             this.BackgroundBrush.Dispose();
@@ -1149,8 +1067,6 @@ public class LayoutBase : IDisposable {
           public Font TextFont { get; set; }
           public Font TitleFont { get; set; }
 
-          public Font bvv() { return this.TextFont; }
-          public Font dgb() { return this.TitleFont; }
 
           public void Dispose() {
             AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(36), LogFontQuality.AntiAliased, LogFontWeight.SemiBold);

@@ -29,7 +29,7 @@ public sealed class MainMenuPage : ControlHost
         monthBar.Items = CalendarState.WeekdayShortNames.ToList();
         monthBar.HighlightSelection = false;
         dayGrid = new CalendarView();
-        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.dft().cbu(), new int[5] { 50, 52, 54, 53, 51 });
+        choiceMenu = new ChoiceItem(DisplayManager.GetCurrentScreen().View.Menu.Buttons.Labels, new int[5] { 50, 52, 54, 53, 51 });
         choiceMenu.Expanded = false;
         AddItem(softKeyBar);
         AddItem(monthBar);
@@ -166,29 +166,29 @@ public sealed class MainMenuPage : ControlHost
 
         TextSettings item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.buk());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text1);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bul());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text2);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bun());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text4);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.buo());
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text5);
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
             settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.bum());
+            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text3);
             cmdItems.Insert(3, settingsItem);
         }
 

@@ -679,7 +679,7 @@ public sealed class DateHeader : ControlBase
         boundsTop    = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
         boundsLeft   = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
         boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
-        boundsHeight  = DisplayManager.GetCurrentScreen().View.Agenda.buv().ccd();
+        boundsHeight  = DisplayManager.GetCurrentScreen().View.Agenda.Style.RowHeight;
     }
 
     public DateHeader(ControlHost host) : base(host)
@@ -695,20 +695,20 @@ public sealed class DateHeader : ControlBase
 
         if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().ceg(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.bur().dhx());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush, GetBounds());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.Style.GreenGradient);
         }
         else
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().cec(), GetBounds());
-            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.bur().dia());
+            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush, GetBounds());
+            GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.Style.OrangeGradient);
         }
-        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.buy().dij(), bottomRect);
-        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccg(), textRect, monthFormat);
-        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccf(), DisplayManager.GetCurrentScreen().View.Agenda.buv().ccg(), textRect, yearFormat);
-        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().View.Agenda.buv().cce(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dii(), monthRect, monthFormat);
-        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().View.Agenda.buv().cce(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dii(), monthRect, yearFormat);
-        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().View.Agenda.buv().dif(), DisplayManager.GetCurrentScreen().View.Agenda.buv().dig(), dayRect, dayFormat);
+        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.LineBrush, bottomRect);
+        graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallBrush, textRect, monthFormat);
+        graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallBrush, textRect, yearFormat);
+        graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryBrush, monthRect, monthFormat);
+        graphics.DrawString(CalendarState.YearText, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryBrush, monthRect, yearFormat);
+        graphics.DrawString(CalendarState.DayText, DisplayManager.GetCurrentScreen().View.Agenda.Style.PrimaryFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SelectedBrush, dayRect, dayFormat);
 
         Dirty = false;
     }
@@ -736,8 +736,8 @@ public sealed class DateHeader : ControlBase
             return;
         layoutRightToLeft = DisplayManager.Config.GetInfo().IsRightToLeft();
 
-        int offset = boundsHeight - DisplayManager.GetCurrentScreen().View.EventList.buy().cdz();
-        bottomRect = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().View.EventList.buy().cdz());
+        int offset = boundsHeight - DisplayManager.GetCurrentScreen().View.EventList.Style.BorderSize;
+        bottomRect = new Rectangle(boundsLeft, boundsTop + offset, boundsWidth, DisplayManager.GetCurrentScreen().View.EventList.Style.BorderSize);
 
         dayFormat                     = new StringFormat();
         dayFormat.Alignment            = StringAlignment.Center;

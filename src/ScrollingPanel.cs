@@ -5,7 +5,7 @@ public sealed class ScrollingPanel : ContentPanel
 {
     public ScrollingPanel()
     {
-        int titleHeight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
+        int titleHeight = DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight + DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.ButtonHeight;
         boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos + titleHeight;
         boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
         boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;

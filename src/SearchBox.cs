@@ -44,7 +44,7 @@ public sealed partial class SearchBox : ControlBase
         AddMouseClick(MouseUp);
         AddMouseUp(MouseDoubleClick);
         AddKeyPress(OnKeyPress);
-        int citysearch_titleheight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp();
+        int citysearch_titleheight = DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight + DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.ButtonHeight;
         boundsTop = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Ypos;
         boundsLeft = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Xpos;
         boundsWidth = DisplayManager.GetCurrentScreen().View.Common.SelectEvent.Width;
@@ -106,25 +106,25 @@ public sealed partial class SearchBox : ControlBase
             return;
         }
         LayoutBounds();
-        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().dga(), GetBounds());
-        GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().View.EventList.buy().din());
-        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.buy().cec(), rect_content);
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.BackgroundBrush, GetBounds());
+        GraphicsExtensions.FillGradientWithSettings(context.graphics, rect_header, DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderGradient);
+        context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush, rect_content);
         if (citysearch_progress > 0)
         {
             int width = (int)(Width * citysearch_progress / 100d);
             Rectangle rectangle = new Rectangle(rect_header.Left, rect_header.Top, width, rect_header.Height);
             Rectangle rect = new Rectangle(rect_content.Left, rect_content.Top, width, rect_content.Height);
-            GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().View.EventList.buy().dir());
-            context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.buy().ceg(), rect);
+            GraphicsExtensions.FillGradientWithSettings(context.graphics, rectangle, DisplayManager.GetCurrentScreen().View.EventList.Style.GreenGradient);
+            context.graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush, rect);
         }
-        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHeader(), DisplayManager.GetCurrentScreen().View.EventList.buy().dik(), DisplayManager.GetCurrentScreen().View.EventList.buy().ced(), rect_header, stringformat_draw_city);
+        context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHeader(), DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderFont, DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush, rect_header, stringformat_draw_city);
         if (GetSearchText() != string.Empty)
         {
-            context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().View.Popup.bvg().dfz().bvv(), DisplayManager.GetCurrentScreen().View.EventList.buy().cej(), rect_content, stringformat_draw_city);
+            context.graphics.DrawString(GetSearchText(), DisplayManager.GetCurrentScreen().View.Popup.Message.Text.TextFont, DisplayManager.GetCurrentScreen().View.EventList.Style.InfoBrush, rect_content, stringformat_draw_city);
         }
         else
         {
-            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().View.Popup.bvg().dfz().dgb(), DisplayManager.GetCurrentScreen().View.EventList.buy().cei(), rect_content, stringformat_draw_city);
+            context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetSearchHint(), DisplayManager.GetCurrentScreen().View.Popup.Message.Text.TitleFont, DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush, rect_content, stringformat_draw_city);
         }
         separators.ForEach(new Action<Rectangle>(context.DrawBorder));
         Dirty = false;
@@ -141,11 +141,11 @@ public sealed partial class SearchBox : ControlBase
         stringFormat.FormatFlags = StringFormatFlags.NoWrap;
         stringFormat.LineAlignment = StringAlignment.Center;
         stringformat_draw_city = stringFormat;
-        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo() + DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvp());
-        rect_header = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvo());
+        rect_highlight = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight + DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.ButtonHeight);
+        rect_header = new Rectangle(boundsLeft, boundsTop, boundsWidth, DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight);
         rect_content = new Rectangle(boundsLeft, boundsTop + rect_header.Height, boundsWidth, rect_highlight.Height - rect_header.Height);
         separators.Clear();
-        int separatorHeight = DisplayManager.GetCurrentScreen().View.Popup.bvg().bvj().bvq();
+        int separatorHeight = DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.BorderSize;
         separators.Add(new Rectangle(rect_header.Left, rect_header.Top + rect_header.Height, boundsWidth, separatorHeight));
         separators.Add(new Rectangle(rect_highlight.Left, rect_highlight.Top + rect_highlight.Height - separatorHeight, boundsWidth, separatorHeight));
         LayoutValid = true;

@@ -566,58 +566,58 @@ public sealed partial class DateRangeBox : ControlBase
         UpdateLayout();
 
         context.graphics.FillRectangle(
-            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetBackBrush(),
+            DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.BackgroundBrush,
             GetBounds());
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, leftHeaderRect,
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenGradient
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderGradient);
         context.graphics.FillRectangle(
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush,
             leftValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLongitude(),
-            DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderFont,
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenTextBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush,
             leftHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.secondValue),
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.BoldTextFont
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.TextFont,
             IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.InfoBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush,
             leftValueRect,
             textFormat);
 
         GraphicsExtensions.FillGradientWithSettings(context.graphics, rightHeaderRect,
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderGradient()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderGradient());
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenGradient
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderGradient);
         context.graphics.FillRectangle(
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush,
             rightValueRect);
         context.graphics.DrawString(DisplayManager.Config.GetPages().GetLocation().GetLatitude(),
-            DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetHeaderFont(),
+            DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderFont,
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveHeaderTextBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveHeaderTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.GreenTextBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush,
             rightHeaderRect,
             textFormat);
         context.graphics.DrawString(DisplayManager.LocalizeText(this.firstValue),
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueFont()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueFont(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.BoldTextFont
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.TextFont,
             !IsSecondActive()
-                ? DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetActiveValueTextBrush()
-                : DisplayManager.GetCurrentScreen().View.EventList.GetSelectorStyle().GetInactiveValueTextBrush(),
+                ? DisplayManager.GetCurrentScreen().View.EventList.Style.InfoBrush
+                : DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderInfoBrush,
             rightValueRect,
             textFormat);
 
@@ -644,13 +644,13 @@ public sealed partial class DateRangeBox : ControlBase
             boundsLeft,
             boundsTop,
             boundsWidth / 2,
-            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight()
-            + DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetValueHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight
+            + DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.ButtonHeight);
         leftHeaderRect = new Rectangle(
             leftRect.Left,
             leftRect.Top,
             leftRect.Width,
-            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight);
         leftValueRect = new Rectangle(
             leftRect.Left,
             leftRect.Top + leftHeaderRect.Height,
@@ -665,7 +665,7 @@ public sealed partial class DateRangeBox : ControlBase
             rightRect.Left,
             rightRect.Top,
             rightRect.Width,
-            DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetHeaderHeight());
+            DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.TitleHeight);
         rightValueRect = new Rectangle(
             rightRect.Left,
             rightRect.Top + rightHeaderRect.Height,
@@ -674,7 +674,7 @@ public sealed partial class DateRangeBox : ControlBase
 
         gapRects.Clear();
 
-        int borderWidth = DisplayManager.GetCurrentScreen().View.Popup.GetEntryStyles().GetRangeBoxStyle().GetBorderSize();
+        int borderWidth = DisplayManager.GetCurrentScreen().View.Popup.Message.Frame.BorderSize;
 
         gapRects.Add(new Rectangle(
             leftHeaderRect.Left,

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 public sealed class VerticalScrollPanel : ContentPanel {
 	public VerticalScrollPanel() {
 		var screen = DisplayManager.GetCurrentScreen();
-		boundsTop = screen.View.Common.SelectEvent.Ypos + screen.View.Popup.Message.Frame.Metrics.Height;
+		boundsTop = screen.View.Common.SelectEvent.Ypos + screen.View.Popup.Message.Frame.Height;
 		boundsLeft = screen.View.Common.SelectEvent.Xpos;
 		boundsWidth = screen.View.Common.SelectEvent.Width;
-		boundsHeight = screen.View.Common.SelectEvent.Height - screen.View.Popup.Message.Frame.Metrics.Height;
+		boundsHeight = screen.View.Common.SelectEvent.Height - screen.View.Popup.Message.Frame.Height;
 		SetScrollBars(ScrollBars.Vertical);
 	}
 
