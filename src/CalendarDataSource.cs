@@ -225,22 +225,22 @@ public sealed class CalendarPanel : ControlHost
 
         TextSettings today = new TextSettings();
         today.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text1);
+        today.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Today);
         items.Add(today);
 
         TextSettings records = new TextSettings();
         records.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text2);
+        records.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Records);
         items.Add(records);
 
         TextSettings reports = new TextSettings();
         reports.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text4);
+        reports.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Reports);
         items.Add(reports);
 
         TextSettings exit = new TextSettings();
         exit.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text5);
+        exit.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Exit);
         items.Add(exit);
 
         //非缺省设置时显示设置项
@@ -248,7 +248,7 @@ public sealed class CalendarPanel : ControlHost
         {
             TextSettings settings = new TextSettings();
             settings.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text3);
+            settings.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Settings);
             items.Insert(3, settings);
         }
 

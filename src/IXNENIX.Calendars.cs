@@ -481,22 +481,22 @@ public class LayoutBase : IDisposable {
     public sealed class SkinsTexts : IDisposable {
 
       public SkinsTexts() {
-        this.Text1 = StringTable.Get(196014774);
-        this.Text2 = StringTable.Get(196014748);
-        this.Text3 = StringTable.Get(196014693);
-        this.Text4 = StringTable.Get(196014667);
-        this.Text5 = StringTable.Get(196014748);
+        this.Today = StringTable.Get(196014774);
+        this.Records = StringTable.Get(196014748);
+        this.Settings = StringTable.Get(196014693);
+        this.Reports = StringTable.Get(196014667);
+        this.Exit = StringTable.Get(196014748);
         this.Text6 = StringTable.Get(196014686);
         this.Text7 = StringTable.Get(196000387);
         this.Text8 = StringTable.Get(196014624);
         this.Text9 = StringTable.Get(196014642);
       }
 
-      public string Text1 { get; set; }
-      public string Text2 { get; set; }
-      public string Text3 { get; set; }
-      public string Text4 { get; set; }
-      public string Text5 { get; set; }
+      public string Today { get; set; }
+      public string Records { get; set; }
+      public string Settings { get; set; }
+      public string Reports { get; set; }
+      public string Exit { get; set; }
       public string Text6 { get; set; }
       public string Text7 { get; set; }
       public string Text8 { get; set; }

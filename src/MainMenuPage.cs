@@ -166,29 +166,29 @@ public sealed class MainMenuPage : ControlHost
 
         TextSettings item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetToday());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text1);
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Today);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetSettings());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text2);
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Records);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetTimes());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text4);
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Reports);
         cmdItems.Add(item);
 
         item = new TextSettings();
         item.SetTitle(DisplayManager.Config.GetPages().GetMenu().GetExit());
-        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text5);
+        item.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Exit);
         cmdItems.Add(item);
 
         if (DisplayManager.UseDefaults == false)
         {
             TextSettings settingsItem = new TextSettings();
             settingsItem.SetTitle(DisplayManager.Config.GetPages().GetRegister().GetTitle());
-            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Text3);
+            settingsItem.SetSubtitle(DisplayManager.GetCurrentScreen().View.Texts.Settings);
             cmdItems.Insert(3, settingsItem);
         }
 
