@@ -22,7 +22,7 @@ public class LayoutBase : IDisposable {
 
 
   // Sets the screen size and the bar heights the way the small screens do (CompactLayout).
-  protected void Fit(int width, int height, int headerHeight, int toolbarHeight, int footerHeight, int buttonSize, int titleSize) {
+  protected void Fit(int width, int height, int headerHeight, int toolbarHeight, int footerHeight, int itemHeight, int captionSize) {
     SkinsView.SkinsCommon common = this.View.Common;
     this.Palette.ScreenWidth = common.Header.Width = common.TitleBar.Width = common.ButtonBar.Width = common.SelectEvent.Width = width;
     this.Palette.ScreenHeight = height;
@@ -33,8 +33,8 @@ public class LayoutBase : IDisposable {
     common.SelectEvent.Ypos = headerHeight + toolbarHeight;
     common.SelectEvent.Height = height - headerHeight - toolbarHeight - footerHeight;
     common.SelectEvent.BackgroundPanelPanelSize = new Rectangle(0, headerHeight, width, height - headerHeight - footerHeight);
-    common.EditEvent.CancelSaveRowHeight = buttonSize;
-    this.View.GetFonts().SetCaptionSize(titleSize);
+    common.EditEvent.CancelSaveRowHeight = itemHeight;
+    this.View.GetFonts().SetCaptionSize(captionSize);
   }
 
 
