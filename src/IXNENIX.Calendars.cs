@@ -19,8 +19,6 @@ public class LayoutBase : IDisposable {
 
   public SkinsView View { get; set; }
 
-
-
   // Sets the screen size and the bar heights the way the small screens do (CompactLayout).
   protected void Fit(int width, int height, int headerHeight, int toolbarHeight, int footerHeight, int itemHeight, int captionSize) {
     SkinsView.SkinsCommon common = this.View.Common;
@@ -110,8 +108,6 @@ public class LayoutBase : IDisposable {
     public ColorGradient PanelGradient { get; set; }
     public ColorGradient SelectedPanelGradient { get; set; }
 
-
-
     public void Dispose() {
       this.BackgroundBrush.Dispose();
       this.WhiteBrush.Dispose();
@@ -146,7 +142,6 @@ public class LayoutBase : IDisposable {
     public SkinsPopup Popup { get; set; }
 
     private SkinsFonts fonts = new SkinsFonts();
-
 
     public SkinsFonts GetFonts() { return this.fonts; }
     public SkinsBox GetDateRangeBoxLayout() { return new SkinsBox(this.Common.SelectEvent.Ypos, this.Common.SelectEvent.Xpos, this.Common.SelectEvent.Width, this.Popup.Message.Frame.Height); }
@@ -183,8 +178,6 @@ public class LayoutBase : IDisposable {
       public SkinsSelectEvent SelectEvent { get; set; }
       public SkinsDayView DayView { get; set; }
       public SkinsEditEvent EditEvent { get; set; }
-
-
 
       public void Dispose() {
         this.Header.Dispose();
@@ -223,8 +216,6 @@ public class LayoutBase : IDisposable {
         public string Text2 { get; set; }
         public string Text3 { get; set; }
         public string Text4 { get; set; }
-
-
 
         public void Dispose() {
         }
@@ -265,8 +256,6 @@ public class LayoutBase : IDisposable {
         public Font SubtitleFont { get; set; }
         public Font InfoFont { get; set; }
 
-
-
         public void Dispose() {
           this.TitleBrush.Dispose();
           this.SubtitleBrush.Dispose();
@@ -299,8 +288,6 @@ public class LayoutBase : IDisposable {
         public int IconWidth { get; set; }
         public int IconHeight { get; set; }
 
-
-
         public void Dispose() {
         }
       }
@@ -323,8 +310,6 @@ public class LayoutBase : IDisposable {
         public int Height { get; set; }
         public Font HeaderTitleFont { get; set; }
         public Rectangle BackgroundPanelPanelSize { get; set; }
-
-
 
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.AntiAliased, LogFontWeight.Normal);
@@ -450,9 +435,6 @@ public class LayoutBase : IDisposable {
         public string CommonError { get; set; }
         public string CommonErrorInfo { get; set; }
 
-
-
-
         public void Dispose() {
           AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(24), LogFontQuality.ClearType, LogFontWeight.SemiBold);
           AssetCache.ReleaseFont(LayoutBase.GetFontName(true), LayoutBase.GetFontSize(24, false), LogFontQuality.ClearType, LogFontWeight.SemiBold);
@@ -502,8 +484,6 @@ public class LayoutBase : IDisposable {
       public string Text8 { get; set; }
       public string Text9 { get; set; }
 
-
-
       public void Dispose() {
       }
     }
@@ -522,8 +502,6 @@ public class LayoutBase : IDisposable {
 
       public SkinsMenuStyle Style { get; set; }
       public SkinsMenuButtons Buttons { get; set; }
-
-
 
       public void Dispose() {
         this.Style.Dispose();
@@ -579,8 +557,6 @@ public class LayoutBase : IDisposable {
         public Font TextFont { get; set; }
         public Font BoldTextFont { get; set; }
 
-
-
         public void Dispose() {
           this.BorderBrush.Dispose();
           this.SelectedBorderBrush.Dispose();
@@ -612,8 +588,6 @@ public class LayoutBase : IDisposable {
 
         public string[] Labels { get; set; }
 
-
-
         public void Dispose() {
         }
       }
@@ -635,7 +609,6 @@ public class LayoutBase : IDisposable {
       public SkinsAgendaStyle Style { get; set; }
       public SkinsAgendaTexts Texts { get; set; }
       public SkinsAgendaButtons Buttons { get; set; }
-
 
       public void Dispose() {
         this.Style.Dispose();
@@ -665,7 +638,6 @@ public class LayoutBase : IDisposable {
         public Brush PrimaryBrush { get; set; }
         public Brush SecondaryBrush { get; set; }
         public Brush SmallBrush { get; set; }
-
 
         public void Dispose() {
           this.SmallBrush.Dispose();
@@ -745,7 +717,6 @@ public class LayoutBase : IDisposable {
       public SkinsEventListStyle Style { get; set; }
       public SkinsEventListButtons Buttons { get; set; }
 
-
       public void Dispose() {
         this.Style.Dispose();
         this.Buttons.Dispose();
@@ -797,8 +768,6 @@ public class LayoutBase : IDisposable {
         public Font BoldTextFont { get; set; }
         public SolidBrush LineBrush { get; set; }
         public SolidBrush InfoBrush { get; set; }
-
-
 
         public void Dispose() {
           this.BorderBrush.Dispose();
@@ -1009,7 +978,6 @@ public class LayoutBase : IDisposable {
 
       public SkinsMessage Message { get; set; }
 
-
       public void Dispose() {
         this.Message.Dispose();
       }
@@ -1024,7 +992,6 @@ public class LayoutBase : IDisposable {
 
         public SkinsMessageFrame Frame { get; set; }
         public SkinsMessageText Text { get; set; }
-
 
         public void Dispose() {
           this.Frame.Dispose();
@@ -1048,7 +1015,6 @@ public class LayoutBase : IDisposable {
 
           public int Height { get { return this.TitleHeight + this.ButtonHeight; } }
 
-
           public void Dispose() {
             this.BackgroundBrush.Dispose();
           }
@@ -1066,7 +1032,6 @@ public class LayoutBase : IDisposable {
           public int LineHeight { get; set; }
           public Font TextFont { get; set; }
           public Font TitleFont { get; set; }
-
 
           public void Dispose() {
             AssetCache.ReleaseFont(LayoutBase.GetFontName(), LayoutBase.GetFontSize(36), LogFontQuality.AntiAliased, LogFontWeight.SemiBold);
