@@ -18,7 +18,7 @@ public sealed class GradientDrawer
     /// <param name="horEnd">The Color that represents the color of the lowerright corner of the gradient.</param>
     /// <param name="fillMode">The direction of the gradient.</param>
     /// <returns>true if the fill succeeded; otherwise, false.</returns>
-    public static bool FillGradient(Graphics @this, Rectangle rect, Color horStart, Color horEnd, DrawOptions fillMode)
+    public static bool FillGradient(Graphics @this, Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
     {
         var vertices = new GradientVertex[2];
 

@@ -89,7 +89,7 @@ public static class GraphicsExtensions
 
         var r = new Rectangle(0, 0, rect.Width, rect.Height);
 
-        GradientDrawer.FillGradient(g, r, horStart, horEnd, DrawOptions.Vertical);
+        GradientDrawer.FillGradient(g, r, horStart, horEnd, GradientMode.Vertical);
 
         var bg = new Bitmap(240, 320);
         var bgGrap = Graphics.FromImage(bg);
@@ -161,7 +161,7 @@ public static class GraphicsExtensions
     /// <param name="horEnd">The Color that represents the ending color of the gradient.</param>
     /// <param name="fillMode">The direction of the gradient.</param>
     /// <returns>The filled bitmap.</returns>
-    public static Bitmap CreateGradientBitmap(Rectangle rect, Color horStart, Color horEnd, DrawOptions fillMode)
+    public static Bitmap CreateGradientBitmap(Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
     {
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
@@ -175,7 +175,7 @@ public static class GraphicsExtensions
     /// <summary>
     /// Fills the rectangle with a gradient between the given colors.
     /// </summary>
-    public static void FillGradientRectangle(this Graphics @this, Rectangle rect, Color horStart, Color horEnd, DrawOptions fillMode)
+    public static void FillGradientRectangle(this Graphics @this, Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
     {
         GradientDrawer.FillGradient(@this, rect, horStart, horEnd, fillMode);
     }
@@ -185,7 +185,7 @@ public static class GraphicsExtensions
     /// </summary>
     public static void FillGradientWithSettings(this Graphics @this, Rectangle rect, ColorGradient grad)
     {
-        GradientDrawer.FillGradient(@this, rect, grad.GetColors()[0], grad.GetColors()[1], (DrawOptions)grad.GetMode());
+        GradientDrawer.FillGradient(@this, rect, grad.GetColors()[0], grad.GetColors()[1], grad.GetMode());
     }
 
     private static Color GetColorKey(Image image)
@@ -226,7 +226,7 @@ public static class GraphicsExtensions
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
 
-        GradientDrawer.FillGradient(g, rect, horStart, horEnd, DrawOptions.Vertical);
+        GradientDrawer.FillGradient(g, rect, horStart, horEnd, GradientMode.Vertical);
         
         #region Vertical Line
 
@@ -268,8 +268,8 @@ public static class GraphicsExtensions
 
         var lowerRect = new Rectangle(0, rect.Height / 2, rect.Width, rect.Height / 2);
 
-        GradientDrawer.FillGradient(g, upperRect, horEnd, horStart, DrawOptions.Vertical);
-        GradientDrawer.FillGradient(g, lowerRect, horStart, horEnd, DrawOptions.Vertical);
+        GradientDrawer.FillGradient(g, upperRect, horEnd, horStart, GradientMode.Vertical);
+        GradientDrawer.FillGradient(g, lowerRect, horStart, horEnd, GradientMode.Vertical);
 
         
         #region Vertical Line

@@ -888,7 +888,7 @@ public sealed class TintedBox : ControlBase
             {
                 if (gradient != null)
                 {
-                    GraphicsExtensions.FillGradientRectangle(graphics, rect, gradient.GetColors()[0], gradient.GetColors()[1], (DrawOptions)gradient.GetMode());
+                    GraphicsExtensions.FillGradientRectangle(graphics, rect, gradient.GetColors()[0], gradient.GetColors()[1], gradient.GetMode());
                 }
                 else
                 {

@@ -49,12 +49,3 @@ public struct GradientTriangle
         LowerRight = lowerRight;
     }
 }
-
-/// <summary>
-/// The direction of a native gradient fill.
-/// </summary>
-public enum DrawOptions
-{
-    Horizontal = 0,
-    Vertical = 1
-}

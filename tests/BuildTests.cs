@@ -64,7 +64,7 @@ public class PlatformTests
         {
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                Assert.True(GradientDrawer.FillGradient(graphics, new Rectangle(0, 0, 100, 10), Color.Red, Color.Blue, DrawOptions.Horizontal));
+                Assert.True(GradientDrawer.FillGradient(graphics, new Rectangle(0, 0, 100, 10), Color.Red, Color.Blue, GradientMode.Horizontal));
             }
             Color left = bitmap.GetPixel(0, 5), right = bitmap.GetPixel(99, 5);
             Assert.True(left.R > 240 && left.B < 15, "left edge " + left);
