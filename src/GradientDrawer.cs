@@ -14,25 +14,25 @@ public sealed class GradientDrawer
     /// </summary>
     /// <param name="this">The Graphics object to draw on.</param>
     /// <param name="rect">The area to fill.</param>
-    /// <param name="horStart">The Color that represents the color of the upperleft corner of the gradient.</param>
-    /// <param name="horEnd">The Color that represents the color of the lowerright corner of the gradient.</param>
+    /// <param name="startColor">The Color that represents the color of the upperleft corner of the gradient.</param>
+    /// <param name="endColor">The Color that represents the color of the lowerright corner of the gradient.</param>
     /// <param name="fillMode">The direction of the gradient.</param>
     /// <returns>true if the fill succeeded; otherwise, false.</returns>
-    public static bool FillGradient(Graphics @this, Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
+    public static bool FillGradient(Graphics @this, Rectangle rect, Color startColor, Color endColor, GradientMode fillMode)
     {
         var vertices = new GradientVertex[2];
 
-        vertices[0] = new GradientVertex(rect.X, rect.Y, horStart);
-        vertices[1] = new GradientVertex(rect.Right, rect.Bottom, horEnd);
+        vertices[0] = new GradientVertex(rect.X, rect.Y, startColor);
+        vertices[1] = new GradientVertex(rect.Right, rect.Bottom, endColor);
 
         var mesh = new GradientTriangle[1];
         mesh[0] = new GradientTriangle(0u, 1u);
 
-        var screen = @this.GetHdc();
+        var hdc = @this.GetHdc();
 
-        var result = NativeGradient.GradientFill(screen, vertices, (uint)vertices.Length, mesh, (uint)mesh.Length, (uint)fillMode);
+        var result = NativeGradient.GradientFill(hdc, vertices, (uint)vertices.Length, mesh, (uint)mesh.Length, (uint)fillMode);
 
-        @this.ReleaseHdc(screen);
+        @this.ReleaseHdc(hdc);
 
         return result;
     }

@@ -77,49 +77,49 @@ public static class GraphicsExtensions
     /// </summary>
     /// <param name="this">The Graphics object to draw on.</param>
     /// <param name="rect">The Rectangle object that indicates the location and size of the rectangle.</param>
-    /// <param name="horStart">The Color that represents the starting color of the gradient.</param>
-    /// <param name="horEnd">The Color that represents the ending color of the gradient.</param>
-    /// <param name="verColor">The Color of the rounded frame.</param>
+    /// <param name="startColor">The Color that represents the starting color of the gradient.</param>
+    /// <param name="endColor">The Color that represents the ending color of the gradient.</param>
+    /// <param name="frameColor">The Color of the rounded frame.</param>
     /// <param name="borderRad">The Size that represents the radii of the corners of the round rectangle.</param>
     /// <param name="alpha">The alpha blending</param>
-    public static void DrawShadowedRectangle(this Graphics @this, Rectangle rect, Color horStart, Color horEnd, Color verColor, Size borderRad, byte alpha)
+    public static void DrawShadowedRectangle(this Graphics @this, Rectangle rect, Color startColor, Color endColor, Color frameColor, Size borderRad, byte alpha)
     {
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
 
         var r = new Rectangle(0, 0, rect.Width, rect.Height);
 
-        GradientDrawer.FillGradient(g, r, horStart, horEnd, GradientMode.Vertical);
+        GradientDrawer.FillGradient(g, r, startColor, endColor, GradientMode.Vertical);
 
-        var bg = new Bitmap(240, 320);
-        var bgGrap = Graphics.FromImage(bg);
+        var background = new Bitmap(240, 320);
+        var backgroundGraphics = Graphics.FromImage(background);
 
-        CaptureScreen(@this, bgGrap, 240, 320);
+        CaptureScreen(@this, backgroundGraphics, 240, 320);
 
-        AlphaBlendBitmap(bgGrap, bitmap, alpha, rect.X, rect.Y);
+        AlphaBlendBitmap(backgroundGraphics, bitmap, alpha, rect.X, rect.Y);
 
-        g.DrawImage(bg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+        g.DrawImage(background, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
 
         #region Vertical Line
 
         r.Width = r.Width - 1;
         r.Height = r.Height - 1;
 
-        var verLine = CreateOutlineBitmap(r, verColor, borderRad);
+        var frame = CreateOutlineBitmap(r, frameColor, borderRad);
 
         var rAttribs = new System.Drawing.Imaging.ImageAttributes();
         rAttribs.SetColorKey(Color.Green, Color.Green);
 
-        g.DrawImage(verLine, new Rectangle(0, 0, rect.Width, rect.Height), 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
+        g.DrawImage(frame, new Rectangle(0, 0, rect.Width, rect.Height), 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel, rAttribs);
         
         #endregion
 
         DrawImageWithColorKey(@this, bitmap, rect);
 
-        verLine.Dispose();
+        frame.Dispose();
         rAttribs.Dispose();
-        bgGrap.Dispose();
-        bg.Dispose();
+        backgroundGraphics.Dispose();
+        background.Dispose();
         bitmap.Dispose();
         g.Dispose();
     }
@@ -157,16 +157,16 @@ public static class GraphicsExtensions
     /// Creates a bitmap filled with a gradient between the given colors.
     /// </summary>
     /// <param name="rect">The area to fill; its size is the size of the bitmap.</param>
-    /// <param name="horStart">The Color that represents the starting color of the gradient.</param>
-    /// <param name="horEnd">The Color that represents the ending color of the gradient.</param>
+    /// <param name="startColor">The Color that represents the starting color of the gradient.</param>
+    /// <param name="endColor">The Color that represents the ending color of the gradient.</param>
     /// <param name="fillMode">The direction of the gradient.</param>
     /// <returns>The filled bitmap.</returns>
-    public static Bitmap CreateGradientBitmap(Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
+    public static Bitmap CreateGradientBitmap(Rectangle rect, Color startColor, Color endColor, GradientMode fillMode)
     {
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
 
-        GradientDrawer.FillGradient(g, rect, horStart, horEnd, fillMode);
+        GradientDrawer.FillGradient(g, rect, startColor, endColor, fillMode);
         g.Dispose();
 
         return bitmap;
@@ -175,9 +175,9 @@ public static class GraphicsExtensions
     /// <summary>
     /// Fills the rectangle with a gradient between the given colors.
     /// </summary>
-    public static void FillGradientRectangle(this Graphics @this, Rectangle rect, Color horStart, Color horEnd, GradientMode fillMode)
+    public static void FillGradientRectangle(this Graphics @this, Rectangle rect, Color startColor, Color endColor, GradientMode fillMode)
     {
-        GradientDrawer.FillGradient(@this, rect, horStart, horEnd, fillMode);
+        GradientDrawer.FillGradient(@this, rect, startColor, endColor, fillMode);
     }
 
     /// <summary>
@@ -201,13 +201,13 @@ public static class GraphicsExtensions
     /// </summary>
     /// <param name="this">The Graphics object to draw on.</param>
     /// <param name="rect">The Rectangle object that indicates the location and size of the rectangle.</param>
-    /// <param name="horStart">The Color that represents the starting color of the gradient.</param>
-    /// <param name="horEnd">The Color that represents the ending color of the gradient.</param>
-    /// <param name="verColor">The Color of the rounded frame.</param>
+    /// <param name="startColor">The Color that represents the starting color of the gradient.</param>
+    /// <param name="endColor">The Color that represents the ending color of the gradient.</param>
+    /// <param name="frameColor">The Color of the rounded frame.</param>
     /// <param name="borderRad">The Size that represents the radii of the corners of the round rectangle.</param>
-    public static void DrawBorderedRectangle(this Graphics @this, Rectangle rect, Color horStart, Color horEnd, Color verColor, Size borderRad)
+    public static void DrawBorderedRectangle(this Graphics @this, Rectangle rect, Color startColor, Color endColor, Color frameColor, Size borderRad)
     {
-        var bitmap = CreateBorderedBitmap(new Rectangle(0, 0, rect.Width, rect.Height), horStart, horEnd, verColor, borderRad);
+        var bitmap = CreateBorderedBitmap(new Rectangle(0, 0, rect.Width, rect.Height), startColor, endColor, frameColor, borderRad);
 
         DrawImageWithColorKey(@this, bitmap, rect);
         bitmap.Dispose();
@@ -217,16 +217,16 @@ public static class GraphicsExtensions
     /// Creates a bitmap of a gradient-filled rectangle with a rounded frame.
     /// </summary>
     /// <param name="rect">The Rectangle object that indicates the location and size of the rectangle.</param>
-    /// <param name="horStart">The Color that represents the starting color of the gradient.</param>
-    /// <param name="horEnd">The Color that represents the ending color of the gradient.</param>
-    /// <param name="verColor">The Color of the rounded frame.</param>
+    /// <param name="startColor">The Color that represents the starting color of the gradient.</param>
+    /// <param name="endColor">The Color that represents the ending color of the gradient.</param>
+    /// <param name="frameColor">The Color of the rounded frame.</param>
     /// <param name="borderRad">The Size that represents the radii of the corners of the round rectangle.</param>
-    public static Bitmap CreateBorderedBitmap(Rectangle rect, Color horStart, Color horEnd, Color verColor, Size borderRad)
+    public static Bitmap CreateBorderedBitmap(Rectangle rect, Color startColor, Color endColor, Color frameColor, Size borderRad)
     {
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
 
-        GradientDrawer.FillGradient(g, rect, horStart, horEnd, GradientMode.Vertical);
+        GradientDrawer.FillGradient(g, rect, startColor, endColor, GradientMode.Vertical);
         
         #region Vertical Line
 
@@ -234,17 +234,17 @@ public static class GraphicsExtensions
         r.Width = r.Width - 1;
         r.Height = r.Height - 1;
 
-        var verLine = CreateOutlineBitmap(r, verColor, borderRad);
+        var frame = CreateOutlineBitmap(r, frameColor, borderRad);
 
         // transparent bitmap
         var rAttribs = new System.Drawing.Imaging.ImageAttributes();
         rAttribs.SetColorKey(Color.Green, Color.Green);
 
         // Merge the frame bitmap over the gradient bitmap
-        g.DrawImage(verLine, rect, 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
+        g.DrawImage(frame, rect, 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel, rAttribs);
         #endregion
 
-        verLine.Dispose();
+        frame.Dispose();
         rAttribs.Dispose();
         g.Dispose();
         
@@ -255,11 +255,11 @@ public static class GraphicsExtensions
     /// Creates a bitmap whose upper half and lower half hold opposite gradients between the two given colors.
     /// </summary>
     /// <param name="rect">The Rectangle object that indicates the location and size of the rectangle.</param>
-    /// <param name="horStart">The Color that ends the upper gradient and starts the lower one.</param>
-    /// <param name="horEnd">The Color that starts the upper gradient and ends the lower one.</param>
-    /// <param name="verColor">The Color that represents the frame color.</param>
+    /// <param name="startColor">The Color that ends the upper gradient and starts the lower one.</param>
+    /// <param name="endColor">The Color that starts the upper gradient and ends the lower one.</param>
+    /// <param name="frameColor">The Color that represents the frame color.</param>
     /// <param name="borderRad">The Size that represents the radii of the corners of the round rectangle.</param>
-    public static Bitmap CreateHalfSplitBitmap(Rectangle rect, Color horStart, Color horEnd, Color verColor, Size borderRad)
+    public static Bitmap CreateHalfSplitBitmap(Rectangle rect, Color startColor, Color endColor, Color frameColor, Size borderRad)
     {
         var bitmap = new Bitmap(rect.Width, rect.Height);
         var g = Graphics.FromImage(bitmap);
@@ -268,8 +268,8 @@ public static class GraphicsExtensions
 
         var lowerRect = new Rectangle(0, rect.Height / 2, rect.Width, rect.Height / 2);
 
-        GradientDrawer.FillGradient(g, upperRect, horEnd, horStart, GradientMode.Vertical);
-        GradientDrawer.FillGradient(g, lowerRect, horStart, horEnd, GradientMode.Vertical);
+        GradientDrawer.FillGradient(g, upperRect, endColor, startColor, GradientMode.Vertical);
+        GradientDrawer.FillGradient(g, lowerRect, startColor, endColor, GradientMode.Vertical);
 
         
         #region Vertical Line
@@ -278,17 +278,17 @@ public static class GraphicsExtensions
         r.Width = r.Width - 1;
         r.Height = r.Height - 1;
 
-        var verLine = CreateOutlineBitmap(r, verColor, borderRad);
+        var frame = CreateOutlineBitmap(r, frameColor, borderRad);
 
         // transparent bitmap
         var rAttribs = new System.Drawing.Imaging.ImageAttributes();
         rAttribs.SetColorKey(Color.Green, Color.Green);
 
         // Merge the frame bitmap over the gradient bitmap
-        g.DrawImage(verLine, rect, 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
+        g.DrawImage(frame, rect, 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel, rAttribs);
         #endregion
                     
-        verLine.Dispose();
+        frame.Dispose();
         rAttribs.Dispose();
         g.Dispose();
 
@@ -395,37 +395,37 @@ public static class GraphicsExtensions
         
         DrawRoundedFrame(g, pen, backgroundColor, r, borderRad);
 
-        var bg = new Bitmap(240, 320);
-        var bgGrap = Graphics.FromImage(bg);
+        var background = new Bitmap(240, 320);
+        var backgroundGraphics = Graphics.FromImage(background);
 
         // fill background target with background info
-        CaptureScreen(@this, bgGrap, 240, 320);
+        CaptureScreen(@this, backgroundGraphics, 240, 320);
 
         // merge together background and blend image.
-        AlphaBlendBitmap(bgGrap, bitmap, alpha, rect.X, rect.Y);
+        AlphaBlendBitmap(backgroundGraphics, bitmap, alpha, rect.X, rect.Y);
 
-        g.DrawImage(bg, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+        g.DrawImage(background, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
 
         #region Vertical Line
 
         r.Width = r.Width - 1;
         r.Height = r.Height - 1;
 
-        var verLine = CreateOutlineBitmap(r, outLineColor, borderRad);
+        var frame = CreateOutlineBitmap(r, outLineColor, borderRad);
 
         var rAttribs = new System.Drawing.Imaging.ImageAttributes();
         rAttribs.SetColorKey(Color.Green, Color.Green);
         
-        g.DrawImage(verLine, new Rectangle(0, 0, rect.Width, rect.Height), 0, 0, verLine.Width, verLine.Height, GraphicsUnit.Pixel, rAttribs);
+        g.DrawImage(frame, new Rectangle(0, 0, rect.Width, rect.Height), 0, 0, frame.Width, frame.Height, GraphicsUnit.Pixel, rAttribs);
 
         #endregion
 
         DrawImageWithColorKey(@this, bitmap, rect);
 
-        verLine.Dispose();
+        frame.Dispose();
         rAttribs.Dispose();
-        bgGrap.Dispose();
-        bg.Dispose();
+        backgroundGraphics.Dispose();
+        background.Dispose();
         bitmap.Dispose();
         g.Dispose();
     }
@@ -436,10 +436,10 @@ public static class GraphicsExtensions
     /// </summary>
     /// <param name="g">The Graphics object for which this drawing method is called.</param>
     /// <param name="outlinePen">The Pen that determines the color of the rectangle's border and the width of the border.</param>
-    /// <param name="horColor">The Color to be filled in.</param>
+    /// <param name="fillColor">The Color to be filled in.</param>
     /// <param name="rect">The Rectangle object that indicates the location and size of the rectangle.</param>
     /// <param name="borderRad">The Size that represents the radii of the corners of the round rectangle.</param>
-    public static void DrawRoundedFrame(Graphics g, Pen outlinePen, Color horColor, Rectangle rect, Size borderRad)
+    public static void DrawRoundedFrame(Graphics g, Pen outlinePen, Color fillColor, Rectangle rect, Size borderRad)
     {
         var points = new Point[8];
 
@@ -468,7 +468,7 @@ public static class GraphicsExtensions
         points[7].X = rect.Left + 1;
         points[7].Y = rect.Top + borderRad.Height / 2;
 
-        var brush = new SolidBrush(horColor);
+        var brush = new SolidBrush(fillColor);
 
         int halfOutLine = (int)(outlinePen.Width / 2);
 
