@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 /// The blend function of a native alpha blend (BLENDFUNCTION); Blue carries the constant source alpha.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct ByteQuad
+public struct BlendFunction
 {
-    public byte Red;
-    public byte Green;
-    public byte Blue;
-    public byte Alpha;
+    public byte BlendOp;
+    public byte BlendFlags;
+    public byte SourceConstantAlpha;
+    public byte AlphaFormat;
 }
 
 /// <summary>

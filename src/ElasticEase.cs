@@ -5,8 +5,8 @@ using System;
 /// </summary>
 public sealed class ElasticEase : IFloatTransform
 {
-    private float m_oscillations;
-    private float m_springiness;
+    private float m_amplitude;
+    private float m_period;
 
     public ElasticEase()
     {
@@ -16,22 +16,22 @@ public sealed class ElasticEase : IFloatTransform
 
     public float GetAmplitude()
     {
-        return m_oscillations;
+        return m_amplitude;
     }
 
     public void SetAmplitude(float value)
     {
-        m_oscillations = value;
+        m_amplitude = value;
     }
 
     public float GetPeriod()
     {
-        return m_springiness;
+        return m_period;
     }
 
     public void SetPeriod(float value)
     {
-        m_springiness = value;
+        m_period = value;
     }
 
     /// <summary>

@@ -25,8 +25,8 @@ public sealed class GradientDrawer
         vertices[0] = new GradientVertex(rect.X, rect.Y, startColor);
         vertices[1] = new GradientVertex(rect.Right, rect.Bottom, endColor);
 
-        var mesh = new GradientTriangle[1];
-        mesh[0] = new GradientTriangle(0u, 1u);
+        var mesh = new GradientRect[1];
+        mesh[0] = new GradientRect(0u, 1u);
 
         var hdc = @this.GetHdc();
 

@@ -22,11 +22,11 @@ public static class GraphicsExtensions
             var dest = @this.GetHdc();
             var src = g.GetHdc();
 
-            var blendfn = default(ByteQuad);
-            blendfn.Red = 0;
-            blendfn.Green = 0;
-            blendfn.Blue = alpha;
-            blendfn.Alpha = 0;
+            var blendfn = default(BlendFunction);
+            blendfn.BlendOp = 0;
+            blendfn.BlendFlags = 0;
+            blendfn.SourceConstantAlpha = alpha;
+            blendfn.AlphaFormat = 0;
             NativeBlender.AlphaBlend(dest, x, y, image.Width, image.Height, src, 0, 0, image.Width, image.Height, blendfn);
 
             @this.ReleaseHdc(dest);

@@ -629,7 +629,7 @@ public sealed class TextCell : ControlBase
 public sealed class NativeBlender
 {
     [DllImport("coredll.dll", EntryPoint = "AlphaBlend")]
-    public static extern int AlphaBlend(IntPtr hdcDest, int xDest, int yDest, int widthDest, int heightDest, IntPtr hdcSrc, int xSrc, int ySrc, int widthSrc, int heightSrc, ByteQuad blendFunction);
+    public static extern int AlphaBlend(IntPtr hdcDest, int xDest, int yDest, int widthDest, int heightDest, IntPtr hdcSrc, int xSrc, int ySrc, int widthSrc, int heightSrc, BlendFunction blendFunction);
 
     [DllImport("coredll.dll", EntryPoint = "BitBlt")]
     public static extern bool BitBlt(IntPtr hdcDest, int xDest, int yDest, int width, int height, IntPtr hdcSrc, int xSrc, int ySrc, RasterOperation rop);
@@ -644,11 +644,11 @@ public sealed class NativeBlender
         {
             IntPtr targetHdc = graphics.GetHdc();
             IntPtr sourceHdc = source.GetHdc();
-            ByteQuad blend = default(ByteQuad);
-            blend.Red = 0;
-            blend.Green = 0;
-            blend.Blue = alpha;
-            blend.Alpha = 0;
+            BlendFunction blend = default(BlendFunction);
+            blend.BlendOp = 0;
+            blend.BlendFlags = 0;
+            blend.SourceConstantAlpha = alpha;
+            blend.AlphaFormat = 0;
             AlphaBlend(targetHdc, x, y, bitmap.Width, bitmap.Height, sourceHdc, 0, 0, bitmap.Width, bitmap.Height, blend);
             graphics.ReleaseHdc(targetHdc);
             source.ReleaseHdc(sourceHdc);

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 public sealed class NativeGradient
 {
     [DllImport("coredll.dll", SetLastError = true)]
-    public static extern bool GradientFill(IntPtr hdc, GradientVertex[] pVertex, uint dwNumVertex, GradientTriangle[] pMesh, uint dwNumMesh, uint dwMode);
+    public static extern bool GradientFill(IntPtr hdc, GradientVertex[] pVertex, uint dwNumVertex, GradientRect[] pMesh, uint dwNumMesh, uint dwMode);
 }
 
 /// <summary>
@@ -38,12 +38,12 @@ public struct GradientVertex
 /// The two vertices of a native gradient rectangle (GRADIENT_RECT).
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct GradientTriangle
+public struct GradientRect
 {
     public uint UpperLeft;
     public uint LowerRight;
 
-    public GradientTriangle(uint upperLeft, uint lowerRight)
+    public GradientRect(uint upperLeft, uint lowerRight)
     {
         UpperLeft = upperLeft;
         LowerRight = lowerRight;
