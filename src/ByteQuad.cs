@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The blend function of a native alpha blend (BLENDFUNCTION); Blue carries the constant source alpha.
+/// The blend function of a native alpha blend (BLENDFUNCTION).
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public struct BlendFunction
