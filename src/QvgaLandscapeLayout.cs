@@ -19,7 +19,7 @@ public sealed class SmallLayout : SmallScreenLayout
         View.Common.ButtonBar.Ypos = Palette.ScreenHeight - View.Common.ButtonBar.Height;
 
         View.Common.SelectEvent.Width = Palette.ScreenWidth;
-        View.Common.SelectEvent.Ypos = View.Common.Header.Xpos + View.Common.Header.Height + View.Common.TitleBar.Height;
+        View.Common.SelectEvent.Ypos = View.Common.Header.Ypos + View.Common.Header.Height + View.Common.TitleBar.Height;
         View.Common.SelectEvent.Height = Palette.ScreenHeight - View.Common.Header.Height - View.Common.TitleBar.Height - View.Common.ButtonBar.Height;
         View.Common.SelectEvent.BackgroundPanelPanelSize = new System.Drawing.Rectangle(0, View.Common.SelectEvent.Ypos - View.Common.TitleBar.Height, Palette.ScreenWidth, Palette.ScreenHeight + View.Common.TitleBar.Height);
 
