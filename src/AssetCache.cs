@@ -179,10 +179,10 @@ public sealed class AssetCache
                     {
                         AddFontResource(fonts[i]);
                     }
-                    IntPtr ptr = new IntPtr(0xffff);
+                    IntPtr broadcastHandle = new IntPtr(0xffff);
                     IntPtr intPtr = new IntPtr(0x00);
                     IntPtr intPtr2 = new IntPtr(0x00);
-                    SendMessage(ptr, 0x1d, intPtr, intPtr2);
+                    SendMessage(broadcastHandle, 0x1d, intPtr, intPtr2);
                 }
             }
         }
@@ -205,10 +205,10 @@ public sealed class AssetCache
                     {
                         RemoveFontResource(fonts[i]);
                     }
-                    IntPtr ptr = new IntPtr(0xffff);
+                    IntPtr broadcastHandle = new IntPtr(0xffff);
                     IntPtr intPtr = new IntPtr(0x00);
                     IntPtr intPtr2 = new IntPtr(0x00);
-                    SendMessage(ptr, 0x1d, intPtr, intPtr2);
+                    SendMessage(broadcastHandle, 0x1d, intPtr, intPtr2);
                 }
             }
         }
