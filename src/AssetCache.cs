@@ -180,9 +180,7 @@ public sealed class AssetCache
                         AddFontResource(fonts[i]);
                     }
                     IntPtr broadcastHandle = new IntPtr(0xffff);
-                    IntPtr intPtr = new IntPtr(0x00);
-                    IntPtr intPtr2 = new IntPtr(0x00);
-                    SendMessage(broadcastHandle, 0x1d, intPtr, intPtr2);
+                    SendMessage(broadcastHandle, 0x1d, IntPtr.Zero, IntPtr.Zero);
                 }
             }
         }
@@ -206,9 +204,7 @@ public sealed class AssetCache
                         RemoveFontResource(fonts[i]);
                     }
                     IntPtr broadcastHandle = new IntPtr(0xffff);
-                    IntPtr intPtr = new IntPtr(0x00);
-                    IntPtr intPtr2 = new IntPtr(0x00);
-                    SendMessage(broadcastHandle, 0x1d, intPtr, intPtr2);
+                    SendMessage(broadcastHandle, 0x1d, IntPtr.Zero, IntPtr.Zero);
                 }
             }
         }
