@@ -158,7 +158,7 @@ public sealed class AssetCache
         try
         {
             var keys = Fonts.Keys.ToList();
-            keys.ForEach(CommonDisposeFonts);
+            keys.ForEach(DisposeFont);
         }
         catch
         {
@@ -213,9 +213,9 @@ public sealed class AssetCache
         }
     }
 
-    private static void CommonDisposeFonts(string s)
+    private static void DisposeFont(string key)
     {
-        Fonts[s].Dispose();
-        Fonts.Remove(s);
+        Fonts[key].Dispose();
+        Fonts.Remove(key);
     }
 }
