@@ -191,9 +191,8 @@ public static class GraphicsExtensions
     private static Color GetColorKey(Image image)
     {
         var bitmap = (Bitmap)image;
-        var pixel = bitmap.GetPixel(image.Width - 1, image.Height - 1);
 
-        return pixel;
+        return bitmap.GetPixel(image.Width - 1, image.Height - 1);
     }
 
     /// <summary>

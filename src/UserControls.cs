@@ -79,7 +79,7 @@ public partial class UiResources : IDisposable
             BackgroundLine(new ColorGradient(ColorLine(), ColorIcons(), GradientMode.Vertical));
             BackgroundDayst(new ColorGradient(ColorIcons(), ColorLine(), GradientMode.Vertical));
             BackgroundReading(new ColorGradient(ColorListLine(), ColorIconsPress(), GradientMode.Vertical));
-            BackgroundMours(new ColorGradient((ColorListLine()), (ColorIconsPress()), GradientMode.Vertical));
+            BackgroundMours(new ColorGradient(ColorListLine(), ColorIconsPress(), GradientMode.Vertical));
         }
 
         public void Dispose()
