@@ -165,8 +165,8 @@ public sealed class GpsDevice
 		{
 			IntPtr buffer = Placeholder.LocalAlloc(Marshal.SizeOf(typeof(GpsPosition)));
 			pos = new GpsPosition();
-			pos.crz = 1;
-			pos.csa = Marshal.SizeOf(typeof(GpsPosition));
+			pos.dwVersion = 1;
+			pos.dwSize = Marshal.SizeOf(typeof(GpsPosition));
 			Marshal.StructureToPtr(pos, buffer, false);
 
 			if (GPSGetPosition(_hGPS, buffer, 500000, 0) == 0) // S_OK

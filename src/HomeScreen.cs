@@ -167,9 +167,9 @@ public sealed class HomeScreen : ControlHost
         DateRange moon = new AstronomicalCalculator().CalculateRiseSetTimes(date, new GeoLocation(location.GetLatitude(), location.GetLongitude()));
         MoonPhaseTexts phases = astro.GetMoonPhases();
         string[] phaseNames = { phases.GetNewMoon(), phases.GetWaxingCrescent(), phases.GetFirstQuarter(), phases.GetWaxingGibbous(), phases.GetFullMoon(), phases.GetWaningGibbous(), phases.GetLastQuarter(), phases.GetWaningCrescent() };
-        AddRow(phaseNames[(int)moon.Label], astro.GetMoonPhase(), moonIcon);
-        AddRow(DisplayManager.LocalizeText(moon.Weight.ToString("0.0", CultureInfo.InvariantCulture)), astro.GetMoonAge(), moonIcon);
-        AddRow(DisplayManager.LocalizeText(moon.Count + "%"), astro.GetIllumination(), moonIcon);
+        AddRow(phaseNames[(int)moon.Phase], astro.GetMoonPhase(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Age.ToString("0.0", CultureInfo.InvariantCulture)), astro.GetMoonAge(), moonIcon);
+        AddRow(DisplayManager.LocalizeText(moon.Illumination + "%"), astro.GetIllumination(), moonIcon);
         AddRow(FormatTime(moon.LowerBound), astro.GetMoonrise(), moonIcon);
         AddRow(FormatTime(moon.UpperBound), astro.GetMoonset(), moonIcon);
 

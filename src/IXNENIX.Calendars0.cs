@@ -500,18 +500,18 @@ public sealed class FadedImageEffect : ImageTransition
     protected override void RenderCore(
         Graphics gfx,
         Bitmap a_Buffer,
-        Bitmap a_OldFrame,
-        Bitmap a_NewFrame,
+        Bitmap a_ToFrame,
+        Bitmap a_FromFrame,
         Point a_Origin,
         Brush a_Brush,
         float a_Percentage)
     {
         byte targetAlpha = (byte)Math.Min(Math.Max((int)(a_Percentage * 255.0f), 0), 255);
 
-        gfx.DrawImage(a_NewFrame, 0, 0);
+        gfx.DrawImage(a_FromFrame, 0, 0);
 
         GraphicsExtensions.AlphaBlendBitmap(gfx,
-            a_OldFrame,
+            a_ToFrame,
             targetAlpha,
             0,
             0);

@@ -255,8 +255,8 @@ public sealed class MainMenuPage : ControlHost
             GetLayoutNode().Height = DisplayManager.GetCurrentScreen().Palette.ScreenHeight;
             softKeyBar.LayoutValid = false;
             softKeyBar.Dirty = true;
-            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.Header.Xpos;
-            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.Header.Ypos;
+            softKeyBar.Top = DisplayManager.GetCurrentScreen().View.Common.Header.Ypos;
+            softKeyBar.Left = DisplayManager.GetCurrentScreen().View.Common.Header.Xpos;
             softKeyBar.Width = DisplayManager.GetCurrentScreen().View.Common.Header.Width;
             softKeyBar.Height = DisplayManager.GetCurrentScreen().View.Common.Header.Height;
             softKeyBar.Layout();

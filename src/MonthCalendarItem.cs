@@ -324,13 +324,13 @@ public sealed class CosineEasing : IFloatTransform
 #region DateRange
 public sealed class DateRange
 {
-    public double Weight;
-    public Declination Origin;
-    public SignedCoordinate Marker;
-    public MoonPhase Label;
+    public double Age;
+    public Declination Latitude;
+    public SignedCoordinate Longitude;
+    public MoonPhase Phase;
     public DateTime RecordedAt;
-    public int Count;
-    public ZodiacSign Tag;
+    public int Illumination;
+    public ZodiacSign Sign;
     public DateBound LowerBound = new DateBound();
     public DateBound UpperBound = new DateBound();
 
@@ -485,7 +485,7 @@ public sealed class TitleCell : ControlBase
     {
         Height = DisplayManager.GetCurrentScreen().View.Common.EditEvent.CancelSaveRowHeight;
         SetAccentThickness       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleLineSize);
-        SetAccentBrush           ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
+        SetAccentBrush           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTitleBrushInfo);
         SetPrimaryFont           (DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateFont);
         SetPrimaryTextBrush      (DisplayManager.GetCurrentScreen().View.Common.EditEvent.HeaderTextSolidBrush);
         SetRowPadding            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.RowSpacing);
@@ -495,7 +495,7 @@ public sealed class TitleCell : ControlBase
         SetIconLeftMargin        (DisplayManager.GetCurrentScreen().View.Common.EditEvent.AlarmButtonWidth);
         SetIconWidth             (DisplayManager.GetCurrentScreen().View.Common.EditEvent.DateColumnWidth);
         SetIconHeight            (DisplayManager.GetCurrentScreen().View.Common.EditEvent.TimeColumnWidth);
-        SetBackgroundBrush       ((Brush)DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
+        SetBackgroundBrush       (DisplayManager.GetCurrentScreen().View.Common.EditEvent.BackgroundButtonsPanelColor);
         SetRightAligned          (DisplayManager.Config.GetInfo().IsRightToLeft());
     
         int iconArea = GetIconLeftMargin() * 2 + GetIconHeight() + GetRightMargin();
@@ -695,15 +695,15 @@ public sealed class DateHeader : ControlBase
 
         if (CalendarState.CurrentDate.Date == DateTime.Now.Date)
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush, GetBounds());
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.Style.GreenBackgroundBrush, GetBounds());
             GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.Style.GreenGradient);
         }
         else
         {
-            graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush, GetBounds());
+            graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.Style.HeaderTextBrush, GetBounds());
             GraphicsExtensions.FillGradientWithSettings(graphics, dayRect, DisplayManager.GetCurrentScreen().View.Menu.Style.OrangeGradient);
         }
-        graphics.FillRectangle((Brush)DisplayManager.GetCurrentScreen().View.EventList.Style.LineBrush, bottomRect);
+        graphics.FillRectangle(DisplayManager.GetCurrentScreen().View.EventList.Style.LineBrush, bottomRect);
         graphics.DrawString(CalendarState.WeekdayText, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallBrush, textRect, monthFormat);
         graphics.DrawString(CalendarState.GetRelativeDayText(), DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SmallBrush, textRect, yearFormat);
         graphics.DrawString(CalendarState.MonthNameText, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryFont, DisplayManager.GetCurrentScreen().View.Agenda.Style.SecondaryBrush, monthRect, monthFormat);

@@ -182,29 +182,29 @@ public sealed class AstronomicalCalculator
         // convert to the days since the last new moon
         double lastnewmoon = cycleFraction * 29.53;
 
-        moon.Weight = lastnewmoon;
+        moon.Age = lastnewmoon;
 
-        moon.Count =
+        moon.Illumination =
                 Convert.ToInt16(0.5 + 50 * (1 - Math.Cos((lastnewmoon * 360 / 29.530588853) * M_PI / 180)));
 
         if (lastnewmoon < 1.84566)
-            moon.Label = MoonPhase.NEW;
+            moon.Phase = MoonPhase.NEW;
         else if (lastnewmoon < 5.53699)
-            moon.Label = MoonPhase.WAXING_CRESCENT;
+            moon.Phase = MoonPhase.WAXING_CRESCENT;
         else if (lastnewmoon < 9.22831)
-            moon.Label = MoonPhase.FIRST_QUARTER;
+            moon.Phase = MoonPhase.FIRST_QUARTER;
         else if (lastnewmoon < 12.91963)
-            moon.Label = MoonPhase.WAXING_GIBBOUS;
+            moon.Phase = MoonPhase.WAXING_GIBBOUS;
         else if (lastnewmoon < 16.61096)
-            moon.Label = MoonPhase.FULL;
+            moon.Phase = MoonPhase.FULL;
         else if (lastnewmoon < 20.30228)
-            moon.Label = MoonPhase.WANING_GIBBOUS;
+            moon.Phase = MoonPhase.WANING_GIBBOUS;
         else if (lastnewmoon < 23.99361)
-            moon.Label = MoonPhase.LAST_QUARTER;
+            moon.Phase = MoonPhase.LAST_QUARTER;
         else if (lastnewmoon < 27.68493)
-            moon.Label = MoonPhase.WANING_CRESCENT;
+            moon.Phase = MoonPhase.WANING_CRESCENT;
         else
-            moon.Label = MoonPhase.NEW;
+            moon.Phase = MoonPhase.NEW;
 
         lastnewmoon = cycleFraction * 2 * M_PI;
 
@@ -240,35 +240,35 @@ public sealed class AstronomicalCalculator
                        1.3 * Math.Sin(2 * lastnewmoon - anomaly) +
                        0.7 * Math.Sin(2 * lastnewmoon);
 
-        moon.Origin = new Declination(moonLatitude);
-        moon.Marker = new SignedCoordinate(moonLongitude);
+        moon.Latitude = new Declination(moonLatitude);
+        moon.Longitude = new SignedCoordinate(moonLongitude);
 
         if (moonLongitude < 33.18)
-            moon.Tag = ZodiacSign.Pisces;
+            moon.Sign = ZodiacSign.Pisces;
         else if (moonLongitude < 51.16)
-            moon.Tag = ZodiacSign.Aries;
+            moon.Sign = ZodiacSign.Aries;
         else if (moonLongitude < 93.44)
-            moon.Tag = ZodiacSign.Taurus;
+            moon.Sign = ZodiacSign.Taurus;
         else if (moonLongitude < 119.48)
-            moon.Tag = ZodiacSign.Gemini;
+            moon.Sign = ZodiacSign.Gemini;
         else if (moonLongitude < 135.30)
-            moon.Tag = ZodiacSign.Cancer;
+            moon.Sign = ZodiacSign.Cancer;
         else if (moonLongitude < 173.34)
-            moon.Tag = ZodiacSign.Leo;
+            moon.Sign = ZodiacSign.Leo;
         else if (moonLongitude < 224.17)
-            moon.Tag = ZodiacSign.Virgo;
+            moon.Sign = ZodiacSign.Virgo;
         else if (moonLongitude < 242.57)
-            moon.Tag = ZodiacSign.Libra;
+            moon.Sign = ZodiacSign.Libra;
         else if (moonLongitude < 271.26)
-            moon.Tag = ZodiacSign.Scorpio;
+            moon.Sign = ZodiacSign.Scorpio;
         else if (moonLongitude < 302.49)
-            moon.Tag = ZodiacSign.Sagittarius;
+            moon.Sign = ZodiacSign.Sagittarius;
         else if (moonLongitude < 311.72)
-            moon.Tag = ZodiacSign.Capricorn;
+            moon.Sign = ZodiacSign.Capricorn;
         else if (moonLongitude < 348.58)
-            moon.Tag = ZodiacSign.Aquarius;
+            moon.Sign = ZodiacSign.Aquarius;
         else
-            moon.Tag = ZodiacSign.Pisces;
+            moon.Sign = ZodiacSign.Pisces;
 
         return moon;
     }

@@ -12,8 +12,8 @@ namespace Microsoft.WindowsMobile.Samples.Location
         private const int ValidLatitude = 0x2;
         private const int ValidLongitude = 0x4;
 
-        public int crz;   // version
-        public int csa;   // size of this record
+        public int dwVersion;
+        public int dwSize;
         private int validFields;
         private int flags;
         private short year, month, dayOfWeek, day, hour, minute, second, millisecond;
