@@ -1,273 +1,850 @@
+using System;
 using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.WindowsCE.Forms;
 
-public partial class UiResources
+public partial class UiResources : IDisposable
 {
-    public sealed partial class ThemePalette
+    private ThemePalette g_Palette;
+    private ScreenLayouts g_Screens;
+
+    public UiResources()
     {
-        public int WidthScreen() { return g_WidthScreen; } public void WidthScreen(int vNew) { g_WidthScreen = vNew; }
-        public int HeightScreen() { return g_HeightScreen; } public void HeightScreen(int vNew) { g_HeightScreen = vNew; }
-        public Color ColorBg() { return g_ColorBg; } public void ColorBg(Color vNew) { g_ColorBg = vNew; }
-        public Color ColorLine() { return g_ColorLine; } public void ColorLine(Color vNew) { g_ColorLine = vNew; }
-        public Color ColorIcons() { return g_ColorIcons; } public void ColorIcons(Color vNew) { g_ColorIcons = vNew; }
-        public Color ColorIconsPress() { return g_ColorIconsPress; } public void ColorIconsPress(Color vNew) { g_ColorIconsPress = vNew; }
-        public Color ColorListLine() { return g_ColorListLine; } public void ColorListLine(Color vNew) { g_ColorListLine = vNew; }
-        public SolidBrush BrushBackground() { return g_BrushBackground; } public void BrushBackground(SolidBrush vNew) { g_BrushBackground = vNew; }
-        public SolidBrush BrushUser() { return g_BrushUser; } public void BrushUser(SolidBrush vNew) { g_BrushUser = vNew; }
-        public ColorGradient BackgroundLine() { return g_BackgroundLine; } public void BackgroundLine(ColorGradient vNew) { g_BackgroundLine = vNew; }
-        public ColorGradient BackgroundDayst() { return g_BackgroundDayst; } public void BackgroundDayst(ColorGradient vNew) { g_BackgroundDayst = vNew; }
-        public ColorGradient BackgroundReading() { return g_BackgroundReading; } public void BackgroundReading(ColorGradient vNew) { g_BackgroundReading = vNew; }
-        public ColorGradient BackgroundMours() { return g_BackgroundMours; } public void BackgroundMours(ColorGradient vNew) { g_BackgroundMours = vNew; }
+        SetPalette(new ThemePalette());
+        SetScreens(new ScreenLayouts());
     }
 
-    public sealed partial class ScreenLayouts
+    public static string FontName = StringTable.Get(196014264);
+
+    #region Disposable
+    public void Dispose()
     {
-        public MainScreen MainPage() { return g_MainPage; } public void MainPage(MainScreen vNew) { g_MainPage = vNew; }
-        public ScreenLabels Labels() { return g_Labels; } public void Labels(ScreenLabels vNew) { g_Labels = vNew; }
-        public LoginScreen LoginPage() { return g_LoginPage; } public void LoginPage(LoginScreen vNew) { g_LoginPage = vNew; }
-        public ListScreen ListPage() { return g_ListPage; } public void ListPage(ListScreen vNew) { g_ListPage = vNew; }
-        public SettingsScreen SettingsPage() { return g_SettingsPage; } public void SettingsPage(SettingsScreen vNew) { g_SettingsPage = vNew; }
-        public HelpScreen HelpPage() { return g_HelpPage; } public void HelpPage(HelpScreen vNew) { g_HelpPage = vNew; }
+        GetPalette().Dispose();
+        GetScreens().Dispose();
+    }
 
-        public sealed partial class MainScreen
+    public void SetPalette(ThemePalette vNew)
+    {
+        g_Palette = vNew;
+    }
+
+    public ThemePalette GetPalette()
+    {
+        return g_Palette;
+    }
+
+    public void SetScreens(ScreenLayouts vNew)
+    {
+        g_Screens = vNew;
+    }
+
+    public ScreenLayouts GetScreens()
+    {
+        return g_Screens;
+    }
+    #endregion
+
+
+    #region ThemePalette
+
+    public sealed partial class ThemePalette : IDisposable
+    {
+        private int g_WidthScreen;
+        private int g_HeightScreen;
+        private Color g_ColorBg;
+        private Color g_ColorLine;
+        private Color g_ColorIcons;
+        private Color g_ColorIconsPress;
+        private Color g_ColorListLine;
+        private SolidBrush g_BrushBackground;
+        private SolidBrush g_BrushUser;
+        private ColorGradient g_BackgroundLine;
+        private ColorGradient g_BackgroundDayst;
+        private ColorGradient g_BackgroundReading;
+        private ColorGradient g_BackgroundMours;
+
+
+        public ThemePalette()
         {
-            public PageMetrics Page() { return g_Page; } public void Page(PageMetrics vNew) { g_Page = vNew; }
-            public HeaderStyle Header() { return g_Header; } public void Header(HeaderStyle vNew) { g_Header = vNew; }
-            public FooterMetrics Footer() { return g_Footer; } public void Footer(FooterMetrics vNew) { g_Footer = vNew; }
-            public TitleStyle Title() { return g_Title; } public void Title(TitleStyle vNew) { g_Title = vNew; }
-            public ButtonStyles Buttons() { return g_Buttons; } public void Buttons(ButtonStyles vNew) { g_Buttons = vNew; }
-            public SoftkeyStyle Softkeys() { return g_Softkeys; } public void Softkeys(SoftkeyStyle vNew) { g_Softkeys = vNew; }
-
-            public sealed partial class PageMetrics
-            {
-                public int X() { return g_X; } public void X(int vNew) { g_X = vNew; }
-                public int Y() { return g_Y; } public void Y(int vNew) { g_Y = vNew; }
-                public int Width() { return g_Width; } public void Width(int vNew) { g_Width = vNew; }
-                public int Height() { return g_Height; } public void Height(int vNew) { g_Height = vNew; }
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public int WidthLogo() { return g_WidthLogo; } public void WidthLogo(int vNew) { g_WidthLogo = vNew; }
-                public int HeightLogo() { return g_HeightLogo; } public void HeightLogo(int vNew) { g_HeightLogo = vNew; }
-                public string Logo() { return g_Logo; } public void Logo(string vNew) { g_Logo = vNew; }
-                public string Color() { return g_Color; } public void Color(string vNew) { g_Color = vNew; }
-                public string Blue() { return g_Blue; } public void Blue(string vNew) { g_Blue = vNew; }
-                public string Mountain() { return g_Mountain; } public void Mountain(string vNew) { g_Mountain = vNew; }
-            }
-
-            public sealed partial class HeaderStyle
-            {
-                public int X() { return g_X; } public void X(int vNew) { g_X = vNew; }
-                public int Y() { return g_Y; } public void Y(int vNew) { g_Y = vNew; }
-                public int Width() { return g_Width; } public void Width(int vNew) { g_Width = vNew; }
-                public int Height() { return g_Height; } public void Height(int vNew) { g_Height = vNew; }
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public int SepTitulo() { return g_SepTitulo; } public void SepTitulo(int vNew) { g_SepTitulo = vNew; }
-                public ColorGradient BackGround() { return g_BackGround; } public void BackGround(ColorGradient vNew) { g_BackGround = vNew; }
-                public SolidBrush BrushTitulo() { return g_BrushTitulo; } public void BrushTitulo(SolidBrush vNew) { g_BrushTitulo = vNew; }
-                public SolidBrush BrushShadow() { return g_BrushShadow; } public void BrushShadow(SolidBrush vNew) { g_BrushShadow = vNew; }
-                public SolidBrush BrushConteido() { return g_BrushConteido; } public void BrushConteido(SolidBrush vNew) { g_BrushConteido = vNew; }
-                public SolidBrush BrushPlace() { return g_BrushPlace; } public void BrushPlace(SolidBrush vNew) { g_BrushPlace = vNew; }
-                public Font FontTitulo() { return g_FontTitulo; } public void FontTitulo(Font vNew) { g_FontTitulo = vNew; }
-                public Font FontConteido() { return g_FontConteido; } public void FontConteido(Font vNew) { g_FontConteido = vNew; }
-                public Font FontPlace() { return g_FontPlace; } public void FontPlace(Font vNew) { g_FontPlace = vNew; }
-            }
-
-            public sealed partial class FooterMetrics
-            {
-                public int X() { return g_X; } public void X(int vNew) { g_X = vNew; }
-                public int Y() { return g_Y; } public void Y(int vNew) { g_Y = vNew; }
-                public int Width() { return g_Width; } public void Width(int vNew) { g_Width = vNew; }
-                public int Height() { return g_Height; } public void Height(int vNew) { g_Height = vNew; }
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public int WidthIcon() { return g_WidthIcon; } public void WidthIcon(int vNew) { g_WidthIcon = vNew; }
-                public int HeightIcon() { return g_HeightIcon; } public void HeightIcon(int vNew) { g_HeightIcon = vNew; }
-            }
-
-            public sealed partial class ButtonStyles
-            {
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public SolidBrush BrushBorder() { return g_BrushBorder; } public void BrushBorder(SolidBrush vNew) { g_BrushBorder = vNew; }
-                public int MarginX() { return g_MarginX; } public void MarginX(int vNew) { g_MarginX = vNew; }
-                public int WidthButton() { return g_WidthButton; } public void WidthButton(int vNew) { g_WidthButton = vNew; }
-                public int HeightButton() { return g_HeightButton; } public void HeightButton(int vNew) { g_HeightButton = vNew; }
-                public int MarginY() { return g_MarginY; } public void MarginY(int vNew) { g_MarginY = vNew; }
-                public int HeightText() { return g_HeightText; } public void HeightText(int vNew) { g_HeightText = vNew; }
-                public SolidBrush BrushSelected() { return g_BrushSelected; } public void BrushSelected(SolidBrush vNew) { g_BrushSelected = vNew; }
-                public SolidBrush BrushLight() { return g_BrushLight; } public void BrushLight(SolidBrush vNew) { g_BrushLight = vNew; }
-                public SolidBrush BrushDark() { return g_BrushDark; } public void BrushDark(SolidBrush vNew) { g_BrushDark = vNew; }
-                public SolidBrush BrushText() { return g_BrushText; } public void BrushText(SolidBrush vNew) { g_BrushText = vNew; }
-                public SolidBrush BrushDisabled() { return g_BrushDisabled; } public void BrushDisabled(SolidBrush vNew) { g_BrushDisabled = vNew; }
-                public Font FontButton() { return g_FontButton; } public void FontButton(Font vNew) { g_FontButton = vNew; }
-                public Font FontLabel() { return g_FontLabel; } public void FontLabel(Font vNew) { g_FontLabel = vNew; }
-                public Font FontLarge() { return g_FontLarge; } public void FontLarge(Font vNew) { g_FontLarge = vNew; }
-                public Font FontHuge() { return g_FontHuge; } public void FontHuge(Font vNew) { g_FontHuge = vNew; }
-                public SolidBrush BrushShadow() { return g_BrushShadow; } public void BrushShadow(SolidBrush vNew) { g_BrushShadow = vNew; }
-            }
-
-            public sealed partial class TitleStyle
-            {
-                public int Top() { return g_Top; } public void Top(int vNew) { g_Top = vNew; }
-                public int Left() { return g_Left; } public void Left(int vNew) { g_Left = vNew; }
-                public int Width() { return g_Width; } public void Width(int vNew) { g_Width = vNew; }
-                public int Height() { return g_Height; } public void Height(int vNew) { g_Height = vNew; }
-                public Font FontTitle() { return g_FontTitle; } public void FontTitle(Font vNew) { g_FontTitle = vNew; }
-                public Rectangle Bounds() { return g_Bounds; } public void Bounds(Rectangle vNew) { g_Bounds = vNew; }
-            }
-
-            public sealed partial class SoftkeyStyle
-            {
-                public int HeightKey() { return g_HeightKey; } public void HeightKey(int vNew) { g_HeightKey = vNew; }
-                public Font FontPlace() { return g_FontPlace; } public void FontPlace(Font vNew) { g_FontPlace = vNew; }
-                public Brush BrushConteido() { return g_BrushConteido; } public void BrushConteido(Brush vNew) { g_BrushConteido = vNew; }
-                public Brush BrushTitulo() { return g_BrushTitulo; } public void BrushTitulo(Brush vNew) { g_BrushTitulo = vNew; }
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public SolidBrush BrushPlace() { return g_BrushPlace; } public void BrushPlace(SolidBrush vNew) { g_BrushPlace = vNew; }
-                public SolidBrush BrushSigUpSelect() { return g_BrushSigUpSelect; } public void BrushSigUpSelect(SolidBrush vNew) { g_BrushSigUpSelect = vNew; }
-                public SolidBrush BrushPress() { return g_BrushPress; } public void BrushPress(SolidBrush vNew) { g_BrushPress = vNew; }
-                public ColorGradient BackPress() { return g_BackPress; } public void BackPress(ColorGradient vNew) { g_BackPress = vNew; }
-                public int WidthIcon() { return g_WidthIcon; } public void WidthIcon(int vNew) { g_WidthIcon = vNew; }
-                public int HeightIcon() { return g_HeightIcon; } public void HeightIcon(int vNew) { g_HeightIcon = vNew; }
-                public int SepBackHeight() { return g_SepBackHeight; } public void SepBackHeight(int vNew) { g_SepBackHeight = vNew; }
-                public int SepBackWidth() { return g_SepBackWidth; } public void SepBackWidth(int vNew) { g_SepBackWidth = vNew; }
-                public int SepNoUserWidth() { return g_SepNoUserWidth; } public void SepNoUserWidth(int vNew) { g_SepNoUserWidth = vNew; }
-                public int HeightText() { return g_HeightText; } public void HeightText(int vNew) { g_HeightText = vNew; }
-                public int SepNoUserHeight() { return g_SepNoUserHeight; } public void SepNoUserHeight(int vNew) { g_SepNoUserHeight = vNew; }
-                public Font FontTitulo() { return g_FontTitulo; } public void FontTitulo(Font vNew) { g_FontTitulo = vNew; }
-                public Font FontConteido() { return g_FontConteido; } public void FontConteido(Font vNew) { g_FontConteido = vNew; }
-                public Brush BrushNoUser() { return g_BrushNoUser; } public void BrushNoUser(Brush vNew) { g_BrushNoUser = vNew; }
-                public Brush BrushBack() { return g_BrushBack; } public void BrushBack(Brush vNew) { g_BrushBack = vNew; }
-                public int WidthGo() { return g_WidthGo; } public void WidthGo(int vNew) { g_WidthGo = vNew; }
-                public string TextTitulo() { return g_TextTitulo; } public void TextTitulo(string vNew) { g_TextTitulo = vNew; }
-                public string TextPlace() { return g_TextPlace; } public void TextPlace(string vNew) { g_TextPlace = vNew; }
-            }
+            WidthScreen(480);
+            HeightScreen(640);
+            ColorBg( Color.FromArgb(143, 139, 140) );
+            ColorLine( Color.FromArgb(247, 247, 247) );
+            ColorIcons( Color.FromArgb(213, 213, 213) );
+            ColorIconsPress( Color.FromArgb(213, 213, 213) );
+            ColorListLine( Color.FromArgb(143, 139, 140) );
+            BrushBackground(new SolidBrush(ColorBg()));
+            BrushUser(new SolidBrush(Color.White));
+            BackgroundLine(new ColorGradient(ColorLine(), ColorIcons(), GradientMode.Vertical));
+            BackgroundDayst(new ColorGradient(ColorIcons(), ColorLine(), GradientMode.Vertical));
+            BackgroundReading(new ColorGradient(ColorListLine(), ColorIconsPress(), GradientMode.Vertical));
+            BackgroundMours(new ColorGradient(ColorListLine(), ColorIconsPress(), GradientMode.Vertical));
         }
 
-        public sealed partial class ScreenLabels
+        public void Dispose()
         {
-            public string Caption1() { return g_Caption1; } public void Caption1(string vNew) { g_Caption1 = vNew; }
-            public string Caption2() { return g_Caption2; } public void Caption2(string vNew) { g_Caption2 = vNew; }
-            public string Caption3() { return g_Caption3; } public void Caption3(string vNew) { g_Caption3 = vNew; }
-            public string Caption4() { return g_Caption4; } public void Caption4(string vNew) { g_Caption4 = vNew; }
-            public string Caption5() { return g_Caption5; } public void Caption5(string vNew) { g_Caption5 = vNew; }
-            public string Caption6() { return g_Caption6; } public void Caption6(string vNew) { g_Caption6 = vNew; }
-            public string Caption7() { return g_Caption7; } public void Caption7(string vNew) { g_Caption7 = vNew; }
-            public string Caption8() { return g_Caption8; } public void Caption8(string vNew) { g_Caption8 = vNew; }
-        }
-
-        public sealed partial class LoginScreen
-        {
-            public LoginStyle Style() { return g_Style; } public void Style(LoginStyle vNew) { g_Style = vNew; }
-            public LoginLabels Labels() { return g_Labels; } public void Labels(LoginLabels vNew) { g_Labels = vNew; }
-
-            public sealed partial class LoginStyle
-            {
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public SolidBrush BrushBorder() { return g_BrushBorder; } public void BrushBorder(SolidBrush vNew) { g_BrushBorder = vNew; }
-                public SolidBrush BrushLine() { return g_BrushLine; } public void BrushLine(SolidBrush vNew) { g_BrushLine = vNew; }
-                public Brush BrushTextGreen() { return g_BrushTextGreen; } public void BrushTextGreen(Brush vNew) { g_BrushTextGreen = vNew; }
-                public ColorGradient BackGreen() { return g_BackGreen; } public void BackGreen(ColorGradient vNew) { g_BackGreen = vNew; }
-                public Brush BrushTextOrange() { return g_BrushTextOrange; } public void BrushTextOrange(Brush vNew) { g_BrushTextOrange = vNew; }
-                public ColorGradient BackOrange() { return g_BackOrange; } public void BackOrange(ColorGradient vNew) { g_BackOrange = vNew; }
-                public Brush BrushTextWhite() { return g_BrushTextWhite; } public void BrushTextWhite(Brush vNew) { g_BrushTextWhite = vNew; }
-                public ColorGradient BackWhite() { return g_BackWhite; } public void BackWhite(ColorGradient vNew) { g_BackWhite = vNew; }
-                public Brush BrushTextBlue() { return g_BrushTextBlue; } public void BrushTextBlue(Brush vNew) { g_BrushTextBlue = vNew; }
-                public ColorGradient BackBlue() { return g_BackBlue; } public void BackBlue(ColorGradient vNew) { g_BackBlue = vNew; }
-                public Brush BrushTextLight() { return g_BrushTextLight; } public void BrushTextLight(Brush vNew) { g_BrushTextLight = vNew; }
-                public ColorGradient BackLight() { return g_BackLight; } public void BackLight(ColorGradient vNew) { g_BackLight = vNew; }
-                public Brush BrushTextGray() { return g_BrushTextGray; } public void BrushTextGray(Brush vNew) { g_BrushTextGray = vNew; }
-                public ColorGradient BackGray() { return g_BackGray; } public void BackGray(ColorGradient vNew) { g_BackGray = vNew; }
-                public Brush BrushTextDisabled() { return g_BrushTextDisabled; } public void BrushTextDisabled(Brush vNew) { g_BrushTextDisabled = vNew; }
-                public ColorGradient BackDisabled() { return g_BackDisabled; } public void BackDisabled(ColorGradient vNew) { g_BackDisabled = vNew; }
-                public Brush BrushTextSilver() { return g_BrushTextSilver; } public void BrushTextSilver(Brush vNew) { g_BrushTextSilver = vNew; }
-                public ColorGradient BackSilver() { return g_BackSilver; } public void BackSilver(ColorGradient vNew) { g_BackSilver = vNew; }
-                public Font FontNormal() { return g_FontNormal; } public void FontNormal(Font vNew) { g_FontNormal = vNew; }
-                public Font FontBold() { return g_FontBold; } public void FontBold(Font vNew) { g_FontBold = vNew; }
-            }
-
-            public sealed partial class LoginLabels
-            {
-                public string[] SoftKeys() { return g_SoftKeys; } public void SoftKeys(string[] vNew) { g_SoftKeys = vNew; }
-            }
-        }
-
-        public sealed partial class SettingsScreen
-        {
-            public SettingsLabels Labels() { return g_Labels; } public void Labels(SettingsLabels vNew) { g_Labels = vNew; }
-            public SettingsDefaults Defaults() { return g_Defaults; } public void Defaults(SettingsDefaults vNew) { g_Defaults = vNew; }
-
-            public sealed partial class SettingsLabels
-            {
-                public string Caption1() { return g_Caption1; } public void Caption1(string vNew) { g_Caption1 = vNew; }
-                public string Caption2() { return g_Caption2; } public void Caption2(string vNew) { g_Caption2 = vNew; }
-                public string Caption3() { return g_Caption3; } public void Caption3(string vNew) { g_Caption3 = vNew; }
-                public string Caption4() { return g_Caption4; } public void Caption4(string vNew) { g_Caption4 = vNew; }
-                public string Caption5() { return g_Caption5; } public void Caption5(string vNew) { g_Caption5 = vNew; }
-                public string Caption6() { return g_Caption6; } public void Caption6(string vNew) { g_Caption6 = vNew; }
-                public string Caption7() { return g_Caption7; } public void Caption7(string vNew) { g_Caption7 = vNew; }
-                public string Caption8() { return g_Caption8; } public void Caption8(string vNew) { g_Caption8 = vNew; }
-                public string Caption9() { return g_Caption9; } public void Caption9(string vNew) { g_Caption9 = vNew; }
-            }
-
-            public sealed partial class SettingsDefaults
-            {
-                public string[] SoftKeys() { return g_SoftKeys; } public void SoftKeys(string[] vNew) { g_SoftKeys = vNew; }
-            }
-        }
-
-        public sealed partial class ListScreen
-        {
-            public ListStyle Style() { return g_Style; } public void Style(ListStyle vNew) { g_Style = vNew; }
-            public ListLabels Labels() { return g_Labels; } public void Labels(ListLabels vNew) { g_Labels = vNew; }
-
-            public sealed partial class ListStyle
-            {
-                public int Radio() { return g_Radio; } public void Radio(int vNew) { g_Radio = vNew; }
-                public int SepTitulo() { return g_SepTitulo; } public void SepTitulo(int vNew) { g_SepTitulo = vNew; }
-                public SolidBrush BrushPlace() { return g_BrushPlace; } public void BrushPlace(SolidBrush vNew) { g_BrushPlace = vNew; }
-                public Font FontPlace() { return g_FontPlace; } public void FontPlace(Font vNew) { g_FontPlace = vNew; }
-                public SolidBrush BrushLightGray() { return g_BrushLightGray; } public void BrushLightGray(SolidBrush vNew) { g_BrushLightGray = vNew; }
-                public SolidBrush BrushTextGray() { return g_BrushTextGray; } public void BrushTextGray(SolidBrush vNew) { g_BrushTextGray = vNew; }
-                public ColorGradient BackGray() { return g_BackGray; } public void BackGray(ColorGradient vNew) { g_BackGray = vNew; }
-                public SolidBrush BrushLightBlue() { return g_BrushLightBlue; } public void BrushLightBlue(SolidBrush vNew) { g_BrushLightBlue = vNew; }
-                public SolidBrush BrushTextBlue() { return g_BrushTextBlue; } public void BrushTextBlue(SolidBrush vNew) { g_BrushTextBlue = vNew; }
-                public ColorGradient BackBlue() { return g_BackBlue; } public void BackBlue(ColorGradient vNew) { g_BackBlue = vNew; }
-                public SolidBrush BrushLightGreen() { return g_BrushLightGreen; } public void BrushLightGreen(SolidBrush vNew) { g_BrushLightGreen = vNew; }
-                public SolidBrush BrushTextGreen() { return g_BrushTextGreen; } public void BrushTextGreen(SolidBrush vNew) { g_BrushTextGreen = vNew; }
-                public ColorGradient BackGreen() { return g_BackGreen; } public void BackGreen(ColorGradient vNew) { g_BackGreen = vNew; }
-                public SolidBrush BrushLightOrange() { return g_BrushLightOrange; } public void BrushLightOrange(SolidBrush vNew) { g_BrushLightOrange = vNew; }
-                public SolidBrush BrushTextOrange() { return g_BrushTextOrange; } public void BrushTextOrange(SolidBrush vNew) { g_BrushTextOrange = vNew; }
-                public ColorGradient BackOrange() { return g_BackOrange; } public void BackOrange(ColorGradient vNew) { g_BackOrange = vNew; }
-                public Font FontTitulo() { return g_FontTitulo; } public void FontTitulo(Font vNew) { g_FontTitulo = vNew; }
-                public Font FontConteido() { return g_FontConteido; } public void FontConteido(Font vNew) { g_FontConteido = vNew; }
-                public SolidBrush BrushLine() { return g_BrushLine; } public void BrushLine(SolidBrush vNew) { g_BrushLine = vNew; }
-                public SolidBrush BrushShadow() { return g_BrushShadow; } public void BrushShadow(SolidBrush vNew) { g_BrushShadow = vNew; }
-            }
-
-            public sealed partial class ListLabels
-            {
-                public string[] SoftKeys() { return g_SoftKeys; } public void SoftKeys(string[] vNew) { g_SoftKeys = vNew; }
-            }
-        }
-
-        public sealed partial class HelpScreen
-        {
-            public HelpLabels Labels() { return g_Labels; } public void Labels(HelpLabels vNew) { g_Labels = vNew; }
-            public HelpDefaults Defaults() { return g_Defaults; } public void Defaults(HelpDefaults vNew) { g_Defaults = vNew; }
-
-            public sealed partial class HelpLabels
-            {
-                public string Caption1() { return g_Caption1; } public void Caption1(string vNew) { g_Caption1 = vNew; }
-                public string Caption2() { return g_Caption2; } public void Caption2(string vNew) { g_Caption2 = vNew; }
-                public string Caption3() { return g_Caption3; } public void Caption3(string vNew) { g_Caption3 = vNew; }
-                public string Caption4() { return g_Caption4; } public void Caption4(string vNew) { g_Caption4 = vNew; }
-                public string Caption5() { return g_Caption5; } public void Caption5(string vNew) { g_Caption5 = vNew; }
-                public string Caption6() { return g_Caption6; } public void Caption6(string vNew) { g_Caption6 = vNew; }
-                public string Caption7() { return g_Caption7; } public void Caption7(string vNew) { g_Caption7 = vNew; }
-                public string Caption8() { return g_Caption8; } public void Caption8(string vNew) { g_Caption8 = vNew; }
-            }
-
-            public sealed partial class HelpDefaults
-            {
-                public string[] SoftKeys() { return g_SoftKeys; } public void SoftKeys(string[] vNew) { g_SoftKeys = vNew; }
-            }
+            BrushBackground().Dispose();
+            BrushUser().Dispose();
         }
     }
+
+    #endregion
+
+    #region ScreenLayouts
+
+    public sealed partial class ScreenLayouts : IDisposable
+    {
+        private MainScreen g_MainPage;
+        private ScreenLabels g_Labels;
+        private LoginScreen g_LoginPage;
+        private ListScreen g_ListPage;
+        private SettingsScreen g_SettingsPage;
+        private HelpScreen g_HelpPage;
+
+        public ScreenLayouts()
+        {
+            MainPage(new MainScreen());
+            Labels(new ScreenLabels());
+            LoginPage(new LoginScreen());
+            ListPage(new ListScreen());
+            SettingsPage(new SettingsScreen());
+            HelpPage(new HelpScreen());
+        }
+
+
+        public void Dispose()
+        {
+            MainPage().Dispose();
+            Labels().Dispose();
+            LoginPage().Dispose();
+            ListPage().Dispose();
+            SettingsPage().Dispose();
+            HelpPage().Dispose();
+        }
+
+
+        #region MainScreen
+
+        public sealed partial class MainScreen : IDisposable
+        {
+            private PageMetrics g_Page;
+            private HeaderStyle g_Header;
+            private FooterMetrics g_Footer;
+            private TitleStyle g_Title;
+            private ButtonStyles g_Buttons;
+            private SoftkeyStyle g_Softkeys;
+
+            public MainScreen()
+            {
+                Page(new PageMetrics());
+                Header(new HeaderStyle());
+                Footer(new FooterMetrics());
+                Title(new TitleStyle());
+                Buttons(new ButtonStyles());
+                Softkeys(new SoftkeyStyle());
+            }
+
+            public void Dispose()
+            {
+                Page().Dispose();
+                Header().Dispose();
+                Footer().Dispose();
+                Title().Dispose();
+                Buttons().Dispose();
+                Softkeys().Dispose();
+            }
+
+
+            #region PageMetrics
+
+            public sealed partial class PageMetrics : IDisposable
+            {
+                private int g_X;
+                private int g_Y;
+                private int g_Width;
+                private int g_Height;
+                private int g_Radio;
+                private int g_WidthLogo;
+                private int g_HeightLogo;
+                private string g_Logo;
+                private string g_Color;
+                private string g_Blue;
+                private string g_Mountain;
+
+                public PageMetrics()
+                {
+                    X(0);
+                    Y(0);
+                    Width(480);
+                    Height(114);
+                    Radio(4);
+                    WidthLogo(73);
+                    HeightLogo(73);
+                    Logo(StringTable.Get(196017409));
+                    Color(StringTable.Get(196017426));
+                    Blue(StringTable.Get(196014840));
+                    Mountain(StringTable.Get(196014798));
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+
+            #endregion
+
+
+            #region HeaderStyle
+
+            public sealed partial class HeaderStyle : IDisposable
+            {
+                private int g_X;
+                private int g_Y;
+                private int g_Width;
+                private int g_Height;
+
+                private int g_Radio;
+                private int g_SepTitulo;
+
+                private ColorGradient g_BackGround;
+                private SolidBrush g_BrushTitulo;
+                private SolidBrush g_BrushShadow;
+
+                private SolidBrush g_BrushConteido;
+                private SolidBrush g_BrushPlace;
+
+                private Font g_FontTitulo;
+                private Font g_FontConteido;
+                private Font g_FontPlace;
+
+                public HeaderStyle()
+                {
+                    X(0);
+                    Y(114);
+                    Width(480);
+                    Height(100);
+                    Radio(4);
+                    SepTitulo(2);
+                    BackGround(new ColorGradient(Color.FromArgb(227 , 227 , 227), Color.FromArgb(149, 145, 146) , GradientMode.Vertical));
+                    BrushTitulo(new SolidBrush(Color.FromArgb(255, 255, 255)));
+                    BrushShadow(new SolidBrush(Color.FromArgb(153, 153, 153)));
+                    BrushConteido(new SolidBrush(Color.FromArgb(110, 110, 110)));
+                    BrushPlace(new SolidBrush(Color.FromArgb(255, 255, 255)));
+                    FontTitulo(AssetCache.GetLogFont(UiResources.FontName, 28, LogFontQuality.AntiAliased, LogFontWeight.Medium));
+                    FontConteido(AssetCache.GetLogFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold));
+                    FontPlace(AssetCache.GetLogFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold));
+                }
+
+                public void Dispose()
+                {
+                    BrushTitulo().Dispose();
+                    BrushShadow().Dispose();
+                    BrushConteido().Dispose();
+                    BrushPlace().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 28, LogFontQuality.AntiAliased, LogFontWeight.Medium);
+                    AssetCache.ReleaseFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold);
+                    AssetCache.ReleaseFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold);
+                }
+            }
+
+            #endregion
+
+            #region FooterMetrics
+
+            public sealed partial class FooterMetrics : IDisposable
+            {
+                private int g_X;
+                private int g_Y;
+                private int g_Width;
+                private int g_Height;
+                private int g_Radio;
+                private int g_WidthIcon;
+                private int g_HeightIcon;
+
+                public FooterMetrics()
+                {
+                    X(0);
+                    Y(566);
+                    Width(480);
+                    Height(74);
+                    Radio(4);
+                    WidthIcon(38);
+                    HeightIcon(38);
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+
+            #endregion
+
+            #region ButtonStyles
+
+            public sealed partial class ButtonStyles : IDisposable
+            {
+                private int g_Radio;
+                private SolidBrush g_BrushBorder;
+                private int g_MarginX;
+                private int g_WidthButton;
+                private int g_HeightButton;
+                private int g_MarginY;
+                private int g_HeightText;
+                private SolidBrush g_BrushSelected;
+                private SolidBrush g_BrushLight;
+                private SolidBrush g_BrushDark;
+                private SolidBrush g_BrushText;
+                private SolidBrush g_BrushDisabled;
+                private Font g_FontButton;
+                private Font g_FontLabel;
+                private Font g_FontLarge;
+                private Font g_FontHuge;
+                private SolidBrush g_BrushShadow;
+
+                public ButtonStyles()
+                {
+                    Radio(4);
+                    BrushBorder(new SolidBrush(Color.FromArgb(143, 139, 140)));
+                    MarginX(20);
+                    WidthButton(50);
+                    HeightButton(50);
+                    MarginY(20);
+                    HeightText(38);
+                    BrushSelected(new SolidBrush(Color.FromArgb(202, 237, 164)));
+                    BrushLight(new SolidBrush(Color.FromArgb(247, 247, 247)));
+                    BrushDark(new SolidBrush(Color.FromArgb(103, 103, 103)));
+                    BrushText(new SolidBrush(Color.FromArgb(102, 102, 102)));
+                    BrushDisabled(new SolidBrush(Color.FromArgb(192, 192, 192)));
+                    FontButton(AssetCache.GetLogFont(UiResources.FontName, 32, LogFontQuality.ClearType, LogFontWeight.DemiBold));
+                    FontLabel(AssetCache.GetLogFont(UiResources.FontName, 28, LogFontQuality.ClearType, LogFontWeight.DemiBold));
+                    FontLarge(AssetCache.GetLogFont(UiResources.FontName, 34, LogFontQuality.ClearType, LogFontWeight.DemiBold));
+                    FontHuge(AssetCache.GetLogFont(UiResources.FontName, 46, LogFontQuality.ClearType, LogFontWeight.DemiBold));
+                    BrushShadow(new SolidBrush(Color.FromArgb(90, 90, 90)));
+                }
+
+                public void Dispose()
+                {
+                    BrushBorder().Dispose();
+                    BrushSelected().Dispose();
+                    BrushLight().Dispose();
+                    BrushDark().Dispose();
+                    BrushText().Dispose();
+                    BrushDisabled().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 32, LogFontQuality.ClearType, LogFontWeight.DemiBold);
+                    AssetCache.ReleaseFont(UiResources.FontName, 28, LogFontQuality.ClearType, LogFontWeight.DemiBold);
+                    AssetCache.ReleaseFont(UiResources.FontName, 34, LogFontQuality.ClearType, LogFontWeight.DemiBold);
+                    AssetCache.ReleaseFont(UiResources.FontName, 46, LogFontQuality.ClearType, LogFontWeight.DemiBold);
+                    BrushShadow().Dispose();
+                }
+            }
+
+            #endregion
+
+            #region TitleStyle
+
+            public sealed partial class TitleStyle : IDisposable
+            {
+                private int g_Top;
+                private int g_Left;
+                private int g_Width;
+                private int g_Height;
+                private Font g_FontTitle;
+                private Rectangle g_Bounds;
+
+                public TitleStyle()
+                {
+                    Top(214);
+                    Left(0);
+                    Width(480);
+                    Height(352);
+                    FontTitle(AssetCache.GetLogFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.Normal));
+                    Bounds(new Rectangle(0, 114, 480, 452));
+                }
+
+                public void Dispose()
+                {
+                    AssetCache.ReleaseFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.Normal);
+                }
+            }
+
+            #endregion
+
+            #region SoftkeyStyle
+
+            public sealed partial class SoftkeyStyle : IDisposable
+            {
+                private int g_HeightKey;
+                private Font g_FontPlace;
+                private Brush g_BrushConteido;
+                private Brush g_BrushTitulo;
+                private int g_Radio;
+                private SolidBrush g_BrushPlace;
+                private SolidBrush g_BrushSigUpSelect;
+                private SolidBrush g_BrushPress;
+                private ColorGradient g_BackPress;
+                private int g_WidthIcon;
+                private int g_HeightIcon;
+                private int g_SepBackHeight;
+                private int g_SepBackWidth;
+                private int g_SepNoUserWidth;
+                private int g_HeightText;
+                private int g_SepNoUserHeight;
+                private Font g_FontTitulo;
+                private Font g_FontConteido;
+                private Brush g_BrushNoUser;
+                private Brush g_BrushBack;
+                private int g_WidthGo;
+                private string g_TextTitulo;
+                private string g_TextPlace;
+
+                public SoftkeyStyle()
+                {
+                    HeightKey(32);
+                    FontPlace(AssetCache.GetLogFont(UiResources.FontName, 24, LogFontQuality.ClearType, LogFontWeight.DemiBold));
+                    BrushConteido(new SolidBrush(Color.White));
+                    BrushTitulo(new SolidBrush(Color.FromArgb(160, 160, 160)));
+                    Radio(2);
+                    BrushPlace(new SolidBrush(Color.FromArgb(200, 200, 200)));
+                    BrushSigUpSelect(new SolidBrush(Color.FromArgb(230, 230, 230)));
+                    BrushPress(new SolidBrush(Color.FromArgb(163, 217, 123)));
+                    BackPress(new ColorGradient(Color.FromArgb(163, 217, 123), Color.FromArgb(202, 237, 164), GradientMode.Vertical));
+                    WidthIcon(48);
+                    HeightIcon(48);
+                    SepBackHeight(14);
+                    SepBackWidth(14);
+                    SepNoUserWidth(78);
+                    HeightText(30);
+                    SepNoUserHeight(12);
+                    FontTitulo(AssetCache.GetLogFont(UiResources.FontName, 32, LogFontQuality.ClearType, LogFontWeight.Normal));
+                    FontConteido(AssetCache.GetLogFont(UiResources.FontName, 20, LogFontQuality.ClearType, LogFontWeight.Medium));
+                    BrushNoUser(new SolidBrush(Color.FromArgb(60, 60, 60)));
+                    BrushBack(new SolidBrush(Color.FromArgb(120, 120, 120)));
+                    WidthGo(72);
+                    TextTitulo(StringTable.Get(196014803));
+                    TextPlace(StringTable.Get(196014757));
+                }
+
+                public void Dispose()
+                {
+                    AssetCache.ReleaseFont(UiResources.FontName, 24, LogFontQuality.ClearType, LogFontWeight.DemiBold);
+                    BrushConteido().Dispose();
+                    BrushTitulo().Dispose();
+                    BrushPlace().Dispose();
+                    BrushSigUpSelect().Dispose();
+                    BrushPress().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 32, LogFontQuality.ClearType, LogFontWeight.Normal);
+                    AssetCache.ReleaseFont(UiResources.FontName, 20, LogFontQuality.ClearType, LogFontWeight.Medium);
+                    BrushNoUser().Dispose();
+                    BrushBack().Dispose();
+                }
+            }
+
+            #endregion
+
+        }
+
+        #endregion
+
+        #region ScreenLabels
+
+        public sealed partial class ScreenLabels : IDisposable
+        {
+            private string g_Caption1;
+            private string g_Caption2;
+            private string g_Caption3;
+            private string g_Caption4;
+            private string g_Caption5;
+            private string g_Caption6;
+            private string g_Caption7;
+            private string g_Caption8;
+
+            public ScreenLabels()
+            {
+                Caption1(StringTable.Get(196014774));
+                Caption2(StringTable.Get(196014748));
+                Caption3(StringTable.Get(196014693));
+                Caption4(StringTable.Get(196014667));
+                Caption5(StringTable.Get(196014748));
+                Caption6(StringTable.Get(196014686));
+                Caption7(StringTable.Get(196014624));
+                Caption8(StringTable.Get(196014642));
+            }
+
+            public void Dispose()
+            {
+
+            }
+        }
+
+        #endregion
+
+        #region LoginScreen
+
+        public sealed partial class LoginScreen : IDisposable
+        {
+            private LoginStyle g_Style;
+            private LoginLabels g_Labels;
+
+            public LoginScreen()
+            {
+                Style(new LoginStyle());
+                Labels(new LoginLabels());
+            }
+
+            public void Dispose()
+            {
+                Style().Dispose();
+                Labels().Dispose();
+            }
+
+            public sealed partial class LoginStyle : IDisposable
+            {
+                private int g_Radio;
+                private SolidBrush g_BrushBorder;
+                private SolidBrush g_BrushLine;
+                private Brush g_BrushTextGreen;
+                private ColorGradient g_BackGreen;
+                private Brush g_BrushTextOrange;
+                private ColorGradient g_BackOrange;
+                private Brush g_BrushTextWhite;
+                private ColorGradient g_BackWhite;
+                private Brush g_BrushTextBlue;
+                private ColorGradient g_BackBlue;
+                private Brush g_BrushTextLight;
+                private ColorGradient g_BackLight;
+                private Brush g_BrushTextGray;
+                private ColorGradient g_BackGray;
+                private Brush g_BrushTextDisabled;
+                private ColorGradient g_BackDisabled;
+                private Brush g_BrushTextSilver;
+                private ColorGradient g_BackSilver;
+                private Font g_FontNormal;
+                private Font g_FontBold;
+
+                public LoginStyle()
+                {
+                    Radio(2);
+                    BrushBorder(new SolidBrush(Color.FromArgb(197, 197, 197)));
+                    BrushLine(new SolidBrush(Color.FromArgb(197, 197, 197)));
+                    BrushTextGreen(new SolidBrush(Color.White));
+                    BackGreen(new ColorGradient(Color.FromArgb(167, 225, 103), Color.FromArgb(101, 192, 35), GradientMode.Vertical));
+                    BrushTextOrange(new SolidBrush(Color.White));
+                    BackOrange(new ColorGradient(Color.FromArgb(250, 218, 78), Color.FromArgb(241, 156, 17), GradientMode.Vertical));
+                    BrushTextWhite(new SolidBrush(Color.FromArgb(70, 70, 70)));
+                    BackWhite(new ColorGradient(Color.White, Color.White));
+                    BrushTextBlue(new SolidBrush(Color.White));
+                    BackBlue(new ColorGradient(Color.FromArgb(131, 195, 238), Color.FromArgb(54, 138, 207), GradientMode.Vertical));
+                    BrushTextLight(new SolidBrush(Color.FromArgb(70, 70, 70)));
+                    BackLight(new ColorGradient(Color.FromArgb(230, 230, 230), Color.FromArgb(230, 230, 230)));
+                    BrushTextGray(new SolidBrush(Color.White));
+                    BackGray(new ColorGradient(Color.FromArgb(143, 139, 140), Color.FromArgb(94, 94, 94), GradientMode.Vertical));
+                    BrushTextDisabled(new SolidBrush(Color.FromArgb(195, 195, 195)));
+                    BackDisabled(new ColorGradient(Color.White, Color.White));
+                    BrushTextSilver(new SolidBrush(Color.White));
+                    BackSilver(new ColorGradient(Color.FromArgb(213, 213, 213), Color.FromArgb(136, 136, 136), GradientMode.Vertical));
+                    FontNormal(AssetCache.GetLogFont(UiResources.FontName, 32, LogFontQuality.AntiAliased, LogFontWeight.Normal));
+                    FontBold(AssetCache.GetLogFont(UiResources.FontName, 32, LogFontQuality.AntiAliased, LogFontWeight.DemiBold));
+                }
+
+                public void Dispose()
+                {
+                    BrushBorder().Dispose();
+                    BrushLine().Dispose();
+                    BrushTextGreen().Dispose();
+                    BrushTextOrange().Dispose();
+                    BrushTextWhite().Dispose();
+                    BrushTextBlue().Dispose();
+                    BrushTextLight().Dispose();
+                    BrushTextGray().Dispose();
+                    BrushTextDisabled().Dispose();
+                    BrushTextSilver().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 32, LogFontQuality.AntiAliased, LogFontWeight.Normal);
+                    AssetCache.ReleaseFont(UiResources.FontName, 32, LogFontQuality.AntiAliased, LogFontWeight.DemiBold);
+                }
+            }
+
+            public sealed partial class LoginLabels : IDisposable
+            {
+                private string[] g_SoftKeys;
+
+                public LoginLabels()
+                {
+                    string[] keys = new string[5];
+                    keys[0] = StringTable.Get(196014599);
+                    keys[1] = StringTable.Get(196014624);
+                    keys[2] = StringTable.Get(196014748);
+                    keys[3] = StringTable.Get(196014614);
+                    keys[4] = StringTable.Get(196015088);
+                    SoftKeys(keys);
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+        }
+
+        #endregion
+
+        #region SettingsScreen
+
+        public sealed partial class SettingsScreen : IDisposable
+        {
+            private SettingsLabels g_Labels;
+            private SettingsDefaults g_Defaults;
+
+            public SettingsScreen()
+            {
+                Labels(new SettingsLabels());
+                Defaults(new SettingsDefaults());
+            }
+
+            public void Dispose()
+            {
+                Labels().Dispose();
+                Defaults().Dispose();
+            }
+
+            public sealed partial class SettingsLabels : IDisposable
+            {
+                private string g_Caption1;
+                private string g_Caption2;
+                private string g_Caption3;
+                private string g_Caption4;
+                private string g_Caption5;
+                private string g_Caption6;
+                private string g_Caption7;
+                private string g_Caption8;
+                private string g_Caption9;
+
+                public SettingsLabels()
+                {
+                    Caption1(StringTable.Get(196014624));
+                    Caption2(StringTable.Get(196014686));
+                    Caption3(StringTable.Get(196015042));
+                    Caption4(StringTable.Get(196015061));
+                    Caption5(StringTable.Get(196015015));
+                    Caption6(StringTable.Get(196014986));
+                    Caption7(StringTable.Get(196014993));
+                    Caption8(StringTable.Get(196014950));
+                    Caption9(StringTable.Get(196014912));
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+
+            public sealed partial class SettingsDefaults : IDisposable
+            {
+                private string[] g_SoftKeys;
+
+                public SettingsDefaults()
+                {
+                    string[] keys = new string[5];
+                    keys[0] = string.Empty;
+                    keys[1] = string.Empty;
+                    keys[2] = string.Empty;
+                    keys[3] = string.Empty;
+                    keys[4] = StringTable.Get(196014642);
+                    SoftKeys(keys);
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+        }
+
+        #endregion
+
+        #region ListScreen
+
+        public sealed partial class ListScreen : IDisposable
+        {
+            private ListStyle g_Style;
+            private ListLabels g_Labels;
+
+            public ListScreen()
+            {
+                Style(new ListStyle());
+                Labels(new ListLabels());
+            }
+
+            public void Dispose()
+            {
+                Style().Dispose();
+                Labels().Dispose();
+            }
+
+            public sealed partial class ListStyle : IDisposable
+            {
+                private int g_Radio;
+                private int g_SepTitulo;
+                private SolidBrush g_BrushPlace;
+                private Font g_FontPlace;
+                private SolidBrush g_BrushLightGray;
+                private SolidBrush g_BrushTextGray;
+                private ColorGradient g_BackGray;
+                private SolidBrush g_BrushLightBlue;
+                private SolidBrush g_BrushTextBlue;
+                private ColorGradient g_BackBlue;
+                private SolidBrush g_BrushLightGreen;
+                private SolidBrush g_BrushTextGreen;
+                private ColorGradient g_BackGreen;
+                private SolidBrush g_BrushLightOrange;
+                private SolidBrush g_BrushTextOrange;
+                private ColorGradient g_BackOrange;
+                private Font g_FontTitulo;
+                private Font g_FontConteido;
+                private SolidBrush g_BrushLine;
+                private SolidBrush g_BrushShadow;
+
+                public ListStyle()
+                {
+                    Radio(2);
+                    SepTitulo(42);
+                    BrushPlace(new SolidBrush(Color.FromArgb(197, 197, 197)));
+                    FontPlace(AssetCache.GetLogFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold));
+                    BrushLightGray(new SolidBrush(Color.White));
+                    BrushTextGray(new SolidBrush(Color.FromArgb(140, 140, 140)));
+                    BackGray(new ColorGradient(Color.FromArgb(213, 213, 213), Color.FromArgb(247, 247, 247), GradientMode.Vertical));
+                    BrushLightBlue(new SolidBrush(Color.FromArgb(207, 232, 252)));
+                    BrushTextBlue(new SolidBrush(Color.White));
+                    BackBlue(new ColorGradient(Color.FromArgb(54, 138, 207), Color.FromArgb(131, 195, 238), GradientMode.Vertical));
+                    BrushLightGreen(new SolidBrush(Color.FromArgb(221, 249, 187)));
+                    BrushTextGreen(new SolidBrush(Color.White));
+                    BackGreen(new ColorGradient(Color.FromArgb(101, 192, 35), Color.FromArgb(167, 225, 103), GradientMode.Vertical));
+                    BrushLightOrange(new SolidBrush(Color.FromArgb(255, 241, 190)));
+                    BrushTextOrange(new SolidBrush(Color.White));
+                    BackOrange(new ColorGradient(Color.FromArgb(241, 156, 17), Color.FromArgb(250, 218, 78), GradientMode.Vertical));
+                    FontTitulo(AssetCache.GetLogFont(UiResources.FontName, 36, LogFontQuality.AntiAliased, LogFontWeight.Normal));
+                    FontConteido(AssetCache.GetLogFont(UiResources.FontName, 36, LogFontQuality.AntiAliased, LogFontWeight.DemiBold));
+                    BrushLine(new SolidBrush(Color.FromArgb(197, 197, 197)));
+                    BrushShadow(new SolidBrush(Color.FromArgb(140, 140, 140)));
+                }
+
+                public void Dispose()
+                {
+                    BrushPlace().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 24, LogFontQuality.AntiAliased, LogFontWeight.DemiBold);
+                    BrushLightGray().Dispose();
+                    BrushTextGray().Dispose();
+                    BrushLightBlue().Dispose();
+                    BrushTextBlue().Dispose();
+                    BrushLightGreen().Dispose();
+                    BrushTextGreen().Dispose();
+                    BrushLightOrange().Dispose();
+                    BrushTextOrange().Dispose();
+                    AssetCache.ReleaseFont(UiResources.FontName, 36, LogFontQuality.AntiAliased, LogFontWeight.Normal);
+                    AssetCache.ReleaseFont(UiResources.FontName, 36, LogFontQuality.AntiAliased, LogFontWeight.DemiBold);
+                    BrushLine().Dispose();
+                    BrushShadow().Dispose();
+                }
+            }
+
+            public sealed partial class ListLabels : IDisposable
+            {
+                private string[] g_SoftKeys;
+
+                public ListLabels()
+                {
+                    string[] keys = new string[5];
+                    keys[0] = StringTable.Get(196014599);
+                    keys[1] = StringTable.Get(196014624);
+                    keys[2] = StringTable.Get(196014774);
+                    keys[3] = StringTable.Get(196014614);
+                    keys[4] = StringTable.Get(196015088);
+                    SoftKeys(keys);
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+        }
+
+        #endregion
+
+        #region HelpScreen
+
+        public sealed partial class HelpScreen : IDisposable
+        {
+            private HelpLabels g_Labels;
+            private HelpDefaults g_Defaults;
+
+            public HelpScreen()
+            {
+                Labels(new HelpLabels());
+                Defaults(new HelpDefaults());
+            }
+
+            public void Dispose()
+            {
+                Labels().Dispose();
+                Defaults().Dispose();
+            }
+
+            public sealed partial class HelpLabels : IDisposable
+            {
+                private string g_Caption1;
+                private string g_Caption2;
+                private string g_Caption3;
+                private string g_Caption4;
+                private string g_Caption5;
+                private string g_Caption6;
+                private string g_Caption7;
+                private string g_Caption8;
+
+                public HelpLabels()
+                {
+                    Caption1(StringTable.Get(196014686));
+                    Caption2(StringTable.Get(196014748));
+                    Caption3(StringTable.Get(196014624));
+                    Caption4(StringTable.Get(196014890));
+                    Caption5(StringTable.Get(196014898));
+                    Caption6(StringTable.Get(196014874));
+                    Caption7(StringTable.Get(196014307));
+                    Caption8(StringTable.Get(196014282));
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+
+            public sealed partial class HelpDefaults : IDisposable
+            {
+                private string[] g_SoftKeys;
+
+                public HelpDefaults()
+                {
+                    string[] keys = new string[5];
+                    keys[0] = string.Empty;
+                    keys[1] = string.Empty;
+                    keys[2] = string.Empty;
+                    keys[3] = StringTable.Get(196014642);
+                    keys[4] = StringTable.Get(196014295);
+                    SoftKeys(keys);
+                }
+
+                public void Dispose()
+                {
+
+                }
+            }
+        }
+
+        #endregion
+    }
+
+    #endregion
 }
